@@ -1,0 +1,203 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Liabrary;
+using MySql.Data.MySqlClient;
+namespace Transaction
+{
+    public partial class frmPurcMst : frmNavigation
+    {
+        /// <summary>
+        /// Each SetChildIndex(…, 0) moves a control to the front, so txtPaybleAmt ends up
+        /// frontmost.
+        /// </summary>
+        private void InitializeComponentPart5()
+        {
+
+            this.Controls.Add(this.txtDueDays);
+            this.Controls.Add(this.zalverioLabel10);
+            this.Controls.Add(this.txtTCessAmt);
+            this.Controls.Add(this.txtTVatAmt);
+            this.Controls.Add(this.zalverioLabel24);
+            this.Controls.Add(this.txtFormNo);
+            this.Controls.Add(this.zalverioLabel22);
+            this.Controls.Add(this.cboStatus);
+            this.Controls.Add(this.zalverioLabel21);
+            this.Controls.Add(this.zalverioLabel20);
+            this.Controls.Add(this.txtDueDate);
+            this.Controls.Add(this.cboTaxType);
+            this.Controls.Add(this.zalverioLabel19);
+            this.Controls.Add(this.zalverioLabel18);
+            this.Controls.Add(this.zalverioLabel11);
+            this.Controls.Add(this.zalverioLabel17);
+            this.Controls.Add(this.txtNetAmt);
+            this.Controls.Add(this.zalverioLabel16);
+            this.Controls.Add(this.cboBookId);
+            this.Controls.Add(this.cboMode);
+            this.Controls.Add(this.zalverioLabel9);
+            this.Controls.Add(this.zalverioLabel7);
+            this.Controls.Add(this.txtSerialDt);
+            this.Controls.Add(this.txtInvNo);
+            this.Controls.Add(this.zalverioLabel8);
+            this.Controls.Add(this.cboAgentId);
+            this.Controls.Add(this.zalverioLabel4);
+            this.Controls.Add(this.grdPurc);
+            this.Controls.Add(this.txtRemarks);
+            this.Controls.Add(this.zalverioLabel3);
+            this.Controls.Add(this.zalverioLabel6);
+            this.Controls.Add(this.txtInvDt);
+            this.Controls.Add(this.txtSerialNo);
+            this.Controls.Add(this.zalverioLabel5);
+            this.Controls.Add(this.zalverioLabel1);
+            this.Margin = new System.Windows.Forms.Padding(6, 7, 6, 7);
+            this.MinimumSize = new System.Drawing.Size(1067, 221);
+            this.msgInsertNotify = false;
+            this.msgUpdateAlert = false;
+            this.msgUpdateNotify = false;
+            this.Name = "frmPurcMst";
+            this.Text = "Purchase Invoice Module";
+            this.ViewBoxWidth = 400;
+            this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_InsertBefore_Click);
+            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_InsertAfter_Click);
+            this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_EditBefore_Click);
+            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
+            this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_DeleteBefore_Click);
+            this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_DeleteAfter_Click);
+            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
+            this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveAfter_Click);
+            this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_Print_Click);
+            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
+            this.Detail_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_Detail_Click);
+            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
+            this.FormClosing += new FormClosingEventHandler(frmPurcMst_FormClosing);
+            this.Load += new EventHandler(frmPurcChlnMst_Load);
+            this.Shown += new EventHandler(frmPurcMst_Shown);
+
+            this.Controls.SetChildIndex(this.zalverioLabel1, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel5, 0);
+            this.Controls.SetChildIndex(this.txtSerialNo, 0);
+            this.Controls.SetChildIndex(this.txtInvDt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel6, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel3, 0);
+            this.Controls.SetChildIndex(this.txtRemarks, 0);
+            this.Controls.SetChildIndex(this.grdPurc, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel4, 0);
+            this.Controls.SetChildIndex(this.cboAgentId, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel8, 0);
+            this.Controls.SetChildIndex(this.txtInvNo, 0);
+            this.Controls.SetChildIndex(this.txtSerialDt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel7, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel9, 0);
+            this.Controls.SetChildIndex(this.cboMode, 0);
+            this.Controls.SetChildIndex(this.cboBookId, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel16, 0);
+            this.Controls.SetChildIndex(this.txtNetAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel17, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel11, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel18, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel19, 0);
+            this.Controls.SetChildIndex(this.cboTaxType, 0);
+            this.Controls.SetChildIndex(this.txtDueDate, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel20, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel21, 0);
+            this.Controls.SetChildIndex(this.cboStatus, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel22, 0);
+            this.Controls.SetChildIndex(this.txtFormNo, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel24, 0);
+            this.Controls.SetChildIndex(this.txtTVatAmt, 0);
+            this.Controls.SetChildIndex(this.txtTCessAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel10, 0);
+            this.Controls.SetChildIndex(this.txtDueDays, 0);
+
+            this.Controls.SetChildIndex(this.zalverioLabel14, 0);
+            this.Controls.SetChildIndex(this.txtTGAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel15, 0);
+
+            this.Controls.SetChildIndex(this.cboFromOrdChl, 0);
+            this.Controls.SetChildIndex(this.cboTransportId, 0);
+            this.Controls.SetChildIndex(this.cboLocalOgs, 0);
+            this.Controls.SetChildIndex(this.cboRdUrd, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel26, 0);
+            this.Controls.SetChildIndex(this.cboCreditAccId, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel25, 0);
+            this.Controls.SetChildIndex(this.txtLrNo, 0);
+            this.Controls.SetChildIndex(this.txtLrDt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel35, 0);
+            this.Controls.SetChildIndex(this.TextCurBal, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel36, 0);
+            this.Controls.SetChildIndex(this.lblCurrency, 0);
+            this.Controls.SetChildIndex(this.cboCurrencyId, 0);
+            this.Controls.SetChildIndex(this.lblCurrencyRate, 0);
+            this.Controls.SetChildIndex(this.txtCurrencyRate, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel37, 0);
+            this.Controls.SetChildIndex(this.cboAreaId, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel2, 0);
+            this.Controls.SetChildIndex(this.cboAccId, 0);
+            this.Controls.SetChildIndex(this.TextAddress, 0);
+            this.Controls.SetChildIndex(this.txtSerialChr, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel40, 0);
+            this.Controls.SetChildIndex(this.txtChlNo, 0);
+            this.Controls.SetChildIndex(this.txtChlDt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel39, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel38, 0);
+            this.Controls.SetChildIndex(this.txtOrdNo, 0);
+            this.Controls.SetChildIndex(this.txtOrdDt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel12, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel42, 0);
+            this.Controls.SetChildIndex(this.cboVehicleId, 0);
+            this.Controls.SetChildIndex(this.cboDriverId, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel45, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel28, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel27, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel23, 0);
+            this.Controls.SetChildIndex(this.txtTDiscAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel13, 0);
+            this.Controls.SetChildIndex(this.txtTDisc1Amt, 0);
+            this.Controls.SetChildIndex(this.txtTAmt, 0);
+            this.Controls.SetChildIndex(this.lblCurrencyAmt, 0);
+            this.Controls.SetChildIndex(this.txtCurrencyAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel43, 0);
+            this.Controls.SetChildIndex(this.txtTDisc2Amt, 0);
+            this.Controls.SetChildIndex(this.txtFDate, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel41, 0);
+            this.Controls.SetChildIndex(this.txtEDate, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel29, 0);
+            this.Controls.SetChildIndex(this.txteBillDt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel32, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel33, 0);
+            this.Controls.SetChildIndex(this.txteBillNo, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel30, 0);
+            this.Controls.SetChildIndex(this.txtTSGstAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel31, 0);
+            this.Controls.SetChildIndex(this.txtTCGstAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel34, 0);
+            this.Controls.SetChildIndex(this.txtTIGstAmt, 0);
+            this.Controls.SetChildIndex(this.lblFreePcs, 0);
+            this.Controls.SetChildIndex(this.textFreePcs, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel44, 0);
+            this.Controls.SetChildIndex(this.txtIsRcm, 0);
+            this.Controls.SetChildIndex(this.txtRndOff, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel48, 0);
+            this.Controls.SetChildIndex(this.txtTCSPer, 0);
+            this.Controls.SetChildIndex(this.txtTCSAmt, 0);
+            this.Controls.SetChildIndex(this.txtFinalAmt, 0);
+            this.Controls.SetChildIndex(this.lblRnfOff, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel47, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel49, 0);
+            this.Controls.SetChildIndex(this.txtTDSPer, 0);
+            this.Controls.SetChildIndex(this.txtTDSAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel51, 0);
+            this.Controls.SetChildIndex(this.txtTdsOnNetAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel50, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel52, 0);
+            this.Controls.SetChildIndex(this.txtPaybleAmt, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdPurc)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+
+    }
+}
