@@ -1,0 +1,17 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Liabrary
+{
+    public class ZalverioLabel : Label
+    {
+        public ZalverioLabel() { }
+        public ZalverioLabel(IContainer container) : this() { container?.Add(this); }
+    }
+
+    public class AarkLabel : ZalverioLabel
+    {
+        public AarkLabel() { }
+        public AarkLabel(IContainer container) : base(container) { }
+    }
+}
