@@ -28,7 +28,7 @@ namespace Liabrary
         {
             this.components = new System.ComponentModel.Container();
             this.bindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.bindingNavigator = new System.Windows.Forms.BindingNavigator(true);
+            this.bindingNavigator = new System.Windows.Forms.BindingNavigator(false);
             this.btnAdd = new System.Windows.Forms.ToolStripButton();
             this.btnEdit = new System.Windows.Forms.ToolStripButton();
             this.btnDelete = new System.Windows.Forms.ToolStripButton();
@@ -45,8 +45,6 @@ namespace Liabrary
             // 
             // bindingNavigator
             // 
-            this.bindingNavigator.AddNewItem = null;
-            this.bindingNavigator.DeleteItem = null;
             this.bindingNavigator.BindingSource = this.bindingSource;
             this.bindingNavigator.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.bindingNavigator.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {

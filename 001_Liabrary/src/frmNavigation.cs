@@ -97,87 +97,134 @@ namespace Liabrary
         public int nAddEditMode;
         private const int ModeAddNew = 1;
         private const int ModeModify = 2;
-        // Primary key of the record that View brought back.
+        // Primary key of the record that View brings back.
         public int nSearchId;
+        // The entry controls that follow the mode (FillControlCenterArray).
+        private readonly List<Control> aControlCenter = new List<Control>();
+
         public frmNavigation()
         {
             InitializeComponent();
+            bindingSource.CurrentChanged += (s, e) => SetButtons();
+            bindingSource.DataSourceChanged += (s, e) => SetButtons();
         }
 
+        // OnLoadNav runs before the screen's own Load handlers.
         protected override void OnLoad(EventArgs e)
         {
+            if (!DesignMode)
+            {
+                OnLoadNav?.Invoke(e);
+                SetMode(0);
+            }
             base.OnLoad(e);
-            if (DesignMode)
-                return;
-            OnLoadNav?.Invoke(e);
+        }
+
+        // Takes the screen's entry controls (all but the toolbar) into the set that is enabled
+        // while adding or changing and disabled while browsing.
+        public void FillControlCenterArray()
+        {
+            aControlCenter.Clear();
+            foreach (Control ctrl in Controls)
+            {
+                if (ctrl != bindingNavigator)
+                    aControlCenter.Add(ctrl);
+            }
+            SetControls();
+        }
+
+        private void SetMode(int nMode)
+        {
+            nAddEditMode = nMode;
+            SetControls();
             SetButtons();
         }
 
-        // Runs one action: Before (may cancel), the action, After. Returns false when cancelled.
-        private bool RunAction(eventDelegate before, Action action, eventDelegate after, object sender)
+        private void SetControls()
+        {
+            foreach (Control ctrl in aControlCenter)
+                ctrl.Enabled = nAddEditMode != 0;
+        }
+
+        // Add/Edit/Delete/View/Print while browsing, Save/Cancel while adding or changing.
+        protected void SetButtons()
+        {
+            bool lEntry = nAddEditMode != 0;
+            bool lRecord = bindingSource.Current != null;
+            btnAdd.Enabled = !lEntry;
+            btnEdit.Enabled = !lEntry && lRecord;
+            btnDelete.Enabled = !lEntry && lRecord;
+            btnView.Enabled = !lEntry;
+            btnPrint.Enabled = !lEntry && lRecord;
+            btnDetail.Enabled = !lEntry;
+            btnSave.Enabled = lEntry;
+            btnCancel.Enabled = lEntry;
+        }
+
+        // Raises a Before event; true when no handler cancelled.
+        private static bool RaiseBefore(eventDelegate before, object sender)
         {
             var e = new CancelEventArgs();
             before?.Invoke(sender, e);
-            if (e.Cancel)
-                return false;
-            action?.Invoke();
-            var a = new CancelEventArgs();
-            after?.Invoke(sender, a);
-            return true;
+            return !e.Cancel;
         }
 
+        private static void RaiseAfter(eventDelegate after, object sender)
+        {
+            after?.Invoke(sender, new CancelEventArgs());
+        }
+
+        // Add: InsertBefore, entry mode (controls enabled), InsertAfter (the screen binds its new
+        // document there).
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (nAddEditMode != 0)
+            if (nAddEditMode != 0 || !RaiseBefore(InsertBefore_Click, sender))
                 return;
-            RunAction(InsertBefore_Click, () =>
-            {
-                if (bindingSource.DataSource != null)
-                    bindingSource.AddNew();
-                nAddEditMode = ModeAddNew;
-                SetButtons();
-            }, InsertAfter_Click, sender);
+            SetMode(ModeAddNew);
+            RaiseAfter(InsertAfter_Click, sender);
         }
 
+        // Edit: EditBefore (cancels when the document may not change), change mode, EditAfter.
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            if (nAddEditMode != 0 || bindingSource.Current == null)
+            if (nAddEditMode != 0 || bindingSource.Current == null || !RaiseBefore(EditBefore_Click, sender))
                 return;
-            RunAction(EditBefore_Click, () =>
-            {
-                nAddEditMode = ModeModify;
-                SetButtons();
-            }, EditAfter_Click, sender);
+            SetMode(ModeModify);
+            RaiseAfter(EditAfter_Click, sender);
         }
 
+        // Delete: asks, DeleteBefore (may cancel), DeleteAfter (the screen deletes there), then
+        // the document leaves the screen.
         private void btnDelete_Click(object sender, EventArgs e)
         {
             if (nAddEditMode != 0 || bindingSource.Current == null)
                 return;
-            if (MessageBox.Show(this, "Delete this record ?", "Confirm", MessageBoxButtons.YesNo) != DialogResult.Yes)
+            if (MessageBox.Show(this, "Delete this record ?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 return;
-            RunAction(DeleteBefore_Click, () =>
-            {
-                if (bindingSource.Current != null)
-                    bindingSource.RemoveCurrent();
-                SetButtons();
-            }, DeleteAfter_Click, sender);
+            if (!RaiseBefore(DeleteBefore_Click, sender))
+                return;
+            RaiseAfter(DeleteAfter_Click, sender);
+            if (bindingSource.Current != null && bindingSource.AllowRemove)
+                bindingSource.RemoveCurrent();
+            SetButtons();
         }
 
+        // Save: btnSave stays Checked throughout. SaveBefore (cancel keeps the entry going),
+        // the pending edit is committed, SaveAfter (the screen writes there), browsing again.
         private void btnSave_Click(object sender, EventArgs e)
         {
             if (nAddEditMode == 0)
                 return;
-            this.Validate();
             btnSave.Checked = true;
             try
             {
-                RunAction(SaveBefore_Click, () =>
-                {
-                    bindingSource.EndEdit();
-                    nAddEditMode = 0;
-                    SetButtons();
-                }, SaveAfter_Click, sender);
+                this.Validate();
+                WriteActiveControl();
+                if (!RaiseBefore(SaveBefore_Click, sender))
+                    return;
+                bindingSource.EndEdit();
+                RaiseAfter(SaveAfter_Click, sender);
+                SetMode(0);
             }
             finally
             {
@@ -185,6 +232,24 @@ namespace Liabrary
             }
         }
 
+        // The toolbar takes no focus, so the control being typed in is still active: its grid
+        // edit is ended and its bindings are written, as leaving it would.
+        private void WriteActiveControl()
+        {
+            Control ctrl = ActiveControl;
+            while (ctrl is ContainerControl cc && cc.ActiveControl != null)
+                ctrl = cc.ActiveControl;
+            for (; ctrl != null && ctrl != this; ctrl = ctrl.Parent)
+            {
+                if (ctrl is DataGridView grd)
+                    grd.EndEdit();
+                foreach (Binding b in ctrl.DataBindings)
+                    b.WriteValue();
+            }
+        }
+
+        // Cancel: btnCancel stays Checked throughout. CancelBefore (may cancel), the pending
+        // edit is dropped and the saved document is brought back through View, CancelAfter.
         private void btnCancel_Click(object sender, EventArgs e)
         {
             if (nAddEditMode == 0)
@@ -192,12 +257,12 @@ namespace Liabrary
             btnCancel.Checked = true;
             try
             {
-                RunAction(CancelBefore_Click, () =>
-                {
-                    bindingSource.CancelEdit();
-                    nAddEditMode = 0;
-                    SetButtons();
-                }, CancelAfter_Click, sender);
+                if (!RaiseBefore(CancelBefore_Click, sender))
+                    return;
+                bindingSource.CancelEdit();
+                SetMode(0);
+                ReloadCurrent();
+                RaiseAfter(CancelAfter_Click, sender);
             }
             finally
             {
@@ -205,11 +270,36 @@ namespace Liabrary
             }
         }
 
-        private void btnPrint_Click(object sender, EventArgs e)
+        // Brings back the document on screen as saved: View with the View button tagged to its
+        // key (<EntityName>.<Entity>Id, e.g. BankMst.BankId); a document never saved brings
+        // back what View brings without a choice.
+        private void ReloadCurrent()
         {
-            Print_Click?.Invoke(sender, new CancelEventArgs());
+            if (View_Click == null)
+                return;
+            string cIdField = EntityName.EndsWith("Mst") ? EntityName.Substring(0, EntityName.Length - 3) + "Id" : EntityName + "Id";
+            object oCurrent = bindingSource.Current;
+            object oId = oCurrent?.GetType().GetProperty(cIdField)?.GetValue(oCurrent);
+            int nId = oId == null ? 0 : Convert.ToInt32(oId);
+            object oTag = btnView.Tag;
+            btnView.Tag = nId > 0 ? " And isnull(" + EntityName + "." + cIdField + ",0) = " + nId.ToString() : "";
+            try
+            {
+                View_Click(null, new CancelEventArgs());
+            }
+            finally
+            {
+                btnView.Tag = oTag;
+            }
         }
 
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            if (nAddEditMode == 0)
+                Print_Click?.Invoke(sender, new CancelEventArgs());
+        }
+
+        // View: the screen's handler lists the saved documents and binds the chosen one.
         private void btnView_Click(object sender, EventArgs e)
         {
             if (nAddEditMode != 0)
@@ -226,20 +316,6 @@ namespace Liabrary
         private void btnExit_Click(object sender, EventArgs e)
         {
             Close();
-        }
-
-        // Toolbar and entry controls follow the mode: Add/Edit/Delete/View/Print while browsing,
-        // Save/Cancel while adding or changing.
-        protected void SetButtons()
-        {
-            bool lEntry = nAddEditMode != 0;
-            btnAdd.Enabled = !lEntry;
-            btnEdit.Enabled = !lEntry && bindingSource.Current != null;
-            btnDelete.Enabled = !lEntry && bindingSource.Current != null;
-            btnView.Enabled = !lEntry;
-            btnPrint.Enabled = !lEntry;
-            btnSave.Enabled = lEntry;
-            btnCancel.Enabled = lEntry;
         }
     }
 }

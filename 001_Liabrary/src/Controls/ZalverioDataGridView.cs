@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Liabrary
@@ -21,6 +22,77 @@ namespace Liabrary
         public bool TabOnEnterKey { get; set; }
         // Name of the rate column a new row takes its rate from; SetGridFromXML sets it.
         public string m_DefRateAppName = "";
+        // The totals grid that BaseClass.CreateFooter puts under this grid.
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public DataGridView Footer { get; set; }
+
+        // Enter moves to the next cell that takes entry (TabOnEnterKey), as Tab does.
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (TabOnEnterKey && (keyData & Keys.KeyCode) == Keys.Enter && (keyData & (Keys.Shift | Keys.Control | Keys.Alt)) == 0)
+            {
+                EndEdit();
+                return MoveToNextEntryCell();
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (TabOnEnterKey && e.KeyCode == Keys.Enter && e.Modifiers == Keys.None)
+                return MoveToNextEntryCell();
+            return base.ProcessDataGridViewKey(e);
+        }
+
+        private bool MoveToNextEntryCell()
+        {
+            if (CurrentCell == null)
+                return false;
+            var cols = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !c.ReadOnly && c.Index != ColumnToSkip && ColumnTabStop(c)).OrderBy(c => c.DisplayIndex).ToList();
+            if (cols.Count == 0)
+                return false;
+            int nRow = CurrentCell.RowIndex;
+            var next = cols.FirstOrDefault(c => c.DisplayIndex > CurrentCell.OwningColumn.DisplayIndex);
+            if (next == null)
+            {
+                if (nRow + 1 >= Rows.Count)
+                {
+                    // Past the last cell focus leaves the grid, as Tab would.
+                    return FindForm()?.SelectNextControl(this, true, true, true, true) ?? false;
+                }
+                nRow++;
+                next = cols[0];
+            }
+            CurrentCell = this[next.Index, nRow];
+            return true;
+        }
+
+        private static bool ColumnTabStop(DataGridViewColumn c)
+        {
+            if (c is ZalverioTextBoxColumn t) return t.TabStop;
+            if (c is ZalverioComboColumn cb) return cb.TabStop;
+            if (c is ZalverioMaskTextBoxColumn m) return m.TabStop;
+            return true;
+        }
+
+        // Number columns take only the keys their DataType allows.
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (e.Control is TextBox box)
+            {
+                box.KeyPress -= EditingBox_KeyPress;
+                box.KeyPress += EditingBox_KeyPress;
+            }
+            base.OnEditingControlShowing(e);
+        }
+
+        private void EditingBox_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            var box = (TextBox)sender;
+            if (CurrentCell?.OwningColumn is ZalverioTextBoxColumn col && !char.IsControl(e.KeyChar)
+                && !ZalverioFormat.KeyAllowed(col.DataType, col.AllowNegative, box.Text, box.SelectionStart, box.SelectionLength, e.KeyChar))
+                e.Handled = true;
+        }
 
         public void UpdateFooterTotalNew(string[] aColumns)
         {
@@ -43,9 +115,20 @@ namespace Liabrary
 
     public class ZalverioTextBoxColumn : DataGridViewTextBoxColumn
     {
+        private string cDisplayFormat = "";
         public bool AllowNegative { get; set; }
         public enumDataType DataType { get; set; }
-        public string DisplayFormat { get; set; } = "";
+        // Shown with this format (cells of number columns, as ZalverioFormat.PlainFormat).
+        public string DisplayFormat
+        {
+            get => cDisplayFormat;
+            set
+            {
+                cDisplayFormat = value ?? "";
+                if (cDisplayFormat != "")
+                    DefaultCellStyle.Format = ZalverioFormat.IsNumber(DataType) ? ZalverioFormat.PlainFormat(cDisplayFormat) : cDisplayFormat;
+            }
+        }
         public bool SumThisColumn { get; set; }
         public bool Mendatory { get; set; }
         public bool TabStop { get; set; } = true;

@@ -1,8 +1,10 @@
+using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Liabrary
 {
+    // Masked box of the entry screens, mostly dates ("00/00/0000", dd/MM/yyyy).
     public class ZalverioMaskTextBox : MaskedTextBox
     {
         public ZalverioMaskTextBox() { }
@@ -16,6 +18,13 @@ namespace Liabrary
         public string DisplayFormat { get; set; } = "";
         public bool Mendatory { get; set; }
         public string ToolTip { get; set; } = "";
+
+        protected override void OnEnter(EventArgs e)
+        {
+            if (CurrentDateTime && (DataType == enumDataType.Date || DataType == enumDataType.DateTime) && !MaskCompleted && Text.Replace("/", "").Trim() == "")
+                Text = DateTime.Today.ToString(DisplayFormat == "" ? "dd/MM/yyyy" : DisplayFormat);
+            base.OnEnter(e);
+        }
     }
 
     public class AarkMaskTextBox : ZalverioMaskTextBox

@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    // The rules the entry screens rest on: the toolbar's Before/After events and their order,
+    // a cancelling Before handler, Save/Cancel staying Checked, and the grid footer totals.
+    public class FrameworkTests
+    {
+        // A screen as the designers build one: events wired, a document bound in InsertAfter.
+        private class TestScreen : frmNavigation
+        {
+            public readonly List<string> Log = new List<string>();
+            public bool lCancelSave;
+            public TestScreen()
+            {
+                EntityName = "TestMst";
+                InsertBefore_Click += (s, e) => Log.Add("InsertBefore:" + nAddEditMode);
+                InsertAfter_Click += (s, e) => { Log.Add("InsertAfter:" + nAddEditMode); bindingSource.DataSource = new TestMst(); Controls["txtName"].Focus(); };
+                EditBefore_Click += (s, e) => Log.Add("EditBefore:" + nAddEditMode);
+                EditAfter_Click += (s, e) => Log.Add("EditAfter:" + nAddEditMode);
+                SaveBefore_Click += (s, e) => { Log.Add("SaveBefore:" + Checked("btnSave")); e.Cancel = lCancelSave; };
+                SaveAfter_Click += (s, e) => { Log.Add("SaveAfter:" + nAddEditMode + ":" + Checked("btnSave") + ":" + ((TestMst)bindingSource.Current).Name); ((TestMst)bindingSource.Current).TestId = 7; };
+                CancelBefore_Click += (s, e) => Log.Add("CancelBefore:" + Checked("btnCancel"));
+                CancelAfter_Click += (s, e) => Log.Add("CancelAfter:" + nAddEditMode);
+                View_Click += (s, e) => Log.Add("View:" + (s == null ? "null" : "button") + ":" + Convert.ToString(bindingNavigator.Items["btnView"].Tag));
+                OnLoadNav += e => { Log.Add("OnLoadNav"); FillControlCenterArray(); };
+                var txtName = new ZalverioTextBox { Name = "txtName" };
+                txtName.DataBindings.Add("Text", bindingSource, "Name", true);
+                Controls.Add(txtName);
+            }
+            public bool Checked(string cButton) => ((ToolStripButton)bindingNavigator.Items[cButton]).Checked;
+            public void Click(string cButton) => bindingNavigator.Items[cButton].PerformClick();
+            public ToolStripItem Button(string cButton) => bindingNavigator.Items[cButton];
+        }
+
+        public class TestMst
+        {
+            public int TestId { get; set; }
+            public string Name { get; set; }
+        }
+
+        [Fact]
+        public void AddSaveEditCancel_RaiseBeforeAndAfterInOrder()
+        {
+            using (var frm = new TestScreen())
+            {
+                frm.Show();
+                Assert.Equal(new[] { "OnLoadNav" }, frm.Log);
+                Assert.False(frm.Controls["txtName"].Enabled);
+                frm.Log.Clear();
+
+                frm.Click("btnAdd");
+                Assert.Equal(new[] { "InsertBefore:0", "InsertAfter:1" }, frm.Log);
+                Assert.True(frm.Controls["txtName"].Enabled);
+                Assert.True(frm.Button("btnSave").Enabled);
+                Assert.False(frm.Button("btnAdd").Enabled);
+                frm.Log.Clear();
+                frm.Controls["txtName"].Text = "ABC";
+
+                // SaveAfter still sees the entry mode and the typed text in the document; the
+                // screen browses afterwards.
+                frm.Click("btnSave");
+                Assert.Equal(new[] { "SaveBefore:True", "SaveAfter:1:True:ABC" }, frm.Log);
+                Assert.Equal(0, frm.nAddEditMode);
+                Assert.False(frm.Checked("btnSave"));
+                Assert.False(frm.Controls["txtName"].Enabled);
+                frm.Log.Clear();
+
+                frm.Click("btnEdit");
+                Assert.Equal(new[] { "EditBefore:0", "EditAfter:2" }, frm.Log);
+                frm.Log.Clear();
+
+                // Cancel brings the saved document back through View, tagged with its key.
+                frm.Click("btnCancel");
+                Assert.Equal(new[] { "CancelBefore:True", "View:null: And isnull(TestMst.TestId,0) = 7", "CancelAfter:0" }, frm.Log);
+                Assert.False(frm.Checked("btnCancel"));
+                Assert.Equal("", Convert.ToString(frm.Button("btnView").Tag));
+            }
+        }
+
+        [Fact]
+        public void SaveBefore_Cancelling_KeepsTheEntryGoing()
+        {
+            using (var frm = new TestScreen())
+            {
+                frm.Show();
+                frm.Click("btnAdd");
+                frm.lCancelSave = true;
+                frm.Log.Clear();
+
+                frm.Click("btnSave");
+
+                Assert.Equal(new[] { "SaveBefore:True" }, frm.Log);
+                Assert.Equal(1, frm.nAddEditMode);
+                Assert.True(frm.Controls["txtName"].Enabled);
+                Assert.False(frm.Checked("btnSave"));
+            }
+        }
+
+        [Fact]
+        public void Footer_TotalsTheNamedColumnsUnderTheirColumns()
+        {
+            using (var frm = new Form())
+            {
+                var grd = new ZalverioDataGridView { Name = "grdPurc", AllowUserToAddRows = true };
+                grd.Columns.Add(new ZalverioTextBoxColumn { Name = "ColItem", DataPropertyName = "ItemName" });
+                grd.Columns.Add(new ZalverioTextBoxColumn { Name = "ColPcs", DataPropertyName = "Pcs", SumThisColumn = true });
+                grd.Columns.Add(new ZalverioTextBoxColumn { Name = "ColAmt", DataPropertyName = "Amt", SumThisColumn = true });
+                frm.Controls.Add(grd);
+                grd.Rows.Add("A", 2, 10.5);
+                grd.Rows.Add("B", 3, "");
+                grd.Rows.Add("C", 1, 4.25);
+                BaseClass.CreateFooter(frm, grd);
+
+                grd.UpdateFooterTotalNew(new[] { "ColAmt" });
+
+                var footer = (DataGridView)frm.Controls["grdFooter_grdPurc"];
+                Assert.Equal(14.75, footer.Rows[0].Cells["txtTAmt"].Value);
+                Assert.Null(footer.Rows[0].Cells["txtTPcs"].Value);
+
+                // Without names the SumThisColumn columns are totalled.
+                BaseClass.UpdateFooterTotalNew(grd, null);
+                Assert.Equal(6d, footer.Rows[0].Cells["txtTPcs"].Value);
+            }
+        }
+    }
+}
