@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using Microsoft.EntityFrameworkCore;
 using Liabrary.Models;
 using Liabrary.Models.BankMst;
-using Xceed.Editors;
-using OfficeOpenXml;
 using Liabrary.Models.Services;
 
 namespace Liabrary

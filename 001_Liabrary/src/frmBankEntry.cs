@@ -5,7 +5,6 @@ namespace Liabrary
     using System.Linq;
     using System.Windows.Forms;
     using System.Data;
-    using Xceed.Grid;
     using Microsoft.EntityFrameworkCore;
     using Models.Views;
     using Liabrary.Models.Services;

@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Drawing.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Xceed.Grid.Reporting;
 namespace Liabrary
 {
     public partial class frmCompMst : frmNavigation

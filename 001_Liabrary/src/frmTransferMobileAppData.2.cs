@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using System.ServiceProcess;
 using System.Data.SqlClient;
-using ADOCNEXT;
 
 namespace Liabrary
 {

@@ -2,14 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Printing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Microsoft.WindowsAPICodePack.Taskbar;
-using Microsoft.WindowsAPICodePack.Shell;
 using MySql.Data.MySqlClient;
-using System.DirectoryServices.AccountManagement;
-using System.DirectoryServices;
 
 
 namespace Liabrary

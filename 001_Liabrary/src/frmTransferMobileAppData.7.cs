@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data.OleDb;
 namespace Liabrary
 {
     public partial class frmTransferMobileAppData : BaseForm
