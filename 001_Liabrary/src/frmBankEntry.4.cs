@@ -47,10 +47,6 @@ namespace Liabrary
         // Set once the form has loaded; the grid painter warns about header ranges only before.
         private bool lLoadCompete;
 
-        // Headers painted above the grid columns: row, start column, end column, text, font
-        // style, font size, font name, and alignment with back and fore colours.
-        private List<Tuple<int, int, int, string, enumFontStyle, int, string, Tuple<enumAlign, Color, Color>>> RepHeaders = new List<Tuple<int, int, int, string, enumFontStyle, int, string, Tuple<enumAlign, Color, Color>>>();
-
         public frmBankEntry()
         {
             lEntityCore = true;
