@@ -390,17 +390,5 @@ namespace Transaction
         }
         #endregion
 
-        /// <summary>
-        /// Disposes the designer's component container, if one was created, before the base form
-        /// releases its own resources.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

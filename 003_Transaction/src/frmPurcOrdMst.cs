@@ -25,50 +25,50 @@ namespace Transaction
     public partial class frmPurcOrdMst : Liabrary.frmNavigation
     {
         private System.ComponentModel.IContainer components = null;
-        private AarkLabel aarkLabel1;
-        private AarkLabel aarkLabel2;
+        private AarkLabel zalverioLabel1;
+        private AarkLabel zalverioLabel2;
         private AarkMultiCombo cboAccId;
         private AarkTextBox txtRemarks;
-        private AarkLabel aarkLabel3;
+        private AarkLabel zalverioLabel3;
         private AarkDataGridView grdPurc;
         private AarkMultiCombo cboAgentId;
         
-        private AarkLabel aarkLabel4;
-        private AarkLabel aarkLabel7;
+        private AarkLabel zalverioLabel4;
+        private AarkLabel zalverioLabel7;
         private AarkMaskTextBox txtOrdDt;
         private AarkTextBox txtOrdNo;
-        private AarkLabel aarkLabel8;
+        private AarkLabel zalverioLabel8;
         private AarkMultiCombo cboBookId;
-        private AarkLabel aarkLabel11;
-        private AarkLabel aarkLabel17;
+        private AarkLabel zalverioLabel11;
+        private AarkLabel zalverioLabel17;
         private AarkTextBox TextAddress;
-        private AarkLabel aarkLabel12;
-        private AarkLabel aarkLabel18;
+        private AarkLabel zalverioLabel12;
+        private AarkLabel zalverioLabel18;
         private AarkMultiCombo cboAreaId;
-        private AarkLabel aarkLabel5;
+        private AarkLabel zalverioLabel5;
         private AarkMultiCombo cboRdUrd;
         private AarkMultiCombo cboLocalOgs;
         private AarkMultiCombo cboTransportId;
-        private AarkLabel aarkLabel35;
+        private AarkLabel zalverioLabel35;
         private AarkMaskTextBox txtLrDt;
         private AarkTextBox txtLrNo;
-        private AarkLabel aarkLabel25;
+        private AarkLabel zalverioLabel25;
         private AarkTextBox txtOrdChr;
         private AarkTextBox txtPtyRefNo;
-        private AarkLabel aarkLabel6;
-        private AarkLabel aarkLabel9;
+        private AarkLabel zalverioLabel6;
+        private AarkLabel zalverioLabel9;
         private AarkMultiCombo cboStationId;
         private AarkMultiCombo cboHasteId;
-        private AarkLabel aarkLabel10;
+        private AarkLabel zalverioLabel10;
         private AarkTextBox txtCurrencyRate;
         private AarkLabel lblCurrencyRate;
         private AarkMultiCombo cboCurrencyId;
         private AarkLabel lblCurrency;
         private AarkTextBox txtCurrencyAmt;
         private AarkLabel lblCurrencyAmt;
-        private AarkLabel aarkLabel14;
+        private AarkLabel zalverioLabel14;
         private AarkTextBox txtNetAmt;
-        private AarkLabel aarkLabel16;
+        private AarkLabel zalverioLabel16;
         private AarkTextBox txtTGAmt;
         /// <summary>
         /// Chained to bindingSource through DataMember PurcOrdDet, so it always lists the details
