@@ -6,7 +6,6 @@ using System.Linq.Expressions;
 using System.Data;
 using System.Windows.Forms;
 using Microsoft.EntityFrameworkCore.Metadata.Conventions;
-using Ease;
 using System.ComponentModel;
 using Transaction.Models;
 

@@ -12,7 +12,6 @@ using Transaction.Models.PurcChlnItem;
 using Transaction.Models.UnitMst;
 using Transaction.Models.VchSeries;
 using Transaction.Models.PurcOrderMst;
-using Comman.Models.ExpenseMst;
 using Transaction.Models.CompMst;
 using ClosedXML.Excel;
 using Transaction.Models.PurcOrderDet;

@@ -17,8 +17,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models;
 using Transaction.Models.Services;
-using Transaction.Forms;
-using DataAccess;
 namespace Transaction
 {
     public partial class frmPurcInquiryMst : frmNavigation

@@ -22,7 +22,6 @@ using Microsoft.EntityFrameworkCore;
 using Transaction.Models;
 using Transaction.Models.PurcInqMst;
 using Transaction.Models.Services;
-using Transaction.MyClasses;
 
 namespace Transaction
 {

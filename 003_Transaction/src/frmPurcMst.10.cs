@@ -14,7 +14,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
-using MySql.Data.MySqlClient;
 using Transaction.Models.PurcMst;
 using Microsoft.EntityFrameworkCore;
 

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Microsoft.EntityFrameworkCore;
-using Rpt_Rzrpay;
 using Liabrary;
 using Transaction.Models;
 

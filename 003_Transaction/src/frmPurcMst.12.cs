@@ -16,7 +16,6 @@ using Microsoft.EntityFrameworkCore;
 using Liabrary;
 using System.Data.SqlClient;
 using System.ComponentModel;
-using Transaction.EntityModels;
 using Transaction.Models.PurcMst;
 using Transaction.Models.ModVehicleMst;
 using Transaction.Models.ModDriverMst;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Liabrary;
-using MySql.Data.MySqlClient;
 namespace Transaction
 {
     public partial class frmPurcMst : frmNavigation

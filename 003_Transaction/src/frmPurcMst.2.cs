@@ -17,7 +17,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Text.RegularExpressions;
 using Transaction.Models.PurcMst;
-using Transaction.Services;
 namespace Transaction
 {
 	public partial class frmPurcMst : frmNavigation

@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using MySql.Data.MySqlClient;
 using Liabrary;
 using System.ComponentModel;
 using System.Data.Common;

@@ -17,7 +17,6 @@ using System.Windows.Forms;
 using Transaction.Models;
 using Transaction.Models.PurcOrdMst;
 using Liabrary;
-using MySql.Data.MySqlClient;
 using Microsoft.EntityFrameworkCore;
 using Transaction.Models.SalesOrder;
 

@@ -18,7 +18,6 @@ using Liabrary;
 using Transaction.Models;
 using Transaction.Models.PurcOrdMst;
 using Transaction.Models.Services;
-using MySql.Data.MySqlClient;
 
 namespace Transaction
 {

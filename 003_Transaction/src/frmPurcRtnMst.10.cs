@@ -16,7 +16,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models.PurcRtnMst;
-using Transaction.Properties;
 
 
 namespace Transaction

@@ -20,7 +20,6 @@ using System.Drawing.Imaging;
 using System.ComponentModel;
 using Liabrary;
 using Transaction.Models.PurcRtnMst;
-using Transaction.Lib;
 
 namespace Transaction
 {

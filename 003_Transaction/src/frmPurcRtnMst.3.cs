@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models.PurcRtnMst;
 using Microsoft.EntityFrameworkCore;
-using MySql.Data.MySqlClient;
 using Control = System.Windows.Forms.Control;
 
 namespace Transaction

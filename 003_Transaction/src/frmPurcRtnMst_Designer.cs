@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Data.SqlClient;
-using DataAccess;
 using Microsoft.EntityFrameworkCore;
 
 namespace Transaction
