@@ -36,52 +36,9 @@ namespace Transaction
     /// nAddEditMode (0 browse, 1 add, 2 edit as used here) and the numbering switches read in
     /// txtInvChr_Validating.
     /// </summary>
-    public class frmSaleBrcdMst : Liabrary.frmNavigation
+    public partial class frmSaleBrcdMst : Liabrary.frmNavigation
     {
         #region Constructor
-
-        ZalverioTextBox txtRemarks;
-        ZalverioDataGridView grdPurc;
-        ZalverioMaskTextBox txtInvDt;
-        ZalverioTextBox txtInvNo;
-        ZalverioMultiCombo cboMode;
-        ZalverioMultiCombo cboBookId;
-        ZalverioTextBox txtNetAmt;
-        ZalverioMultiCombo cboStatus;
-        ZalverioTextBox txtInvChr;
-        ZalverioTextBox TextPurcSubDetId;
-        ZalverioMaskTextBox txtInvTime;
-        ZalverioMultiCombo cboTaxType;
-        ZalverioTextBox txtRefName;
-        ZalverioTextBox txtMobNo;
-        ZalverioTextBoxColumn ColSrNo;
-        ZalverioComboColumn ColItemId;
-        ZalverioTextBoxColumn ColExpDt;
-        ZalverioTextBoxColumn ColMstRate;
-        ZalverioTextBoxColumn ColPackPer;
-        ZalverioTextBoxColumn ColDiscPer;
-        ZalverioTextBoxColumn ColVatPer;
-        ZalverioTextBoxColumn ColCessPer;
-        ZalverioTextBoxColumn ColRatePerUnit;
-        ZalverioTextBoxColumn ColItemGrpId;
-        ZalverioTextBox txtContainerNo;
-        ZalverioTextBox txtContainerSealNo;
-        ZalverioTextBox txtDueDays;
-        ZalverioMaskTextBox txtDueDate;
-        ZalverioTextBox txtLrNo;
-
-        /// <summary>
-        /// Detail rows of the current invoice; grid row indexes are used directly as positions in
-        /// this source, so the two must stay in the same order.
-        /// </summary>
-        private BindingSource bindingSourceDet;
-
-
-        /// <summary>
-        /// Entry and Code identify this screen's vouchers; they go into the related-data check and
-        /// the duplicate-number filter, so both must be set before those handlers run.
-        /// </summary>
-        string Entry, Code;
 
         #endregion
 

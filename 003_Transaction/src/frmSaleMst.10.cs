@@ -21,24 +21,6 @@ namespace Transaction
 {
 	public partial class frmSaleMst: frmNavigation
 	{
-		private ZalverioMultiCombo cboAccId;
-		private ZalverioDataGridView grdPurc;
-		private ZalverioMaskTextBox txtInvDt;
-		private ZalverioMultiCombo cboFromOrdChl;
-		private ZalverioTextBox txtChlNo;
-		/// <summary>
-		/// Holds the detail lines shown in grdPurc; the delete loop relies on setting the grid's
-		/// current cell to move this source's Current to the matching SaleDet.
-		/// </summary>
-		private BindingSource bindingSourceDet;
-		/// <summary>
-		/// Passed to frmSelectionList together with the form name and the combo name.
-		/// </summary>
-		private string Code;
-		/// <summary>
-		/// Used here only to delete the existing detail lines before the replacements are added.
-		/// </summary>
-		protected SaleMstService SalemstService;
 		private bool ListFromChallan()
 		{
 			// Seeding the list with 0 keeps the IN clause valid when there are no linked lines,

@@ -27,52 +27,6 @@ namespace Transaction
 {
     public partial class frmSaleRtnMst : Liabrary.frmNavigation
     {
-        /// <summary>
-        /// Grid for extra charges and discounts; each row is matched to one of the record's nine
-        /// AdLsFld slots by the Tag on its ColAmount cell.
-        /// </summary>
-        private Liabrary.AddLessGridView grdAdLs;
-        private Liabrary.ZalverioMultiCombo cboAccId;
-        private Liabrary.ZalverioTextBox txtSerialNo;
-        private Liabrary.ZalverioDataGridView grdPurc;
-        private Liabrary.ZalverioMultiCombo cboBookId;
-        private Liabrary.ZalverioTextBox TextAddress;
-        private Liabrary.ZalverioMultiCombo cboFromOrdChl;
-        private Liabrary.ZalverioTextBox TextCurBal;
-        private Liabrary.ZalverioComboColumn ColItemCode;
-        private Liabrary.ZalverioComboColumn ColItemId;
-        private Liabrary.ZalverioComboColumn ColItemSubGrpId;
-        private Liabrary.ZalverioComboColumn ColLotId;
-        private Liabrary.ZalverioTextBoxColumn ColExpDt;
-        private Liabrary.ZalverioTextBoxColumn ColPcs;
-        private Liabrary.ZalverioTextBoxColumn ColRate;
-        private Liabrary.ZalverioTextBoxColumn ColMrp;
-        private Liabrary.ZalverioTextBoxColumn ColNMrp;
-        private Liabrary.ZalverioTextBoxColumn ColPTR;
-        private Liabrary.ZalverioTextBoxColumn ColPTS;
-        private Liabrary.ZalverioTextBoxColumn ColPSaleRate;
-        private Liabrary.ZalverioTextBoxColumn ColPMrp;
-        /// <summary>
-        /// Binds grdPurc rows to SaleRtnDet objects; the stock lookup writes PRate and PTR straight
-        /// onto its current item.
-        /// </summary>
-        private BindingSource bindingSourceDet;
-        private string Entry;
-        /// <summary>
-        /// Every SaleRtnMst query and serial-number filter in this form is narrowed to this value.
-        /// </summary>
-        private string Code;
-        /// <summary>
-        /// Handed to the selection dialog when the View button is clicked with no filter.
-        /// </summary>
-        protected DataTable TblSaleRtnMst;
-        private Liabrary.ZalverioDataGridView grdSubDet;
-        /// <summary>
-        /// Set by the View handler only when a record is found, so a search that finds nothing
-        /// keeps the previous id.
-        /// </summary>
-        protected int nSearchId { get; set; }
-
         private void cboAccId_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Both boxes are cleared first, so an empty selection never leaves the previous

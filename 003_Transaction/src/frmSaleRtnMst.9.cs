@@ -25,29 +25,8 @@ namespace Transaction
     /// Sales-return form built on frmNavigation; the members here only assemble the data a printed
     /// invoice is bound to.
     /// </summary>
-    public class frmSaleRtnMst : Liabrary.frmNavigation
+    public partial class frmSaleRtnMst : Liabrary.frmNavigation
     {
-        #region enum
-        /// <summary>
-        /// Add/less charges grid; each visible row adds that charge's Caption, Sign, Perc and Amt
-        /// columns from SaleRtnMst to the print query, named from the Tag of its ColAmount cell.
-        /// </summary>
-        private AddLessGridView grdAdLs;
-        #endregion enum
-        #region Local Variable
-        /// <summary>
-        /// Compared with SaleRtnMst.Entry in the print filter; a null Entry column in the table is
-        /// compared as an empty string.
-        /// </summary>
-        private string Entry;
-        /// <summary>
-        /// Compared with SaleRtnMst.Code in the same way as Entry.
-        /// </summary>
-        private string Code;
-
-        private string IsRSP;
-        #endregion
-
         #region Print   
         /// <summary>
         /// Doubles every apostrophe so the text can sit inside a single-quoted SQL literal, e.g.
