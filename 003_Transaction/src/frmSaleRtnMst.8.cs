@@ -232,7 +232,7 @@ namespace Transaction {
                     frmeMailStatus MailSatus = new frmeMailStatus(dt, cPrintFile, "SaleRtnId");
                     MailSatus.ShowDialog();
                 } else if (frm.Tag.Tostring().Trim() == "eWayBill") {
-                    frmeWayBillStatus eWayBillStatus = new frmeWayBillStatus(frm.nFInvNo, frm.nTInvNo, frm.cInvChr, frm.nBookId, cPrintFile, "SaleId", Code);
+                    frmeWayBillStatus eWayBillStatus = new frmeWayBillStatus(frm.nFInvNo, frm.nTInvNo, frm.cInvChr, frm.nBookId, cPrintFile, "SaleRtnId", Code, Entry);
                     eWayBillStatus.ShowDialog();
 
                     ((ToolStripButton)bindingNavigator.Items["btnEdit"]).Enabled = false;
