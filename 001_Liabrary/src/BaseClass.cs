@@ -452,5 +452,143 @@ namespace Liabrary
         }
 
         #endregion
+
+        #region Next year and settings
+
+        // Creates the next financial year of the open company: a copy of its CompMst row one
+        // year on, linked both ways (PrevYr*/NextYr*), with its own database and tables.
+        public static void CreateNextYear()
+        {
+            DataTable tblComp = new DataTable();
+            using (SqlConnection cn = NewConnection())
+            using (SqlDataAdapter da = new SqlDataAdapter("Select * from " + GlobalVars.gComDatabase + ".dbo.CompMst Where CompId = @CompId", cn))
+            {
+                da.SelectCommand.Parameters.AddWithValue("@CompId", GlobalVars.gnCompId);
+                da.Fill(tblComp);
+            }
+            if (tblComp.Rows.Count == 0)
+                return;
+            DataRow comp = tblComp.Rows[0];
+            if (Extension.ToInt32(comp["NextYrCompId"]) > 0)
+            {
+                MessageBox.Show("Next year is already created : " + Extension.Tostring(comp["NextYrDbName"]), "Alert Message!");
+                return;
+            }
+            comp["FromDate"] = GlobalVars.FyStartDate.AddYears(1);
+            comp["ToDate"] = GlobalVars.FyEndDate.AddYears(1);
+            comp["PrevYrCompId"] = GlobalVars.gnCompId;
+            comp["PrevYrDbName"] = GlobalVars.gCurDatabase;
+            comp["NextYrCompId"] = DBNull.Value;
+            comp["NextYrDbName"] = DBNull.Value;
+            comp["DbName"] = DBNull.Value;
+            List<DataColumn> aCols = tblComp.Columns.Cast<DataColumn>().Where(c => !c.ColumnName.Equals("CompId", StringComparison.OrdinalIgnoreCase)).ToList();
+            List<SqlParameter> aParams = aCols.Select((c, i) => new SqlParameter("@p" + i.ToString(), comp[c] ?? DBNull.Value)).ToList();
+            int nNewCompId = Extension.ToInt32(ExecScalar("Insert into " + GlobalVars.gComDatabase + ".dbo.CompMst (" + string.Join(",", aCols.Select(c => "[" + c.ColumnName + "]")) + ") " +
+                                                          "Values (" + string.Join(",", aParams.Select(p => p.ParameterName)) + "); Select scope_identity()", aParams.ToArray()));
+            string cDbName = GlobalVars.gComDatabase + "Yr" + GlobalVars.FyStartDate.AddYears(1).Year.ToString() + "Id" + nNewCompId.ToString();
+            ExecuteNonQuery("Update " + GlobalVars.gComDatabase + ".dbo.CompMst set DbName = @DbName Where CompId = @CompId",
+                new SqlParameter("@DbName", cDbName), new SqlParameter("@CompId", nNewCompId));
+            ExecuteNonQuery("Update " + GlobalVars.gComDatabase + ".dbo.CompMst set NextYrCompId = @NextYrCompId, NextYrDbName = @NextYrDbName Where CompId = @CompId",
+                new SqlParameter("@NextYrCompId", nNewCompId), new SqlParameter("@NextYrDbName", cDbName), new SqlParameter("@CompId", GlobalVars.gnCompId));
+            ExecuteSQL("Create Database " + cDbName);
+
+            string cCurDatabase = GlobalVars.gCurDatabase;
+            GlobalVars.gCurDatabase = cDbName;
+            try
+            {
+                using (frmUpdateTables frm = new frmUpdateTables("C"))
+                    frm.ShowDialog();
+                ExecuteSQL("Insert into " + cDbName + ".dbo.ScheduleMst(Type,SchGroup,SchHead,Schedule,SubSchedule) select Type,SchGroup,SchHead,Schedule,SubSchedule from " + cCurDatabase + ".dbo.ScheduleMst");
+            }
+            finally
+            {
+                GlobalVars.gCurDatabase = cCurDatabase;
+            }
+            MessageBox.Show("Next year created : " + GlobalVars.gcCompName + " [" + GlobalVars.FyStartDate.AddYears(1).ToString("dd/MM/yyyy") + " To " + GlobalVars.FyEndDate.AddYears(1).ToString("dd/MM/yyyy") + "]", "Alert Message!");
+        }
+
+        // Replaces the rows of a common table by the rows of tblSource (columns both have).
+        private static void ImportRows(DataTable tblSource, string cTable)
+        {
+            DataTable tblTarget = new DataTable();
+            FillTable(tblTarget, "Select * from " + GlobalVars.gComDatabase + ".dbo." + cTable + " Where 1 = 0");
+            List<string> aCols = tblTarget.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(c => tblSource.Columns.Contains(c)).ToList();
+            using (SqlConnection cn = NewConnection())
+            {
+                cn.Open();
+                using (SqlTransaction tr = cn.BeginTransaction())
+                {
+                    using (SqlCommand cmd = new SqlCommand("Delete from " + GlobalVars.gComDatabase + ".dbo." + cTable, cn, tr))
+                        cmd.ExecuteNonQuery();
+                    string cInsert = "Set Identity_Insert " + GlobalVars.gComDatabase + ".dbo." + cTable + " On; " +
+                                     "Insert into " + GlobalVars.gComDatabase + ".dbo." + cTable + " (" + string.Join(",", aCols.Select(c => "[" + c + "]")) + ") " +
+                                     "Values (" + string.Join(",", aCols.Select((c, i) => "@p" + i.ToString())) + "); " +
+                                     "Set Identity_Insert " + GlobalVars.gComDatabase + ".dbo." + cTable + " Off";
+                    foreach (DataRow row in tblSource.Rows)
+                    {
+                        using (SqlCommand cmd = new SqlCommand(cInsert, cn, tr))
+                        {
+                            for (int i = 0; i < aCols.Count; i++)
+                                cmd.Parameters.AddWithValue("@p" + i.ToString(), row[aCols[i]] ?? DBNull.Value);
+                            cmd.ExecuteNonQuery();
+                        }
+                    }
+                    tr.Commit();
+                }
+            }
+        }
+
+        private static string AskFile(FileDialog dialog)
+        {
+            using (dialog)
+            {
+                dialog.Filter = "Settings (*.xml)|*.xml";
+                dialog.FileName = "RepSettings.xml";
+                return dialog.ShowDialog() == DialogResult.OK ? dialog.FileName : "";
+            }
+        }
+
+        // Writes the report settings (common UserRepXml) to an XML file the user picks.
+        public static void RepExportRepSettings()
+        {
+            string cFile = AskFile(new SaveFileDialog());
+            if (cFile == "")
+                return;
+            DataTable tbl = new DataTable("UserRepXml");
+            FillTable(tbl, "Select * from " + GlobalVars.gComDatabase + ".dbo.UserRepXml");
+            tbl.WriteXml(cFile, XmlWriteMode.WriteSchema);
+            MessageBox.Show("Report settings exported to " + cFile, "Alert Message!");
+        }
+
+        // Reads the report settings into the common UserRepXml: with lDefault from RepSettings.xml
+        // in the program folder (nothing happens when there is none), else from a file the user
+        // picks.
+        public static void RepImportRepSettings(bool lDefault)
+        {
+            string cFile = lDefault ? Path.Combine(Application.StartupPath, "RepSettings.xml") : AskFile(new OpenFileDialog());
+            if (cFile == "" || !File.Exists(cFile))
+                return;
+            DataTable tbl = new DataTable();
+            tbl.ReadXml(cFile);
+            ImportRows(tbl, "UserRepXml");
+            if (!lDefault)
+                MessageBox.Show("Report settings imported from " + cFile, "Alert Message!");
+        }
+
+        // Reads settings exported from another installation (an XML data set whose tables are
+        // common tables, e.g. UserRepXml, ScreenMst) into the common database.
+        public static void ImportSettings()
+        {
+            string cFile = AskFile(new OpenFileDialog());
+            if (cFile == "")
+                return;
+            DataSet ds = new DataSet();
+            ds.ReadXml(cFile);
+            foreach (DataTable tbl in ds.Tables)
+                ImportRows(tbl, tbl.TableName);
+            MessageBox.Show("Settings imported from " + cFile, "Alert Message!");
+        }
+
+        #endregion
     }
 }

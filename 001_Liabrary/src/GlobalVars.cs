@@ -14,6 +14,8 @@ namespace Liabrary
 
         // Connection string of the current company database (EF contexts take it as it is).
         public static string connectionString = "";
+        // The mobile app's MySQL database (frmTransferMobileAppData).
+        public static string gMySqlConnString = "";
 
         // Common database (CompMst, UserMst, InstallMst, masters) and current company database.
         public static string gComDatabase;

@@ -1,5 +1,4 @@
 using System;
-using BAL;
 
 namespace GENERAL {
     public partial class frmMDI {

@@ -172,7 +172,7 @@ namespace GENERAL
 		private ToolStripMenuItem RepReceipt;
 		private ToolStripMenuItem RepRcptReg;
 		private ToolStripMenuItem RepRcptDet;
-		private ToolStripMenuItem bhojajPassToolStripMenuItem;
+		private ToolStripMenuItem evlemexPassToolStripMenuItem;
 		private ToolStripMenuItem RepPassReg;
 		private ToolStripMenuItem mnuCurrencyMst;
 		private ToolStripSeparator toolStripSeparator14;
