@@ -2,6 +2,8 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
 
@@ -14,6 +16,9 @@ namespace GENERAL
         [STAThread]
         public static void Main()
         {
+            // Dates are day first (dd/MM/yyyy), as the program writes and reads them.
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-GB");
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             ReadSettings(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None));
@@ -74,10 +79,14 @@ namespace GENERAL
             return tbl.Rows.Count > 0 ? tbl.Rows[0] : null;
         }
 
-        // A column of the row as text, "" when the table has no such column.
-        private static string Col(DataRow row, string cColumn)
+        // The first of the columns that the row has, as text (a date as dd/MM/yyyy); "" when it
+        // has none of them.
+        private static string Col(DataRow row, params string[] aColumns)
         {
-            return row != null && row.Table.Columns.Contains(cColumn) ? Extension.Tostring(row[cColumn]).Trim() : "";
+            string cColumn = row == null ? null : aColumns.FirstOrDefault(c => row.Table.Columns.Contains(c));
+            if (cColumn == null)
+                return "";
+            return row[cColumn] is DateTime ? ((DateTime)row[cColumn]).ToString("dd/MM/yyyy") : Extension.Tostring(row[cColumn]).Trim();
         }
 
         // A name column of a master (StateMst, CityMst, ...) in the common database, by id.
@@ -90,7 +99,7 @@ namespace GENERAL
         // (StateId), the master's name.
         private static string CompText(DataRow row, string cColumn, string cTable, string cIdColumn, string cNameColumn)
         {
-            if (row.Table.Columns.Contains(cColumn) || !row.Table.Columns.Contains(cIdColumn))
+            if (row.Table.Columns.Contains(cColumn) || !row.Table.Columns.Contains(cIdColumn) || Extension.ToInt32(row[cIdColumn]) == 0)
                 return Col(row, cColumn);
             return MasterName(cTable, cIdColumn, cNameColumn, row[cIdColumn]);
         }
@@ -130,36 +139,35 @@ namespace GENERAL
             GlobalVars.gnCompId = Extension.ToInt32(comp["CompId"]);
             GlobalVars.gCurDatabase = Col(comp, "DbName");
             GlobalVars.gCurDatabaseWithPath = GlobalVars.gComDatabaseWithPath.Substring(0, GlobalVars.gComDatabaseWithPath.Length - GlobalVars.gComDatabase.Length) + GlobalVars.gCurDatabase;
-            GlobalVars.gcCompCode = Col(comp, "CompCode");
+            GlobalVars.gcCompCode = Col(comp, "CompCode", "CompSymbol");
             GlobalVars.gcCompName = Col(comp, "CompName");
             GlobalVars.gcCompCaption = Col(comp, "CompCaption");
-            GlobalVars.gcCompAdd1 = Col(comp, "CompAdd1");
-            GlobalVars.gcCompAdd2 = Col(comp, "CompAdd2");
-            GlobalVars.gcCompAdd3 = Col(comp, "CompAdd3");
+            GlobalVars.gcCompAdd1 = Col(comp, "Address1", "CompAdd1");
+            GlobalVars.gcCompAdd2 = Col(comp, "Address2", "CompAdd2");
+            GlobalVars.gcCompAdd3 = Col(comp, "Address3", "CompAdd3");
             GlobalVars.gcCompCity = CompText(comp, "CompCity", "CityMst", "CityId", "CityName");
             GlobalVars.gcCompState = CompText(comp, "CompState", "StateMst", "StateId", "StateName");
             GlobalVars.gcCompCountry = CompText(comp, "CompCountry", "CountryMst", "CountryId", "CountryName");
-            GlobalVars.gcCompPinCode = Col(comp, "CompPinCode");
-            GlobalVars.gcCompPhoneNo = Col(comp, "CompPhoneNo");
-            GlobalVars.gcCompMobNo = Col(comp, "CompMobNo");
-            GlobalVars.gcCompEmail = Col(comp, "CompEmail");
-            GlobalVars.gcCompPAN = Col(comp, "CompPAN");
-            GlobalVars.gcCompCstNo = Col(comp, "CompCstNo");
-            GlobalVars.gcCompCstDate = Col(comp, "CompCstDate");
-            GlobalVars.gcCompGstNo = Col(comp, "CompGstNo");
-            GlobalVars.gcCompGstDate = Col(comp, "CompGstDate");
-            GlobalVars.gcCompNewGstNo = Col(comp, "CompNewGstNo");
-            GlobalVars.gcCompNewGstDate = Col(comp, "CompNewGstDate");
-            GlobalVars.gcCompBankName = Col(comp, "CompBankName");
-            GlobalVars.gcCompBankBranch = Col(comp, "CompBankBranch");
-            GlobalVars.gcCompBankAcNo = Col(comp, "CompBankAcNo");
-            GlobalVars.gcCompBankIFSC = Col(comp, "CompBankIFSC");
-            GlobalVars.gcCompRemarks = Col(comp, "CompRemarks");
-            GlobalVars.gcCompExFileNo = Col(comp, "CompExFileNo");
-            GlobalVars.gcCompExIECNo = Col(comp, "CompExIECNo");
-            GlobalVars.gcCompExRCMCNo = Col(comp, "CompExRCMCNo");
+            GlobalVars.gcCompPinCode = Col(comp, "PinCode", "CompPinCode");
+            GlobalVars.gcCompPhoneNo = Col(comp, "PhoneNo", "CompPhoneNo");
+            GlobalVars.gcCompMobNo = Col(comp, "MobileNo", "CompMobNo");
+            GlobalVars.gcCompEmail = Col(comp, "EmailId", "CompEmail");
+            GlobalVars.gcCompPAN = Col(comp, "PAN", "CompPAN");
+            GlobalVars.gcCompCstNo = Col(comp, "CstNo", "CompCstNo");
+            GlobalVars.gcCompCstDate = Col(comp, "CstDate", "CompCstDate");
+            GlobalVars.gcCompGstNo = Col(comp, "GstNo", "CompGstNo");
+            GlobalVars.gcCompGstDate = Col(comp, "GstDate", "CompGstDate");
+            GlobalVars.gcCompNewGstNo = Col(comp, "NewGstNo", "CompNewGstNo");
+            GlobalVars.gcCompNewGstDate = Col(comp, "NewGstDate", "CompNewGstDate");
+            GlobalVars.gcCompBankName = Col(comp, "BankName", "CompBankName");
+            GlobalVars.gcCompBankBranch = Col(comp, "BankBranch", "CompBankBranch");
+            GlobalVars.gcCompBankAcNo = Col(comp, "BankAcNo", "CompBankAcNo");
+            GlobalVars.gcCompBankIFSC = Col(comp, "BankIFSC", "CompBankIFSC");
+            GlobalVars.gcCompRemarks = Col(comp, "Remarks", "CompRemarks");
+            GlobalVars.gcCompExFileNo = Col(comp, "ExFileNo", "CompExFileNo");
+            GlobalVars.gcCompExIECNo = Col(comp, "ExIECNo", "CompExIECNo");
+            GlobalVars.gcCompExRCMCNo = Col(comp, "ExRCMCNo", "CompExRCMCNo");
             GlobalVars.gcIsSisterConcern = Col(comp, "IsSisterConcern");
-            GlobalVars.gCurrRateCurrencyId = Extension.ToInt32(Col(comp, "CurrId"));
 
             GlobalVars.FyStartDate = Extension.ToDateTime(comp["FromDate"]);
             GlobalVars.FyEndDate = Extension.ToDateTime(comp["ToDate"]);
@@ -174,7 +182,7 @@ namespace GENERAL
                 if (branch != null)
                 {
                     GlobalVars.gcBranchName = Col(branch, "BranchName");
-                    GlobalVars.gcBranchGSTIN = Col(branch, "GSTIN");
+                    GlobalVars.gcBranchGSTIN = Col(branch, "GstNo", "GSTIN");
                     GlobalVars.gcBranchStateName = CompText(branch, "StateName", "StateMst", "StateId", "StateName");
                 }
             }
