@@ -1,7 +1,9 @@
 using System;
 using System.Configuration;
 using System.Data;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using GENERAL;
@@ -27,6 +29,29 @@ namespace Tests
             Program.ReadSettings(ConfigurationManager.OpenExeConfiguration(typeof(frmMDI).Assembly.Location));
             GlobalVars.gComDatabase = "StartTest" + DateTime.Now.ToString("MMddHHmmssfff");
             return GlobalVars.gComDatabase;
+        }
+
+        // Runs action while a timer closes every message box it opens; gives the boxes' captions
+        // and texts. (The load opens screens by date, e.g. on the 1st of a month, that this build
+        // may not hold.)
+        private static List<string> ClosingMessageBoxes(Action action)
+        {
+            List<string> aShown = new List<string>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        object oText = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(box);
+                        aShown.Add(box.Text + ": " + oText);
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return aShown;
         }
 
         [Fact]
@@ -67,8 +92,7 @@ namespace Tests
 
                 using (frmMDI frm = new frmMDI())
                 {
-                    frm.Show();
-                    Application.DoEvents();
+                    ClosingMessageBoxes(() => { frm.Show(); Application.DoEvents(); });
                     Assert.Null(uiError);
                     Assert.StartsWith("Start Test Traders [2024]  User : ", frm.Text);
                     Assert.Contains("[GN - " + cCompDb + "]", frm.Text);
@@ -147,6 +171,18 @@ namespace Tests
                 Assert.Equal("CVP", frm.Param_NewInstance);
                 Assert.Equal("mnuCashPayment", frm.MenuName);
                 frm.Close();
+            }
+        }
+
+        [Fact]
+        public void OpenChildForm_ScreenNotInBuild_TellsTheUser()
+        {
+            using (Form mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                List<string> aShown = ClosingMessageBoxes(() => BaseClass.OpenChildForm(mdi, "Reports.RepLrReg", null, null, "RepLrRegister"));
+                Assert.Equal(new[] { "Alert Message!: The screen Reports.RepLrReg is not in this build." }, aShown);
+                Assert.Empty(mdi.MdiChildren);
             }
         }
     }
