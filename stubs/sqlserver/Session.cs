@@ -168,7 +168,8 @@ public partial class Session
         pg = new NpgsqlConnection(Program.PgConnString);
         pg.Open();
         Pg("SET DateStyle = 'ISO, MDY'");
-        Pg("CREATE SCHEMA IF NOT EXISTS " + TSql.Ident(curDb));
+        if (Scalar("SELECT count(*) FROM pg_namespace WHERE nspname = lower($1)", new List<Param> { new Param { Value = curDb, Type = NpgsqlDbType.Text } }) is long n && n == 0)
+            Pg(TSql.CreateSchema(curDb, true));
         UseDb(curDb);
 
         w.EnvChange(1, TokenWriter.BStr(curDb), TokenWriter.BStr("master"));
@@ -311,7 +312,7 @@ public partial class Session
             foreach (var s in stmts) Run(s, ps, w, doneToken);
             return true;
         }
-        catch (Exception e) when (e is PostgresException || e is SqlError || e is NpgsqlException || e is InvalidOperationException || e is FormatException || e is InvalidCastException || e is OverflowException)
+        catch (Exception e)
         {
             int number = e is SqlError se ? se.Number : e is PostgresException pe ? ErrorNumber(pe.SqlState) : 50000;
             string msg = e is PostgresException pe2 ? pe2.MessageText : e.Message;
@@ -354,8 +355,8 @@ public partial class Session
                 string db = t[1].Text;
                 if (Scalar("SELECT count(*) FROM pg_namespace WHERE nspname = lower($1)", new List<Param> { new Param { Name = "@db", Value = db, Type = NpgsqlDbType.Text } }) is long c && c == 0)
                     throw new SqlError(911, "Database '" + db + "' does not exist. Make sure that the name is entered correctly.");
-                UseDb(db);
                 w.EnvChange(1, TokenWriter.BStr(db), TokenWriter.BStr(curDb));
+                UseDb(db);
                 w.Done(TokenWriter.DoneMore, 0, 0, doneToken);
                 return;
             case "SET":

@@ -207,6 +207,10 @@ static class TSql
         return parts;
     }
 
+    /// <summary>A database is a schema; its comment keeps the name as spelt.</summary>
+    public static string CreateSchema(string db, bool ifNotExists) =>
+        "CREATE SCHEMA " + (ifNotExists ? "IF NOT EXISTS " : "") + Ident(db) + "; COMMENT ON SCHEMA " + Ident(db) + " IS '" + db.Replace("'", "''") + "'";
+
     public static string Ident(string name) => "\"" + name.ToLowerInvariant().Replace("\"", "\"\"") + "\"";
 
     static string Join(IEnumerable<Tok> toks)
@@ -271,7 +275,7 @@ static class TSql
         var t = new List<Tok>(input);
         string k0 = t[0].Up, k1 = t.Count > 1 ? t[1].Up : "";
 
-        if (k0 == "CREATE" && k1 == "DATABASE") return "CREATE SCHEMA " + Ident(t[2].Text);
+        if (k0 == "CREATE" && k1 == "DATABASE") return CreateSchema(t[2].Text, false);
         if (k0 == "DROP" && k1 == "DATABASE") return "DROP SCHEMA " + Ident(t[2].Text) + " CASCADE";
         if (k0 == "CREATE" && k1 == "TABLE") t = Columns(t, t.FindIndex(x => x.Is("(")), false);
         if (k0 == "DECLARE" && t.Count > 2 && t[1].Kind == 'V' && t[2].Is("TABLE"))

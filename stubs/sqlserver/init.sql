@@ -29,6 +29,11 @@ CREATE OR REPLACE FUNCTION public.year(timestamp) RETURNS integer LANGUAGE sql I
 CREATE OR REPLACE FUNCTION public.month(timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS 'select extract(month from $1)::int';
 CREATE OR REPLACE FUNCTION public.day(timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS 'select extract(day from $1)::int';
 CREATE OR REPLACE FUNCTION public.len(text) RETURNS integer LANGUAGE sql IMMUTABLE AS 'select length(rtrim($1))';
+CREATE OR REPLACE FUNCTION public.replicate(text, integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'select repeat($1, $2)';
+CREATE OR REPLACE FUNCTION public.space(integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'select repeat('' '', $1)';
+CREATE OR REPLACE FUNCTION public.charindex(text, text) RETURNS integer LANGUAGE sql IMMUTABLE AS 'select strpos(lower($2), lower($1))';
+CREATE OR REPLACE FUNCTION public.isnumeric(text) RETURNS integer LANGUAGE sql IMMUTABLE AS
+'select case when $1 ~ ''^\s*[-+]?(\d+\.?\d*|\.\d+)\s*$'' then 1 else 0 end';
 CREATE OR REPLACE FUNCTION public.round(double precision, integer) RETURNS double precision LANGUAGE sql IMMUTABLE AS 'select round($1::numeric, $2)::double precision';
 CREATE OR REPLACE FUNCTION public.round(numeric, integer, integer) RETURNS numeric LANGUAGE sql IMMUTABLE AS 'select case when $3 = 0 then round($1, $2) else trunc($1, $2) end';
 CREATE OR REPLACE FUNCTION public.scope_identity() RETURNS numeric LANGUAGE plpgsql VOLATILE AS
@@ -119,7 +124,8 @@ select a.attname::citext, a.attrelid::int, a.attnum::int from pg_attribute a joi
   join pg_namespace n on n.oid = c.relnamespace where a.attnum > 0 and not a.attisdropped and n.nspname = lower($1) $$;
 CREATE OR REPLACE FUNCTION public.mssql_sys_databases() RETURNS TABLE (name citext, database_id integer)
 LANGUAGE sql STABLE AS $$
-select nspname::citext, oid::int from pg_namespace where nspname not like 'pg\_%' and nspname not in ('information_schema', 'public') $$;
+select coalesce(obj_description(oid, 'pg_namespace'), nspname)::citext, oid::int from pg_namespace
+ where nspname not like 'pg\_%' and nspname not in ('information_schema', 'public') $$;
 CREATE OR REPLACE FUNCTION public.mssql_is_tables(text) RETURNS TABLE (table_catalog citext, table_schema citext, table_name citext, table_type citext)
 LANGUAGE sql STABLE AS $$
 select table_schema::citext, 'dbo'::citext, table_name::citext, (case when table_type = 'VIEW' then 'VIEW' else 'BASE TABLE' end)::citext
@@ -134,7 +140,8 @@ CREATE OR REPLACE FUNCTION public.db_id(text) RETURNS integer LANGUAGE sql STABL
 'select oid::int from pg_namespace where nspname = lower($1)';
 CREATE OR REPLACE FUNCTION public.db_id() RETURNS integer LANGUAGE sql STABLE AS
 'select oid::int from pg_namespace where nspname = current_schema()';
-CREATE OR REPLACE FUNCTION public.db_name() RETURNS text LANGUAGE sql STABLE AS 'select current_schema()::text';
+CREATE OR REPLACE FUNCTION public.db_name() RETURNS text LANGUAGE sql STABLE AS
+'select coalesce(obj_description(oid, ''pg_namespace''), nspname)::text from pg_namespace where nspname = current_schema()';
 CREATE OR REPLACE FUNCTION public.object_id(text) RETURNS integer LANGUAGE sql STABLE AS $$
 select to_regclass(case when cardinality(p) >= 2 then quote_ident(lower(p[1])) || '.' || quote_ident(lower(p[cardinality(p)]))
   else quote_ident(current_schema()) || '.' || quote_ident(lower(p[1])) end)::oid::int
