@@ -189,6 +189,22 @@ namespace Tests
         }
 
         [Fact]
+        public void IsnullAndComparisonsConvertAsSqlServerDoes()
+        {
+            using (var conn = Open())
+            {
+                string table = NewTable(conn, "HasteMst");
+                Execute(conn, "insert into " + table + " (AccName, IsPaid) values (null, 1)");
+                var row = Fill(conn, "select isnull(AccName, 0) Name, isnull(Bal, '') Bal, isnull(Date, '') Date, isnull(IsPaid, 0) Paid from " + table +
+                    " where IsPaid = 1 and isnull(AccName, '') like '' and isnull(Bal, 0) = 0").Tables[0].Rows[0];
+                Assert.Equal("0", row["Name"]);
+                Assert.Equal(0m, row["Bal"]);
+                Assert.Equal(new DateTime(1900, 1, 1), row["Date"]);
+                Assert.Equal(true, row["Paid"]);
+            }
+        }
+
+        [Fact]
         public void SchemaChecksRunDdlOnlyWhenMissing()
         {
             using (var conn = Open())
@@ -248,7 +264,9 @@ namespace Tests
                 Assert.Equal(new[] { 1, 2 }, items.Select(i => i.StandInItemId));
                 Assert.Equal(99.99m, items[1].Rate);
                 Assert.Equal(new DateTime(2024, 4, 1), items[0].CrtDate);
-                Assert.Equal("Book", db.StandInItem.Where(i => i.ItemName == "BOOK").Select(i => i.ItemName).Single());
+                string name = "BOOK";
+                Assert.Equal("Book", db.StandInItem.Where(i => i.ItemName == name).Select(i => i.ItemName).Single());
+                Assert.Equal("Book", db.StandInItem.OrderBy(i => i.StandInItemId).Skip(1).Take(5).Single().ItemName);
                 var pen = db.StandInItem.First(i => i.ItemName.StartsWith("P"));
                 pen.Rate = 11m;
                 db.SaveChanges();
