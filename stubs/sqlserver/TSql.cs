@@ -286,6 +286,7 @@ static class TSql
             t.InsertRange(0, new[] { R("CREATE TEMP TABLE " + tv) });
         }
         if (k0 == "ALTER" && k1 == "TABLE") t = AlterTable(t);
+        if (k0 is "CREATE" or "DROP" && t.FindIndex(x => x.Is("INDEX")) is int ix && ix > 0 && ix < 4) t = Index(t, ix);
         if (k0 == "MERGE") t = Merge(t);
 
         Functions(t);
@@ -504,6 +505,34 @@ static class TSql
             return o;
         }
         return Columns(t, add + 1, true);
+    }
+
+    /// <summary>CREATE [UNIQUE] [NONCLUSTERED] INDEX name ON table (...) and DROP INDEX name ON table: an index
+    /// name is per table in SQL Server and per schema in PostgreSQL, so the table's name joins it.</summary>
+    static List<Tok> Index(List<Tok> t, int ix)
+    {
+        int on = t.FindIndex(ix, x => x.Is("ON"));
+        if (on < 0) return t;
+        int open = t.FindIndex(on, x => x.Is("("));
+        int tableEnd = open < 0 ? t.Count : open;
+        string name = Ident(t[ix + 1].Text + "_" + t[tableEnd - 1].Text);
+        if (t[0].Is("DROP"))
+        {
+            var schema = tableEnd - on > 2 && t[on + 1].Up != "DBO" ? Ident(t[on + 1].Text) + "." : "";
+            return new List<Tok> { R("DROP INDEX IF EXISTS " + schema + name) };
+        }
+        var o = t.GetRange(0, ix + 1).Where(x => !(x.Is("CLUSTERED") || x.Is("NONCLUSTERED"))).ToList();
+        o.Add(R(name));
+        o.AddRange(t.GetRange(on, tableEnd - on));
+        int close = Close(t, open);
+        o.AddRange(t.GetRange(open, close - open + 1));
+        for (int i = close + 1; i < t.Count; i++)
+        {
+            if (t[i].Is("WITH") && i + 1 < t.Count && t[i + 1].Is("(")) i = Close(t, i + 1);
+            else if (t[i].Is("ON")) i++;
+            else o.Add(t[i]);
+        }
+        return o;
     }
 
     /// <summary>EF Core's batched insert: MERGE t USING (VALUES ...) AS i (...) ON 1=0 WHEN NOT MATCHED THEN

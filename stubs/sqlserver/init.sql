@@ -116,7 +116,7 @@ select c.relname::citext, c.oid::int, 1, 'U'::citext, 'USER_TABLE'::citext from 
  where c.relkind in ('r', 'p') and n.nspname = lower($1) $$;
 CREATE OR REPLACE FUNCTION public.mssql_sys_objects(text) RETURNS TABLE (name citext, object_id integer, schema_id integer, type citext, type_desc citext)
 LANGUAGE sql STABLE AS $$
-select c.relname::citext, c.oid::int, 1, (case c.relkind when 'v' then 'V ' else 'U ' end)::citext, (case c.relkind when 'v' then 'VIEW' else 'USER_TABLE' end)::citext
+select c.relname::citext, c.oid::int, 1, (case c.relkind when 'v' then 'V' else 'U' end)::citext, (case c.relkind when 'v' then 'VIEW' else 'USER_TABLE' end)::citext
   from pg_class c join pg_namespace n on n.oid = c.relnamespace where c.relkind in ('r', 'p', 'v') and n.nspname = lower($1) $$;
 CREATE OR REPLACE FUNCTION public.mssql_sys_columns(text) RETURNS TABLE (name citext, object_id integer, column_id integer)
 LANGUAGE sql STABLE AS $$
