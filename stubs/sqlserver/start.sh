@@ -1,7 +1,7 @@
 #!/bin/bash
 # Starts the SQL Server stand-in: PostgreSQL on 127.0.0.1 (data under $RUN_DIR/pgdata) and the
 # stand-in program (stubs/sqlserver) on 127.0.0.1:$SQLSERVER_PORT. Safe to run again.
-# Stop with: stubs/sqlserver/start.sh stop
+# Stop with: stubs/sqlserver/stop.sh (or start.sh stop)
 set -e
 HERE="$(cd "$(dirname "$0")" && pwd)"
 RUN_DIR="${RUN_DIR:-/tmp/general-run}"
