@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
+using OfficeOpenXml;
 using Xunit;
 
 namespace Tests
@@ -127,6 +130,80 @@ namespace Tests
                 // Without names the SumThisColumn columns are totalled.
                 BaseClass.UpdateFooterTotalNew(grd, null);
                 Assert.Equal(6d, footer.Rows[0].Cells["txtTPcs"].Value);
+            }
+        }
+    
+        // A print table of two documents (BankId 1 with two lines, BankId 2 with one).
+        private static DataTable PrintTable()
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("BankId", typeof(int));
+            dt.Columns.Add("AccName", typeof(string));
+            dt.Columns.Add("SrNo", typeof(int));
+            dt.Columns.Add("Amount", typeof(double));
+            dt.Columns.Add("eMail", typeof(string));
+            dt.Rows.Add(1, "RAM TRADERS", 0, 100.5, "ram@example.com");
+            dt.Rows.Add(1, "RAM TRADERS", 0, 20, "ram@example.com");
+            dt.Rows.Add(2, "SITA STORES", 0, 7, "");
+            return dt;
+        }
+
+        // A template as the F8 generator makes them: #Column# cells, the #SrNo# row the line row.
+        private static string Template(string cFolder)
+        {
+            string cFile = Path.Combine(cFolder, "BankVoucher.xlsx");
+            using (var pck = new ExcelPackage())
+            {
+                var ws = pck.Workbook.Worksheets.Add("Voucher");
+                ws.Cells[1, 1].Value = "Party : #AccName#";
+                ws.Cells[2, 1].Value = "#SrNo#";
+                ws.Cells[2, 2].Value = "#Amount#";
+                ws.Cells[3, 1].Value = "End of #AccName#";
+                pck.SaveAs(new FileInfo(cFile));
+            }
+            return cFile;
+        }
+
+        [Fact]
+        public void Print_FillsTheTemplateOneSheetADocument_IntoThePrinterFolder()
+        {
+            string cDir = Path.Combine(Path.GetTempPath(), "fwprint" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(cDir);
+            string cOut = PrintExcelFile.OpenExcelPrint(PrintTable(), Template(cDir), "BankId", false, 2, false, "", "Office Laser", true);
+
+            Assert.Equal(Path.Combine(PrintExcelFile.PrinterFolder, "Office Laser"), Path.GetDirectoryName(cOut));
+            Assert.EndsWith("_2.xlsx", cOut);
+            using (var pck = new ExcelPackage(new FileInfo(cOut)))
+            {
+                var ws1 = pck.Workbook.Worksheets[1];
+                Assert.Equal(2, pck.Workbook.Worksheets.Count);
+                Assert.Equal("Party : RAM TRADERS", ws1.Cells[1, 1].Value);
+                Assert.Equal(1, Convert.ToInt32(ws1.Cells[2, 1].Value));
+                Assert.Equal(100.5, Convert.ToDouble(ws1.Cells[2, 2].Value));
+                Assert.Equal(2, Convert.ToInt32(ws1.Cells[3, 1].Value));
+                Assert.Equal(20d, Convert.ToDouble(ws1.Cells[3, 2].Value));
+                Assert.Equal("End of RAM TRADERS", ws1.Cells[4, 1].Value);
+                Assert.Equal("End of SITA STORES", pck.Workbook.Worksheets[2].Cells[3, 1].Value);
+            }
+        }
+
+        [Fact]
+        public void Mail_SendsEachDocumentWithAnAddress_ThroughTheSmtpServer()
+        {
+            string cDir = Path.Combine(Path.GetTempPath(), "fwmail" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(cDir);
+            using (var server = new SmtpStandIn.SmtpServer(2526, Path.Combine(cDir, "mail")))
+            using (var frm = new frmeMailStatus(PrintTable(), Template(cDir), "BankId"))
+            {
+                Assert.Equal(1, frm.SendAll());
+
+                string[] aMails = Directory.GetFiles(Path.Combine(cDir, "mail"));
+                Assert.Single(aMails);
+                string cMail = File.ReadAllText(aMails[0]);
+                Assert.Contains("X-Envelope-To: ram@example.com", cMail);
+                Assert.Contains("BankVoucher_1.xlsx", cMail);
+                var grd = (DataGridView)frm.Controls["grdStatus"];
+                Assert.Equal("No e-Mail address", grd.Rows[1].Cells["ColStatus"].Value);
             }
         }
     }
