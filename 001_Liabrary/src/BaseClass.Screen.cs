@@ -190,5 +190,11 @@ namespace Liabrary
             return sf;
         }
         #endregion
-    }
+    
+        // Called when the program closes. The print path (PrintExcelFile) keeps no Excel
+        // application open, so there is nothing left to close.
+        public static void CloseExcel()
+        {
+        }
+}
 }
