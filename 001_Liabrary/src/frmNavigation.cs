@@ -61,6 +61,8 @@ namespace Liabrary
         public string SmsTemplateAdd = "";
         public string SmsTemplateModify = "";
         public bool lPrintAlert;
+        public bool lPreviewAlert;
+        public bool lEMailAlert;
         public bool lSMSAlert;
         public bool lSMSAlertAgent;
         public bool lWhatsAppAlert;
