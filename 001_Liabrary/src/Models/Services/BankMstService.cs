@@ -1,0 +1,48 @@
+using System.Linq;
+using Liabrary.Models.BankMst;
+using Microsoft.EntityFrameworkCore;
+
+namespace Liabrary.Models.Services
+{
+    public class BankMstService : DocumentService<BankMstContext, BankMst.BankMst>
+    {
+        protected override BankMstContext NewContext()
+        {
+            return new BankMstContext(GlobalVars.connectionString);
+        }
+
+        protected override void LoadLines(BankMst.BankMst mst)
+        {
+            db.Entry(mst).Collection(p => p.BankDet).Query().OrderBy(c => c.SrNo).Load();
+        }
+
+        /// <summary>
+        /// Deletes the saved line with this id from the database at once, through a context of its
+        /// own so that nothing else pending is saved with it, and stops tracking it here (the
+        /// screen then removes it from the voucher's lines). Id zero was never saved.
+        /// </summary>
+        public void DeleteBankDet(int nBankDetId)
+        {
+            if (nBankDetId == 0) return;
+            using (BankMstContext context = NewContext())
+            {
+                BankDet pBankDet = context.BankDet.Find(nBankDetId);
+                if (pBankDet != null)
+                {
+                    context.BankDet.Remove(pBankDet);
+                    context.SaveChanges();
+                }
+            }
+            var tracked = db.ChangeTracker.Entries<BankDet>().FirstOrDefault(p => p.Entity.BankDetId == nBankDetId);
+            if (tracked != null)
+            {
+                tracked.State = EntityState.Detached;
+            }
+        }
+
+        public void Reference(BankDet bankDet)
+        {
+            LoadReferences(bankDet, bankDet.BankDetId.ToInt32());
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+
+namespace Transaction.Models.IssueMst
+{
+    public class IssueMst
+    {
+        public IssueMst()
+        {
+            IssueDet = new List<IssueDet>();
+        }
+
+        public int IssueId { get; set; }
+        public int? AccId { get; set; }
+        public int? AgentId { get; set; }
+        public int? BookId { get; set; }
+        public int? BranchId { get; set; }
+        public DateTime? ChlDt { get; set; }
+        public int? ChlNo { get; set; }
+        public string Code { get; set; }
+        public int? CrtBy { get; set; }
+        public double? CurrencyAmt { get; set; }
+        public int? CurrencyId { get; set; }
+        public double? CurrencyRate { get; set; }
+        public int? DriverId { get; set; }
+        public string Entry { get; set; }
+        public DateTime? LrDt { get; set; }
+        public string LrNo { get; set; }
+        public double? NetAmt { get; set; }
+        public string Remarks { get; set; }
+        public string SerialChr { get; set; }
+        public DateTime? SerialDt { get; set; }
+        public int? SerialNo { get; set; }
+        public double? TAmt { get; set; }
+        public double? TCessAmt { get; set; }
+        public double? TDisc1Amt { get; set; }
+        public double? TDisc2Amt { get; set; }
+        public double? TDiscAmt { get; set; }
+        public double? TGAmt { get; set; }
+        public double? TVatAmt { get; set; }
+        public string TaxType { get; set; }
+        public int? ToBranchId { get; set; }
+        public int? TransportId { get; set; }
+        public int? VehicleId { get; set; }
+        public DateTime? CrtDate { get; set; }
+        public int? MdfBy { get; set; }
+        public DateTime? MdfDate { get; set; }
+        public string IsPrint { get; set; }
+
+        public virtual ICollection<IssueDet> IssueDet { get; set; }
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+
+namespace Transaction.Models.PurcChlnMst
+{
+    public class PurcChlnDet
+    {
+        public PurcChlnDet()
+        {
+            PurcChlnSubDet = new List<PurcChlnSubDet>();
+        }
+
+        public int PurcChlnDetId { get; set; }
+        public double? Amt { get; set; }
+        public double? AvgRate { get; set; }
+        public double? Box { get; set; }
+        public double? CGstAmt { get; set; }
+        public double? CGstPer { get; set; }
+        public double? CessAmt { get; set; }
+        public double? CessPer { get; set; }
+        public int? ChamberId { get; set; }
+        public string ChamberString { get; set; }
+        public int? ContractId { get; set; }
+        public double? Cut { get; set; }
+        public double? Disc1Amt { get; set; }
+        public double? Disc1Per { get; set; }
+        public double? Disc2Amt { get; set; }
+        public double? Disc2Per { get; set; }
+        public double? DiscAmt { get; set; }
+        public double? DiscPer { get; set; }
+        public string ExpDt { get; set; }
+        public double? FBox { get; set; }
+        public double? FCase { get; set; }
+        public double? FPcs { get; set; }
+        public double? GAmt { get; set; }
+        public double? GstGAmt { get; set; }
+        public double? IGstAmt { get; set; }
+        public double? IGstPer { get; set; }
+        public int? ItemDetId { get; set; }
+        public int? ItemId { get; set; }
+        public int? ItemSubGrpId { get; set; }
+        public int? LotId { get; set; }
+        public double? Mrp { get; set; }
+        public double? MstRate { get; set; }
+        public double? NMrp { get; set; }
+        public double? NMrpPer { get; set; }
+        public double? OutQty { get; set; }
+        public double? OutWeight { get; set; }
+        public double? PCase { get; set; }
+        public double? PackPer { get; set; }
+        public string PackType { get; set; }
+        public string PartyLot { get; set; }
+        public double? Pcs { get; set; }
+        public double? PcsPerBox { get; set; }
+        public int? PurcChlnId { get; set; }
+        public int? PurcOrdDetId { get; set; }
+        public double? Qty { get; set; }
+        public double? Rate { get; set; }
+        public string RateApp { get; set; }
+        public double? RatePerUnit { get; set; }
+        public string Remarks { get; set; }
+        public double? SGstAmt { get; set; }
+        public double? SGstPer { get; set; }
+        public double? SaleRate { get; set; }
+        public int? ScreenId { get; set; }
+        public int? SrNo { get; set; }
+        public double? TranCharge { get; set; }
+        public string UnitName { get; set; }
+        public string UnitShName { get; set; }
+        public string UnitType { get; set; }
+        public string Vakkal { get; set; }
+        public double? VatAmt { get; set; }
+        public double? VatGAmt { get; set; }
+        public double? VatPer { get; set; }
+        public double? Weight { get; set; }
+
+        public virtual PurcChlnMst PurcChln { get; set; }
+        public virtual ICollection<PurcChlnSubDet> PurcChlnSubDet { get; set; }
+    }
+}

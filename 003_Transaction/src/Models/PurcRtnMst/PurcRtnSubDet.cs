@@ -1,0 +1,15 @@
+using System;
+
+namespace Transaction.Models.PurcRtnMst
+{
+    public class PurcRtnSubDet
+    {
+        public int PurcRtnSubDetId { get; set; }
+        public string ProdNo { get; set; }
+        public int? PurcRtnDetId { get; set; }
+        public int? PurcSubDetId { get; set; }
+        public int? SrNo { get; set; }
+
+        public virtual PurcRtnDet PurcRtnDet { get; set; }
+    }
+}

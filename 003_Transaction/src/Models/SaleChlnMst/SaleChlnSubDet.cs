@@ -1,0 +1,15 @@
+using System;
+
+namespace Transaction.Models.SaleChlnMst
+{
+    public class SaleChlnSubDet
+    {
+        public int SaleChlnSubDetId { get; set; }
+        public string ProdNo { get; set; }
+        public int? PurcChlnSubDetId { get; set; }
+        public int? SrNo { get; set; }
+        public int? SaleChlnDetId { get; set; }
+
+        public virtual SaleChlnDet SaleChlnDet { get; set; }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+
+namespace Transaction.Models.SaleOrdMst
+{
+    public class SaleOrdDet
+    {
+        public int SaleOrdDetId { get; set; }
+        public double? Amount { get; set; }
+        public double? Box { get; set; }
+        public double? CGstPer { get; set; }
+        public DateTime? DispDate { get; set; }
+        public double? FBox { get; set; }
+        public double? FCase { get; set; }
+        public double? FNetPcs { get; set; }
+        public double? FPcs { get; set; }
+        public double? IGstPer { get; set; }
+        public int? ItemId { get; set; }
+        public int? LotId { get; set; }
+        public double? Mrp { get; set; }
+        public double? MstRate { get; set; }
+        public double? NetPcs { get; set; }
+        public double? PCase { get; set; }
+        public double? PackPer { get; set; }
+        public double? Pcs { get; set; }
+        public double? Rate { get; set; }
+        public string RateApp { get; set; }
+        public double? RatePerUnit { get; set; }
+        public string Remarks { get; set; }
+        public double? SGstPer { get; set; }
+        public int? SaleOrdId { get; set; }
+        public int? SrNo { get; set; }
+        public string Status { get; set; }
+
+        public virtual SaleOrdMst SaleOrd { get; set; }
+    }
+}

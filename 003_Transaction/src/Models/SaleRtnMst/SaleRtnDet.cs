@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+
+namespace Transaction.Models.SaleRtnMst
+{
+    public class SaleRtnDet
+    {
+        public SaleRtnDet()
+        {
+            SaleRtnSubDet = new List<SaleRtnSubDet>();
+        }
+
+        public int SaleRtnDetId { get; set; }
+        public double? AddAmt { get; set; }
+        public double? AddPer { get; set; }
+        public double? Amt { get; set; }
+        public double? Box { get; set; }
+        public double? CGstAmt { get; set; }
+        public double? CGstPer { get; set; }
+        public double? CessAmt { get; set; }
+        public double? CessPer { get; set; }
+        public double? Disc1Amt { get; set; }
+        public double? Disc1Per { get; set; }
+        public double? DiscAmt { get; set; }
+        public double? DiscPer { get; set; }
+        public string ExpDt { get; set; }
+        public double? FBox { get; set; }
+        public double? FCase { get; set; }
+        public double? FNetPcs { get; set; }
+        public double? FPcs { get; set; }
+        public double? GAmt { get; set; }
+        public double? GstGAmt { get; set; }
+        public double? IGstAmt { get; set; }
+        public double? IGstPer { get; set; }
+        public string IsRSP { get; set; }
+        public int? ItemId { get; set; }
+        public int? LotId { get; set; }
+        public double? Mrp { get; set; }
+        public double? MstRate { get; set; }
+        public double? NMrp { get; set; }
+        public double? NMrpPer { get; set; }
+        public double? NetPcs { get; set; }
+        public double? PCase { get; set; }
+        public double? PackPer { get; set; }
+        public double? Pcs { get; set; }
+        public string PkgDt { get; set; }
+        public double? Rate { get; set; }
+        public string RateApp { get; set; }
+        public double? RatePerUnit { get; set; }
+        public string Remarks { get; set; }
+        public double? SGstAmt { get; set; }
+        public double? SGstPer { get; set; }
+        public int? SaleRtnId { get; set; }
+        public int? SrNo { get; set; }
+        public double? VatAmt { get; set; }
+        public double? VatGAmt { get; set; }
+        public double? VatPer { get; set; }
+
+        public virtual SaleRtnMst SaleRtn { get; set; }
+        public virtual ICollection<SaleRtnSubDet> SaleRtnSubDet { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace Transaction.Models.SaleRtnMst
+{
+    public class SaleRtnSubDet
+    {
+        public int SaleRtnSubDetId { get; set; }
+        public string ProdNo { get; set; }
+        public int? SaleRtnDetId { get; set; }
+        public int? SaleSubDetId { get; set; }
+        public int? SrNo { get; set; }
+
+        public virtual SaleRtnDet SaleRtnDet { get; set; }
+    }
+}
