@@ -390,6 +390,10 @@ namespace Transaction.Models
                     .WithMany(p => p.RcvdDet)
                     .HasForeignKey(d => d.RcvdId)
                     .OnDelete(DeleteBehavior.Cascade);
+
+                entity.HasOne(d => d.IssueDet)
+                    .WithMany()
+                    .HasForeignKey(d => d.IssueDetId);
             });
 
             modelBuilder.Entity<Liabrary.Models.BankMst.AdjBillMst>(entity =>

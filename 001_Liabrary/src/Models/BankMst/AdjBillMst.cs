@@ -34,5 +34,8 @@ namespace Liabrary.Models.BankMst
         public string VouChr { get; set; }
         public int? VouNo { get; set; }
         public double? Wt { get; set; }
+        public double? AcEfctTotAdd { get; set; }
+        public double? TGAmt { get; set; }
+        public double? TotAdd { get; set; }
     }
 }

@@ -35,6 +35,11 @@ namespace Liabrary.Models.BankMst
         public int? MdfBy { get; set; }
         public DateTime? MdfDate { get; set; }
         public string IsPrint { get; set; }
+        public double? AdjAmt { get; set; }
+        public string AdjBill { get; set; }
+        public double? AmountUSD { get; set; }
+        public int? CurrencyId { get; set; }
+        public double? UnAdjAmt { get; set; }
 
         public virtual ICollection<BankDet> BankDet { get; set; }
     }

@@ -48,6 +48,7 @@ namespace Transaction.Models.IssueMst
         public double? VatAmt { get; set; }
         public double? VatGAmt { get; set; }
         public double? VatPer { get; set; }
+        public int? ItemGrpId { get; set; }
 
         public virtual IssueMst Issue { get; set; }
     }

@@ -10,6 +10,7 @@ namespace Transaction.Models.ProdMst
         public double? Qty { get; set; }
         public int? ScreenId { get; set; }
         public int? SrNo { get; set; }
+        public double? ProdPer { get; set; }
 
         public virtual ProdMst Prod { get; set; }
     }

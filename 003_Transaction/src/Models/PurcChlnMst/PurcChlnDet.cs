@@ -73,6 +73,20 @@ namespace Transaction.Models.PurcChlnMst
         public double? VatGAmt { get; set; }
         public double? VatPer { get; set; }
         public double? Weight { get; set; }
+        public double? FAmt { get; set; }
+        public double? FCGstAmt { get; set; }
+        public double? FGstGAmt { get; set; }
+        public double? FIGstAmt { get; set; }
+        public double? FSGstAmt { get; set; }
+        public double? FCGstPer { get; set; }
+        public double? FIGstPer { get; set; }
+        public double? FNetPcs { get; set; }
+        public double? FSGstPer { get; set; }
+        public int? ItemGrpId { get; set; }
+        public double? NetPcs { get; set; }
+        public string PkgDt { get; set; }
+        public int? SchemeItemDetId { get; set; }
+        public string Type { get; set; }
 
         public virtual PurcChlnMst PurcChln { get; set; }
         public virtual ICollection<PurcChlnSubDet> PurcChlnSubDet { get; set; }

@@ -65,6 +65,12 @@ namespace Transaction.Models.PurcChlnMst
         public int? MdfBy { get; set; }
         public DateTime? MdfDate { get; set; }
         public string IsPrint { get; set; }
+        public double? CurrencyAmt { get; set; }
+        public string FromOrdChl { get; set; }
+        public string RdUrd { get; set; }
+        public double? TCGstAmt { get; set; }
+        public double? TIGstAmt { get; set; }
+        public double? TSGstAmt { get; set; }
 
         public virtual ICollection<PurcChlnDet> PurcChlnDet { get; set; }
     }

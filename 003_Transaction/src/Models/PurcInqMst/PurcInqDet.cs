@@ -31,6 +31,9 @@ namespace Transaction.Models.PurcInqMst
         public double? SGstAmt { get; set; }
         public double? SGstPer { get; set; }
         public int? SrNo { get; set; }
+        public int? ItemSubGrpId { get; set; }
+        public string RateAppOnField { get; set; }
+        public double? RatePerUnit { get; set; }
 
         public virtual PurcInqMst PurcInq { get; set; }
     }

@@ -35,6 +35,11 @@ namespace Transaction.Models.PurcInqMst
         public int? MdfBy { get; set; }
         public DateTime? MdfDate { get; set; }
         public string IsPrint { get; set; }
+        public double? CurrencyAmt { get; set; }
+        public int? CurrencyId { get; set; }
+        public double? TCGstAmt { get; set; }
+        public double? TIGstAmt { get; set; }
+        public double? TSGstAmt { get; set; }
 
         public virtual ICollection<PurcInqDet> PurcInqDet { get; set; }
     }

@@ -35,7 +35,7 @@ namespace Transaction.Models.PurcMst
         public int? ItemId { get; set; }
         public int? ItemSubGrpId { get; set; }
         public int? LotId { get; set; }
-        public double? MRP { get; set; }
+        public double? Mrp { get; set; }
         public double? MstRate { get; set; }
         public double? PCase { get; set; }
         public double? PackPer { get; set; }
@@ -57,6 +57,24 @@ namespace Transaction.Models.PurcMst
         public double? VatGAmt { get; set; }
         public double? VatPer { get; set; }
         public double? Weight { get; set; }
+        public double? AddAmt { get; set; }
+        public double? AddPer { get; set; }
+        public double? FAmt { get; set; }
+        public double? FCGstAmt { get; set; }
+        public double? FGstGAmt { get; set; }
+        public double? FIGstAmt { get; set; }
+        public double? FSGstAmt { get; set; }
+        public double? GRate { get; set; }
+        public double? NMrp { get; set; }
+        public double? NMrpPer { get; set; }
+        public double? NetPcs { get; set; }
+        public int? UnitId { get; set; }
+        public double? FCGstPer { get; set; }
+        public double? FIGstPer { get; set; }
+        public double? FNetPcs { get; set; }
+        public double? FSGstPer { get; set; }
+        public string PkgDt { get; set; }
+        public string Type { get; set; }
 
         public virtual PurcMst Purc { get; set; }
         public virtual Transaction.Models.PurcChlnMst.PurcChlnDet PurcChlnDet { get; set; }

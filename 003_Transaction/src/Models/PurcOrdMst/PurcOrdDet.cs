@@ -31,6 +31,13 @@ namespace Transaction.Models.PurcOrdMst
         public double? SGstAmt { get; set; }
         public double? SGstPer { get; set; }
         public int? SrNo { get; set; }
+        public int? ItemSubGrpId { get; set; }
+        public string RateAppOnField { get; set; }
+        public double? RatePerUnit { get; set; }
+        public string ExpDt { get; set; }
+        public int? LotId { get; set; }
+        public double? Mrp { get; set; }
+        public string PkgDt { get; set; }
 
         public virtual PurcOrdMst PurcOrd { get; set; }
     }

@@ -55,6 +55,21 @@ namespace Transaction.Models.PurcRtnMst
         public double? VatAmt { get; set; }
         public double? VatGAmt { get; set; }
         public double? VatPer { get; set; }
+        public int? ItemSubGrpId { get; set; }
+        public double? PRate { get; set; }
+        public double? PTR { get; set; }
+        public double? PTS { get; set; }
+        public string SubString { get; set; }
+        public double? FCGstAmt { get; set; }
+        public double? FCGstPer { get; set; }
+        public double? FGstGAmt { get; set; }
+        public double? FIGstAmt { get; set; }
+        public double? FIGstPer { get; set; }
+        public double? FNetPcs { get; set; }
+        public double? FSGstAmt { get; set; }
+        public double? FSGstPer { get; set; }
+        public string PkgDt { get; set; }
+        public string Type { get; set; }
 
         public virtual PurcRtnMst PurcRtn { get; set; }
         public virtual ICollection<PurcRtnSubDet> PurcRtnSubDet { get; set; }

@@ -51,7 +51,10 @@ namespace Transaction.Models.RcvdMst
         public double? VatAmt { get; set; }
         public double? VatGAmt { get; set; }
         public double? VatPer { get; set; }
+        public int? ItemSubGrpId { get; set; }
+        public int? ItemGrpId { get; set; }
 
         public virtual RcvdMst Rcvd { get; set; }
+        public virtual Transaction.Models.IssueMst.IssueDet IssueDet { get; set; }
     }
 }

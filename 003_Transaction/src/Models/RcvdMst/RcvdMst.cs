@@ -63,6 +63,9 @@ namespace Transaction.Models.RcvdMst
         public int? MdfBy { get; set; }
         public DateTime? MdfDate { get; set; }
         public string IsPrint { get; set; }
+        public double? TCGstAmt { get; set; }
+        public double? TIGstAmt { get; set; }
+        public double? TSGstAmt { get; set; }
 
         public virtual ICollection<RcvdDet> RcvdDet { get; set; }
     }

@@ -67,6 +67,21 @@ namespace Transaction.Models.SaleChlnMst
         public double? VatGAmt { get; set; }
         public double? VatPer { get; set; }
         public double? Weight { get; set; }
+        public DateTime? ScmDFDate { get; set; }
+        public DateTime? ScmDTDate { get; set; }
+        public double? ScmDiscAmt { get; set; }
+        public double? ScmDiscPer { get; set; }
+        public DateTime? ScmFDate { get; set; }
+        public double? ScmFreePcs { get; set; }
+        public double? ScmOnSalePcs { get; set; }
+        public DateTime? ScmTDate { get; set; }
+        public string SubString { get; set; }
+        public double? FCGstPer { get; set; }
+        public double? FIGstPer { get; set; }
+        public double? FSGstPer { get; set; }
+        public int? ItemGrpId { get; set; }
+        public int? SchemeItemDetId { get; set; }
+        public string Type { get; set; }
 
         public virtual SaleChlnMst SaleChln { get; set; }
         public virtual ICollection<SaleChlnSubDet> SaleChlnSubDet { get; set; }

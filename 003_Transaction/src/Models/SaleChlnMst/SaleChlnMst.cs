@@ -25,7 +25,7 @@ namespace Transaction.Models.SaleChlnMst
         public DateTime? ChlDt { get; set; }
         public int? ChlNo { get; set; }
         public DateTime? ChlTime { get; set; }
-        public int? CityId { get; set; }
+        public int? CityID { get; set; }
         public string Code { get; set; }
         public string ContactNo { get; set; }
         public string ContainerNo { get; set; }
@@ -51,7 +51,7 @@ namespace Transaction.Models.SaleChlnMst
         public int? DriverId { get; set; }
         public string ERIRNo { get; set; }
         public string Entry { get; set; }
-        public string FromAcc { get; set; }
+        public string fromAcc { get; set; }
         public int? HasteId { get; set; }
         public double? HireRate { get; set; }
         public int? InsCompId { get; set; }
@@ -102,6 +102,14 @@ namespace Transaction.Models.SaleChlnMst
         public int? MdfBy { get; set; }
         public DateTime? MdfDate { get; set; }
         public string IsPrint { get; set; }
+        public string FromOrdChl { get; set; }
+        public double? HireAmt { get; set; }
+        public double? TCGstAmt { get; set; }
+        public double? TFCGstAmt { get; set; }
+        public double? TFIGstAmt { get; set; }
+        public double? TFSGstAmt { get; set; }
+        public double? TIGstAmt { get; set; }
+        public double? TSGstAmt { get; set; }
 
         public virtual ICollection<SaleChlnDet> SaleChlnDet { get; set; }
     }

@@ -7,6 +7,24 @@ namespace Transaction.Models.SaleInqMst
         public int SaleInqDetId { get; set; }
         public int? SaleInqId { get; set; }
         public int? SrNo { get; set; }
+        public double? Amount { get; set; }
+        public double? CGstAmt { get; set; }
+        public double? CGstPer { get; set; }
+        public double? Disc1Amt { get; set; }
+        public double? Disc1Per { get; set; }
+        public double? DiscAmt { get; set; }
+        public double? DiscPer { get; set; }
+        public double? GAmt { get; set; }
+        public double? GstGAmt { get; set; }
+        public double? IGstAmt { get; set; }
+        public double? IGstPer { get; set; }
+        public int? ItemSubGrpId { get; set; }
+        public double? PackPer { get; set; }
+        public double? Rate { get; set; }
+        public string RateApp { get; set; }
+        public double? RatePerUnit { get; set; }
+        public double? SGstAmt { get; set; }
+        public double? SGstPer { get; set; }
 
         public virtual SaleInqMst SaleInq { get; set; }
     }

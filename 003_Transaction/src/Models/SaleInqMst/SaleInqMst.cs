@@ -25,6 +25,15 @@ namespace Transaction.Models.SaleInqMst
         public int? MdfBy { get; set; }
         public DateTime? MdfDate { get; set; }
         public string IsPrint { get; set; }
+        public int? BookId { get; set; }
+        public double? CurrencyAmt { get; set; }
+        public int? CurrencyId { get; set; }
+        public string LocalOgs { get; set; }
+        public string OrdNoStr { get; set; }
+        public double? TCGstAmt { get; set; }
+        public double? TIGstAmt { get; set; }
+        public double? TSGstAmt { get; set; }
+        public int? TransportId { get; set; }
 
         public virtual ICollection<SaleInqDet> SaleInqDet { get; set; }
     }

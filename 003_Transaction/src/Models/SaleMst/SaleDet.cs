@@ -101,6 +101,22 @@ namespace Transaction.Models.SaleMst
         public double? Weight { get; set; }
         public double? Wt { get; set; }
         public int? oHasteId { get; set; }
+        public double? FAmt { get; set; }
+        public double? GRate { get; set; }
+        public string RateAppOnField { get; set; }
+        public DateTime? ScmDFDate { get; set; }
+        public DateTime? ScmDTDate { get; set; }
+        public double? ScmDiscAmt { get; set; }
+        public double? ScmDiscPer { get; set; }
+        public double? ScmFreePcs { get; set; }
+        public double? ScmOnSalePcs { get; set; }
+        public DateTime? ScmTDate { get; set; }
+        public string SubString { get; set; }
+        public double? FCGstPer { get; set; }
+        public double? FIGstPer { get; set; }
+        public double? FSGstPer { get; set; }
+        public int? SchemeItemDetId { get; set; }
+        public string Type { get; set; }
 
         public virtual SaleMst Sale { get; set; }
         public virtual Transaction.Models.SaleChlnMst.SaleChlnDet SaleChlnDet { get; set; }

@@ -30,6 +30,16 @@ namespace Transaction.Models.SaleOrdMst
         public int? SaleOrdId { get; set; }
         public int? SrNo { get; set; }
         public string Status { get; set; }
+        public double? CGstAmt { get; set; }
+        public double? Disc1Amt { get; set; }
+        public double? Disc1Per { get; set; }
+        public double? DiscAmt { get; set; }
+        public double? DiscPer { get; set; }
+        public double? GAmt { get; set; }
+        public double? GstGAmt { get; set; }
+        public double? IGstAmt { get; set; }
+        public int? ItemSubGrpId { get; set; }
+        public double? SGstAmt { get; set; }
 
         public virtual SaleOrdMst SaleOrd { get; set; }
     }

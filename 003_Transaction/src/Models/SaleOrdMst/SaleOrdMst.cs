@@ -36,6 +36,9 @@ namespace Transaction.Models.SaleOrdMst
         public int? MdfBy { get; set; }
         public DateTime? MdfDate { get; set; }
         public string IsPrint { get; set; }
+        public double? TCGstAmt { get; set; }
+        public double? TIGstAmt { get; set; }
+        public double? TSGstAmt { get; set; }
 
         public virtual ICollection<SaleOrdDet> SaleOrdDet { get; set; }
     }

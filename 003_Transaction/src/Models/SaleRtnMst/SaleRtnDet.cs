@@ -55,6 +55,25 @@ namespace Transaction.Models.SaleRtnMst
         public double? VatAmt { get; set; }
         public double? VatGAmt { get; set; }
         public double? VatPer { get; set; }
+        public double? Disc2Amt { get; set; }
+        public double? Disc2Per { get; set; }
+        public double? FAmt { get; set; }
+        public double? FCGstAmt { get; set; }
+        public double? FIGstAmt { get; set; }
+        public double? FSGstAmt { get; set; }
+        public int? ItemSubGrpId { get; set; }
+        public double? PMrp { get; set; }
+        public double? PRate { get; set; }
+        public double? PTR { get; set; }
+        public double? PTS { get; set; }
+        public string RateAppOnField { get; set; }
+        public string SubString { get; set; }
+        public double? FCGstPer { get; set; }
+        public double? FGstGAmt { get; set; }
+        public double? FIGstPer { get; set; }
+        public double? FSGstPer { get; set; }
+        public double? PSaleRate { get; set; }
+        public string Type { get; set; }
 
         public virtual SaleRtnMst SaleRtn { get; set; }
         public virtual ICollection<SaleRtnSubDet> SaleRtnSubDet { get; set; }
