@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Liabrary.Models.BankMst;
@@ -59,6 +60,27 @@ namespace Liabrary
             TextAdjBills.Location = new Point(grpFooter.Right + 8, grpFooter.Top + 8);
             TextAdjBills.Size = new Size(400, 29);
             Controls.Add(TextAdjBills);
+
+            // The voucher's fields as the code reads them back from bindingSource.Current.
+            CultureInfo oDateFormat = new CultureInfo("en-GB");
+            txtVoucher.DataBindings.Add(new Binding("Text", bindingSource, "Voucher", true));
+            txtVoucherChr.DataBindings.Add(new Binding("Text", bindingSource, "VoucherChr", true));
+            txtSlipNo.DataBindings.Add(new Binding("Text", bindingSource, "SlipNo", true));
+            txtDate.DataBindings.Add(new Binding("Text", bindingSource, "Date", true, DataSourceUpdateMode.OnValidation, null, "dd/MM/yyyy", oDateFormat));
+            cboBookId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "BookId", true));
+            cboAccId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "AccId", true));
+            txtChqNo.DataBindings.Add(new Binding("Text", bindingSource, "ChqNo", true));
+            txtChqDate.DataBindings.Add(new Binding("Text", bindingSource, "ChqDate", true, DataSourceUpdateMode.OnValidation, null, "dd/MM/yyyy", oDateFormat));
+            txtClrDate.DataBindings.Add(new Binding("Text", bindingSource, "ClrDate", true, DataSourceUpdateMode.OnValidation, null, "dd/MM/yyyy", oDateFormat));
+            cboChqBankId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "ChqBankId", true));
+            txtChqName.DataBindings.Add(new Binding("Text", bindingSource, "ChqName", true));
+            txtAmount.DataBindings.Add(new Binding("Text", bindingSource, "Amount", true));
+            txtAmountUSD.DataBindings.Add(new Binding("Text", bindingSource, "AmountUSD", true));
+            txtAdjAmt.DataBindings.Add(new Binding("Text", bindingSource, "AdjAmt", true));
+            txtUnAdjAmt.DataBindings.Add(new Binding("Text", bindingSource, "UnAdjAmt", true));
+            txtAdjBill.DataBindings.Add(new Binding("Text", bindingSource, "AdjBill", true));
+            txtRemarks.DataBindings.Add(new Binding("Text", bindingSource, "Remarks", true));
+            cboCostProId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "CostProId", true));
         }
 
         private async void frmBankEntry_OnLoadNav(EventArgs e)
@@ -307,12 +329,8 @@ namespace Liabrary
             await FilterBankMst();
         }
 
-        private async void FrmBankEntry_CancelAfter_Click(object sender, CancelEventArgs e)
+        private void FrmBankEntry_CancelAfter_Click(object sender, CancelEventArgs e)
         {
-            // The unsaved voucher is dropped and the last listed one is shown again.
-            FillViewTable();
-            nSearchId = 0;
-            await FilterBankMst();
         }
 
         private void txtVoucher_Validating(object sender, CancelEventArgs e)
