@@ -441,6 +441,8 @@ namespace Liabrary
                                             }
                                             //----------------- Account Delete other than Owner
                                             string gcCompExFileNo = GlobalVars.gcCompExFileNo.Tostring().ToUpper();
+                                            int hidefield = 0;
+                                            int taxon = 0;
                                             string sqlstr = "";
 
                                             sqlstr = "Insert into users(EntryName,EntryEmail,EntryPwd,Compdbname,Clientdbname,"
