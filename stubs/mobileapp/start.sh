@@ -3,7 +3,7 @@
 # (data under $RUN_DIR/mariadb), with the database "mobileapp", its user and the tables of
 # mobileapp.sql. Safe to run again. Stop with: stubs/mobileapp/start.sh stop
 # frmTransferMobileAppData reaches it through the setting MySqlConnString:
-#   Server=127.0.0.1;Port=3306;Database=mobileapp;Uid=mobileapp;Pwd=mobileapp;
+#   Server=127.0.0.1;Port=3306;Database=mobileapp;Uid=mobileapp;Pwd=Mobile#2026;SslMode=None
 set -e
 HERE="$(cd "$(dirname "$0")" && pwd)"
 RUN_DIR="${RUN_DIR:-/tmp/general-run}"
@@ -29,8 +29,8 @@ if ! mysqladmin --socket="$SOCK" -uroot ping >/dev/null 2>&1; then
   done
 fi
 mysql --socket="$SOCK" -uroot -e "CREATE DATABASE IF NOT EXISTS mobileapp;
-  CREATE USER IF NOT EXISTS 'mobileapp'@'127.0.0.1' IDENTIFIED BY 'mobileapp';
-  CREATE USER IF NOT EXISTS 'mobileapp'@'localhost' IDENTIFIED BY 'mobileapp';
+  CREATE USER IF NOT EXISTS 'mobileapp'@'127.0.0.1' IDENTIFIED BY 'Mobile#2026';
+  CREATE USER IF NOT EXISTS 'mobileapp'@'localhost' IDENTIFIED BY 'Mobile#2026';
   GRANT ALL ON mobileapp.* TO 'mobileapp'@'127.0.0.1';
   GRANT ALL ON mobileapp.* TO 'mobileapp'@'localhost';"
 mysql --socket="$SOCK" -uroot mobileapp < "$HERE/mobileapp.sql"
