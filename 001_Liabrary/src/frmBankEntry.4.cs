@@ -63,24 +63,24 @@ namespace Liabrary
 
             // The voucher's fields as the code reads them back from bindingSource.Current.
             CultureInfo oDateFormat = new CultureInfo("en-GB");
-            txtVoucher.DataBindings.Add(new Binding("Text", bindingSource, "Voucher", true));
-            txtVoucherChr.DataBindings.Add(new Binding("Text", bindingSource, "VoucherChr", true));
-            txtSlipNo.DataBindings.Add(new Binding("Text", bindingSource, "SlipNo", true));
-            txtDate.DataBindings.Add(new Binding("Text", bindingSource, "Date", true, DataSourceUpdateMode.OnValidation, null, "dd/MM/yyyy", oDateFormat));
-            cboBookId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "BookId", true));
-            cboAccId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "AccId", true));
-            txtChqNo.DataBindings.Add(new Binding("Text", bindingSource, "ChqNo", true));
-            txtChqDate.DataBindings.Add(new Binding("Text", bindingSource, "ChqDate", true, DataSourceUpdateMode.OnValidation, null, "dd/MM/yyyy", oDateFormat));
-            txtClrDate.DataBindings.Add(new Binding("Text", bindingSource, "ClrDate", true, DataSourceUpdateMode.OnValidation, null, "dd/MM/yyyy", oDateFormat));
-            cboChqBankId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "ChqBankId", true));
-            txtChqName.DataBindings.Add(new Binding("Text", bindingSource, "ChqName", true));
-            txtAmount.DataBindings.Add(new Binding("Text", bindingSource, "Amount", true));
-            txtAmountUSD.DataBindings.Add(new Binding("Text", bindingSource, "AmountUSD", true));
-            txtAdjAmt.DataBindings.Add(new Binding("Text", bindingSource, "AdjAmt", true));
-            txtUnAdjAmt.DataBindings.Add(new Binding("Text", bindingSource, "UnAdjAmt", true));
-            txtAdjBill.DataBindings.Add(new Binding("Text", bindingSource, "AdjBill", true));
-            txtRemarks.DataBindings.Add(new Binding("Text", bindingSource, "Remarks", true));
-            cboCostProId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "CostProId", true));
+            txtVoucher.DataBindings.Add(new Binding("Text", bindingSource, "Voucher", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtVoucherChr.DataBindings.Add(new Binding("Text", bindingSource, "VoucherChr", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtSlipNo.DataBindings.Add(new Binding("Text", bindingSource, "SlipNo", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtDate.DataBindings.Add(new Binding("Text", bindingSource, "Date", true, DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", oDateFormat));
+            cboBookId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "BookId", true, DataSourceUpdateMode.OnPropertyChanged));
+            cboAccId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "AccId", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtChqNo.DataBindings.Add(new Binding("Text", bindingSource, "ChqNo", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtChqDate.DataBindings.Add(new Binding("Text", bindingSource, "ChqDate", true, DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", oDateFormat));
+            txtClrDate.DataBindings.Add(new Binding("Text", bindingSource, "ClrDate", true, DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", oDateFormat));
+            cboChqBankId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "ChqBankId", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtChqName.DataBindings.Add(new Binding("Text", bindingSource, "ChqName", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtAmount.DataBindings.Add(new Binding("Text", bindingSource, "Amount", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtAmountUSD.DataBindings.Add(new Binding("Text", bindingSource, "AmountUSD", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtAdjAmt.DataBindings.Add(new Binding("Text", bindingSource, "AdjAmt", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtUnAdjAmt.DataBindings.Add(new Binding("Text", bindingSource, "UnAdjAmt", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtAdjBill.DataBindings.Add(new Binding("Text", bindingSource, "AdjBill", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtRemarks.DataBindings.Add(new Binding("Text", bindingSource, "Remarks", true, DataSourceUpdateMode.OnPropertyChanged));
+            cboCostProId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "CostProId", true, DataSourceUpdateMode.OnPropertyChanged));
         }
 
         private async void frmBankEntry_OnLoadNav(EventArgs e)
@@ -96,10 +96,6 @@ namespace Liabrary
             }
 
             FillControlCenterArray();
-
-            // The foreign-currency boxes are used only when a rate currency is set.
-            bool lUSD = Extension.ToInt32(GlobalVars.gCurrRateCurrencyId) > 0;
-            txtAmountUSD.Visible = lblAmountUSD.Visible = txtExRate.Visible = lblExRate.Visible = lUSD;
 
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;

@@ -6,7 +6,6 @@ namespace Liabrary
     using System.Windows.Forms;
     using System.Data;
     using Microsoft.EntityFrameworkCore;
-    using Models.Views;
     using Liabrary.Models.Services;
     using Liabrary.Models.BankMst;
     #endregion
