@@ -1,0 +1,31 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Liabrary
+{
+    public partial class frmCompMst : frmNavigation
+    {
+        /// <summary>
+        /// Fills the country, state, city and currency lists from the common masters, before the
+        /// company is bound (so the bound ids find their names).
+        /// </summary>
+        private void frmCompMst_FillMasters(EventArgs e)
+        {
+            FillMaster(cboCountryId, "CountryMst", "CountryName", "CountryId");
+            FillMaster(cboStateId, "StateMst", "StateName", "StateId");
+            FillMaster(cboToStateId, "StateMst", "StateName", "StateId");
+            FillMaster(cboCityId, "CityMst", "CityName", "CityId");
+            FillMaster(cboCurrId, "CurrencyMst", "CurrencyName", "CurrencyId");
+        }
+
+        private static void FillMaster(ComboBox cbo, string cTable, string cNameField, string cIdField)
+        {
+            DataTable tbl = new DataTable();
+            BaseClass.FillTable(tbl, "Select " + cNameField + "," + cIdField + " From " + GlobalVars.gComDatabase + ".dbo." + cTable + " Order By " + cNameField);
+            cbo.DataSource = tbl;
+            cbo.DisplayMember = cNameField;
+            cbo.ValueMember = cIdField;
+        }
+    }
+}

@@ -1,0 +1,289 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Liabrary's screens as frmMDI opens them: the company master (frmCompMst), cash and bank
+    /// vouchers (frmBankEntry) and the data transfer to the mobile app (frmTransferMobileAppData),
+    /// against the SQL Server stand-in and MariaDB (stubs/mobileapp/start.sh).
+    /// </summary>
+    [Collection("Liabrary screens")]
+    public class LiabraryScreenTests
+    {
+        const string ComDb = "LiabScrTest";
+        static readonly string SqlPort = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
+        const string MySqlConn = "Server=127.0.0.1;Port=3306;Database=mobileapp;Uid=mobileapp;Pwd=Mobile#2026;SslMode=None";
+        static readonly object SetupLock = new object();
+        static bool lCompanyReady;
+
+        // Message boxes the screens showed (caption and text), answered by Answer.
+        readonly List<string> Messages = new List<string>();
+        Func<string, DialogResult> Answer = text => DialogResult.Yes;
+
+        static string RepoRoot()
+        {
+            string dir = Path.GetDirectoryName(typeof(LiabraryScreenTests).Assembly.Location);
+            while (dir != null && !Directory.Exists(Path.Combine(dir, "stubs")))
+                dir = Path.GetDirectoryName(dir);
+            return dir;
+        }
+
+        // The common database and one company (CompId 1, year 2025-26) with its database made
+        // by frmUpdateTables "C", as frmCompMst makes it.
+        static void OpenTestCompany()
+        {
+            lock (SetupLock)
+            {
+                GlobalVars.connectionString = "Data Source=127.0.0.1," + SqlPort + ";Initial Catalog=master;User ID=sa;Password=General#2026;Encrypt=False";
+                GlobalVars.gMySqlConnString = MySqlConn;
+                GlobalVars.gComDatabase = ComDb;
+                GlobalVars.gComDatabaseWithPath = "C:\\GeneralData\\" + ComDb;
+                GlobalVars.gCurrUserName = "Admin";
+                if (!lCompanyReady)
+                {
+                    GENERAL.Program.CreateCommonTables();
+                    string cDbName = ComDb + "Yr2025Id1";
+                    if (Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + ComDb + ".dbo.CompMst where CompId = 1")) == 0)
+                    {
+                        BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst On");
+                        BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.CompMst (CompId,CompName,FromDate,ToDate,DbName,ExRCMCNo) Values (1,'LIAB TEST CO','20250401','20260331','" + cDbName + "','liabtest@mobile')");
+                        BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst Off");
+                    }
+                    BaseClass.ExecuteSQL("Create Database " + cDbName);
+                    GlobalVars.gCurDatabase = cDbName;
+                    var frm = new frmUpdateTables("C");
+                    frm.UpdateTables();
+                    lCompanyReady = true;
+                }
+                GlobalVars.gnCompId = 1;
+                GENERAL.Program.OpenCompany();
+            }
+        }
+
+        static int NewAccount(string cName, string cType)
+        {
+            BaseClass.ExecuteSQL("Insert into " + GlobalVars.gCurDatabase + ".dbo.AccMst (AccName,AccType,IsActive) Values ('" + cName + "','" + cType + "','Y')");
+            return Extension.ToInt32(BaseClass.ExecScalar("Select max(AccId) from " + GlobalVars.gCurDatabase + ".dbo.AccMst where AccName = '" + cName + "'"));
+        }
+
+        static DataTable Rows(string cSql)
+        {
+            DataTable tbl = new DataTable();
+            BaseClass.FillTable(tbl, cSql);
+            return tbl;
+        }
+
+        // Answers every message box the code under test shows, and keeps its text.
+        Timer StartAnswering()
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new ArrayList(Application.OpenForms))
+                {
+                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
+                        continue;
+                    FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    string text = f.Text + ": " + (fText?.GetValue(f) as string ?? "");
+                    Messages.Add(text);
+                    f.DialogResult = Answer(text);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static void Pump(int ms = 300)
+        {
+            var sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        static T OpenFromMenu<T>(Form mdi, string cForm, string cParam, string cMenu) where T : Form
+        {
+            BaseClass.OpenChildForm(mdi, cForm, cParam, null, cMenu);
+            Pump();
+            return mdi.MdiChildren.OfType<T>().Last();
+        }
+
+        static void Click(Form frm, string cButton)
+        {
+            ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
+            nav.Items[cButton].PerformClick();
+            Pump();
+        }
+
+        static T Ctl<T>(Form frm, string cName) where T : Control
+        {
+            return (T)frm.Controls.Find(cName, true)[0];
+        }
+
+        /// <summary>
+        /// Cash payment (CVP) from the menu: a voucher is added, saved with its journal row (party
+        /// debited, cash book credited), changed (the journal follows), and deleted with its
+        /// journal.
+        /// </summary>
+        [Fact]
+        public void CashPaymentAddEditDeleteWithJournal()
+        {
+            OpenTestCompany();
+            int nCash = NewAccount("LIAB CASH", "CASH");
+            int nParty = NewAccount("LIAB SUPPLIER", "SUPPLIER");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmBankEntry>(mdi, "Liabrary.frmBankEntry", "CVP", "mnuCashPayment");
+
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nCash;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtDate").Text = "15/06/2025";
+                Ctl<TextBox>(frm, "txtAmount").Text = "500";
+                Click(frm, "btnSave");
+
+                DataTable bank = Rows("Select BankId,Voucher,Amount,AccId,BookId from " + GlobalVars.gCurDatabase + ".dbo.BankMst where Mode = 'CVP' and AccId = " + nParty);
+                Assert.Equal(1, bank.Rows.Count);
+                int nBankId = Extension.ToInt32(bank.Rows[0]["BankId"]);
+                Assert.True(Extension.ToInt32(bank.Rows[0]["Voucher"]) > 0);
+                string cJournal = "Select DrAcId,CrAcId,Amount from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'CVP' and RecordId = " + nBankId;
+                DataTable journal = Rows(cJournal);
+                Assert.Equal(1, journal.Rows.Count);
+                Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
+                Assert.Equal(nCash, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
+                Assert.Equal(500d, Extension.ToDouble(journal.Rows[0]["Amount"]));
+
+                Click(frm, "btnEdit");
+                Ctl<TextBox>(frm, "txtAmount").Text = "750";
+                Click(frm, "btnSave");
+                journal = Rows(cJournal);
+                Assert.Equal(1, journal.Rows.Count);
+                Assert.Equal(750d, Extension.ToDouble(journal.Rows[0]["Amount"]));
+
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select BankId from " + GlobalVars.gCurDatabase + ".dbo.BankMst where BankId = " + nBankId).Rows.Count);
+                Assert.Equal(0, Rows(cJournal).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Bank receipt (BVR): the book is debited and the party credited, and a receipt without
+        /// cheque number is refused.
+        /// </summary>
+        [Fact]
+        public void BankReceiptNeedsChequeAndPostsBookDebit()
+        {
+            OpenTestCompany();
+            int nBank = NewAccount("LIAB BANK", "BANK");
+            int nParty = NewAccount("LIAB CUSTOMER", "CUSTOMER");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmBankEntry>(mdi, "Liabrary.frmBankEntry", "BVR", "mnuBankReceive");
+
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBank;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtDate").Text = "20/07/2025";
+                Ctl<TextBox>(frm, "txtAmount").Text = "1200";
+                Click(frm, "btnSave");
+                Assert.Contains(Messages, m => m.Contains("Cheque number or Date is missing"));
+                Assert.Equal(0, Rows("Select BankId from " + GlobalVars.gCurDatabase + ".dbo.BankMst where Mode = 'BVR' and AccId = " + nParty).Rows.Count);
+
+                Ctl<TextBox>(frm, "txtChqNo").Text = "123456";
+                Ctl<MaskedTextBox>(frm, "txtChqDate").Text = "20/07/2025";
+                Click(frm, "btnSave");
+                DataTable journal = Rows("Select JournalMst.DrAcId,JournalMst.CrAcId,JournalMst.Amount,JournalMst.Cheque from " + GlobalVars.gCurDatabase + ".dbo.JournalMst " +
+                    "join " + GlobalVars.gCurDatabase + ".dbo.BankMst on BankMst.BankId = JournalMst.RecordId where JournalMst.Code = 'BVR' and BankMst.AccId = " + nParty);
+                Assert.Equal(1, journal.Rows.Count);
+                Assert.Equal(nBank, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
+                Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
+                Assert.Equal("123456", Extension.Tostring(journal.Rows[0]["Cheque"]).Trim());
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Data Transfer on Mobile: the sale register of the company goes to the mobile app's
+        /// saleregmst in MariaDB, replacing what was there, and its upload time is stamped.
+        /// </summary>
+        [Fact]
+        public void SaleRegisterGoesToMobileApp()
+        {
+            Process.Start("bash", Path.Combine(RepoRoot(), "stubs", "mobileapp", "start.sh")).WaitForExit();
+            OpenTestCompany();
+            int nParty = NewAccount("LIAB MOBILE PARTY", "CUSTOMER");
+            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleMst");
+            BaseClass.ExecuteSQL("Insert into " + GlobalVars.gCurDatabase + ".dbo.SaleMst (InvNo,InvChr,InvDt,AccId,TAmt,NetAmt,FinalAmt,Code,Entry) " +
+                "Values (7,'A','20250610'," + nParty + ",1000,1180,1180,'SALE','SALE')");
+
+            int nRemoteComp;
+            using (var cn = new MySqlConnection(MySqlConn))
+            {
+                cn.Open();
+                new MySqlCommand("Delete from compmst where entryemail = 'liabtest@mobile'; Delete from saleregmst where entryemail = 'liabtest@mobile'; " +
+                    "Delete from entryupdatemst where entryemail = 'liabtest@mobile'; " +
+                    "Insert into compmst (entryemail,compname,compyeardbname,compmaindb) Values ('liabtest@mobile','LIAB TEST CO','" + GlobalVars.gCurDatabase + "','" + ComDb + "'); " +
+                    "Insert into saleregmst (EntryEmail,CompId,InvNo) Select 'liabtest@mobile', compid, 99 from compmst where entryemail = 'liabtest@mobile'", cn).ExecuteNonQuery();
+                nRemoteComp = Convert.ToInt32(new MySqlCommand("Select compid from compmst where entryemail = 'liabtest@mobile'", cn).ExecuteScalar());
+            }
+
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmTransferMobileAppData>(mdi, "Liabrary.frmTransferMobileAppData", null, "mnuDataTransferOnMobile");
+                Ctl<MaskedTextBox>(frm, "txtFDate").Text = "01/04/2025";
+                Ctl<MaskedTextBox>(frm, "txtTDate").Text = "31/03/2026";
+                Ctl<CheckBox>(frm, "chkSaleReg").Checked = true;
+                Ctl<Button>(frm, "btnTransfer").PerformClick();
+                Pump();
+                frm.Close();
+            }
+            answering.Stop();
+
+            Assert.Contains(Messages, m => m.Contains("Upload Sale Register Data Successfully"));
+            using (var cn = new MySqlConnection(MySqlConn))
+            {
+                var tbl = new DataTable();
+                new MySqlDataAdapter("Select CompId,InvNo,InvChr,AccName,BillAmt,CompName from saleregmst where entryemail = 'liabtest@mobile'", cn).Fill(tbl);
+                Assert.Equal(1, tbl.Rows.Count);
+                Assert.Equal(nRemoteComp, Convert.ToInt32(tbl.Rows[0]["CompId"]));
+                Assert.Equal(7, Convert.ToInt32(tbl.Rows[0]["InvNo"]));
+                Assert.Equal("LIAB MOBILE PARTY", tbl.Rows[0]["AccName"].ToString());
+                Assert.Equal(1180m, Convert.ToDecimal(tbl.Rows[0]["BillAmt"]));
+                Assert.Equal(1, Convert.ToInt32(new MySqlCommand("Select count(*) from entryupdatemst where entryemail = 'liabtest@mobile' and reportname = 'saleregmst'", cn) { Connection = cn }.ExecuteScalarOpen()));
+            }
+        }
+    }
+
+    static class MySqlCommandTestExtensions
+    {
+        public static object ExecuteScalarOpen(this MySqlCommand cmd)
+        {
+            if (cmd.Connection.State != ConnectionState.Open)
+                cmd.Connection.Open();
+            return cmd.ExecuteScalar();
+        }
+    }
+}
