@@ -133,6 +133,71 @@ namespace Tests
             return (T)frm.Controls.Find(cName, true)[0];
         }
 
+        // frmCompMst ends the program after it saves; its runs go in a child test process.
+        const string CompMstChild = "LIAB_COMPMST_CHILD";
+
+        static void RunCompMstChild(string cMode)
+        {
+            var psi = new ProcessStartInfo("mono", "\"" + Assembly.GetEntryAssembly().Location + "\" \"" + typeof(LiabraryScreenTests).Assembly.Location +
+                "\" -method Tests.LiabraryScreenTests.CompanyAddCreatesItsDatabaseAndEdit")
+            { UseShellExecute = false };
+            psi.EnvironmentVariables[CompMstChild] = cMode;
+            using (Process p = Process.Start(psi))
+            {
+                Assert.True(p.WaitForExit(300000), "frmCompMst's run did not end");
+                Assert.Equal(0, p.ExitCode);
+            }
+        }
+
+        /// <summary>
+        /// Company master from the menu: a new company is saved, its database is created through
+        /// frmUpdateTables "C" with the schedules of the common database, and the program ends as
+        /// the screen says; then the company's name is changed.
+        /// </summary>
+        [Fact]
+        public void CompanyAddCreatesItsDatabaseAndEdit()
+        {
+            string cChild = Environment.GetEnvironmentVariable(CompMstChild);
+            OpenTestCompany();
+            if (cChild != null)
+            {
+                if (cChild.StartsWith("EDIT:"))
+                    GlobalVars.gnCompId = Extension.ToInt32(cChild.Substring(5));
+                StartAnswering();
+                var mdi = new Form { IsMdiContainer = true };
+                mdi.Show();
+                var frm = OpenFromMenu<frmCompMst>(mdi, "Liabrary.frmCompMst", null, "mnuCompany");
+                if (cChild == "ADD")
+                {
+                    Click(frm, "btnAdd");
+                    Ctl<TextBox>(frm, "txtCompName").Text = "LIAB NEW CO";
+                }
+                else
+                {
+                    Click(frm, "btnEdit");
+                    Ctl<TextBox>(frm, "txtCompName").Text = "LIAB NEW CO RENAMED";
+                }
+                Click(frm, "btnSave");
+                Pump(2000);
+                return;
+            }
+
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.CompMst where CompName like 'LIAB NEW CO%'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.ScheduleMst (Type,SchGroup,SchHead,Schedule,SubSchedule) Values ('B','LIAB','LIAB','LIAB SCHEDULE','LIAB SUB')");
+            RunCompMstChild("ADD");
+            DataTable comp = Rows("Select CompId,DbName,FromDate from " + ComDb + ".dbo.CompMst where CompName = 'LIAB NEW CO'");
+            Assert.Equal(1, comp.Rows.Count);
+            int nCompId = Extension.ToInt32(comp.Rows[0]["CompId"]);
+            string cDbName = Extension.Tostring(comp.Rows[0]["DbName"]);
+            Assert.Equal(ComDb + "Yr" + Extension.ToDateTime(comp.Rows[0]["FromDate"]).Year + "Id" + nCompId, cDbName);
+            Assert.Equal(0, Rows("Select BankId from " + cDbName + ".dbo.BankMst").Rows.Count);
+            Assert.Contains("LIAB SUB", Rows("Select SubSchedule from " + cDbName + ".dbo.ScheduleMst").AsEnumerable().Select(r => Extension.Tostring(r["SubSchedule"])));
+            Assert.Contains("Admin", Rows("Select UserName from " + ComDb + ".dbo.UserMst").AsEnumerable().Select(r => Extension.Tostring(r["UserName"])));
+
+            RunCompMstChild("EDIT:" + nCompId);
+            Assert.Equal("LIAB NEW CO RENAMED", Extension.Tostring(BaseClass.ExecScalar("Select CompName from " + ComDb + ".dbo.CompMst where CompId = " + nCompId)));
+        }
+
         /// <summary>
         /// Cash payment (CVP) from the menu: a voucher is added, saved with its journal row (party
         /// debited, cash book credited), changed (the journal follows), and deleted with its
