@@ -330,6 +330,7 @@ namespace Tests
             Assert.Contains(Messages, m => m.Contains("Upload Sale Register Data Successfully"));
             using (var cn = new MySqlConnection(MySqlConn))
             {
+                cn.Open();
                 var tbl = new DataTable();
                 new MySqlDataAdapter("Select CompId,InvNo,InvChr,AccName,BillAmt,CompName from saleregmst where entryemail = 'liabtest@mobile'", cn).Fill(tbl);
                 Assert.Equal(1, tbl.Rows.Count);
@@ -337,18 +338,8 @@ namespace Tests
                 Assert.Equal(7, Convert.ToInt32(tbl.Rows[0]["InvNo"]));
                 Assert.Equal("LIAB MOBILE PARTY", tbl.Rows[0]["AccName"].ToString());
                 Assert.Equal(1180m, Convert.ToDecimal(tbl.Rows[0]["BillAmt"]));
-                Assert.Equal(1, Convert.ToInt32(new MySqlCommand("Select count(*) from entryupdatemst where entryemail = 'liabtest@mobile' and reportname = 'saleregmst'", cn) { Connection = cn }.ExecuteScalarOpen()));
+                Assert.Equal(1, Convert.ToInt32(new MySqlCommand("Select count(*) from entryupdatemst where entryemail = 'liabtest@mobile' and reportname = 'saleregmst'", cn).ExecuteScalar()));
             }
-        }
-    }
-
-    static class MySqlCommandTestExtensions
-    {
-        public static object ExecuteScalarOpen(this MySqlCommand cmd)
-        {
-            if (cmd.Connection.State != ConnectionState.Open)
-                cmd.Connection.Open();
-            return cmd.ExecuteScalar();
         }
     }
 }
