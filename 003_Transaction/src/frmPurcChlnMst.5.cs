@@ -17,7 +17,6 @@ using ClosedXML.Excel;
 using Transaction.Models.PurcOrderDet;
 using DocumentFormat.OpenXml.Spreadsheet;
 using Transaction.Models.LotMst;
-using static Liabrary.Master;
 using System.ComponentModel;
 
 namespace Transaction

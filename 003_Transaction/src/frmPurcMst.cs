@@ -195,7 +195,6 @@ namespace Transaction
         private ZalverioTextBox txtPaybleAmt;
         private ZalverioLabel zalverioLabel52;
         protected int nSearchId { get; set; }
-        private IContainer components;
         #endregion ControlDeclarationArea
 
         #region StructuresArea
