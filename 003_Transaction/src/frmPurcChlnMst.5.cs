@@ -6,17 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models.PurcChlnMst;
 using System.Transactions;
-using Transaction.Models.AccMst;
-using Transaction.Models.ItemMst;
-using Transaction.Models.PurcChlnItem;
-using Transaction.Models.UnitMst;
-using Transaction.Models.VchSeries;
-using Transaction.Models.PurcOrderMst;
-using Transaction.Models.CompMst;
 using ClosedXML.Excel;
-using Transaction.Models.PurcOrderDet;
 using DocumentFormat.OpenXml.Spreadsheet;
-using Transaction.Models.LotMst;
 using System.ComponentModel;
 
 namespace Transaction

@@ -18,7 +18,6 @@ using System.Data.SqlClient;
 using System.Resources;
 using Transaction.Models.PurcInqMst;
 using Transaction.Models.Services;
-using Transaction.Models.ItemMstSat;
 
 namespace Transaction
 {

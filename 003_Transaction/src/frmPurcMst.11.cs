@@ -61,12 +61,12 @@ namespace Transaction
 				{
 					using (DataTable oTbl = new DataTable())
 					{
-						string cSql = "Select isnull(PrintRows,0) PrintRows,isnull(PrintCols,0) PrintCols " +
+						string cRowColSql = "Select isnull(PrintRows,0) PrintRows,isnull(PrintCols,0) PrintCols " +
 							  "From " + GlobalVars.gComDatabase + ".dbo.FormExcel Where isnull(cFormName,'') = " +
 								BaseClass.v2c(this.Name, "C") + " And isnull(MenuName,'') = " +
 								BaseClass.v2c(this.MenuName, "C") + " And isnull(cFileName,'') = " +
 								BaseClass.v2c(PrintFileName, "C");
-						BaseClass.FillTable(oTbl, cSql);
+						BaseClass.FillTable(oTbl, cRowColSql);
 						if (oTbl.Rows.Count > 0)
 						{
 							nPrintRows = Extension.ToInt32(oTbl.Rows[0]["PrintRows"]);
@@ -266,8 +266,8 @@ namespace Transaction
 								DataRow oRow1 = oTable.Rows[nRIndex];
 								string cBrcdValue = "BrcdValue" + Extension.Tostring(nColumnIndex);
 								string SaleRate = "SaleRate" + Extension.Tostring(nColumnIndex);
-								string cPurcSubDetId = "PurcSubDetId" + Extension.Tostring(nColumnIndex);
-								string cPurcDetId = "PurcDetId" + Extension.Tostring(nColumnIndex);
+								string cColPurcSubDetId = "PurcSubDetId" + Extension.Tostring(nColumnIndex);
+								string cColPurcDetId = "PurcDetId" + Extension.Tostring(nColumnIndex);
 								string cTmpPurcSubDetId = "TmpPurcSubDetId" + Extension.Tostring(nColumnIndex);
 								string PurcId = "PurcId" + Extension.Tostring(nColumnIndex);
 								string cCompCode = "CompCode" + Extension.Tostring(nColumnIndex);
@@ -276,10 +276,10 @@ namespace Transaction
 								string dSerialDt = "SerialDt" + Extension.Tostring(nColumnIndex);
 								oRow1[cBrcdValue] = Extension.Tostring(oTable1.Rows[nRowInd]["BrcdValue"]).Trim();
 								oRow1[SaleRate] = Extension.ToDouble(oTable1.Rows[nRowInd]["SaleRate"]);
-								oRow1[cPurcSubDetId] = Extension.ToInt32(oTable1.Rows[nRowInd]["PurcSubDetId"]);
+								oRow1[cColPurcSubDetId] = Extension.ToInt32(oTable1.Rows[nRowInd]["PurcSubDetId"]);
 								// Uses the same 13-character zero padding as slot 0.
 								oRow1[cTmpPurcSubDetId] = Extension.Tostring(oTable1.Rows[nRowInd]["PurcSubDetId"]).Trim().PadLeft(13, '0');
-								oRow1[cPurcDetId] = Extension.ToInt32(oTable1.Rows[nRowInd]["PurcDetId"]);
+								oRow1[cColPurcDetId] = Extension.ToInt32(oTable1.Rows[nRowInd]["PurcDetId"]);
 								oRow1[PurcId] = Extension.ToInt32(oTable1.Rows[nRowInd]["PurcId"]);
 								oRow1[cCompCode] = Extension.Tostring(oTable1.Rows[nRowInd]["CompCode"]).Trim();
 								oRow1[cAccCode] = Extension.Tostring(oTable1.Rows[nRowInd]["AccCode"]).Trim();

@@ -17,12 +17,6 @@ using Liabrary;
 using System.Data.SqlClient;
 using System.ComponentModel;
 using Transaction.Models.PurcMst;
-using Transaction.Models.ModVehicleMst;
-using Transaction.Models.ModDriverMst;
-using Transaction.Models.ModItemSubGrpMst;
-using Transaction.Models.ModAccMst;
-using Transaction.Models.ModPurcMst;
-using Transaction.Models.ModCounterMst;
 namespace Transaction
 {
     public partial class frmPurcMst : frmNavigation

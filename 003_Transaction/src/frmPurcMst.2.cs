@@ -503,7 +503,7 @@ namespace Transaction
 				// written.
 				if (MessageBox.Show(this, "Generate new excel file ?", "Bluefield Traders", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 				{
-					DataTable dt = GetPrintTable();
+					DataTable dt = GetPrintTable(0, 0, "");
 					var report = new ExcelReport(false);
 					int RecordsCount = dt.Rows.Count;
 					int row = 1;
@@ -521,7 +521,7 @@ namespace Transaction
 				// F7 does the same for the barcode print table.
 				if (MessageBox.Show(this, "Generate new excel file for BarCode ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 				{
-					DataTable dt = GetBarCodePrintTable();
+					DataTable dt = GetBarCodePrintTable(0, 0, "");
 					var report = new ExcelReport(false);
 					int RecordsCount = dt.Rows.Count;
 					int row = 1;

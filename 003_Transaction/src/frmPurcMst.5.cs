@@ -14,7 +14,6 @@ namespace Transaction {
     using System.Data;
     using System.Linq;
     using System.Windows.Forms;
-    using Transaction.Models.AdLs;
     using Transaction.Models.PurcMst;
 
     public partial class frmPurcMst : frmNavigation {

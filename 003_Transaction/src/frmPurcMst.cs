@@ -16,7 +16,6 @@ using Liabrary;
 using System.ComponentModel;
 using System.Data.Common;
 using Transaction.Models.PurcMst;
-using Transaction.Models.Master.ItemMst;
 using Transaction.Models.Services;
 
 

@@ -18,7 +18,6 @@ using Transaction.Models;
 using Transaction.Models.PurcOrdMst;
 using Liabrary;
 using Microsoft.EntityFrameworkCore;
-using Transaction.Models.SalesOrder;
 
 namespace Transaction
 {

@@ -397,7 +397,7 @@ namespace Transaction
         private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             // Does nothing while Save or Cancel is checked on the navigator.
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
                 return;
             }
@@ -430,7 +430,7 @@ namespace Transaction
         private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             // Uses the same Save and Cancel guard as the insert handler.
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
                 return;
             }

@@ -17,6 +17,7 @@ using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Transaction.Models;
+using PurcRtnMst = Transaction.Models.PurcRtnMst;
 namespace Transaction
 {
     public partial class frmPurcRtnMst : Liabrary.frmNavigation

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Liabrary;
 using PurcRtnMst = Transaction.Models.PurcRtnMst;
-using Transaction.Models.MasterData;
 using Microsoft.EntityFrameworkCore;
 namespace Transaction
 {
