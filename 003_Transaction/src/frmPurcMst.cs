@@ -16,7 +16,6 @@ using Liabrary;
 using System.ComponentModel;
 using System.Data.Common;
 using Transaction.Models.PurcMst;
-using Transaction.Models.Master.ItemMst;
 using Transaction.Models.Services;
 
 
@@ -195,7 +194,6 @@ namespace Transaction
         private ZalverioTextBox txtPaybleAmt;
         private ZalverioLabel zalverioLabel52;
         protected int nSearchId { get; set; }
-        private IContainer components;
         #endregion ControlDeclarationArea
 
         #region StructuresArea
