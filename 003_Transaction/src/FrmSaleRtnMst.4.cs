@@ -9,8 +9,6 @@
  */
 using Liabrary;
 using Microsoft.EntityFrameworkCore;
-using Models.Service.ApiService;
-using Models.Service.Auth;
 using System;
 using System.Data;
 using System.Linq;
@@ -23,7 +21,6 @@ using Transaction.Models.SaleRtnDtl;
 using Transaction.Models.SaleRtnLess;
 using Transaction.Models.SaleRtnMst;
 using Transaction.Models.UserLimitation;
-using Web.Interface;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.ToolTip;
 
 namespace Transaction

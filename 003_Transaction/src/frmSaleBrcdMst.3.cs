@@ -13,7 +13,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models.Common;
 using Transaction.Models.SaleMst;
-using Transaction.Properties;
 
 namespace Transaction
 {

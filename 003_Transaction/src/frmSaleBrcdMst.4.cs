@@ -18,7 +18,6 @@ using Liabrary;
 using System.Data.OleDb;
 using Transaction.Models.PurchaseMst;
 using Transaction.Models.SaleMst;
-using MySql.Data.MySqlClient;
 using Transaction.Models.SaleOdrMst;
 
 

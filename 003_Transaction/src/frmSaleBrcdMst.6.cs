@@ -14,11 +14,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using Microsoft.EntityFrameworkCore;
 using Transaction.Models;
 using Liabrary;
-using MySqlX.XDevAPI.Relational;
 using System.Runtime.CompilerServices;
 
 namespace Transaction

@@ -13,20 +13,9 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Liabrary.Modal;
 using Microsoft.EntityFrameworkCore;
 using System.Data.SqlClient;
 using Transaction.Models.SaleMst;
-using Transaction.Validation;
-using Transaction.Controllers.CompMst;
-using Transaction.Controllers.HisabMst;
-using Transaction.Controllers.HasteMst;
-using Transaction.Controllers.ItemMst;
-using Transaction.Controllers.TaxMst;
-using Transaction.Controllers.AccMst;
-using Transaction.Controllers.SaleMst;
-using Transaction.Controllers.SchLstMst;
-using Liabrary.Classes;
 using Transaction.Models.SchLstMst;
 
 #endregion

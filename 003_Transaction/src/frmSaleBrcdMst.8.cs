@@ -15,7 +15,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
-using MySql.Data.MySqlClient;
 using Transaction.Models;
 using Transaction.Models.Services;
 using Transaction.Models.SaleMst;

@@ -16,7 +16,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
-using MySql.Data.MySqlClient;
 
 namespace Transaction
 {

@@ -12,12 +12,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using Transaction.Models.SaleMst;
 using static Liabrary.GlobalVars;
 using System.Threading.Tasks; using System.Reflection;
-using static Liabrary.LiabraryValues;
-using static Liabrary.StaticGlobes;
 namespace Transaction
 {
     public partial class frmSaleMst : Liabrary.frmNavigation

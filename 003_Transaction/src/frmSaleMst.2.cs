@@ -16,14 +16,8 @@ using Liabrary;
 using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Eanvoice;
-using Eanvoice.GSTModels;
 using System.ComponentModel;
-using BaseClassLibrary;
-using AccountsAPI.Services;
-using saleorderAPI.Services;
 using System.Threading.Tasks;
-using MySql.Data.MySqlClient;
 
 
 namespace Transaction

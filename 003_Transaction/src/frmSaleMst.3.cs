@@ -11,9 +11,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Transaction.Models;
-using Transaction.Context;
 using Liabrary;
-using Transaction.Transaction;
 using Transaction.Models.SaleMst;
 
 namespace Transaction

@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using Microsoft.EntityFrameworkCore;
 using System.Data;
 using Liabrary;
-using MySql.Data.MySqlClient;
 using Microsoft.EntityFrameworkCore.Metadata.Internal;
 using Microsoft.EntityFrameworkCore.Storage;
 using System.ComponentModel;

@@ -11,7 +11,6 @@ using Transaction.Models.PurchaseMst;
 using Transaction.Models.SaleMst;
 using Transaction.Models.PurcOrderMst;
 using Microsoft.EntityFrameworkCore;
-using MySql.Data.MySqlClient;
 
 namespace Transaction
 {

@@ -8,8 +8,6 @@
  * bindingSourceDet.Current) and to the visible controls, so the two agree.
  */
 using Liabrary;
-using Liabrary.CTextboxes;
-using Liabrary.Settings;
 using Microsoft.EntityFrameworkCore;
 using System;
 using System.ComponentModel;

@@ -15,7 +15,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using Models;
 using Liabrary;
 using Transaction.Models.Services;
 using Transaction.Models.SaleMst;

@@ -16,7 +16,6 @@ using Transaction.Models.SaleRtnMst;
 using Transaction.Models.Validations;
 using Transaction.Models.Services;
 using System.Drawing.Text;
-using MySql.Data.MySqlClient;
 
 namespace Transaction
 {

@@ -19,7 +19,6 @@ using System.Data.SqlClient;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Win32;
 using Liabrary;
-using MySql.Data.MySqlClient;
 using System.Linq;
 using Transaction.Models.SaleRtnMst;
 
