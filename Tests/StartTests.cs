@@ -107,6 +107,8 @@ namespace Tests
             finally
             {
                 Application.ThreadException -= onError;
+                BaseClass.ExecuteSQL("Drop Database " + cComDb + "Yr2024Id1");
+                BaseClass.ExecuteSQL("Drop Database " + cComDb);
             }
         }
 
