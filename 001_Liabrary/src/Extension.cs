@@ -133,6 +133,10 @@ namespace Liabrary
                 return ((DateTimeOffset)value).DateTime;
             DateTime result;
             string text = value.ToString().Trim();
+            // First as the current culture writes dates (ToShortDateString, ToString), then day first.
+            DateTimeFormatInfo dtf = CultureInfo.CurrentCulture.DateTimeFormat;
+            if (DateTime.TryParseExact(text, new[] { dtf.ShortDatePattern, dtf.ShortDatePattern + " " + dtf.LongTimePattern }, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out result))
+                return result;
             if (DateTime.TryParseExact(text, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out result))
                 return result;
             if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out result))
