@@ -24,7 +24,8 @@ namespace Liabrary
         }
 
         // A value as a T-SQL literal: "C" text in quotes (quotes doubled), "N" a number, "D" a
-        // date as 'yyyyMMdd' (read the same by every server language).
+        // date as 'yyyyMMdd' (read the same by every server language; no date gives 19000101,
+        // the day SQL Server makes of an empty date).
         public static string v2c(this object value, string type = "C")
         {
             switch (Extension.Tostring(type).Trim().ToUpper())
@@ -32,7 +33,8 @@ namespace Liabrary
                 case "N":
                     return Extension.ToDouble(value).ToString(System.Globalization.CultureInfo.InvariantCulture);
                 case "D":
-                    return "'" + Extension.ToDateTime(value).ToString("yyyyMMdd") + "'";
+                    DateTime dDate = Extension.ToDateTime(value);
+                    return "'" + (dDate == DateTime.MinValue ? new DateTime(1900, 1, 1) : dDate).ToString("yyyyMMdd") + "'";
                 default:
                     return "'" + Extension.Tostring(value).Replace("'", "''") + "'";
             }
