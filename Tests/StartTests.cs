@@ -148,6 +148,7 @@ namespace Tests
             Assert.Equal("'O''Neil'", "O'Neil".v2c());
             Assert.Equal("''", BaseClass.v2c(null, "C"));
             Assert.Equal("'20240312'", BaseClass.v2c("12/03/2024", "D"));
+            Assert.Equal("'19000101'", "  /  /    ".v2c("D"));
             Assert.Equal("12.5", "12.50".v2c("N"));
         }
 
