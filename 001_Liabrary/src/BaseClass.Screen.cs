@@ -191,6 +191,12 @@ namespace Liabrary
         }
         #endregion
     
+        // The name a document's PDF is written under: entry, number and series ("SORD_12A").
+        public static string PDF_BillNoChr(string cEntry, string cNo, string cChr)
+        {
+            return (cEntry ?? "").Trim() + "_" + (cNo ?? "").Trim() + (cChr ?? "").Trim();
+        }
+
         // Called when the program closes. The print path (PrintExcelFile) keeps no Excel
         // application open, so there is nothing left to close.
         public static void CloseExcel()

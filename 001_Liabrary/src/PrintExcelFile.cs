@@ -31,7 +31,8 @@ namespace Liabrary
                 return "";
             }
             byte[] aBook = FillTemplate(dtPrint, cTemplate, cIdField);
-            string cName = Path.GetFileNameWithoutExtension(cTemplate) + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
+            string cName = (bPrintAsPdf || bPdfWA || bPdfSign || bPdfSignWA) && !string.IsNullOrWhiteSpace(cPdfFileName) ? cPdfFileName.Trim()
+                : Path.GetFileNameWithoutExtension(cTemplate) + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
             string cOut;
             if (lPreview || bPrintAsPdf || bPdfWA || bPdfSign || bPdfSignWA)
             {
