@@ -16,7 +16,8 @@ namespace Liabrary
     // Each document (one value of the id field) gets its own sheet.
     // The printer is a device: a print writes the file the printer would get into
     // Printer/<printer name> beside the program, one file a copy; a preview writes the filled
-    // workbook into the temp folder and opens it.
+    // workbook into the temp folder and opens it. The PDF choices do the same under the
+    // document's PDF name (PDF_BillNoChr): no PDF converter is at hand here.
     public static class PrintExcelFile
     {
         public static string ReportsFolder => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports");
