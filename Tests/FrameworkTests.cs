@@ -42,6 +42,35 @@ namespace Tests
             public ToolStripItem Button(string cButton) => bindingNavigator.Items[cButton];
         }
 
+        // Runs an action that shows message boxes, closing each one as it opens; gives their captions.
+        private static List<string> Answering(Action action)
+        {
+            var aTexts = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.Modal)
+                    {
+                        aTexts.Add(f.Text);
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return aTexts;
+        }
+
         public class TestMst
         {
             public int TestId { get; set; }
@@ -206,5 +235,68 @@ namespace Tests
                 Assert.Equal("No e-Mail address", grd.Rows[1].Cells["ColStatus"].Value);
             }
         }
-    }
+    
+        public class TestDoc
+        {
+            public int AccId { get; set; }
+        }
+
+        // The lookup combo as the designers set it up: its SQL (CurrDb. = the company database)
+        // read through the SQL Server stand-in when it is shown, the display column listed, the
+        // key of the chosen row written to the bound document.
+        // A company database "FwTestDb" on the SQL Server stand-in, with the table made afresh.
+        private static void NewTable(string cTable, string cColumns, string cRows)
+        {
+            string cPort = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
+            GlobalVars.connectionString = "Data Source=127.0.0.1," + cPort + ";Initial Catalog=FwTestDb;User ID=sa;Password=General#2026;";
+            GlobalVars.gCurDatabase = "FwTestDb";
+            var tbl = new DataTable();
+            BaseClass.FillTable(tbl, "select name from sys.databases where name = 'FwTestDb'");
+            if (tbl.Rows.Count == 0)
+                Assert.True(BaseClass.ExecuteSQL("CREATE DATABASE FwTestDb"));
+            BaseClass.ExecuteSQL("IF EXISTS (SELECT * FROM FwTestDb.sys.tables WHERE name = '" + cTable + "') DROP TABLE FwTestDb.dbo." + cTable);
+            Assert.True(BaseClass.ExecuteSQL("CREATE TABLE FwTestDb.dbo." + cTable + " (" + cColumns + ")"));
+            if (cRows != "")
+                Assert.True(BaseClass.ExecuteSQL("INSERT INTO FwTestDb.dbo." + cTable + " VALUES " + cRows));
+        }
+
+        [Fact]
+        public void LookupCombo_ListsItsQuery_AndGivesTheChosenKey()
+        {
+            NewTable("AccMst", "AccId int NOT NULL PRIMARY KEY, AccName varchar(50) NULL, AccType varchar(20) NULL",
+                     "(1,'ZED TRADERS','CUSTOMER'),(2,'ABC MILLS','SUPPLIER'),(3,'MID STORES','CUSTOMER'),(4,'CASH','CASH')");
+
+            var doc = new TestDoc();
+            using (var frm = new Form())
+            {
+                var cbo = new ZalverioMultiCombo { Name = "cboAccId", DisplayMember = "AccName", ValueMember = "AccId", ColsToDisp = 2, Database = enumDatabase.Current, DrawMode = DrawMode.OwnerDrawVariable };
+                cbo.SQLQuery.Add("select AM.AccName, isnull(AM.AccType,'') AccType, AM.AccId");
+                cbo.SQLQuery.Add("from CurrDb.AccMst AM");
+                cbo.SQLQuery.Add("where AM.AccType In( 'SUPPLIER','CUSTOMER')");
+                cbo.SQLQuery.Add("order by AM.AccName");
+                frm.Controls.Add(cbo);
+                frm.Show();
+                cbo.DataBindings.Add("SelectedValue", doc, "AccId", true, DataSourceUpdateMode.OnPropertyChanged);
+
+                Assert.Equal(new[] { "ABC MILLS", "MID STORES", "ZED TRADERS" }, cbo.Items.Cast<object>().Select(o => cbo.GetItemText(o)));
+                cbo.SelectedIndex = 1;
+                Assert.Equal(3, doc.AccId);
+            }
+        }
+
+        // A document another one refers to may not change; its own journal rows (same Entry
+        // and Code) do not count.
+        [Fact]
+        public void FindRelatedData_TrueOnlyWhenAnotherDocumentRefersToIt()
+        {
+            NewTable("FwChlnMst", "FwChlnId int NOT NULL PRIMARY KEY, ChlNo int NULL", "(5, 1), (6, 2)");
+            NewTable("FwChlnDet", "FwChlnDetId int NOT NULL PRIMARY KEY, FwChlnId int NULL", "(1, 5), (2, 6)");
+            NewTable("FwJrnl", "FwJrnlId int NOT NULL PRIMARY KEY, FwChlnId int NULL, Entry varchar(10) NULL, Code varchar(10) NULL", "(1, 6, 'FWCH', 'OPEN')");
+            NewTable("FwInvDet", "FwInvDetId int NOT NULL PRIMARY KEY, FwChlnId int NULL", "(1, 5)");
+
+            Assert.False(BaseClass.FindRelatedData(6, "FwChlnMst", "FWCH", "OPEN"));
+            Assert.Equal(new[] { "Alert Message!" }, Answering(() => Assert.True(BaseClass.FindRelatedData(6, "FwChlnMst", "FWCH", "PCHL"))));
+            Assert.Equal(new[] { "Alert Message!" }, Answering(() => Assert.True(BaseClass.FindRelatedData(5, "FWCHLNMST", "FWCH", "OPEN"))));
+        }
+}
 }

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Reflection;
+using System.Xml.Linq;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -191,6 +195,170 @@ namespace Liabrary
         }
         #endregion
     
+        #region Settings and print files
+        // Rows of a SELECT with parameters, through the core's connection.
+        private static DataTable FillTable(string cSQL, params SqlParameter[] aParams)
+        {
+            var tbl = new DataTable();
+            using (SqlConnection cn = NewConnection())
+            using (SqlCommand cmd = new SqlCommand(cSQL, cn))
+            using (SqlDataAdapter da = new SqlDataAdapter(cmd))
+            {
+                cmd.Parameters.AddRange(aParams);
+                da.Fill(tbl);
+            }
+            return tbl;
+        }
+
+        // The user's settings of a screen or one of its grids (UserFormXml), else those for every
+        // user (UserId 0), else null.
+        private static XElement ReadUserXml(string cFormName, string cCtrlName)
+        {
+            DataTable tbl = FillTable("Select XmlData From " + GlobalVars.gComDatabase + ".dbo.UserFormXml " +
+                                      "Where FormName = @FormName And CtrlName = @CtrlName And isnull(UserId,0) In (@UserId, 0) " +
+                                      "Order By isnull(UserId,0) Desc",
+                                      new SqlParameter("@FormName", cFormName), new SqlParameter("@CtrlName", cCtrlName ?? ""), new SqlParameter("@UserId", GlobalVars.gnUserID));
+            if (tbl.Rows.Count == 0 || Convert.ToString(tbl.Rows[0]["XmlData"]).Trim() == "")
+                return null;
+            return XElement.Parse(Convert.ToString(tbl.Rows[0]["XmlData"]));
+        }
+
+        private static bool IsYes(string cValue)
+        {
+            cValue = (cValue ?? "").Trim().ToUpperInvariant();
+            return cValue == "Y" || cValue == "YES" || cValue == "TRUE" || cValue == "1";
+        }
+
+        // The screen's settings: each <Field Name="..." Value="..."/> sets the screen's public
+        // field or property of that name (flags take Y/N).
+        public static void SetFormFromXML(string cFormName, Form frm)
+        {
+            XElement xml = ReadUserXml(cFormName, "");
+            if (xml == null)
+                return;
+            foreach (XElement fld in xml.Elements("Field"))
+            {
+                string cName = (string)fld.Attribute("Name");
+                string cValue = (string)fld.Attribute("Value") ?? "";
+                FieldInfo fi = frm.GetType().GetField(cName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+                PropertyInfo pi = fi == null ? frm.GetType().GetProperty(cName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance) : null;
+                Type type = fi?.FieldType ?? (pi != null && pi.CanWrite ? pi.PropertyType : null);
+                if (type == null)
+                    continue;
+                object oValue = type == typeof(bool) ? IsYes(cValue) : Convert.ChangeType(cValue, type, CultureInfo.InvariantCulture);
+                if (fi != null)
+                    fi.SetValue(frm, oValue);
+                else
+                    pi.SetValue(frm, oValue);
+            }
+        }
+
+        // The user's layout of a grid: each <Column Name=.../> may set Visible, Width, HeaderText
+        // and DisplayIndex; DefRateAppName names the grid's default rate column.
+        public static void SetGridFromXML(string cFormName, string cGridName, DataGridView grd)
+        {
+            XElement xml = ReadUserXml(cFormName, cGridName);
+            if (xml == null)
+                return;
+            if (grd is ZalverioDataGridView zgrd && xml.Attribute("DefRateAppName") != null)
+                zgrd.m_DefRateAppName = (string)xml.Attribute("DefRateAppName");
+            foreach (XElement c in xml.Elements("Column"))
+            {
+                string cName = (string)c.Attribute("Name");
+                if (cName == null || !grd.Columns.Contains(cName))
+                    continue;
+                DataGridViewColumn col = grd.Columns[cName];
+                if (c.Attribute("Visible") != null)
+                    col.Visible = IsYes((string)c.Attribute("Visible"));
+                if (c.Attribute("Width") != null)
+                    col.Width = (int)c.Attribute("Width");
+                if (c.Attribute("HeaderText") != null)
+                    col.HeaderText = (string)c.Attribute("HeaderText");
+                if (c.Attribute("DisplayIndex") != null && (int)c.Attribute("DisplayIndex") < grd.Columns.Count)
+                    col.DisplayIndex = (int)c.Attribute("DisplayIndex");
+            }
+        }
+
+        // The add/less rows of a screen: each <Row/> gives a caption, percent, sign, account,
+        // formula and round-off; row n's amount cell is tagged AdLsFld<n>Amt, the field it goes to.
+        public static void SetAddLessGridFromXML(string cFormName, string cGridName, DataGridView grd, object oArg = null)
+        {
+            grd.Rows.Clear();
+            XElement xml = ReadUserXml(cFormName, cGridName);
+            if (xml == null)
+                return;
+            int n = 0;
+            foreach (XElement r in xml.Elements("Row"))
+            {
+                n++;
+                int i = grd.Rows.Add();
+                DataGridViewRow row = grd.Rows[i];
+                row.Cells["ColCaption"].Value = (string)r.Attribute("Caption") ?? "";
+                row.Cells["ColPerc"].Value = double.TryParse((string)r.Attribute("Perc"), NumberStyles.Any, CultureInfo.InvariantCulture, out double nPerc) ? nPerc : 0d;
+                row.Cells["ColSign"].Value = (string)r.Attribute("Sign") ?? "+";
+                row.Cells["ColAmount"].Value = 0d;
+                row.Cells["ColAccId"].Value = int.TryParse((string)r.Attribute("AccId"), out int nAccId) ? nAccId : 0;
+                row.Cells["ColFormula"].Value = (string)r.Attribute("Formula") ?? "";
+                row.Cells["ColRndOff"].Value = (string)r.Attribute("RndOff") ?? "N";
+                row.Cells["ColAmount"].Tag = "AdLsFld" + n.ToString() + "Amt";
+            }
+        }
+
+        // The print templates of a screen and menu (FormExcel), those of the book first.
+        public static List<string> GetPrintFileName(object sender, string cFormName, string cMenuName, int nBookId = 0, int nOption = 0)
+        {
+            DataTable tbl = FillTable("Select isnull(cFileName,'') cFileName From " + GlobalVars.gComDatabase + ".dbo.FormExcel " +
+                                      "Where isnull(cFormName,'') = @FormName And isnull(MenuName,'') = @MenuName " +
+                                      "And isnull(BookId,0) In (0, @BookId) Order By FormExcelId",
+                                      new SqlParameter("@FormName", cFormName ?? ""), new SqlParameter("@MenuName", cMenuName ?? ""), new SqlParameter("@BookId", nBookId));
+            var lst = tbl.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["cFileName"]).Trim()).Where(f => f != "").ToList();
+            if (lst.Count == 0)
+                MessageBox.Show("No print file is set for this screen.", "Information box");
+            return lst;
+        }
+
+        // The FormExcel row of a screen's template (DefPrinter, DefCopy, PrintRows, ...), or null.
+        public static DataRow GetFormExcelRow(string cFormName, string cMenuName, string cFileName)
+        {
+            DataTable tbl = FillTable("Select * From " + GlobalVars.gComDatabase + ".dbo.FormExcel " +
+                                      "Where isnull(cFormName,'') = @FormName And isnull(MenuName,'') = @MenuName And isnull(cFileName,'') = @FileName",
+                                      new SqlParameter("@FormName", cFormName ?? ""), new SqlParameter("@MenuName", cMenuName ?? ""), new SqlParameter("@FileName", cFileName ?? ""));
+            return tbl.Rows.Count > 0 ? tbl.Rows[0] : null;
+        }
+        #endregion
+
+        #region Related documents
+        // True (with a message) when another document refers to this one: a table of the
+        // company database, other than the document's own (<X>Mst, <X>Det, <X>SubDet), holding
+        // the key <X>Id = nId. Rows that carry this document's own Entry and Code (its journal
+        // and bill rows) do not count.
+        public static bool FindRelatedData(int nId, string cTable, string cEntry, string cCode)
+        {
+            string cPrefix = cTable.EndsWith("MST", StringComparison.OrdinalIgnoreCase) ? cTable.Substring(0, cTable.Length - 3) : cTable;
+            string cKey = cPrefix + "Id";
+            DataTable tblRef = FillTable("Select C.TABLE_NAME, " +
+                                         "(Select Count(*) From " + GlobalVars.gCurDatabase + ".INFORMATION_SCHEMA.COLUMNS E Where E.TABLE_NAME = C.TABLE_NAME And E.COLUMN_NAME In ('Entry','Code')) OwnCols " +
+                                         "From " + GlobalVars.gCurDatabase + ".INFORMATION_SCHEMA.COLUMNS C " +
+                                         "Join " + GlobalVars.gCurDatabase + ".INFORMATION_SCHEMA.TABLES T On T.TABLE_NAME = C.TABLE_NAME And T.TABLE_TYPE = 'BASE TABLE' " +
+                                         "Where C.COLUMN_NAME = @Key And C.TABLE_NAME Not In (@Mst, @Det, @SubDet)",
+                                         new SqlParameter("@Key", cKey), new SqlParameter("@Mst", cPrefix + "Mst"), new SqlParameter("@Det", cPrefix + "Det"), new SqlParameter("@SubDet", cPrefix + "SubDet"));
+            foreach (DataRow dr in tblRef.Rows)
+            {
+                string cRefTable = Convert.ToString(dr["TABLE_NAME"]);
+                string cSql = "Select Count(*) From " + GlobalVars.gCurDatabase + ".dbo." + cRefTable + " Where " + cKey + " = @Id";
+                if (Convert.ToInt32(dr["OwnCols"]) == 2)
+                    cSql += " And Not (isnull(Entry,'') = @Entry And isnull(Code,'') = @Code)";
+                DataTable tblCnt = FillTable(cSql, new SqlParameter("@Id", nId), new SqlParameter("@Entry", cEntry ?? ""), new SqlParameter("@Code", cCode ?? ""));
+                if (Convert.ToInt32(tblCnt.Rows[0][0]) > 0)
+                {
+                    MessageBox.Show("This entry is used in " + cRefTable + "." + "\n" + "Change or deletion not possible", "Alert Message!");
+                    return true;
+                }
+            }
+            return false;
+        }
+        #endregion
+
         // The name a document's PDF is written under: entry, number and series ("SORD_12A").
         public static string PDF_BillNoChr(string cEntry, string cNo, string cChr)
         {

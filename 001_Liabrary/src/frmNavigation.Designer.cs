@@ -14,6 +14,10 @@ namespace Liabrary
         private System.Windows.Forms.ToolStripButton btnView;
         private System.Windows.Forms.ToolStripButton btnDetail;
         private System.Windows.Forms.ToolStripButton btnExit;
+        private System.Windows.Forms.ToolStripButton btnFirst;
+        private System.Windows.Forms.ToolStripButton btnPrevious;
+        private System.Windows.Forms.ToolStripButton btnNext;
+        private System.Windows.Forms.ToolStripButton btnLast;
 
         protected override void Dispose(bool disposing)
         {
@@ -38,6 +42,10 @@ namespace Liabrary
             this.btnView = new System.Windows.Forms.ToolStripButton();
             this.btnDetail = new System.Windows.Forms.ToolStripButton();
             this.btnExit = new System.Windows.Forms.ToolStripButton();
+            this.btnFirst = new System.Windows.Forms.ToolStripButton();
+            this.btnPrevious = new System.Windows.Forms.ToolStripButton();
+            this.btnNext = new System.Windows.Forms.ToolStripButton();
+            this.btnLast = new System.Windows.Forms.ToolStripButton();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindingNavigator)).BeginInit();
             this.bindingNavigator.SuspendLayout();
@@ -48,6 +56,10 @@ namespace Liabrary
             this.bindingNavigator.BindingSource = this.bindingSource;
             this.bindingNavigator.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.bindingNavigator.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.btnFirst,
+            this.btnPrevious,
+            this.btnNext,
+            this.btnLast,
             this.btnAdd,
             this.btnEdit,
             this.btnDelete,
@@ -61,6 +73,18 @@ namespace Liabrary
             // 
             // buttons
             // 
+            this.btnFirst.Name = "btnFirst";
+            this.btnFirst.Text = "|<";
+            this.btnFirst.Click += new System.EventHandler(this.btnFirst_Click);
+            this.btnPrevious.Name = "btnPrevious";
+            this.btnPrevious.Text = "<";
+            this.btnPrevious.Click += new System.EventHandler(this.btnPrevious_Click);
+            this.btnNext.Name = "btnNext";
+            this.btnNext.Text = ">";
+            this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
+            this.btnLast.Name = "btnLast";
+            this.btnLast.Text = ">|";
+            this.btnLast.Click += new System.EventHandler(this.btnLast_Click);
             this.btnAdd.Name = "btnAdd";
             this.btnAdd.Text = "&Add";
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);

@@ -157,6 +157,7 @@ namespace Liabrary
             btnEdit.Enabled = !lEntry && lRecord;
             btnDelete.Enabled = !lEntry && lRecord;
             btnView.Enabled = !lEntry;
+            btnFirst.Enabled = btnPrevious.Enabled = btnNext.Enabled = btnLast.Enabled = !lEntry && NavigationField != "";
             btnPrint.Enabled = !lEntry && lRecord;
             btnDetail.Enabled = !lEntry;
             btnSave.Enabled = lEntry;
@@ -294,6 +295,51 @@ namespace Liabrary
                 btnView.Tag = oTag;
             }
         }
+
+        // First, Previous, Next, Last: the document numbered (NavigationField) first, just
+        // before, just after or last, brought back through View with the View button tagged to
+        // it. The tag ends in the sub-query's ")" so that a screen can put its Code filter inside.
+        private void MoveRecord(string cMove)
+        {
+            if (nAddEditMode != 0 || View_Click == null || EntityName == "" || Extension.Tostring(NavigationField).Trim() == "")
+                return;
+            string cField = "isnull(" + NavigationField + ",0)";
+            object oCurrent = bindingSource.Current;
+            double nCurrent = Extension.ToDouble(oCurrent?.GetType().GetProperty(NavigationField)?.GetValue(oCurrent));
+            string cTable = GlobalVars.gCurDatabase + ".dbo." + EntityName;
+            string cSub;
+            switch (cMove)
+            {
+                case "First":
+                    cSub = "Select min(" + cField + ") From " + cTable + " Where 1 = 1";
+                    break;
+                case "Previous":
+                    cSub = "Select max(" + cField + ") From " + cTable + " Where " + cField + " < " + BaseClass.v2c(nCurrent, "N");
+                    break;
+                case "Next":
+                    cSub = "Select min(" + cField + ") From " + cTable + " Where " + cField + " > " + BaseClass.v2c(nCurrent, "N");
+                    break;
+                default:
+                    cSub = "Select max(" + cField + ") From " + cTable + " Where 1 = 1";
+                    break;
+            }
+            object oTag = btnView.Tag;
+            btnView.Tag = " And isnull(" + EntityName + "." + NavigationField + ",0) = (" + cSub + ")";
+            try
+            {
+                View_Click(null, new CancelEventArgs());
+            }
+            finally
+            {
+                btnView.Tag = oTag;
+            }
+            SetButtons();
+        }
+
+        private void btnFirst_Click(object sender, EventArgs e) => MoveRecord("First");
+        private void btnPrevious_Click(object sender, EventArgs e) => MoveRecord("Previous");
+        private void btnNext_Click(object sender, EventArgs e) => MoveRecord("Next");
+        private void btnLast_Click(object sender, EventArgs e) => MoveRecord("Last");
 
         private void btnPrint_Click(object sender, EventArgs e)
         {

@@ -11,7 +11,7 @@ namespace Liabrary
 {
     // E-mails the documents of a print table: each document (one value of the id field) is
     // filled into the print template (PrintExcelFile) and sent, as an attachment, to the
-    // document's eMail column, from its CompeMail column. The SMTP server is the one the
+    // document's eMail column, from its CompeMail column (else the company's e-mail, else SmtpFrom). The SMTP server is the one the
     // settings name (appSettings SmtpHost, SmtpPort, SmtpFrom; stubs/smtp stands in for it here).
     // The list shows each document's address and how its sending went.
     public class frmeMailStatus : Form
@@ -76,6 +76,8 @@ namespace Liabrary
                         dtDoc.ImportRow(dr);
                     byte[] aBook = PrintExcelFile.FillTemplate(dtDoc, cTemplate, cIdField);
                     string cFrom = Column(aRows[0], "CompeMail");
+                    if (cFrom == "")
+                        cFrom = GlobalVars.gcCompEmail.Trim();
                     if (cFrom == "")
                         cFrom = ConfigurationManager.AppSettings["SmtpFrom"] ?? "";
                     using (var msg = new MailMessage(cFrom, cTo))

@@ -26,6 +26,19 @@ namespace Liabrary
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public DataGridView Footer { get; set; }
 
+        // The lookup columns read their lists when the grid is first shown.
+        protected override void OnHandleCreated(System.EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (DesignMode)
+                return;
+            foreach (DataGridViewColumn col in Columns)
+            {
+                if (col is ZalverioComboColumn cbo && cbo.DataSource == null && cbo.SQLQuery != null && cbo.SQLQuery.Count > 0)
+                    cbo.FillList();
+            }
+        }
+
         // Enter moves to the next cell that takes entry (TabOnEnterKey), as Tab does.
         protected override bool ProcessDialogKey(Keys keyData)
         {
@@ -107,12 +120,6 @@ namespace Liabrary
         public AddLessGridView(IContainer container) : base(container) { }
     }
 
-    public class AarkDataGridView : ZalverioDataGridView
-    {
-        public AarkDataGridView() { }
-        public AarkDataGridView(IContainer container) : base(container) { }
-    }
-
     public class ZalverioTextBoxColumn : DataGridViewTextBoxColumn
     {
         private string cDisplayFormat = "";
@@ -134,8 +141,6 @@ namespace Liabrary
         public bool TabStop { get; set; } = true;
     }
 
-    public class AarkTextBoxColumn : ZalverioTextBoxColumn { }
-
     public class ZalverioComboColumn : DataGridViewComboBoxColumn
     {
         public List<string> SQLQuery { get; set; } = new List<string>();
@@ -149,9 +154,17 @@ namespace Liabrary
         public bool Mendatory { get; set; }
         // True while the column's lookup list is open.
         public bool OpenList { get; set; }
-    }
 
-    public class AarkComboColumn : ZalverioComboColumn { }
+        // Reads the column's list (SQLQuery, as ZalverioMultiCombo does), Filter applied.
+        public void FillList()
+        {
+            var tbl = new System.Data.DataTable();
+            BaseClass.FillTable(tbl, ZalverioMultiCombo.BuildQuery(SQLQuery, Database));
+            DisplayMember = DispMember;
+            ValueMember = ValMember;
+            DataSource = string.IsNullOrWhiteSpace(Filter) ? (object)tbl : new System.Data.DataView(tbl, Filter, "", System.Data.DataViewRowState.CurrentRows);
+        }
+    }
 
     public class ZalverioMaskTextBoxColumn : DataGridViewTextBoxColumn
     {
@@ -161,6 +174,4 @@ namespace Liabrary
         public bool Mendatory { get; set; }
         public bool TabStop { get; set; } = true;
     }
-
-    public class AarkMaskTextBoxColumn : ZalverioMaskTextBoxColumn { }
 }

@@ -8,10 +8,4 @@ namespace Liabrary
         public ZalverioLabel() { }
         public ZalverioLabel(IContainer container) : this() { container?.Add(this); }
     }
-
-    public class AarkLabel : ZalverioLabel
-    {
-        public AarkLabel() { }
-        public AarkLabel(IContainer container) : base(container) { }
-    }
 }

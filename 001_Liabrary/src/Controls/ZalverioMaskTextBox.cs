@@ -25,11 +25,17 @@ namespace Liabrary
                 Text = DateTime.Today.ToString(DisplayFormat == "" ? "dd/MM/yyyy" : DisplayFormat);
             base.OnEnter(e);
         }
-    }
 
-    public class AarkMaskTextBox : ZalverioMaskTextBox
-    {
-        public AarkMaskTextBox() { }
-        public AarkMaskTextBox(IContainer container) : base(container) { }
+        // With FYValidating, a complete date outside the financial year is refused.
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (FYValidating && MaskCompleted && DateTime.TryParseExact(Text, DisplayFormat == "" ? "dd/MM/yyyy" : DisplayFormat, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime dDate)
+                && (dDate < GlobalVars.FyStartDate || dDate > GlobalVars.FyEndDate))
+            {
+                MessageBox.Show("Date Must be With in Financial Year Date Range" + "\n" + " Between " + GlobalVars.FyStartDate.ToShortDateString() + " and " + GlobalVars.FyEndDate.ToShortDateString(), "Alert Message!");
+                e.Cancel = true;
+            }
+            base.OnValidating(e);
+        }
     }
 }

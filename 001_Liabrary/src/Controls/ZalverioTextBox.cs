@@ -36,12 +36,6 @@ namespace Liabrary
         }
     }
 
-    public class AarkTextBox : ZalverioTextBox
-    {
-        public AarkTextBox() { }
-        public AarkTextBox(IContainer container) : base(container) { }
-    }
-
     // The rules the Zalverio text boxes and grid columns share.
     public static class ZalverioFormat
     {
