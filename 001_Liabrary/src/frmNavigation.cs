@@ -122,14 +122,14 @@ namespace Liabrary
             base.OnLoad(e);
         }
 
-        // Takes the screen's entry controls (all but the toolbar) into the set that is enabled
-        // while adding or changing and disabled while browsing.
+        // Takes the screen's entry controls (all but the toolbar, and but those the designer
+        // left disabled) into the set that is enabled while adding or changing and disabled
+        // while browsing.
         public void FillControlCenterArray()
         {
-            aControlCenter.Clear();
             foreach (Control ctrl in Controls)
             {
-                if (ctrl != bindingNavigator)
+                if (ctrl != bindingNavigator && ctrl.Enabled && !aControlCenter.Contains(ctrl))
                     aControlCenter.Add(ctrl);
             }
             SetControls();
