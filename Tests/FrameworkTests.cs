@@ -243,7 +243,7 @@ namespace Tests
 
         // The lookup combo as the designers set it up: its SQL (CurrDb. = the company database)
         // read through the SQL Server stand-in when it is shown, the display column listed, the
-        // key of the chosen row written to the bound document.
+        // document's key shown, the key of the chosen row written to the bound document.
         // A company database "FwTestDb" on the SQL Server stand-in, with the table made afresh.
         private static void NewTable(string cTable, string cColumns, string cRows)
         {
@@ -266,7 +266,7 @@ namespace Tests
             NewTable("AccMst", "AccId int NOT NULL PRIMARY KEY, AccName varchar(50) NULL, AccType varchar(20) NULL",
                      "(1,'ZED TRADERS','CUSTOMER'),(2,'ABC MILLS','SUPPLIER'),(3,'MID STORES','CUSTOMER'),(4,'CASH','CASH')");
 
-            var doc = new TestDoc();
+            var doc = new TestDoc { AccId = 2 };
             using (var frm = new Form())
             {
                 var cbo = new ZalverioMultiCombo { Name = "cboAccId", DisplayMember = "AccName", ValueMember = "AccId", ColsToDisp = 2, Database = enumDatabase.Current, DrawMode = DrawMode.OwnerDrawVariable };
@@ -274,11 +274,12 @@ namespace Tests
                 cbo.SQLQuery.Add("from CurrDb.AccMst AM");
                 cbo.SQLQuery.Add("where AM.AccType In( 'SUPPLIER','CUSTOMER')");
                 cbo.SQLQuery.Add("order by AM.AccName");
+                cbo.DataBindings.Add("SelectedValue", doc, "AccId", true, DataSourceUpdateMode.OnPropertyChanged);
                 frm.Controls.Add(cbo);
                 frm.Show();
-                cbo.DataBindings.Add("SelectedValue", doc, "AccId", true, DataSourceUpdateMode.OnPropertyChanged);
 
                 Assert.Equal(new[] { "ABC MILLS", "MID STORES", "ZED TRADERS" }, cbo.Items.Cast<object>().Select(o => cbo.GetItemText(o)));
+                Assert.Equal("ABC MILLS", cbo.Text);
                 cbo.SelectedIndex = 1;
                 Assert.Equal(3, doc.AccId);
             }

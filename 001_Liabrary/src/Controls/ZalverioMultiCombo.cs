@@ -44,6 +44,12 @@ namespace Liabrary
                 SelectedValue = oValue;
             else
                 SelectedIndex = -1;
+            // A bound combo shows its document's value again.
+            foreach (Binding b in DataBindings)
+            {
+                if (b.PropertyName == "SelectedValue")
+                    b.ReadValue();
+            }
         }
 
         protected override void OnCreateControl()
