@@ -10,11 +10,12 @@ namespace Liabrary
     // Save, Cancel, Print, View and the record buttons, the screen's bindingSource, and the
     // Before/After events that the screens' designers wire.
     //
-    // BaseClass.OpenChildForm sets, before the form is shown:
+    // Set before the form is shown, by BaseClass.OpenChildForm:
     //   Param_NewInstance  the menu's parameter ("SALE", "OPEN", "CVP", ...); screens take their
     //                      Code from it
-    //   ParamCombo         the combo handed by the caller (a record to open), or null
     //   MenuName           the menu item's name ("mnuSaleInvoice", ...), used to find print files
+    // and by BaseClass.OpenForm (a screen opened from a lookup):
+    //   ParamCombo         the combo it was opened from, or null
     //
     // Order of one action:  <Action>Before_Click (a handler sets e.Cancel = true to stop it),
     // the action itself, <Action>After_Click. Save and Cancel keep their button Checked while
@@ -39,10 +40,9 @@ namespace Liabrary
         public event eventDelegate Detail_Click;
         public event LoadDelegate OnLoadNav;
 
-        // Handed over by BaseClass.OpenChildForm (see above).
+        // Handed over by BaseClass.OpenChildForm / OpenForm (see above).
         public string Param_NewInstance = "";
         public string MenuName = "";
-        // A combo handed over by the caller (OpenChildForm's parameter) to open one record.
         public ComboBox ParamCombo;
         // The screen's entry code, taken by the screen from Param_NewInstance.
         public string Code = "";
