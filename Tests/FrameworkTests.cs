@@ -9,6 +9,10 @@ using Liabrary;
 using OfficeOpenXml;
 using Xunit;
 
+// The program keeps its connection and databases in static GlobalVars, and WinForms wants one
+// form thread at a time: test classes must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     // The rules the entry screens rest on: the toolbar's Before/After events and their order,
@@ -51,7 +55,7 @@ namespace Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (f.Modal)
+                    if (f.Modal && !f.InvokeRequired)
                     {
                         aTexts.Add(f.Text);
                         f.Close();
