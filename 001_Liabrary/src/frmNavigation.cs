@@ -117,6 +117,7 @@ namespace Liabrary
             if (!DesignMode)
             {
                 OnLoadNav?.Invoke(e);
+                btnDetail.Visible = Detail_Click != null;
                 SetMode(0);
             }
             base.OnLoad(e);
