@@ -94,11 +94,11 @@ namespace Liabrary
         // Width of the selection list that View shows.
         public int ViewBoxWidth { get; set; }
 
-        // Mode of the screen, as ConstantVars.enumAddEditMode: AddNew (1) while adding, Modify (2)
-        // while changing, 0 while browsing.
+        // Mode of the screen, as ConstantVars.enumAddEditMode (frmNavigation.Modes.cs): AddNew (1)
+        // while adding, Modify (2) while changing, 0 while browsing.
         public int nAddEditMode;
-        private const int ModeAddNew = 1;
-        private const int ModeModify = 2;
+        private const int ModeAddNew = (int)ConstantVars.enumAddEditMode.AddNew;
+        private const int ModeModify = (int)ConstantVars.enumAddEditMode.Modify;
         // Primary key of the record that View brings back.
         public int nSearchId;
         // The entry controls that follow the mode (FillControlCenterArray).
