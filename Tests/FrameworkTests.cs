@@ -303,5 +303,45 @@ namespace Tests
             Assert.Equal(new[] { "Alert Message!" }, Answering(() => Assert.True(BaseClass.FindRelatedData(6, "FwChlnMst", "FWCH", "PCHL"))));
             Assert.Equal(new[] { "Alert Message!" }, Answering(() => Assert.True(BaseClass.FindRelatedData(5, "FWCHLNMST", "FWCH", "OPEN"))));
         }
+
+        // Per-user settings (UserFormXml): the user's own row wins over the row for every user
+        // (UserId 0); the screen's fields, a grid's columns and the add/less rows take them.
+        [Fact]
+        public void Settings_UsersOwnRowWins_AndSetFieldsColumnsAndAddLessRows()
+        {
+            NewTable("UserFormXml", "UserFormXmlId int NOT NULL PRIMARY KEY, UserId int NULL, FormName nvarchar(100) NULL, CtrlName nvarchar(100) NULL, XmlData nvarchar(max) NULL",
+                     "(1, 0, 'TestScreen', '', '<Form><Field Name=\"lPrintAlert\" Value=\"N\"/><Field Name=\"BookWise_InvNo\" Value=\"Y\"/></Form>'), " +
+                     "(2, 7, 'TestScreen', '', '<Form><Field Name=\"lPrintAlert\" Value=\"Y\"/></Form>'), " +
+                     "(3, 0, 'TestScreen', 'grdPurc', '<Grid DefRateAppName=\"ColRate\"><Column Name=\"ColPcs\" Visible=\"N\"/><Column Name=\"ColRate\" Width=\"123\" HeaderText=\"Rate/Kg\"/></Grid>'), " +
+                     "(4, 0, 'TestScreen', 'grdAddLessGrid', '<AddLess><Row Caption=\"Freight\" Perc=\"2.5\" Sign=\"+\" AccId=\"12\"/><Row Caption=\"Discount\" Sign=\"-\"/></AddLess>')");
+            GlobalVars.gComDatabase = "FwTestDb";
+            GlobalVars.gnUserID = 7;
+            using (var frm = new TestScreen())
+            {
+                var grd = new ZalverioDataGridView { Name = "grdPurc" };
+                grd.Columns.Add(new ZalverioTextBoxColumn { Name = "ColPcs" });
+                grd.Columns.Add(new ZalverioTextBoxColumn { Name = "ColRate", Width = 50 });
+                frm.Controls.Add(grd);
+                BaseClass.CreateAddLessGrid(frm, 10, 10, 113);
+                var grdAdLs = (AddLessGridView)frm.Controls["grdAddLessGrid"];
+
+                BaseClass.SetFormFromXML("TestScreen", frm);
+                BaseClass.SetGridFromXML("TestScreen", grd.Name, grd);
+                BaseClass.SetAddLessGridFromXML("TestScreen", grdAdLs.Name, grdAdLs);
+
+                Assert.True(frm.lPrintAlert);
+                Assert.Equal("N", frm.BookWise_InvNo);
+                Assert.False(grd.Columns["ColPcs"].Visible);
+                Assert.Equal(123, grd.Columns["ColRate"].Width);
+                Assert.Equal("Rate/Kg", grd.Columns["ColRate"].HeaderText);
+                Assert.Equal("ColRate", grd.m_DefRateAppName);
+                Assert.Equal(2, grdAdLs.Rows.Count);
+                Assert.Equal("Freight", grdAdLs.Rows[0].Cells["ColCaption"].Value);
+                Assert.Equal(2.5, grdAdLs.Rows[0].Cells["ColPerc"].Value);
+                Assert.Equal(12, grdAdLs.Rows[0].Cells["ColAccId"].Value);
+                Assert.Equal("AdLsFld2Amt", grdAdLs.Rows[1].Cells["ColAmount"].Tag);
+                Assert.Equal("-", grdAdLs.Rows[1].Cells["ColSign"].Value);
+            }
+        }
 }
 }
