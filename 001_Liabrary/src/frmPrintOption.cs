@@ -6,7 +6,8 @@ namespace Liabrary
 {
     // The print dialog of the entry screens: the document range (from/to number, series),
     // the number of copies, and how to print. Tag tells the caller the choice: "Print",
-    // "Preview", "PDF", "Mail" or "Cancel"; the fields hold the range as chosen.
+    // "Preview", "PDF", "Mail", "eInvoice", "eWayBill" or "Cancel"; the fields hold the range
+    // as chosen.
     public class frmPrintOption : Form
     {
         public int nFInvNo;
@@ -60,7 +61,13 @@ namespace Liabrary
             AddField("Series :", txtInvChr, 10, 45, cInvChr);
             AddField("Copies :", txtCopy, 210, 45, nCopy.ToString());
             int x = 10;
-            foreach (string cOption in new[] { "Print", "Preview", "PDF", "Mail", "Cancel" })
+            var aOptions = new System.Collections.Generic.List<string> { "Print", "Preview", "PDF", "Mail" };
+            // The GST e-invoice and e-way bill choices, where the e-invoice service is set up.
+            if ((System.Configuration.ConfigurationManager.AppSettings["eInvoiceUrl"] ?? "") != "")
+                aOptions.AddRange(new[] { "eInvoice", "eWayBill" });
+            aOptions.Add("Cancel");
+            ClientSize = new Size(Math.Max(430, 10 + 83 * aOptions.Count), 130);
+            foreach (string cOption in aOptions)
             {
                 var btn = new Button { Name = "btn" + cOption, Text = "&" + cOption, Tag = cOption, Location = new Point(x, 90), Size = new Size(78, 28) };
                 btn.Click += Option_Click;
