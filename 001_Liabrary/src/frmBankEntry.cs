@@ -5,9 +5,7 @@ namespace Liabrary
     using System.Linq;
     using System.Windows.Forms;
     using System.Data;
-    using Xceed.Grid;
     using Microsoft.EntityFrameworkCore;
-    using Models.Views;
     using Liabrary.Models.Services;
     using Liabrary.Models.BankMst;
     #endregion

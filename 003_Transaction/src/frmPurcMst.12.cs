@@ -16,14 +16,7 @@ using Microsoft.EntityFrameworkCore;
 using Liabrary;
 using System.Data.SqlClient;
 using System.ComponentModel;
-using Transaction.EntityModels;
 using Transaction.Models.PurcMst;
-using Transaction.Models.ModVehicleMst;
-using Transaction.Models.ModDriverMst;
-using Transaction.Models.ModItemSubGrpMst;
-using Transaction.Models.ModAccMst;
-using Transaction.Models.ModPurcMst;
-using Transaction.Models.ModCounterMst;
 namespace Transaction
 {
     public partial class frmPurcMst : frmNavigation

@@ -12,12 +12,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using MySql.Data.MySqlClient;
 using Liabrary;
 using System.ComponentModel;
 using System.Data.Common;
 using Transaction.Models.PurcMst;
-using Transaction.Models.Master.ItemMst;
 using Transaction.Models.Services;
 
 
@@ -196,7 +194,6 @@ namespace Transaction
         private ZalverioTextBox txtPaybleAmt;
         private ZalverioLabel zalverioLabel52;
         protected int nSearchId { get; set; }
-        private IContainer components;
         #endregion ControlDeclarationArea
 
         #region StructuresArea

@@ -17,9 +17,7 @@ using System.Windows.Forms;
 using Transaction.Models;
 using Transaction.Models.PurcOrdMst;
 using Liabrary;
-using MySql.Data.MySqlClient;
 using Microsoft.EntityFrameworkCore;
-using Transaction.Models.SalesOrder;
 
 namespace Transaction
 {

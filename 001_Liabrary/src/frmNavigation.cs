@@ -1,0 +1,323 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Liabrary
+{
+    // The base form of every entry screen: a toolbar (bindingNavigator) with Add, Edit, Delete,
+    // Save, Cancel, Print, View and the record buttons, the screen's bindingSource, and the
+    // Before/After events that the screens' designers wire.
+    //
+    // BaseClass.OpenChildForm sets, before the form is shown:
+    //   Param_NewInstance  the menu's parameter ("SALE", "OPEN", "CVP", ...); screens take their
+    //                      Code from it
+    //   ParamCombo         the combo handed by the caller (a record to open), or null
+    //   MenuName           the menu item's name ("mnuSaleInvoice", ...), used to find print files
+    //
+    // Order of one action:  <Action>Before_Click (a handler sets e.Cancel = true to stop it),
+    // the action itself, <Action>After_Click. Save and Cancel keep their button Checked while
+    // their events run, so that handlers (e.g. CellValidated) can tell.
+    public partial class frmNavigation : Form
+    {
+        public delegate void eventDelegate(object sender, CancelEventArgs e);
+        public delegate void LoadDelegate(EventArgs e);
+
+        public event eventDelegate InsertBefore_Click;
+        public event eventDelegate InsertAfter_Click;
+        public event eventDelegate EditBefore_Click;
+        public event eventDelegate EditAfter_Click;
+        public event eventDelegate DeleteBefore_Click;
+        public event eventDelegate DeleteAfter_Click;
+        public event eventDelegate SaveBefore_Click;
+        public event eventDelegate SaveAfter_Click;
+        public event eventDelegate CancelBefore_Click;
+        public event eventDelegate CancelAfter_Click;
+        public event eventDelegate Print_Click;
+        public event eventDelegate View_Click;
+        public event eventDelegate Detail_Click;
+        public event LoadDelegate OnLoadNav;
+
+        // Handed over by BaseClass.OpenChildForm (see above).
+        public string Param_NewInstance = "";
+        public string MenuName = "";
+        // A combo handed over by the caller (OpenChildForm's parameter) to open one record.
+        public ComboBox ParamCombo;
+        // The screen's entry code, taken by the screen from Param_NewInstance.
+        public string Code = "";
+        // Field the record buttons number the documents by ("OrdNo", "ChlNo", ...).
+        public string NavigationField = "";
+        // Set by a screen (before InitializeComponent) whose data comes through EF Core.
+        public bool lEntityCore;
+
+        // Screen settings, filled per user by BaseClass.SetFormFromXML(Name, this).
+        public string BookWise_InvNo = "N";
+        public string TaxWise_InvNo = "N";
+        public string PartyTaxType = "N";
+        public string DiscountFromSchemeOnly = "N";
+        public string SmsMsgAddNew = "";
+        public string SmsMsgModify = "";
+        public string SmsTemplateAdd = "";
+        public string SmsTemplateModify = "";
+        public bool lPrintAlert;
+        public bool lPreviewAlert;
+        public bool lEMailAlert;
+        public bool lSMSAlert;
+        public bool lSMSAlertAgent;
+        public bool lWhatsAppAlert;
+        public bool lRefreshAllList;
+        public bool lLastRate;
+        public bool lVisibleSubGridFields;
+        public bool lNetAmtRndOff;
+        public bool lFreePcsGst;
+        public bool lPetrolCess;
+        public bool lSameItemAlert;
+        public bool lPcsSrNoSum;
+        public bool lVatAcEffect;
+        public bool lInclusiveVat;
+        public bool lMstRate;
+        public bool lRepeatGridRowValue;
+        public bool lSummarised;
+        public bool lPcsDefault1;
+        public bool lLumSum;
+        public bool msgInsertNotify = true;
+        public bool msgUpdateAlert = true;
+        public bool msgUpdateNotify = true;
+
+        // Header bands painted above a grid: row, start column, end column, text, font style,
+        // font size, font name, (alignment, back colour, fore colour).
+        public List<Tuple<int, int, int, string, enumFontStyle, int, string, Tuple<enumAlign, Color, Color>>> RepHeaders = new List<Tuple<int, int, int, string, enumFontStyle, int, string, Tuple<enumAlign, Color, Color>>>();
+
+        // Table the screen edits; designers set it.
+        public string EntityName { get; set; } = "";
+        // Width of the selection list that View shows.
+        public int ViewBoxWidth { get; set; }
+
+        // Mode of the screen, as ConstantVars.enumAddEditMode: AddNew (1) while adding, Modify (2)
+        // while changing, 0 while browsing.
+        public int nAddEditMode;
+        private const int ModeAddNew = 1;
+        private const int ModeModify = 2;
+        // Primary key of the record that View brings back.
+        public int nSearchId;
+        // The entry controls that follow the mode (FillControlCenterArray).
+        private readonly List<Control> aControlCenter = new List<Control>();
+
+        public frmNavigation()
+        {
+            InitializeComponent();
+            bindingSource.CurrentChanged += (s, e) => SetButtons();
+            bindingSource.DataSourceChanged += (s, e) => SetButtons();
+        }
+
+        // OnLoadNav runs before the screen's own Load handlers.
+        protected override void OnLoad(EventArgs e)
+        {
+            if (!DesignMode)
+            {
+                OnLoadNav?.Invoke(e);
+                SetMode(0);
+            }
+            base.OnLoad(e);
+        }
+
+        // Takes the screen's entry controls (all but the toolbar) into the set that is enabled
+        // while adding or changing and disabled while browsing.
+        public void FillControlCenterArray()
+        {
+            aControlCenter.Clear();
+            foreach (Control ctrl in Controls)
+            {
+                if (ctrl != bindingNavigator)
+                    aControlCenter.Add(ctrl);
+            }
+            SetControls();
+        }
+
+        private void SetMode(int nMode)
+        {
+            nAddEditMode = nMode;
+            SetControls();
+            SetButtons();
+        }
+
+        private void SetControls()
+        {
+            foreach (Control ctrl in aControlCenter)
+                ctrl.Enabled = nAddEditMode != 0;
+        }
+
+        // Add/Edit/Delete/View/Print while browsing, Save/Cancel while adding or changing.
+        protected void SetButtons()
+        {
+            bool lEntry = nAddEditMode != 0;
+            bool lRecord = bindingSource.Current != null;
+            btnAdd.Enabled = !lEntry;
+            btnEdit.Enabled = !lEntry && lRecord;
+            btnDelete.Enabled = !lEntry && lRecord;
+            btnView.Enabled = !lEntry;
+            btnPrint.Enabled = !lEntry && lRecord;
+            btnDetail.Enabled = !lEntry;
+            btnSave.Enabled = lEntry;
+            btnCancel.Enabled = lEntry;
+        }
+
+        // Raises a Before event; true when no handler cancelled.
+        private static bool RaiseBefore(eventDelegate before, object sender)
+        {
+            var e = new CancelEventArgs();
+            before?.Invoke(sender, e);
+            return !e.Cancel;
+        }
+
+        private static void RaiseAfter(eventDelegate after, object sender)
+        {
+            after?.Invoke(sender, new CancelEventArgs());
+        }
+
+        // Add: InsertBefore, entry mode (controls enabled), InsertAfter (the screen binds its new
+        // document there).
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            if (nAddEditMode != 0 || !RaiseBefore(InsertBefore_Click, sender))
+                return;
+            SetMode(ModeAddNew);
+            RaiseAfter(InsertAfter_Click, sender);
+        }
+
+        // Edit: EditBefore (cancels when the document may not change), change mode, EditAfter.
+        private void btnEdit_Click(object sender, EventArgs e)
+        {
+            if (nAddEditMode != 0 || bindingSource.Current == null || !RaiseBefore(EditBefore_Click, sender))
+                return;
+            SetMode(ModeModify);
+            RaiseAfter(EditAfter_Click, sender);
+        }
+
+        // Delete: asks, DeleteBefore (may cancel), DeleteAfter (the screen deletes there), then
+        // the document leaves the screen.
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (nAddEditMode != 0 || bindingSource.Current == null)
+                return;
+            if (MessageBox.Show(this, "Delete this record ?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                return;
+            if (!RaiseBefore(DeleteBefore_Click, sender))
+                return;
+            RaiseAfter(DeleteAfter_Click, sender);
+            if (bindingSource.Current != null && bindingSource.AllowRemove)
+                bindingSource.RemoveCurrent();
+            SetButtons();
+        }
+
+        // Save: btnSave stays Checked throughout. SaveBefore (cancel keeps the entry going),
+        // the pending edit is committed, SaveAfter (the screen writes there), browsing again.
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (nAddEditMode == 0)
+                return;
+            btnSave.Checked = true;
+            try
+            {
+                this.Validate();
+                WriteActiveControl();
+                if (!RaiseBefore(SaveBefore_Click, sender))
+                    return;
+                bindingSource.EndEdit();
+                RaiseAfter(SaveAfter_Click, sender);
+                SetMode(0);
+            }
+            finally
+            {
+                btnSave.Checked = false;
+            }
+        }
+
+        // The toolbar takes no focus, so the control being typed in is still active: its grid
+        // edit is ended and its bindings are written, as leaving it would.
+        private void WriteActiveControl()
+        {
+            Control ctrl = ActiveControl;
+            while (ctrl is ContainerControl cc && cc.ActiveControl != null)
+                ctrl = cc.ActiveControl;
+            for (; ctrl != null && ctrl != this; ctrl = ctrl.Parent)
+            {
+                if (ctrl is DataGridView grd)
+                    grd.EndEdit();
+                foreach (Binding b in ctrl.DataBindings)
+                    b.WriteValue();
+            }
+        }
+
+        // Cancel: btnCancel stays Checked throughout. CancelBefore (may cancel), the pending
+        // edit is dropped and the saved document is brought back through View, CancelAfter.
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            if (nAddEditMode == 0)
+                return;
+            btnCancel.Checked = true;
+            try
+            {
+                if (!RaiseBefore(CancelBefore_Click, sender))
+                    return;
+                bindingSource.CancelEdit();
+                SetMode(0);
+                ReloadCurrent();
+                RaiseAfter(CancelAfter_Click, sender);
+            }
+            finally
+            {
+                btnCancel.Checked = false;
+            }
+        }
+
+        // Brings back the document on screen as saved: View with the View button tagged to its
+        // key (<EntityName>.<Entity>Id, e.g. BankMst.BankId); a document never saved brings
+        // back what View brings without a choice.
+        private void ReloadCurrent()
+        {
+            if (View_Click == null)
+                return;
+            string cIdField = EntityName.EndsWith("Mst") ? EntityName.Substring(0, EntityName.Length - 3) + "Id" : EntityName + "Id";
+            object oCurrent = bindingSource.Current;
+            object oId = oCurrent?.GetType().GetProperty(cIdField)?.GetValue(oCurrent);
+            int nId = oId == null ? 0 : Convert.ToInt32(oId);
+            object oTag = btnView.Tag;
+            btnView.Tag = nId > 0 ? " And isnull(" + EntityName + "." + cIdField + ",0) = " + nId.ToString() : "";
+            try
+            {
+                View_Click(null, new CancelEventArgs());
+            }
+            finally
+            {
+                btnView.Tag = oTag;
+            }
+        }
+
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            if (nAddEditMode == 0)
+                Print_Click?.Invoke(sender, new CancelEventArgs());
+        }
+
+        // View: the screen's handler lists the saved documents and binds the chosen one.
+        private void btnView_Click(object sender, EventArgs e)
+        {
+            if (nAddEditMode != 0)
+                return;
+            View_Click?.Invoke(sender, new CancelEventArgs());
+            SetButtons();
+        }
+
+        private void btnDetail_Click(object sender, EventArgs e)
+        {
+            Detail_Click?.Invoke(sender, new CancelEventArgs());
+        }
+
+        private void btnExit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
