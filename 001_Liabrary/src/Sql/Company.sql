@@ -582,7 +582,9 @@ CREATE TABLE AdjBillMst (
     NetPcs float NULL,
     FCase float NULL,
     TotAdd float NULL,
-    TaxableAmt float NULL
+    TaxableAmt float NULL,
+    AcEfctTotAdd float NULL,
+    TGAmt float NULL
 )
 
 GO
@@ -617,7 +619,8 @@ CREATE TABLE BankMst (
     UnAdjAmt float NULL,
     CrtDate datetime NULL,
     MdfBy int NULL,
-    MdfDate datetime NULL
+    MdfDate datetime NULL,
+    AdjBill nvarchar(100) NULL
 )
 
 GO
@@ -665,7 +668,8 @@ CREATE TABLE BankDet (
     OrgTotAdd float NULL,
     OrgTotLess float NULL,
     Fld5Amount float NULL,
-    SrNo int NULL
+    SrNo int NULL,
+    BillAcc nvarchar(100) NULL
 )
 
 GO
@@ -746,7 +750,9 @@ CREATE TABLE PurcInqDet (
     TotPcs float NULL,
     ItemSubGrpId int NULL,
     RateAppOnField nvarchar(50) NULL,
-    RatePerUnit float NULL
+    RatePerUnit float NULL,
+    Mrp float NULL,
+    SubString nvarchar(500) NULL
 )
 
 GO
@@ -828,10 +834,11 @@ CREATE TABLE PurcOrdDet (
     ItemSubGrpId int NULL,
     RateAppOnField nvarchar(50) NULL,
     RatePerUnit float NULL,
-    ExpDt datetime NULL,
+    ExpDt nvarchar(100) NULL,
     LotId int NULL,
     Mrp float NULL,
-    PkgDt datetime NULL
+    PkgDt nvarchar(100) NULL,
+    SubString nvarchar(500) NULL
 )
 
 GO
@@ -979,10 +986,11 @@ CREATE TABLE PurcChlnDet (
     NMrp float NULL,
     NMrpPer float NULL,
     NetPcs float NULL,
-    PkgDt datetime NULL,
+    PkgDt nvarchar(100) NULL,
     SchemeItemDetId int NULL,
     Type nvarchar(50) NULL,
-    RateAppOnField nvarchar(50) NULL
+    RateAppOnField nvarchar(50) NULL,
+    SubString nvarchar(500) NULL
 )
 
 GO
@@ -1194,7 +1202,7 @@ CREATE TABLE PurcDet (
     ItemId int NULL,
     ItemSubGrpId int NULL,
     LotId int NULL,
-    MRP float NULL,
+    Mrp float NULL,
     MstRate float NULL,
     PackPer float NULL,
     PCase float NULL,
@@ -1235,11 +1243,14 @@ CREATE TABLE PurcDet (
     FSGstPer float NULL,
     NMrp float NULL,
     NMrpPer float NULL,
-    PkgDt datetime NULL,
+    PkgDt nvarchar(100) NULL,
     Type nvarchar(50) NULL,
     UnitId int NULL,
     VehicleId int NULL,
-    RateAppOnField nvarchar(50) NULL
+    RateAppOnField nvarchar(50) NULL,
+    PTS float NULL,
+    PTR float NULL,
+    SubString nvarchar(500) NULL
 )
 
 GO
@@ -1405,13 +1416,14 @@ CREATE TABLE PurcRtnMst (
     SGst5Amt float NULL,
     Status nvarchar(20) NULL,
     TDSAmt float NULL,
-    TdsOnNetAmt float NULL,
+    TdsOnNetAmt nvarchar(100) NULL,
     TFCGstAmt float NULL,
     TFIGstAmt float NULL,
     TFSGstAmt float NULL,
     CrtDate datetime NULL,
     MdfBy int NULL,
     MdfDate datetime NULL,
+    eInvoiceImg image NULL,
     IsPrint nvarchar(10) NULL
 )
 
@@ -1461,6 +1473,7 @@ CREATE TABLE PurcRtnDet (
     SGstAmt float NULL,
     SGstPer float NULL,
     SrNo int NULL,
+    SubString nvarchar(500) NULL,
     TotAmt float NULL,
     TotBox float NULL,
     TotFBox float NULL,
@@ -1485,7 +1498,7 @@ CREATE TABLE PurcRtnDet (
     FNetPcs float NULL,
     FSGstAmt float NULL,
     FSGstPer float NULL,
-    PkgDt datetime NULL,
+    PkgDt nvarchar(100) NULL,
     Type nvarchar(50) NULL,
     RateAppOnField nvarchar(50) NULL
 )
@@ -1539,7 +1552,8 @@ CREATE TABLE SaleInqMst (
     CrtDate datetime NULL,
     MdfBy int NULL,
     MdfDate datetime NULL,
-    IsPrint nvarchar(10) NULL
+    IsPrint nvarchar(10) NULL,
+    TransportId int NULL
 )
 
 GO
@@ -1568,7 +1582,13 @@ CREATE TABLE SaleInqDet (
     SGstAmt float NULL,
     SGstPer float NULL,
     SrNo int NULL,
-    RateAppOnField nvarchar(50) NULL
+    RateAppOnField nvarchar(50) NULL,
+    Mrp float NULL,
+    MstRate float NULL,
+    Pcs float NULL,
+    Box float NULL,
+    PCase float NULL,
+    SubString nvarchar(500) NULL
 )
 
 GO
@@ -1655,7 +1675,8 @@ CREATE TABLE SaleOrdDet (
     IGstAmt float NULL,
     ItemSubGrpId int NULL,
     SGstAmt float NULL,
-    RateAppOnField nvarchar(50) NULL
+    RateAppOnField nvarchar(50) NULL,
+    SubString nvarchar(500) NULL
 )
 
 GO
@@ -1676,7 +1697,7 @@ CREATE TABLE SaleChlnMst (
     ChlDt datetime NULL,
     ChlNo int NULL,
     ChlTime datetime NULL,
-    CityId int NULL,
+    CityID int NULL,
     Code nvarchar(20) NULL,
     ContactNo nvarchar(50) NULL,
     ContainerNo nvarchar(50) NULL,
@@ -1704,7 +1725,7 @@ CREATE TABLE SaleChlnMst (
     eBillNo nvarchar(50) NULL,
     Entry nvarchar(20) NULL,
     ERIRNo nvarchar(100) NULL,
-    FromAcc nvarchar(100) NULL,
+    fromAcc nvarchar(100) NULL,
     HasteId int NULL,
     HireRate float NULL,
     InsCompId int NULL,
@@ -1834,6 +1855,7 @@ CREATE TABLE SaleChlnDet (
     SGstAmt float NULL,
     SGstPer float NULL,
     SrNo int NULL,
+    SubString nvarchar(500) NULL,
     TotAmt float NULL,
     TotBox float NULL,
     TotFBox float NULL,
@@ -2066,7 +2088,8 @@ CREATE TABLE SaleMst (
     CrtDate datetime NULL,
     MdfBy int NULL,
     MdfDate datetime NULL,
-    ReturnAmt float NULL
+    ReturnAmt float NULL,
+    eInvoiceImg image NULL
 )
 
 GO
@@ -2154,6 +2177,7 @@ CREATE TABLE SaleDet (
     SGstAmt float NULL,
     SGstPer float NULL,
     SrNo int NULL,
+    SubString nvarchar(500) NULL,
     TDate datetime NULL,
     TDisc1Amt float NULL,
     TDiscAmt float NULL,
@@ -2350,7 +2374,7 @@ CREATE TABLE SaleRtnMst (
     Status nvarchar(20) NULL,
     TCGstAmt float NULL,
     TDSAmt float NULL,
-    TdsOnNetAmt float NULL,
+    TdsOnNetAmt nvarchar(100) NULL,
     TFCGstAmt float NULL,
     TFIGstAmt float NULL,
     TFSGstAmt float NULL,
@@ -2359,6 +2383,7 @@ CREATE TABLE SaleRtnMst (
     CrtDate datetime NULL,
     MdfBy int NULL,
     MdfDate datetime NULL,
+    eInvoiceImg image NULL,
     IsPrint nvarchar(10) NULL
 )
 
@@ -2408,6 +2433,7 @@ CREATE TABLE SaleRtnDet (
     SGstAmt float NULL,
     SGstPer float NULL,
     SrNo int NULL,
+    SubString nvarchar(500) NULL,
     TotAmt float NULL,
     TotBox float NULL,
     TotFBox float NULL,
@@ -2620,7 +2646,10 @@ CREATE TABLE IssueDet (
     VatGAmt float NULL,
     VatPer float NULL,
     ItemGrpId int NULL,
-    RateAppOnField nvarchar(50) NULL
+    RateAppOnField nvarchar(50) NULL,
+    Mrp float NULL,
+    MstRate float NULL,
+    SubString nvarchar(500) NULL
 )
 
 GO
@@ -2735,6 +2764,7 @@ CREATE TABLE RcvdDet (
     SGstAmt float NULL,
     SGstPer float NULL,
     SrNo int NULL,
+    SubString nvarchar(500) NULL,
     TotAmt float NULL,
     TotBox float NULL,
     TotFBox float NULL,
@@ -2884,7 +2914,8 @@ CREATE TABLE LRLoadMst (
     MdfBy int NULL,
     MdfDate datetime NULL,
     BranchId int NULL,
-    IsPrint nvarchar(10) NULL
+    IsPrint nvarchar(10) NULL,
+    FromChl nvarchar(100) NULL
 )
 
 GO
@@ -2952,7 +2983,7 @@ CREATE TABLE LRUnLoadDet (
     LRUnLoadId int NULL,
     SaleChlnId int NULL,
     ItemId int NULL,
-    Remarks nvarchar(500) NULL,
+    Remarks float NULL,
     SrNo int NULL,
     UnitId int NULL
 )
