@@ -2,9 +2,9 @@
 -- account groups and accounts of each kind the screens pick (books, cash, bank, parties, agents),
 -- items with their units, groups and tax rates, places, transporters, vehicles and the small lists.
 -- Plain inserts, each guarded so that the file can run again. Run it in the common database and
--- in each company database: each insert runs where its tables are (UserMst and InstallMst only in
--- the common database, accounts and items only in a company database, places in both), and the rows land in the same order, so the ids of
--- the masters the two databases share agree.
+-- in each company database: each insert runs where its tables are (UserMst and InstallMst only
+-- in the common database, accounts and items only in a company database, places in both), and
+-- the rows land in the same order, so the ids of the masters both databases hold agree.
 
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'CountryMst')
 IF NOT EXISTS (SELECT * FROM CountryMst WHERE CountryName = 'INDIA')
