@@ -33,7 +33,7 @@ namespace Tests
 
         static string RepoRoot()
         {
-            string dir = Path.GetDirectoryName(typeof(LiabraryScreenTests).Assembly.Location);
+            string dir = Path.GetDirectoryName(new Uri(typeof(LiabraryScreenTests).Assembly.CodeBase).LocalPath);
             while (dir != null && !Directory.Exists(Path.Combine(dir, "stubs")))
                 dir = Path.GetDirectoryName(dir);
             return dir;
@@ -133,12 +133,13 @@ namespace Tests
             return (T)frm.Controls.Find(cName, true)[0];
         }
 
+#if LIAB_SCREENS_ALL
         // frmCompMst ends the program after it saves; its runs go in a child test process.
         const string CompMstChild = "LIAB_COMPMST_CHILD";
 
         static void RunCompMstChild(string cMode)
         {
-            var psi = new ProcessStartInfo("mono", "\"" + Assembly.GetEntryAssembly().Location + "\" \"" + typeof(LiabraryScreenTests).Assembly.Location +
+            var psi = new ProcessStartInfo("mono", "\"" + Assembly.GetEntryAssembly().Location + "\" \"" + new Uri(typeof(LiabraryScreenTests).Assembly.CodeBase).LocalPath +
                 "\" -method Tests.LiabraryScreenTests.CompanyAddCreatesItsDatabaseAndEdit")
             { UseShellExecute = false };
             psi.EnvironmentVariables[CompMstChild] = cMode;
@@ -288,6 +289,7 @@ namespace Tests
             answering.Stop();
         }
 
+#endif
         /// <summary>
         /// Data Transfer on Mobile: the sale register of the company goes to the mobile app's
         /// saleregmst in MariaDB, replacing what was there, and its upload time is stamped.

@@ -21,7 +21,7 @@ namespace Liabrary
         // The mobile app's MySQL database, named by the setting read into GlobalVars.
         private string connString
         {
-            get { return LiabScreensPending.gMySqlConnString; }
+            get { return GlobalVars.gMySqlConnString; }
         }
 
         public frmTransferMobileAppData()
