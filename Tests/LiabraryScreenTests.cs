@@ -25,6 +25,8 @@ namespace Tests
         static readonly string SqlPort = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
         const string MySqlConn = "Server=127.0.0.1;Port=3306;Database=mobileapp;Uid=mobileapp;Pwd=Mobile#2026;SslMode=None";
         static readonly object SetupLock = new object();
+        // frmCompMst ends the program after it saves; its runs go in a child test process.
+        const string CompMstChild = "LIAB_COMPMST_CHILD";
         static bool lCompanyReady;
 
         // Message boxes the screens showed (caption and text), answered by Answer.
@@ -45,6 +47,8 @@ namespace Tests
         {
             lock (SetupLock)
             {
+                // The culture Program.Main sets: dates are day first.
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-GB");
                 GlobalVars.connectionString = "Data Source=127.0.0.1," + SqlPort + ";Initial Catalog=master;User ID=sa;Password=General#2026;Encrypt=False";
                 GlobalVars.gMySqlConnString = MySqlConn;
                 GlobalVars.gComDatabase = ComDb;
@@ -52,8 +56,15 @@ namespace Tests
                 GlobalVars.gCurrUserName = "Admin";
                 if (!lCompanyReady)
                 {
-                    GENERAL.Program.CreateCommonTables();
                     string cDbName = ComDb + "Yr2025Id1";
+                    // A run starts from databases made by this build's DDL (not in frmCompMst's
+                    // child runs, which work on the parent's).
+                    if (Environment.GetEnvironmentVariable(CompMstChild) == null)
+                    {
+                        BaseClass.ExecuteSQL("Drop Database " + cDbName);
+                        BaseClass.ExecuteSQL("Drop Database " + ComDb);
+                    }
+                    GENERAL.Program.CreateCommonTables();
                     if (Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + ComDb + ".dbo.CompMst where CompId = 1")) == 0)
                     {
                         BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst On");
@@ -134,9 +145,6 @@ namespace Tests
         }
 
 #if LIAB_SCREENS_ALL
-        // frmCompMst ends the program after it saves; its runs go in a child test process.
-        const string CompMstChild = "LIAB_COMPMST_CHILD";
-
         static void RunCompMstChild(string cMode)
         {
             var psi = new ProcessStartInfo("mono", "\"" + Assembly.GetEntryAssembly().Location + "\" \"" + new Uri(typeof(LiabraryScreenTests).Assembly.CodeBase).LocalPath +

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Globalization;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Liabrary.Models.BankMst;
@@ -62,16 +61,15 @@ namespace Liabrary
             Controls.Add(TextAdjBills);
 
             // The voucher's fields as the code reads them back from bindingSource.Current.
-            CultureInfo oDateFormat = new CultureInfo("en-GB");
             txtVoucher.DataBindings.Add(new Binding("Text", bindingSource, "Voucher", true, DataSourceUpdateMode.OnPropertyChanged));
             txtVoucherChr.DataBindings.Add(new Binding("Text", bindingSource, "VoucherChr", true, DataSourceUpdateMode.OnPropertyChanged));
             txtSlipNo.DataBindings.Add(new Binding("Text", bindingSource, "SlipNo", true, DataSourceUpdateMode.OnPropertyChanged));
-            txtDate.DataBindings.Add(new Binding("Text", bindingSource, "Date", true, DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", oDateFormat));
+            txtDate.DataBindings.Add(new Binding("Text", bindingSource, "Date", true, DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
             cboBookId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "BookId", true, DataSourceUpdateMode.OnPropertyChanged));
             cboAccId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "AccId", true, DataSourceUpdateMode.OnPropertyChanged));
             txtChqNo.DataBindings.Add(new Binding("Text", bindingSource, "ChqNo", true, DataSourceUpdateMode.OnPropertyChanged));
-            txtChqDate.DataBindings.Add(new Binding("Text", bindingSource, "ChqDate", true, DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", oDateFormat));
-            txtClrDate.DataBindings.Add(new Binding("Text", bindingSource, "ClrDate", true, DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", oDateFormat));
+            txtChqDate.DataBindings.Add(new Binding("Text", bindingSource, "ChqDate", true, DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
+            txtClrDate.DataBindings.Add(new Binding("Text", bindingSource, "ClrDate", true, DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
             cboChqBankId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "ChqBankId", true, DataSourceUpdateMode.OnPropertyChanged));
             txtChqName.DataBindings.Add(new Binding("Text", bindingSource, "ChqName", true, DataSourceUpdateMode.OnPropertyChanged));
             txtAmount.DataBindings.Add(new Binding("Text", bindingSource, "Amount", true, DataSourceUpdateMode.OnPropertyChanged));

@@ -1833,10 +1833,10 @@ namespace Liabrary
             // bindings of the company's fields
             // 
             this.txtPassword.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Password", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.txtPTaxDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "PTaxDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-GB")));
-            this.txtSrvTaxDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "SrvTaxDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-GB")));
-            this.txtCstDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "CstDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-GB")));
-            this.txtGstDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "GstDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-GB")));
+            this.txtPTaxDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "PTaxDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
+            this.txtSrvTaxDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "SrvTaxDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
+            this.txtCstDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "CstDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
+            this.txtGstDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "GstDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
             this.txtTdsRate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "TdsRate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtTan.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Tan", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtPTaxNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "PTaxNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
@@ -1858,23 +1858,23 @@ namespace Liabrary
             this.txtAddress1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Address1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cboCurrId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "CurrId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtCompName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "CompName", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.txtToDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ToDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-GB")));
-            this.txtFromDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "FromDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-GB")));
+            this.txtToDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ToDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
+            this.txtFromDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "FromDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
             this.txtExAdd1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExAdd1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtExFatherName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExFatherName", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtExName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExName", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtExAdd2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExAdd2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtExState.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExState", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtExCountry.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExCountry", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.txtExFileDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExFileDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-GB")));
+            this.txtExFileDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExFileDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
             this.txtExFileNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExFileNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.txtExIECDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExIECDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-GB")));
+            this.txtExIECDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExIECDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
             this.txtExIECNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExIECNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtExIssAuth.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExIssAuth", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.txtExEstDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExEstDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-GB")));
-            this.txtExRCMCDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExRCMCDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-GB")));
+            this.txtExEstDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExEstDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
+            this.txtExRCMCDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExRCMCDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
             this.txtExRCMCNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExRCMCNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.txtExValidUpTo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExValidUpTo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-GB")));
+            this.txtExValidUpTo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExValidUpTo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
             this.txtExBanker.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExBanker", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtExBankAcNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExBankAcNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtExBankAdd1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ExBankAdd1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
@@ -1904,7 +1904,7 @@ namespace Liabrary
             this.txtCIN.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "CIN", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtESIPerc.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ESIPerc", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtPFPerc.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "PFPerc", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.txtNewGstDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "NewGstDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-GB")));
+            this.txtNewGstDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "NewGstDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
             this.txtNewGstNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "NewGstNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cboToStateId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "ToStateId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtEWBPassword.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "EWBPassword", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
