@@ -61,3 +61,16 @@ namespace Liabrary
         }
     }
 }
+
+namespace Liabrary
+{
+    // PENDING (purchase screens): the screen modes under the names the purchase screens compare
+    // nAddEditMode with; the values are frmNavigation's: 0 browsing, 1 adding, 2 changing.
+    public enum enumObjectMode { ViewMode = 0, AddMode = 1, EditMode = 2 }
+    public enum EnumMode { ViewMode = 0, AddRecord = 1, EditRecord = 2 }
+    public enum EnumAddEditMode { View = 0, Add = 1, Edit = 2 }
+    public enum enumObject { ViewMode = 0, AddMode = 1, EditMode = 2 }
+    public enum enumObjOperation { objView = 0, objAdd = 1, objEdit = 2 }
+    public static class ADDMODE { public const int VIEW = 0, ADD = 1, EDIT = 2; }
+    public static class AddEditMode { public const int VIEW = 0, ADD = 1, EDIT = 2; }
+}
