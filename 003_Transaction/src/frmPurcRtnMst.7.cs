@@ -274,7 +274,7 @@ namespace Transaction
                 // tag is ignored.
                 if (ParamCombo != null)
                 {
-                    nSearchId = ParamCombo.Items[2].Toint();
+                    nSearchId = Toint(ParamCombo.Items[2]);
                 }
                 else
                 {
@@ -294,7 +294,7 @@ namespace Transaction
                         // branches match.
                         if (GlobalVars.gnBranchId > 0)
                         {
-                            BranchFilter = BranchFilter + " And isnull(PurcRtnMst.BranchId,0) = " + GlobalVars.gnBranchId.Toint().ToString();
+                            BranchFilter = BranchFilter + " And isnull(PurcRtnMst.BranchId,0) = " + Toint(GlobalVars.gnBranchId).ToString();
                         }
                         string sSql = "Select isnull(PurcRtnMst.PurcRtnId,0) PurcRtnId From " + GlobalVars.gCurDatabase + ".dbo.PurcRtnMst Where 1 = 1 "  + " And isnull(PurcRtnMst.Code,'') = " + v2c(Code, "C") + BranchFilter + sTranFilter + " Order By isnull(PurcRtnMst.SerialNo,0)";
                         FillTable(dtTable, sSql);
@@ -302,7 +302,7 @@ namespace Transaction
                         // is loaded. With no match, nSearchId keeps its previous value.
                         if (dtTable.Rows.Count > 0)
                         {
-                            nSearchId = dtTable.Rows[0]["PurcRtnId"].Toint();
+                            nSearchId = Toint(dtTable.Rows[0]["PurcRtnId"]);
                         }
                     }
                 }
