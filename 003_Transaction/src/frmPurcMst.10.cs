@@ -235,7 +235,7 @@ namespace Transaction
             // date, so the value is blanked on those rows.
             foreach (DataRow drGstRow in dtVatGST.Rows)
             {
-                if ( drGstRow["InvDt"].ToDateTime() < GlobalVars.gcCompNewGstDate)
+                if ( drGstRow["InvDt"].ToDateTime() < GlobalVars.gcCompNewGstDate.ToDateTime())
                 { drGstRow["NewCompGstNo"] = ""; }
             }
 

@@ -238,12 +238,9 @@ namespace Transaction
                     // book-side posting below.
                     if (((PurcMst)bindingSource.Current).IsRcm.Tostring().Trim().ToUpper() == "Y" && cAccId > 0)
                     {
-                        // This reverse-charge call passes the book id, the GST account and the RCM
-                        // account, which is one more id than the GST calls below and the S-GST
-                        // else branch.
                         BaseClass.AddToJournal(((PurcMst)bindingSource.Current).PurcId, 0, Entry, Code, ((PurcMst)bindingSource.Current).SerialNo.ToInt32(), ((PurcMst)bindingSource.Current).SerialChr.Tostring().Trim(),
                                    ((PurcMst)bindingSource.Current).SerialDt.ToDateTime(),
-                                   ((PurcMst)bindingSource.Current).BookId.ToInt32(), CGstAccId, cAccId, tamt, "", invno, "Transaction.frmPurcMst", sBillReference);
+                                   CGstAccId, cAccId, tamt, "", invno, "Transaction.frmPurcMst", sBillReference);
                     }
                     else
                     {

@@ -291,7 +291,7 @@ namespace Transaction
                     // from several orders are picked.
                     if (frmSelectionList.Result.Count > 0)
                         if ((PurcMst)bindingSource.Current != null)
-                            ((PurcMst)bindingSource.Current).OrdNo = frmSelectionList.Result[0]["OrdNo"].Tostring().Trim();
+                            ((PurcMst)bindingSource.Current).OrdNo = frmSelectionList.Result[0]["OrdNo"].ToInt32();
 
                      foreach (DataRowView row in frmSelectionList.Result)
                     {

@@ -316,7 +316,7 @@ namespace Transaction
             // company's new GST date, mirroring the party rule applied in SQL.
             foreach (DataRow drDataRow in dt1.Rows)
             {
-                if (drDataRow["SerialDt"].ToDateTime() < GlobalVars.gcCompNewGstDate)
+                if (drDataRow["SerialDt"].ToDateTime() < GlobalVars.gcCompNewGstDate.ToDateTime())
                 {
                     drDataRow["NewCompGstNo"] = "";
                 }
