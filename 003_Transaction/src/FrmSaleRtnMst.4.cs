@@ -13,14 +13,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Transaction.Models.GstRate;
-using Transaction.Models.GstRateDtl;
-using Transaction.Models.SaleRtnAdd;
-using Transaction.Models.SaleRtnDelete;
-using Transaction.Models.SaleRtnDtl;
-using Transaction.Models.SaleRtnLess;
 using Transaction.Models.SaleRtnMst;
-using Transaction.Models.UserLimitation;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.ToolTip;
 
 namespace Transaction

@@ -18,16 +18,8 @@ using Microsoft.EntityFrameworkCore;
 using Liabrary;
 using Transaction.Models;
 using Transaction.Models.SaleMst;
-using Transaction.Models.AccMst;
-using Transaction.Models.ItemMst;
-using Transaction.Models.ItemGroupMst;
-using Transaction.Models.TaxMst;
-using Transaction.Models.BookMst;
-using Transaction.Models.BookSetting;
-using Transaction.Models.MiscellaneousMst;
 using System.Linq;
 using System.Data.OleDb;
-using Transaction.Models.BatchMst;
 
 namespace Transaction
 {

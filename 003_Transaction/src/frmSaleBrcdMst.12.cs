@@ -79,6 +79,31 @@ namespace Transaction
             }
         }
 
+        /// <summary>
+        /// Copies the record's nine add/less slots into the charge grid rows whose ColAmount tag
+        /// names them (ADLSFLD1AMT ... ADLSFLD9AMT), as the sale invoice screen does.
+        /// </summary>
+        private void AdLsTableToGrid()
+        {
+            if (bindingSource.Current == null)
+            {
+                return;
+            }
+            SaleMst mst = (SaleMst)bindingSource.Current;
+            foreach (DataGridViewRow GrdRow in grdAdLs.Rows)
+            {
+                for (int n = 1; n <= 9; n++)
+                {
+                    if (Extension.Tostring(GrdRow.Cells["ColAmount"].Tag).Trim().ToUpper() != "ADLSFLD" + n + "AMT")
+                        continue;
+                    GrdRow.Cells["ColCaption"].Value = Extension.Tostring(typeof(SaleMst).GetProperty("AdLsFld" + n + "Caption").GetValue(mst)).Trim();
+                    GrdRow.Cells["ColSign"].Value = Extension.Tostring(typeof(SaleMst).GetProperty("AdLsFld" + n + "Sign").GetValue(mst)).Trim();
+                    GrdRow.Cells["ColPerc"].Value = Extension.ToDouble(typeof(SaleMst).GetProperty("AdLsFld" + n + "Perc").GetValue(mst));
+                    GrdRow.Cells["ColAmount"].Value = Extension.ToDouble(typeof(SaleMst).GetProperty("AdLsFld" + n + "Amt").GetValue(mst));
+                }
+            }
+        }
+
         private void TextPurcSubDetId_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)

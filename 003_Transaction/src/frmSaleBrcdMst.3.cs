@@ -11,7 +11,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Transaction.Models.Common;
 using Transaction.Models.SaleMst;
 
 namespace Transaction

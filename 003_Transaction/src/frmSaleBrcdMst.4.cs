@@ -16,9 +16,7 @@ using System.Linq;
 using Microsoft.EntityFrameworkCore;
 using Liabrary;
 using System.Data.OleDb;
-using Transaction.Models.PurchaseMst;
 using Transaction.Models.SaleMst;
-using Transaction.Models.SaleOdrMst;
 
 
 namespace Transaction

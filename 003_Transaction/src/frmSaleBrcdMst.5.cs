@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using Liabrary;
 using System.Data;
 using Transaction.Models;
+using SaleMst = Transaction.Models.SaleMst;
 
 namespace Transaction
 {

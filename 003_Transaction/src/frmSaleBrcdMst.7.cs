@@ -16,7 +16,6 @@ using System.Windows.Forms;
 using Microsoft.EntityFrameworkCore;
 using System.Data.SqlClient;
 using Transaction.Models.SaleMst;
-using Transaction.Models.SchLstMst;
 
 #endregion
 

@@ -657,7 +657,7 @@ namespace Transaction
                         {
                             // Tokens are replaced one at a time until Between finds no more text
                             // between # marks.
-                            string strCurCol = Between(strFormula, "#", "#").Trim();
+                            string strCurCol = Extension.Between(strFormula, "#", "#").Trim();
                             if (strCurCol == "")
                             {
                                 break;
@@ -666,7 +666,7 @@ namespace Transaction
                             // Names beginning with txt are read from a form text box; any other
                             // name is read from the current row's cell of that name. Both are
                             // turned into six-decimal strings before substitution.
-                            if (Left(strCurCol, 3) == "txt")
+                            if (Extension.Left(strCurCol, 3) == "txt")
                             {
                                 sVal = ToDouble(((Liabrary.ZalverioTextBox)base.Controls[strCurCol]).Text).ToString("0.000000");
                             }

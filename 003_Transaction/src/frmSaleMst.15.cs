@@ -14,6 +14,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models.SaleMst;
 using static Liabrary.GlobalVars;
+using static Liabrary.Extension;
 using System.Threading.Tasks; using System.Reflection;
 namespace Transaction
 {

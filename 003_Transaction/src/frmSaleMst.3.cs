@@ -13,6 +13,7 @@ using System.ComponentModel;
 using Transaction.Models;
 using Liabrary;
 using Transaction.Models.SaleMst;
+using SaleMst = Transaction.Models.SaleMst;
 
 namespace Transaction
 {

@@ -13,7 +13,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.EntityFrameworkCore;
 using Transaction.Models.SaleMst;
-using Transaction.Models.SaleMst.RptContext;
 using Microsoft.EntityFrameworkCore.Query.Internal;
 using Liabrary;
 

@@ -7,9 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models.Services;
-using Transaction.Models.PurchaseMst;
 using Transaction.Models.SaleMst;
-using Transaction.Models.PurcOrderMst;
 using Microsoft.EntityFrameworkCore;
 
 namespace Transaction

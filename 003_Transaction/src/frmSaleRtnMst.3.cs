@@ -13,7 +13,6 @@ using System.Data;
 using System.Windows.Forms;
 using Transaction.Models;
 using Transaction.Models.SaleRtnMst;
-using Transaction.Models.Validations;
 using Transaction.Models.Services;
 using System.Drawing.Text;
 

@@ -14,7 +14,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models.SaleRtnMst;
-using Transaction.Models.UOM;
 
 namespace Transaction
 {

@@ -243,7 +243,7 @@ namespace Transaction
         {
             // Does nothing while a save or cancel is under way, shown by those navigator buttons
             // being checked.
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             // Numbering runs only in add mode, so an edited record keeps its saved serial number.
             if (nAddEditMode == (int)EnumPubItemType.AddMode)
             {
@@ -267,7 +267,7 @@ namespace Transaction
         /// </summary>
         private void grdPurc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             // Ignored when the form is in neither add nor edit mode.
             if (nAddEditMode == (int)EnumPubItemType.None) return;
 
@@ -449,7 +449,7 @@ namespace Transaction
         /// </summary>
         private void cboFromOrdChl_Leave(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             if (cboFromOrdChl.Focused == false) return;
             if (cboAccId.SelectedValue.ToInt32() == 0)
             {
