@@ -10,11 +10,12 @@ namespace Liabrary
     // Save, Cancel, Print, View and the record buttons, the screen's bindingSource, and the
     // Before/After events that the screens' designers wire.
     //
-    // BaseClass.OpenChildForm sets, before the form is shown:
+    // Set before the form is shown, by BaseClass.OpenChildForm:
     //   Param_NewInstance  the menu's parameter ("SALE", "OPEN", "CVP", ...); screens take their
     //                      Code from it
-    //   ParamCombo         the combo handed by the caller (a record to open), or null
     //   MenuName           the menu item's name ("mnuSaleInvoice", ...), used to find print files
+    // and by BaseClass.OpenForm (a screen opened from a lookup):
+    //   ParamCombo         the combo it was opened from, or null
     //
     // Order of one action:  <Action>Before_Click (a handler sets e.Cancel = true to stop it),
     // the action itself, <Action>After_Click. Save and Cancel keep their button Checked while
@@ -39,10 +40,9 @@ namespace Liabrary
         public event eventDelegate Detail_Click;
         public event LoadDelegate OnLoadNav;
 
-        // Handed over by BaseClass.OpenChildForm (see above).
+        // Handed over by BaseClass.OpenChildForm / OpenForm (see above).
         public string Param_NewInstance = "";
         public string MenuName = "";
-        // A combo handed over by the caller (OpenChildForm's parameter) to open one record.
         public ComboBox ParamCombo;
         // The screen's entry code, taken by the screen from Param_NewInstance.
         public string Code = "";
@@ -94,11 +94,11 @@ namespace Liabrary
         // Width of the selection list that View shows.
         public int ViewBoxWidth { get; set; }
 
-        // Mode of the screen, as ConstantVars.enumAddEditMode: AddNew (1) while adding, Modify (2)
-        // while changing, 0 while browsing.
+        // Mode of the screen, as ConstantVars.enumAddEditMode (frmNavigation.Modes.cs): AddNew (1)
+        // while adding, Modify (2) while changing, 0 while browsing.
         public int nAddEditMode;
-        private const int ModeAddNew = 1;
-        private const int ModeModify = 2;
+        private const int ModeAddNew = (int)ConstantVars.enumAddEditMode.AddNew;
+        private const int ModeModify = (int)ConstantVars.enumAddEditMode.Modify;
         // Primary key of the record that View brings back.
         public int nSearchId;
         // The entry controls that follow the mode (FillControlCenterArray).
@@ -117,19 +117,20 @@ namespace Liabrary
             if (!DesignMode)
             {
                 OnLoadNav?.Invoke(e);
+                btnDetail.Visible = Detail_Click != null;
                 SetMode(0);
             }
             base.OnLoad(e);
         }
 
-        // Takes the screen's entry controls (all but the toolbar) into the set that is enabled
-        // while adding or changing and disabled while browsing.
+        // Takes the screen's entry controls (all but the toolbar, and but those the designer
+        // left disabled) into the set that is enabled while adding or changing and disabled
+        // while browsing.
         public void FillControlCenterArray()
         {
-            aControlCenter.Clear();
             foreach (Control ctrl in Controls)
             {
-                if (ctrl != bindingNavigator)
+                if (ctrl != bindingNavigator && ctrl.Enabled && !aControlCenter.Contains(ctrl))
                     aControlCenter.Add(ctrl);
             }
             SetControls();
@@ -157,6 +158,7 @@ namespace Liabrary
             btnEdit.Enabled = !lEntry && lRecord;
             btnDelete.Enabled = !lEntry && lRecord;
             btnView.Enabled = !lEntry;
+            btnFirst.Enabled = btnPrevious.Enabled = btnNext.Enabled = btnLast.Enabled = !lEntry && NavigationField != "";
             btnPrint.Enabled = !lEntry && lRecord;
             btnDetail.Enabled = !lEntry;
             btnSave.Enabled = lEntry;
@@ -294,6 +296,51 @@ namespace Liabrary
                 btnView.Tag = oTag;
             }
         }
+
+        // First, Previous, Next, Last: the document numbered (NavigationField) first, just
+        // before, just after or last, brought back through View with the View button tagged to
+        // it. The tag ends in the sub-query's ")" so that a screen can put its Code filter inside.
+        private void MoveRecord(string cMove)
+        {
+            if (nAddEditMode != 0 || View_Click == null || EntityName == "" || Extension.Tostring(NavigationField).Trim() == "")
+                return;
+            string cField = "isnull(" + NavigationField + ",0)";
+            object oCurrent = bindingSource.Current;
+            double nCurrent = Extension.ToDouble(oCurrent?.GetType().GetProperty(NavigationField)?.GetValue(oCurrent));
+            string cTable = GlobalVars.gCurDatabase + ".dbo." + EntityName;
+            string cSub;
+            switch (cMove)
+            {
+                case "First":
+                    cSub = "Select min(" + cField + ") From " + cTable + " Where 1 = 1";
+                    break;
+                case "Previous":
+                    cSub = "Select max(" + cField + ") From " + cTable + " Where " + cField + " < " + BaseClass.v2c(nCurrent, "N");
+                    break;
+                case "Next":
+                    cSub = "Select min(" + cField + ") From " + cTable + " Where " + cField + " > " + BaseClass.v2c(nCurrent, "N");
+                    break;
+                default:
+                    cSub = "Select max(" + cField + ") From " + cTable + " Where 1 = 1";
+                    break;
+            }
+            object oTag = btnView.Tag;
+            btnView.Tag = " And isnull(" + EntityName + "." + NavigationField + ",0) = (" + cSub + ")";
+            try
+            {
+                View_Click(null, new CancelEventArgs());
+            }
+            finally
+            {
+                btnView.Tag = oTag;
+            }
+            SetButtons();
+        }
+
+        private void btnFirst_Click(object sender, EventArgs e) => MoveRecord("First");
+        private void btnPrevious_Click(object sender, EventArgs e) => MoveRecord("Previous");
+        private void btnNext_Click(object sender, EventArgs e) => MoveRecord("Next");
+        private void btnLast_Click(object sender, EventArgs e) => MoveRecord("Last");
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
