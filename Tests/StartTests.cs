@@ -96,7 +96,13 @@ namespace Tests
                     Assert.Null(uiError);
                     Assert.StartsWith("Start Test Traders [2024]  User : ", frm.Text);
                     Assert.Contains("[GN - " + cCompDb + "]", frm.Text);
-                    Assert.StartsWith("Installer Co, Contact : 9999999999 [Mon to Sat:10:00 AM To 6:00 PM]  Mail : help@example.com Ravi - 8888888888", frm.Controls["lblBottomStip"].Text);
+                    Control lblStrip = frm.Controls["lblBottomStip"];
+                    Assert.StartsWith("Installer Co, Contact : 9999999999 [Mon to Sat:10:00 AM To 6:00 PM]  Mail : help@example.com Ravi - 8888888888", lblStrip.Text);
+                    // The strip scrolls.
+                    int nLeft = lblStrip.Left;
+                    for (DateTime dUntil = DateTime.Now.AddMilliseconds(600); DateTime.Now < dUntil; Thread.Sleep(20))
+                        Application.DoEvents();
+                    Assert.NotEqual(nLeft, lblStrip.Left);
                     frm.Tag = "Y";
                 }
                 // A bill with nothing received gets its full amount back as balance; one with a
