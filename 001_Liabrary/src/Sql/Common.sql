@@ -375,3 +375,23 @@ CREATE TABLE HasteMst (
 )
 
 GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserAuth')
+CREATE TABLE UserAuth (
+    UserAuthId int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    UserId int NULL,
+    MenuName nvarchar(100) NULL,
+    IsAllow nvarchar(10) NULL
+)
+
+GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'MenuMst')
+CREATE TABLE MenuMst (
+    MenuId int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    MenuName nvarchar(100) NULL,
+    MenuText nvarchar(200) NULL,
+    ParentMenu nvarchar(100) NULL
+)
+
+GO
