@@ -289,12 +289,8 @@ namespace Tests
         }
 
         [Fact]
-        public void PdfNameAndSmsText_FromTheDocument()
+        public void SmsText_TakesTheAddOrEditText_WithTheScreensValues()
         {
-            Assert.Equal("SALE_15_A", BaseClass.PDF_BillNoChr("SALE", "15", "A"));
-            Assert.Equal("SRTN_7", BaseClass.PDF_BillNoChr("SRTN", "7", ""));
-            Assert.Equal("SALE_15_A-B", BaseClass.PDF_BillNoChr("SALE", "15", "A/B"));
-
             using (Form frm = new Form())
             {
                 Panel pnl = new Panel();

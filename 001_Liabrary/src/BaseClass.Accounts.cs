@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -356,17 +355,6 @@ namespace Liabrary
                     aGstFlds.Add(cName);
                 }
             }
-        }
-
-        // The document's name for its PDF file: entry, number and series, e.g. SALE_15_A.
-        public static string PDF_BillNoChr(string cEntry, string cNo, string cChr)
-        {
-            string cName = Extension.Tostring(cEntry).Trim() + "_" + Extension.Tostring(cNo).Trim();
-            if (Extension.Tostring(cChr).Trim() != "")
-                cName = cName + "_" + Extension.Tostring(cChr).Trim();
-            foreach (char c in Path.GetInvalidFileNameChars())
-                cName = cName.Replace(c, '-');
-            return cName;
         }
 
         // The SMS text of the screen for an add (mode 1) or an edit (mode 2): each {Name} in the
