@@ -288,6 +288,40 @@ namespace Tests
             Assert.Equal(0, BaseClass.GetPartyItemRate(nItem, nOther, new DateTime(2024, 7, 1)));
         }
 
+        public class RateLine
+        {
+            public int SaleDetId { get; set; }
+            public double Box { get; set; }
+            public double Pcs { get; set; }
+            public string RateApp { get; set; }
+        }
+
+        // The rate basis offered on a line is one of the quantity columns; saving stores on the
+        // line the field that column is bound to.
+        [Fact]
+        public void RateApp_OffersTheQuantityColumns_AndSavesTheBoundFieldOfTheChosenOne()
+        {
+            int nId1 = Extension.ToInt32(BaseClass.ExecScalar("Insert into " + db.CurDb + ".dbo.SaleDet (SaleId, Box, Pcs) values (9401, 2, 24); Select scope_identity()"));
+            int nId2 = Extension.ToInt32(BaseClass.ExecScalar("Insert into " + db.CurDb + ".dbo.SaleDet (SaleId, Box, Pcs) values (9401, 1, 12); Select scope_identity()"));
+            using (Form frm = new Form())
+            {
+                DataGridView grd = new DataGridView { AutoGenerateColumns = false };
+                var ColRateApp = new DataGridViewComboBoxColumn { Name = "ColRateApp", DataPropertyName = "RateApp", HeaderText = "Rate On" };
+                var ColBox = new DataGridViewTextBoxColumn { Name = "ColBox", DataPropertyName = "Box", HeaderText = "Box" };
+                var ColPcs = new DataGridViewTextBoxColumn { Name = "ColPcs", DataPropertyName = "Pcs", HeaderText = "Pcs" };
+                grd.Columns.AddRange(ColBox, ColPcs, ColRateApp);
+                frm.Controls.Add(grd);
+                BaseClass.FillRateApp(ColRateApp, ColBox, ColPcs, null);
+                Assert.Equal(new[] { "Box", "Pcs" }, ((DataTable)ColRateApp.DataSource).AsEnumerable().Select(r => r.Field<string>("RateApp")));
+
+                grd.DataSource = new BindingSource { DataSource = new List<RateLine> { new RateLine { SaleDetId = nId1, RateApp = "BOX" }, new RateLine { SaleDetId = nId2, RateApp = "Pcs" } } };
+                frm.Show();
+                BaseClass.UpdateRateAppOnField(ColRateApp, grd, "SaleDet", "SaleDetId");
+            }
+            Assert.Equal("Box", BaseClass.ExecScalar("Select RateAppOnField from " + db.CurDb + ".dbo.SaleDet Where SaleDetId = " + nId1));
+            Assert.Equal("Pcs", BaseClass.ExecScalar("Select RateAppOnField from " + db.CurDb + ".dbo.SaleDet Where SaleDetId = " + nId2));
+        }
+
         [Fact]
         public void SmsText_TakesTheAddOrEditText_WithTheScreensValues()
         {
