@@ -288,6 +288,35 @@ namespace Tests
             Assert.Equal(0, BaseClass.GetPartyItemRate(nItem, nOther, new DateTime(2024, 7, 1)));
         }
 
+        // A lot's stock is what was bought and returned in, less what was sold and returned out;
+        // the purchase values come from its latest purchase line.
+        [Fact]
+        public void ItemStock_OfALot_IsItsPurchasesLessItsSales()
+        {
+            int nItem = db.Id("ItemMst", "ItemId", "ItemName", "LEATHER BELT");
+            int nLot1 = db.Id("LotMst", "LotId", "LotNo", "LOT-1");
+            int nLot2 = db.Id("LotMst", "LotId", "LotNo", "LOT-2");
+            string cCur = db.CurDb + ".dbo.";
+            int nPurc1 = Extension.ToInt32(BaseClass.ExecScalar("Insert into " + cCur + "PurcMst (SerialDt) values ('20240410'); Select scope_identity()"));
+            int nPurc2 = Extension.ToInt32(BaseClass.ExecScalar("Insert into " + cCur + "PurcMst (SerialDt) values ('20240510'); Select scope_identity()"));
+            Assert.True(BaseClass.ExecuteSQL("Insert into " + cCur + "PurcDet (PurcId,ItemId,LotId,Pcs,FPcs,Rate,SaleRate,Mrp,ExpDt) values (" + nPurc1 + "," + nItem + "," + nLot1 + ",100,5,180,240,349,'12/2026')"));
+            Assert.True(BaseClass.ExecuteSQL("Insert into " + cCur + "PurcDet (PurcId,ItemId,LotId,Pcs,Rate,SaleRate,Mrp,ExpDt) values (" + nPurc2 + "," + nItem + "," + nLot1 + ",20,190,250,349,'12/2026')"));
+            Assert.True(BaseClass.ExecuteSQL("Insert into " + cCur + "PurcDet (PurcId,ItemId,LotId,Pcs,Rate) values (" + nPurc2 + "," + nItem + "," + nLot2 + ",50,185)"));
+            Assert.True(BaseClass.ExecuteSQL("Insert into " + cCur + "SaleDet (SaleId,ItemId,LotId,Pcs,FPcs) values (9501," + nItem + "," + nLot1 + ",30,2)"));
+            Assert.True(BaseClass.ExecuteSQL("Insert into " + cCur + "SaleRtnDet (SaleRtnId,ItemId,LotId,Pcs) values (9501," + nItem + "," + nLot1 + ",4)"));
+            Assert.True(BaseClass.ExecuteSQL("Insert into " + cCur + "PurcRtnDet (PurcRtnId,ItemId,LotId,Pcs) values (9501," + nItem + "," + nLot1 + ",7)"));
+
+            List<DataRowView> aStock = BaseClass.GetItemStock("frmSaleMst", "SALE", "grdPurc", nItem, 0, nLot1);
+            Assert.Single(aStock);
+            Assert.Equal(100 + 5 + 20 - 30 - 2 + 4 - 7, Extension.ToDouble(aStock[0]["BalPcs"]));
+            Assert.Equal(190, Extension.ToDouble(aStock[0]["PRate"]));
+            Assert.Equal(250, Extension.ToDouble(aStock[0]["PSaleRate"]));
+            Assert.Equal(nLot1, Extension.ToInt32(aStock[0]["LotId"]));
+            // Up to a date, only the purchases made by then count for the purchase values.
+            Assert.Equal(180, Extension.ToDouble(BaseClass.GetItemStock("frmSaleMst", "SALE", "grdPurc", nItem, 0, nLot1, new DateTime(2024, 4, 30))[0]["PRate"]));
+            Assert.Equal(50, Extension.ToDouble(BaseClass.GetItemStock("frmSaleMst", "SALE", "grdPurc", nItem, 0, nLot2)[0]["BalPcs"]));
+        }
+
         public class RateLine
         {
             public int SaleDetId { get; set; }
