@@ -132,6 +132,13 @@ namespace Tests
             return mdi.MdiChildren.OfType<T>().Last();
         }
 
+        // The fields typed in are left, as the user tabs on (their bindings write then).
+        static void Leave(Form frm)
+        {
+            frm.ValidateChildren();
+            Pump(100);
+        }
+
         static void Click(Form frm, string cButton)
         {
             ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
@@ -180,11 +187,13 @@ namespace Tests
                 {
                     Click(frm, "btnAdd");
                     Ctl<TextBox>(frm, "txtCompName").Text = "LIAB NEW CO";
+                    Leave(frm);
                 }
                 else
                 {
                     Click(frm, "btnEdit");
                     Ctl<TextBox>(frm, "txtCompName").Text = "LIAB NEW CO RENAMED";
+                    Leave(frm);
                 }
                 Click(frm, "btnSave");
                 Pump(2000);
@@ -229,6 +238,7 @@ namespace Tests
                 Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
                 Ctl<MaskedTextBox>(frm, "txtDate").Text = "15/06/2025";
                 Ctl<TextBox>(frm, "txtAmount").Text = "500";
+                Leave(frm);
                 Click(frm, "btnSave");
 
                 DataTable bank = Rows("Select BankId,Voucher,Amount,AccId,BookId from " + GlobalVars.gCurDatabase + ".dbo.BankMst where Mode = 'CVP' and AccId = " + nParty);
@@ -244,6 +254,7 @@ namespace Tests
 
                 Click(frm, "btnEdit");
                 Ctl<TextBox>(frm, "txtAmount").Text = "750";
+                Leave(frm);
                 Click(frm, "btnSave");
                 journal = Rows(cJournal);
                 Assert.Equal(1, journal.Rows.Count);
@@ -279,12 +290,14 @@ namespace Tests
                 Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
                 Ctl<MaskedTextBox>(frm, "txtDate").Text = "20/07/2025";
                 Ctl<TextBox>(frm, "txtAmount").Text = "1200";
+                Leave(frm);
                 Click(frm, "btnSave");
                 Assert.Contains(Messages, m => m.Contains("Cheque number or Date is missing"));
                 Assert.Equal(0, Rows("Select BankId from " + GlobalVars.gCurDatabase + ".dbo.BankMst where Mode = 'BVR' and AccId = " + nParty).Rows.Count);
 
                 Ctl<TextBox>(frm, "txtChqNo").Text = "123456";
                 Ctl<MaskedTextBox>(frm, "txtChqDate").Text = "20/07/2025";
+                Leave(frm);
                 Click(frm, "btnSave");
                 DataTable journal = Rows("Select JournalMst.DrAcId,JournalMst.CrAcId,JournalMst.Amount,JournalMst.Cheque from " + GlobalVars.gCurDatabase + ".dbo.JournalMst " +
                     "join " + GlobalVars.gCurDatabase + ".dbo.BankMst on BankMst.BankId = JournalMst.RecordId where JournalMst.Code = 'BVR' and BankMst.AccId = " + nParty);

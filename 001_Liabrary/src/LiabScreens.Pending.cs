@@ -20,3 +20,28 @@ namespace Liabrary
         }
     }
 }
+
+namespace Liabrary
+{
+    // Binds an entry control to a field of the screen's bindingSource the way these screens read
+    // it back: written when the control is left (validated), empty text or no choice for a null
+    // field, and a date mask ("  /  /") left empty for a null date. (For the framework's
+    // BaseClass.Screen, if other screens want it too.)
+    public static class ScreenBinding
+    {
+        public static void Bind(Control ctrl, string cProperty, BindingSource bindingSource, string cField, string cFormat = "")
+        {
+            Binding binding = new Binding(cProperty, bindingSource, cField, true, DataSourceUpdateMode.OnValidation, cProperty == "Text" ? (object)"" : null, cFormat);
+            binding.DataSourceNullValue = null;
+            if (ctrl is MaskedTextBox)
+            {
+                binding.Parse += (sender, e) =>
+                {
+                    if (Extension.Tostring(e.Value).Replace("/", "").Trim() == "")
+                        e.Value = null;
+                };
+            }
+            ctrl.DataBindings.Add(binding);
+        }
+    }
+}

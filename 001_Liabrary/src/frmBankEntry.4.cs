@@ -61,24 +61,24 @@ namespace Liabrary
             Controls.Add(TextAdjBills);
 
             // The voucher's fields as the code reads them back from bindingSource.Current.
-            txtVoucher.DataBindings.Add(new Binding("Text", bindingSource, "Voucher", true, DataSourceUpdateMode.OnPropertyChanged));
-            txtVoucherChr.DataBindings.Add(new Binding("Text", bindingSource, "VoucherChr", true, DataSourceUpdateMode.OnPropertyChanged));
-            txtSlipNo.DataBindings.Add(new Binding("Text", bindingSource, "SlipNo", true, DataSourceUpdateMode.OnPropertyChanged));
-            txtDate.DataBindings.Add(new Binding("Text", bindingSource, "Date", true, DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
-            cboBookId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "BookId", true, DataSourceUpdateMode.OnPropertyChanged));
-            cboAccId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "AccId", true, DataSourceUpdateMode.OnPropertyChanged));
-            txtChqNo.DataBindings.Add(new Binding("Text", bindingSource, "ChqNo", true, DataSourceUpdateMode.OnPropertyChanged));
-            txtChqDate.DataBindings.Add(new Binding("Text", bindingSource, "ChqDate", true, DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
-            txtClrDate.DataBindings.Add(new Binding("Text", bindingSource, "ClrDate", true, DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
-            cboChqBankId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "ChqBankId", true, DataSourceUpdateMode.OnPropertyChanged));
-            txtChqName.DataBindings.Add(new Binding("Text", bindingSource, "ChqName", true, DataSourceUpdateMode.OnPropertyChanged));
-            txtAmount.DataBindings.Add(new Binding("Text", bindingSource, "Amount", true, DataSourceUpdateMode.OnPropertyChanged));
-            txtAmountUSD.DataBindings.Add(new Binding("Text", bindingSource, "AmountUSD", true, DataSourceUpdateMode.OnPropertyChanged));
-            txtAdjAmt.DataBindings.Add(new Binding("Text", bindingSource, "AdjAmt", true, DataSourceUpdateMode.OnPropertyChanged));
-            txtUnAdjAmt.DataBindings.Add(new Binding("Text", bindingSource, "UnAdjAmt", true, DataSourceUpdateMode.OnPropertyChanged));
-            txtAdjBill.DataBindings.Add(new Binding("Text", bindingSource, "AdjBill", true, DataSourceUpdateMode.OnPropertyChanged));
-            txtRemarks.DataBindings.Add(new Binding("Text", bindingSource, "Remarks", true, DataSourceUpdateMode.OnPropertyChanged));
-            cboCostProId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "CostProId", true, DataSourceUpdateMode.OnPropertyChanged));
+            ScreenBinding.Bind(txtVoucher, "Text", bindingSource, "Voucher");
+            ScreenBinding.Bind(txtVoucherChr, "Text", bindingSource, "VoucherChr");
+            ScreenBinding.Bind(txtSlipNo, "Text", bindingSource, "SlipNo");
+            ScreenBinding.Bind(txtDate, "Text", bindingSource, "Date", "dd/MM/yyyy");
+            ScreenBinding.Bind(cboBookId, "SelectedValue", bindingSource, "BookId");
+            ScreenBinding.Bind(cboAccId, "SelectedValue", bindingSource, "AccId");
+            ScreenBinding.Bind(txtChqNo, "Text", bindingSource, "ChqNo");
+            ScreenBinding.Bind(txtChqDate, "Text", bindingSource, "ChqDate", "dd/MM/yyyy");
+            ScreenBinding.Bind(txtClrDate, "Text", bindingSource, "ClrDate", "dd/MM/yyyy");
+            ScreenBinding.Bind(cboChqBankId, "SelectedValue", bindingSource, "ChqBankId");
+            ScreenBinding.Bind(txtChqName, "Text", bindingSource, "ChqName");
+            ScreenBinding.Bind(txtAmount, "Text", bindingSource, "Amount");
+            ScreenBinding.Bind(txtAmountUSD, "Text", bindingSource, "AmountUSD");
+            ScreenBinding.Bind(txtAdjAmt, "Text", bindingSource, "AdjAmt");
+            ScreenBinding.Bind(txtUnAdjAmt, "Text", bindingSource, "UnAdjAmt");
+            ScreenBinding.Bind(txtAdjBill, "Text", bindingSource, "AdjBill");
+            ScreenBinding.Bind(txtRemarks, "Text", bindingSource, "Remarks");
+            ScreenBinding.Bind(cboCostProId, "SelectedValue", bindingSource, "CostProId");
         }
 
         private async void frmBankEntry_OnLoadNav(EventArgs e)
