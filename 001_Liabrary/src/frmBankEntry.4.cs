@@ -378,18 +378,23 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// The voucher amount is the foreign amount times the exchange rate.
+        /// With a foreign amount and an exchange rate, the voucher amount is their product.
         /// </summary>
         private void txtAmountUSD_Validated(object sender, EventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             if (bindingSource.Current == null || nAddEditMode == 0) return;
-            double lAmount = Math.Round(Extension.ToDouble(txtAmountUSD.Text) * Extension.ToDouble(txtExRate.Text), 2, MidpointRounding.AwayFromZero);
-            ((BankMst)bindingSource.Current).AmountUSD = Extension.ToDouble(txtAmountUSD.Text);
-            ((BankMst)bindingSource.Current).Amount = lAmount;
-            txtAmount.Text = lAmount.ToString();
-            txtAmount.Tag = lAmount;
-            CalcAmt();
+            double lAmountUSD = Extension.ToDouble(txtAmountUSD.Text);
+            double lExRate = Extension.ToDouble(txtExRate.Text);
+            if (lAmountUSD > 0 && lExRate > 0)
+            {
+                double lAmount = Math.Round(lAmountUSD * lExRate, 2, MidpointRounding.AwayFromZero);
+                ((BankMst)bindingSource.Current).AmountUSD = lAmountUSD;
+                ((BankMst)bindingSource.Current).Amount = lAmount;
+                txtAmount.Text = lAmount.ToString();
+                txtAmount.Tag = lAmount;
+                CalcAmt();
+            }
         }
 
         private void txtExRate_Validated(object sender, EventArgs e)
