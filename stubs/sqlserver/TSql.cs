@@ -317,7 +317,7 @@ static class TSql
         "returning", "symmetric", "window", "lateral", "verbose", "freeze", "ilike", "isnull", "notnull", "similar",
         "variadic", "end", "order", "group", "check", "column", "default", "desc", "asc", "table", "to", "from", "fetch" };
     static readonly Dictionary<string, string> CatalogFunctions = new Dictionary<string, string> {
-        ["SYS.TABLES"] = "mssql_sys_tables", ["SYS.OBJECTS"] = "mssql_sys_objects", ["SYS.COLUMNS"] = "mssql_sys_columns",
+        ["SYS.TABLES"] = "mssql_sys_tables", ["SYS.OBJECTS"] = "mssql_sys_objects", ["SYS.COLUMNS"] = "mssql_sys_columns", ["SYS.EXTENDED_PROPERTIES"] = "mssql_sys_extended_properties",
         ["SYS.DATABASES"] = "mssql_sys_databases", ["SYS.SYSDATABASES"] = "mssql_sys_databases",
         ["INFORMATION_SCHEMA.TABLES"] = "mssql_is_tables", ["INFORMATION_SCHEMA.COLUMNS"] = "mssql_is_columns" };
 

@@ -114,10 +114,13 @@ CREATE OR REPLACE FUNCTION public.mssql_sys_tables(text) RETURNS TABLE (name cit
 LANGUAGE sql STABLE AS $$
 select c.relname::citext, c.oid::int, 1, 'U'::citext, 'USER_TABLE'::citext from pg_class c join pg_namespace n on n.oid = c.relnamespace
  where c.relkind in ('r', 'p') and n.nspname = lower($1) $$;
-CREATE OR REPLACE FUNCTION public.mssql_sys_objects(text) RETURNS TABLE (name citext, object_id integer, schema_id integer, type citext, type_desc citext)
+DROP FUNCTION IF EXISTS public.mssql_sys_objects(text);
+CREATE FUNCTION public.mssql_sys_objects(text) RETURNS TABLE (name citext, object_id integer, schema_id integer, type citext, type_desc citext, is_ms_shipped boolean)
 LANGUAGE sql STABLE AS $$
-select c.relname::citext, c.oid::int, 1, (case c.relkind when 'v' then 'V' else 'U' end)::citext, (case c.relkind when 'v' then 'VIEW' else 'USER_TABLE' end)::citext
+select c.relname::citext, c.oid::int, 1, (case c.relkind when 'v' then 'V' else 'U' end)::citext, (case c.relkind when 'v' then 'VIEW' else 'USER_TABLE' end)::citext, false
   from pg_class c join pg_namespace n on n.oid = c.relnamespace where c.relkind in ('r', 'p', 'v') and n.nspname = lower($1) $$;
+CREATE OR REPLACE FUNCTION public.mssql_sys_extended_properties(text) RETURNS TABLE (class integer, major_id integer, minor_id integer, name citext, value citext)
+LANGUAGE sql STABLE AS 'select 0, 0, 0, null::citext, null::citext where false';
 CREATE OR REPLACE FUNCTION public.mssql_sys_columns(text) RETURNS TABLE (name citext, object_id integer, column_id integer)
 LANGUAGE sql STABLE AS $$
 select a.attname::citext, a.attrelid::int, a.attnum::int from pg_attribute a join pg_class c on c.oid = a.attrelid
