@@ -316,6 +316,10 @@ static class TSql
         "user", "limit", "offset", "do", "only", "analyse", "analyze", "array", "both", "leading", "trailing", "placing",
         "returning", "symmetric", "window", "lateral", "verbose", "freeze", "ilike", "isnull", "notnull", "similar",
         "variadic", "end", "order", "group", "check", "column", "default", "desc", "asc", "table", "to", "from", "fetch" };
+    // PostgreSQL keywords that a T-SQL name or a column alias without AS may be: quoted
+    static readonly HashSet<string> Labels = new HashSet<string> {
+        "day", "month", "year", "hour", "minute", "second", "limit", "do", "analyse", "analyze", "both", "leading",
+        "trailing", "placing", "symmetric", "asymmetric", "lateral", "verbose", "variadic", "freeze", "similar" };
     static readonly Dictionary<string, string> CatalogFunctions = new Dictionary<string, string> {
         ["SYS.TABLES"] = "mssql_sys_tables", ["SYS.OBJECTS"] = "mssql_sys_objects", ["SYS.COLUMNS"] = "mssql_sys_columns", ["SYS.EXTENDED_PROPERTIES"] = "mssql_sys_extended_properties",
         ["SYS.DATABASES"] = "mssql_sys_databases", ["SYS.SYSDATABASES"] = "mssql_sys_databases",
@@ -335,7 +339,11 @@ static class TSql
                 else if (t[j + 1].Is(".") && j + 2 < t.Count && IsName(t[j + 2])) { parts.Add(null); j++; }
                 else break;
             }
-            if (parts.Count == 1 && t[i].Kind == 'W') continue;
+            if (parts.Count == 1 && t[i].Kind == 'W')
+            {
+                if (Labels.Contains(t[i].Text.ToLowerInvariant())) t[i] = R(Ident(t[i].Text));
+                continue;
+            }
             string db = null;
             var rest = parts;
             if (parts.Count >= 3 && (parts[1] == null || parts[1].Up == "DBO")) { db = parts[0].Text; rest = parts.GetRange(2, parts.Count - 2); }
