@@ -125,7 +125,7 @@ namespace Tests
             foreach (string cType in new[] { "SALES BOOK", "PURCHASE BOOK", "SALE RTN BOOK", "PUR RET BOOK", "CASH", "BANK", "SALES", "PURCHASE", "COMMON", "AGENT" })
                 Assert.True(Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cCurDb + ".dbo.AccMst Where AccType = '" + cType + "'")) > 0, cType);
             Assert.Equal(12, Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cCurDb + ".dbo.AccMst")));
-            Assert.Equal(3, Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cCurDb + ".dbo.ItemMst")));
+            Assert.Equal(5, Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cCurDb + ".dbo.ItemMst")));
             // The stock view reads the document lines.
             Assert.Equal(0, Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cCurDb + ".dbo.View_ItemStockSumm")));
             // The places the common database and the company share have the same ids in both.

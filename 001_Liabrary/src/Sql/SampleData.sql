@@ -601,6 +601,48 @@ SELECT 'LEATHER BELT', 'I003', '5208', (SELECT MIN(ItemGrpId) FROM ItemGrpMst WH
 
 GO
 
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'ItemGrpMst')
+IF NOT EXISTS (SELECT * FROM ItemMst WHERE ItemName = 'CLEARING CHARGES')
+INSERT INTO ItemMst (ItemName, ItemCode, HsnCode, ItemGrpId, ItemSubGrpId, UnitId, GstId, VatId, SaleRate, WSaleRate, PurchRate, Mrp, NMrp, NMrpPer, PcsPerBox, BoxPerCase, NetPcs, PackPer, RatePerUnit, CashDisc, CreditDisc, OpPcs, OpBox, OpCase, OpNetPcs, IsActive, IsRSP, TaxFree)
+SELECT 'CLEARING CHARGES', 'S001', '5208', (SELECT MIN(ItemGrpId) FROM ItemGrpMst WHERE ItemGrpName = 'GENERAL'), (SELECT MIN(ItemSubGrpId) FROM ItemSubGrpMst WHERE ItemSubGrpName = 'STANDARD'), (SELECT MIN(UnitId) FROM UnitMst WHERE UnitName = 'PCS'), (SELECT MIN(GstId) FROM GstMst WHERE GstName = 'GST 18%'), (SELECT MIN(VatId) FROM VatMst), 0, 0.0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 0, 0, 0, 0, 0, 0, 'Y', 'N', 'N'
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'ItemGrpMst')
+IF NOT EXISTS (SELECT * FROM ItemMst WHERE ItemName = 'DOCUMENTATION CHARGES')
+INSERT INTO ItemMst (ItemName, ItemCode, HsnCode, ItemGrpId, ItemSubGrpId, UnitId, GstId, VatId, SaleRate, WSaleRate, PurchRate, Mrp, NMrp, NMrpPer, PcsPerBox, BoxPerCase, NetPcs, PackPer, RatePerUnit, CashDisc, CreditDisc, OpPcs, OpBox, OpCase, OpNetPcs, IsActive, IsRSP, TaxFree)
+SELECT 'DOCUMENTATION CHARGES', 'S002', '5208', (SELECT MIN(ItemGrpId) FROM ItemGrpMst WHERE ItemGrpName = 'GENERAL'), (SELECT MIN(ItemSubGrpId) FROM ItemSubGrpMst WHERE ItemSubGrpName = 'STANDARD'), (SELECT MIN(UnitId) FROM UnitMst WHERE UnitName = 'PCS'), (SELECT MIN(GstId) FROM GstMst WHERE GstName = 'GST 18%'), (SELECT MIN(VatId) FROM VatMst), 0, 0.0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 0, 0, 0, 0, 0, 0, 'Y', 'N', 'N'
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'PartyItemMst')
+IF NOT EXISTS (SELECT * FROM PartyItemMst WHERE Entry = 'HEAD' AND Code = 'EHED' AND ItemId = (SELECT MIN(ItemId) FROM ItemMst WHERE ItemName = 'CLEARING CHARGES'))
+INSERT INTO PartyItemMst (Entry, Code, ItemId, BranchId)
+SELECT 'HEAD', 'EHED', (SELECT MIN(ItemId) FROM ItemMst WHERE ItemName = 'CLEARING CHARGES'), 0
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'PartyItemMst')
+IF NOT EXISTS (SELECT * FROM PartyItemMst WHERE Entry = 'HEAD' AND Code = 'EHED' AND ItemId = (SELECT MIN(ItemId) FROM ItemMst WHERE ItemName = 'DOCUMENTATION CHARGES'))
+INSERT INTO PartyItemMst (Entry, Code, ItemId, BranchId)
+SELECT 'HEAD', 'EHED', (SELECT MIN(ItemId) FROM ItemMst WHERE ItemName = 'DOCUMENTATION CHARGES'), 0
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'PartyItemMst')
+IF NOT EXISTS (SELECT * FROM PartyItemMst WHERE Entry = 'HEAD' AND Code = 'IHED' AND ItemId = (SELECT MIN(ItemId) FROM ItemMst WHERE ItemName = 'CLEARING CHARGES'))
+INSERT INTO PartyItemMst (Entry, Code, ItemId, BranchId)
+SELECT 'HEAD', 'IHED', (SELECT MIN(ItemId) FROM ItemMst WHERE ItemName = 'CLEARING CHARGES'), 0
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'PartyItemMst')
+IF NOT EXISTS (SELECT * FROM PartyItemMst WHERE Entry = 'HEAD' AND Code = 'IHED' AND ItemId = (SELECT MIN(ItemId) FROM ItemMst WHERE ItemName = 'DOCUMENTATION CHARGES'))
+INSERT INTO PartyItemMst (Entry, Code, ItemId, BranchId)
+SELECT 'HEAD', 'IHED', (SELECT MIN(ItemId) FROM ItemMst WHERE ItemName = 'DOCUMENTATION CHARGES'), 0
+
+GO
+
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserMst')
 IF NOT EXISTS (SELECT * FROM UserMst WHERE UserName = 'Admin')
 INSERT INTO UserMst (UserName, UserPwd, IsAdmin)
