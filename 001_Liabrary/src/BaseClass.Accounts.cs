@@ -67,7 +67,7 @@ namespace Liabrary
                 UpdateCurBal(Extension.ToInt32(dr["AccId"]));
         }
 
-        // The account's balance: opening balance (OpBal, OpCrDr "Cr" for a credit) plus its
+        // The account's balance: opening balance (Opening, OpCrDr "Cr" for a credit) plus its
         // debits less its credits, kept as CurBal with CurCrDr "Dr" or "Cr".
         private static void UpdateCurBal(int nAccId)
         {
@@ -75,11 +75,11 @@ namespace Liabrary
             double nBal = Extension.ToDouble(ExecScalar(
                 "Select isnull(sum(case when DrAcId = @AccId then Amount else 0 end),0) - isnull(sum(case when CrAcId = @AccId then Amount else 0 end),0) " +
                 "from " + CurTable("JournalMst") + " Where DrAcId = @AccId Or CrAcId = @AccId", new SqlParameter("@AccId", nAccId)));
-            using (DataTable tblOp = GetTable("Select isnull(OpBal,0) OpBal, isnull(OpCrDr,'') OpCrDr from " + CurTable("AccMst") + " Where AccId = @AccId",
+            using (DataTable tblOp = GetTable("Select isnull(Opening,0) Opening, isnull(OpCrDr,'') OpCrDr from " + CurTable("AccMst") + " Where AccId = @AccId",
                 new SqlParameter("@AccId", nAccId)))
             {
                 if (tblOp.Rows.Count == 0) return;
-                double nOpBal = Extension.ToDouble(tblOp.Rows[0]["OpBal"]);
+                double nOpBal = Extension.ToDouble(tblOp.Rows[0]["Opening"]);
                 nBal += Extension.Tostring(tblOp.Rows[0]["OpCrDr"]).Trim().ToUpper() == "CR" ? -nOpBal : nOpBal;
             }
             nBal = Math.Round(nBal, 2);
@@ -109,7 +109,7 @@ namespace Liabrary
                 nScheduleId = Extension.ToInt32(ExecScalar("Select Top 1 ScheduleId from " + CurTable("ScheduleMst") + " Where SubSchedule = @Schedule order by ScheduleId",
                     new SqlParameter("@Schedule", Extension.Tostring(cSchedule).Trim())));
             }
-            return Extension.ToInt32(ExecScalar("Insert into " + CurTable("AccMst") + " (AccName,AccType,AcGrpId,ScheduleId,OpBal,OpCrDr,CurBal,CurCrDr,CrtBy,CrtDate) " +
+            return Extension.ToInt32(ExecScalar("Insert into " + CurTable("AccMst") + " (AccName,AccType,AcGrpId,ScheduleId,Opening,OpCrDr,CurBal,CurCrDr,CrtBy,CrtDate) " +
                 "values (@AccName,@AccType,@AcGrpId,@ScheduleId,0,'Dr',0,'Dr',@CrtBy,@CrtDate); Select scope_identity()",
                 new SqlParameter("@AccName", Extension.Tostring(cAccName).Trim()), new SqlParameter("@AccType", Extension.Tostring(cAccType).Trim()),
                 new SqlParameter("@AcGrpId", nAcGrpId), new SqlParameter("@ScheduleId", nScheduleId),

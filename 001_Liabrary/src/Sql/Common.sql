@@ -298,13 +298,27 @@ CREATE TABLE AccMst (
     TransportId int NULL,
     WebAccPwd nvarchar(100) NULL,
     LastEntryDt datetime NULL,
-    OpBal float NULL,
     OpCrDr nvarchar(10) NULL,
     CrtBy int NULL,
     CrtDate datetime NULL,
     MdfBy int NULL,
     MdfDate datetime NULL
 )
+
+GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AccMst' AND COLUMN_NAME = 'Opening')
+ALTER TABLE AccMst ADD Opening float NULL
+
+GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AccMst' AND COLUMN_NAME = 'ShowAc')
+ALTER TABLE AccMst ADD ShowAc nvarchar(10) NULL
+
+GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AccMst' AND COLUMN_NAME = 'GstDate')
+ALTER TABLE AccMst ADD GstDate datetime NULL
 
 GO
 

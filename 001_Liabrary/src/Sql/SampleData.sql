@@ -498,84 +498,84 @@ GO
 
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AcGrpMst')
 IF NOT EXISTS (SELECT * FROM AccMst WHERE AccName = 'SALES A/C')
-INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, OpBal, OpCrDr, CurBal, CurCrDr, BookChr, TaxType, RdUrd)
+INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, Opening, OpCrDr, CurBal, CurCrDr, BookChr, TaxType, RdUrd)
 SELECT 'SALES A/C', 'SB', 'SALES BOOK', (SELECT MIN(AcGrpId) FROM AcGrpMst WHERE AcGrpName = 'SALES ACCOUNTS'), '12, MAIN MARKET', 'STATION ROAD', (SELECT MIN(AreaId) FROM AreaMst WHERE AreaName = 'RING ROAD'), (SELECT MIN(CityId) FROM CityMst WHERE CityName = 'SURAT'), (SELECT MIN(StateId) FROM StateMst WHERE StateName = 'GUJARAT'), (SELECT MIN(CountryId) FROM CountryMst WHERE CountryName = 'INDIA'), '9800000100', '', '', '20170701', '', 'Y', 'N', 'N', 'N', 'N', 'N', 0, 0, 30, 0, 'Dr', 0, 'Dr', '', 'TAX INVOICE', 'R'
 
 GO
 
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AcGrpMst')
 IF NOT EXISTS (SELECT * FROM AccMst WHERE AccName = 'PURCHASE A/C')
-INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, OpBal, OpCrDr, CurBal, CurCrDr, BookChr, TaxType, RdUrd)
+INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, Opening, OpCrDr, CurBal, CurCrDr, BookChr, TaxType, RdUrd)
 SELECT 'PURCHASE A/C', 'PB', 'PURCHASE BOOK', (SELECT MIN(AcGrpId) FROM AcGrpMst WHERE AcGrpName = 'PURCHASE ACCOUNTS'), '12, MAIN MARKET', 'STATION ROAD', (SELECT MIN(AreaId) FROM AreaMst WHERE AreaName = 'RING ROAD'), (SELECT MIN(CityId) FROM CityMst WHERE CityName = 'SURAT'), (SELECT MIN(StateId) FROM StateMst WHERE StateName = 'GUJARAT'), (SELECT MIN(CountryId) FROM CountryMst WHERE CountryName = 'INDIA'), '9800000100', '', '', '20170701', '', 'Y', 'N', 'N', 'N', 'N', 'N', 0, 0, 30, 0, 'Dr', 0, 'Dr', '', 'TAX INVOICE', 'R'
 
 GO
 
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AcGrpMst')
 IF NOT EXISTS (SELECT * FROM AccMst WHERE AccName = 'SALE RETURN A/C')
-INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, OpBal, OpCrDr, CurBal, CurCrDr, BookChr, TaxType)
+INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, Opening, OpCrDr, CurBal, CurCrDr, BookChr, TaxType)
 SELECT 'SALE RETURN A/C', 'SR', 'SALE RTN BOOK', (SELECT MIN(AcGrpId) FROM AcGrpMst WHERE AcGrpName = 'SALES ACCOUNTS'), '12, MAIN MARKET', 'STATION ROAD', (SELECT MIN(AreaId) FROM AreaMst WHERE AreaName = 'RING ROAD'), (SELECT MIN(CityId) FROM CityMst WHERE CityName = 'SURAT'), (SELECT MIN(StateId) FROM StateMst WHERE StateName = 'GUJARAT'), (SELECT MIN(CountryId) FROM CountryMst WHERE CountryName = 'INDIA'), '9800000100', '', '', '20170701', '', 'Y', 'N', 'N', 'N', 'N', 'N', 0, 0, 30, 0, 'Dr', 0, 'Dr', '', 'TAX INVOICE'
 
 GO
 
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AcGrpMst')
 IF NOT EXISTS (SELECT * FROM AccMst WHERE AccName = 'PURCHASE RETURN A/C')
-INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, OpBal, OpCrDr, CurBal, CurCrDr, BookChr, TaxType)
+INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, Opening, OpCrDr, CurBal, CurCrDr, BookChr, TaxType)
 SELECT 'PURCHASE RETURN A/C', 'PR', 'PUR RET BOOK', (SELECT MIN(AcGrpId) FROM AcGrpMst WHERE AcGrpName = 'PURCHASE ACCOUNTS'), '12, MAIN MARKET', 'STATION ROAD', (SELECT MIN(AreaId) FROM AreaMst WHERE AreaName = 'RING ROAD'), (SELECT MIN(CityId) FROM CityMst WHERE CityName = 'SURAT'), (SELECT MIN(StateId) FROM StateMst WHERE StateName = 'GUJARAT'), (SELECT MIN(CountryId) FROM CountryMst WHERE CountryName = 'INDIA'), '9800000100', '', '', '20170701', '', 'Y', 'N', 'N', 'N', 'N', 'N', 0, 0, 30, 0, 'Dr', 0, 'Dr', '', 'TAX INVOICE'
 
 GO
 
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AcGrpMst')
 IF NOT EXISTS (SELECT * FROM AccMst WHERE AccName = 'CASH A/C')
-INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, OpBal, OpCrDr, CurBal, CurCrDr, BookChr)
+INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, Opening, OpCrDr, CurBal, CurCrDr, BookChr)
 SELECT 'CASH A/C', 'CASH', 'CASH', (SELECT MIN(AcGrpId) FROM AcGrpMst WHERE AcGrpName = 'CASH BALANCE IN HAND'), '12, MAIN MARKET', 'STATION ROAD', (SELECT MIN(AreaId) FROM AreaMst WHERE AreaName = 'RING ROAD'), (SELECT MIN(CityId) FROM CityMst WHERE CityName = 'SURAT'), (SELECT MIN(StateId) FROM StateMst WHERE StateName = 'GUJARAT'), (SELECT MIN(CountryId) FROM CountryMst WHERE CountryName = 'INDIA'), '9800000100', '', '', '20170701', '', 'Y', 'N', 'N', 'N', 'N', 'N', 0, 0, 30, 0, 'Dr', 0, 'Dr', 'C'
 
 GO
 
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AcGrpMst')
 IF NOT EXISTS (SELECT * FROM AccMst WHERE AccName = 'STATE BANK OF INDIA A/C')
-INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, OpBal, OpCrDr, CurBal, CurCrDr, BookChr, Branch, IFSC, AcNo)
+INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, Opening, OpCrDr, CurBal, CurCrDr, BookChr, Branch, IFSC, AcNo)
 SELECT 'STATE BANK OF INDIA A/C', 'SBI', 'BANK', (SELECT MIN(AcGrpId) FROM AcGrpMst WHERE AcGrpName = 'BANK ACCOUNTS'), '12, MAIN MARKET', 'STATION ROAD', (SELECT MIN(AreaId) FROM AreaMst WHERE AreaName = 'RING ROAD'), (SELECT MIN(CityId) FROM CityMst WHERE CityName = 'SURAT'), (SELECT MIN(StateId) FROM StateMst WHERE StateName = 'GUJARAT'), (SELECT MIN(CountryId) FROM CountryMst WHERE CountryName = 'INDIA'), '9800000100', '', '', '20170701', '', 'Y', 'N', 'N', 'N', 'N', 'N', 0, 0, 30, 0, 'Dr', 0, 'Dr', 'B', 'RING ROAD', 'SBIN0000001', '10000000001'
 
 GO
 
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AcGrpMst')
 IF NOT EXISTS (SELECT * FROM AccMst WHERE AccName = 'RAMESH TRADERS')
-INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, OpBal, OpCrDr, CurBal, CurCrDr, CategoryId, CategoryType, TransportId, StationId)
+INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, Opening, OpCrDr, CurBal, CurCrDr, CategoryId, CategoryType, TransportId, StationId)
 SELECT 'RAMESH TRADERS', 'C001', 'SALES', (SELECT MIN(AcGrpId) FROM AcGrpMst WHERE AcGrpName = 'SUNDRY DEBTORS'), '12, MAIN MARKET', 'STATION ROAD', (SELECT MIN(AreaId) FROM AreaMst WHERE AreaName = 'RING ROAD'), (SELECT MIN(CityId) FROM CityMst WHERE CityName = 'SURAT'), (SELECT MIN(StateId) FROM StateMst WHERE StateName = 'GUJARAT'), (SELECT MIN(CountryId) FROM CountryMst WHERE CountryName = 'INDIA'), '9800000100', '24ABCDE1234F1Z5', '24ABCDE1234F1Z5', '20170701', 'ABCDE1234F', 'Y', 'N', 'N', 'N', 'N', 'N', 0, 0, 30, 0, 'Dr', 0, 'Dr', (SELECT MIN(CategoryId) FROM CategoryMst WHERE CategoryName = 'RETAIL'), 'RETAILER', (SELECT MIN(TransportId) FROM TransportMst WHERE TransportName = 'VRL LOGISTICS'), (SELECT MIN(CityId) FROM CityMst WHERE CityName = 'SURAT')
 
 GO
 
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AcGrpMst')
 IF NOT EXISTS (SELECT * FROM AccMst WHERE AccName = 'MUMBAI FASHIONS')
-INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, OpBal, OpCrDr, CurBal, CurCrDr, CategoryId, CategoryType, TransportId, StationId)
+INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, Opening, OpCrDr, CurBal, CurCrDr, CategoryId, CategoryType, TransportId, StationId)
 SELECT 'MUMBAI FASHIONS', 'C002', 'SALES', (SELECT MIN(AcGrpId) FROM AcGrpMst WHERE AcGrpName = 'SUNDRY DEBTORS'), '12, MAIN MARKET', 'STATION ROAD', (SELECT MIN(AreaId) FROM AreaMst WHERE AreaName = 'RING ROAD'), (SELECT MIN(CityId) FROM CityMst WHERE CityName = 'MUMBAI'), (SELECT MIN(StateId) FROM StateMst WHERE StateName = 'MAHARASHTRA'), (SELECT MIN(CountryId) FROM CountryMst WHERE CountryName = 'INDIA'), '9800000100', '27ABCDE1234F1Z3', '27ABCDE1234F1Z3', '20170701', 'ABCDE1234F', 'Y', 'N', 'N', 'N', 'N', 'N', 0, 0, 30, 0, 'Dr', 0, 'Dr', (SELECT MIN(CategoryId) FROM CategoryMst WHERE CategoryName = 'WHOLESALE'), 'WHOLESALER', (SELECT MIN(TransportId) FROM TransportMst WHERE TransportName = 'PATEL ROADWAYS'), (SELECT MIN(CityId) FROM CityMst WHERE CityName = 'MUMBAI')
 
 GO
 
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AcGrpMst')
 IF NOT EXISTS (SELECT * FROM AccMst WHERE AccName = 'SHREE SUPPLIERS')
-INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, OpBal, OpCrDr, CurBal, CurCrDr)
+INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, Opening, OpCrDr, CurBal, CurCrDr)
 SELECT 'SHREE SUPPLIERS', 'S001', 'PURCHASE', (SELECT MIN(AcGrpId) FROM AcGrpMst WHERE AcGrpName = 'SUNDRY CREDITORS'), '12, MAIN MARKET', 'STATION ROAD', (SELECT MIN(AreaId) FROM AreaMst WHERE AreaName = 'RING ROAD'), (SELECT MIN(CityId) FROM CityMst WHERE CityName = 'AHMEDABAD'), (SELECT MIN(StateId) FROM StateMst WHERE StateName = 'GUJARAT'), (SELECT MIN(CountryId) FROM CountryMst WHERE CountryName = 'INDIA'), '9800000100', '24AAACS1234K1Z2', '24AAACS1234K1Z2', '20170701', 'AAACS1234K', 'Y', 'N', 'N', 'N', 'N', 'N', 0, 0, 30, 0, 'Dr', 0, 'Dr'
 
 GO
 
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AcGrpMst')
 IF NOT EXISTS (SELECT * FROM AccMst WHERE AccName = 'JAIPUR MILLS')
-INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, OpBal, OpCrDr, CurBal, CurCrDr)
+INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, Opening, OpCrDr, CurBal, CurCrDr)
 SELECT 'JAIPUR MILLS', 'S002', 'PURCHASE', (SELECT MIN(AcGrpId) FROM AcGrpMst WHERE AcGrpName = 'SUNDRY CREDITORS'), '12, MAIN MARKET', 'STATION ROAD', (SELECT MIN(AreaId) FROM AreaMst WHERE AreaName = 'RING ROAD'), (SELECT MIN(CityId) FROM CityMst WHERE CityName = 'JAIPUR'), (SELECT MIN(StateId) FROM StateMst WHERE StateName = 'RAJASTHAN'), (SELECT MIN(CountryId) FROM CountryMst WHERE CountryName = 'INDIA'), '9800000100', '08AAACJ1234K1Z6', '08AAACJ1234K1Z6', '20170701', 'AAACJ1234K', 'Y', 'N', 'N', 'N', 'N', 'N', 0, 0, 30, 0, 'Dr', 0, 'Dr'
 
 GO
 
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AcGrpMst')
 IF NOT EXISTS (SELECT * FROM AccMst WHERE AccName = 'PATEL & CO')
-INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, OpBal, OpCrDr, CurBal, CurCrDr)
+INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, Opening, OpCrDr, CurBal, CurCrDr)
 SELECT 'PATEL & CO', 'P001', 'COMMON', (SELECT MIN(AcGrpId) FROM AcGrpMst WHERE AcGrpName = 'SUNDRY DEBTORS'), '12, MAIN MARKET', 'STATION ROAD', (SELECT MIN(AreaId) FROM AreaMst WHERE AreaName = 'RING ROAD'), (SELECT MIN(CityId) FROM CityMst WHERE CityName = 'SURAT'), (SELECT MIN(StateId) FROM StateMst WHERE StateName = 'GUJARAT'), (SELECT MIN(CountryId) FROM CountryMst WHERE CountryName = 'INDIA'), '9800000100', '24AAAFP1234Q1Z9', '24AAAFP1234Q1Z9', '20170701', 'AAAFP1234Q', 'Y', 'N', 'N', 'N', 'N', 'N', 0, 0, 30, 0, 'Dr', 0, 'Dr'
 
 GO
 
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AcGrpMst')
 IF NOT EXISTS (SELECT * FROM AccMst WHERE AccName = 'MAHESH BROKER')
-INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, OpBal, OpCrDr, CurBal, CurCrDr, CommPer)
+INSERT INTO AccMst (AccName, AccCode, AccType, AcGrpId, BlockNo, Street, AreaId, CityId, StateId, CountryId, MobNo, GstNo, NewGstNo, NewGstDate, Pan, IsActive, IsDnd, BlackList, ApplyTcs, ApplyRcm, ApplyGrSrNo, CrLimit, DrLimit, DueDays, Opening, OpCrDr, CurBal, CurCrDr, CommPer)
 SELECT 'MAHESH BROKER', 'A001', 'AGENT', (SELECT MIN(AcGrpId) FROM AcGrpMst WHERE AcGrpName = 'AGENTS'), '12, MAIN MARKET', 'STATION ROAD', (SELECT MIN(AreaId) FROM AreaMst WHERE AreaName = 'RING ROAD'), (SELECT MIN(CityId) FROM CityMst WHERE CityName = 'SURAT'), (SELECT MIN(StateId) FROM StateMst WHERE StateName = 'GUJARAT'), (SELECT MIN(CountryId) FROM CountryMst WHERE CountryName = 'INDIA'), '9800000100', '', '', '20170701', '', 'Y', 'N', 'N', 'N', 'N', 'N', 0, 0, 30, 0, 'Dr', 0, 'Dr', 1
 
 GO
