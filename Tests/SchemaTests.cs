@@ -193,7 +193,13 @@ namespace Tests
             Assert.Equal(1, db.Value("Select count(*) from Cur.JournalMst Where RecordId = 9002"));
             Assert.Equal(50, db.Value("Select CurBal from Cur.AccMst Where AccId = " + nParty));
             Assert.Equal(0, db.Value("Select CurBal from Cur.AccMst Where AccId = " + nGst));
+
+            // The balance starts from the account's opening (OpCrDr "CR" a credit one).
+            Assert.True(BaseClass.ExecuteSQL("Update " + db.CurDb + ".dbo.AccMst set Opening = 80, OpCrDr = 'CR' Where AccId = " + nParty));
             BaseClass.DeleFromJournal(9002, "PURC");
+            Assert.Equal(80, db.Value("Select CurBal from Cur.AccMst Where AccId = " + nParty));
+            Assert.Equal("Cr", BaseClass.ExecScalar("Select CurCrDr from " + db.CurDb + ".dbo.AccMst Where AccId = " + nParty).ToString());
+            Assert.True(BaseClass.ExecuteSQL("Update " + db.CurDb + ".dbo.AccMst set Opening = 0, OpCrDr = 'Dr', CurBal = 0 Where AccId = " + nParty));
         }
 
         [Fact]
