@@ -96,7 +96,13 @@ namespace Tests
                     Assert.Null(uiError);
                     Assert.StartsWith("Start Test Traders [2024]  User : ", frm.Text);
                     Assert.Contains("[GN - " + cCompDb + "]", frm.Text);
-                    Assert.StartsWith("Installer Co, Contact : 9999999999 [Mon to Sat:10:00 AM To 6:00 PM]  Mail : help@example.com Ravi - 8888888888", frm.Controls["lblBottomStip"].Text);
+                    Control lblStrip = frm.Controls["lblBottomStip"];
+                    Assert.StartsWith("Installer Co, Contact : 9999999999 [Mon to Sat:10:00 AM To 6:00 PM]  Mail : help@example.com Ravi - 8888888888", lblStrip.Text);
+                    // The strip scrolls.
+                    int nLeft = lblStrip.Left;
+                    for (DateTime dUntil = DateTime.Now.AddMilliseconds(600); DateTime.Now < dUntil; Thread.Sleep(20))
+                        Application.DoEvents();
+                    Assert.NotEqual(nLeft, lblStrip.Left);
                     frm.Tag = "Y";
                 }
                 // A bill with nothing received gets its full amount back as balance; one with a
@@ -107,6 +113,8 @@ namespace Tests
             finally
             {
                 Application.ThreadException -= onError;
+                BaseClass.ExecuteSQL("Drop Database " + cComDb + "Yr2024Id1");
+                BaseClass.ExecuteSQL("Drop Database " + cComDb);
             }
         }
 
@@ -146,6 +154,7 @@ namespace Tests
             Assert.Equal("'O''Neil'", "O'Neil".v2c());
             Assert.Equal("''", BaseClass.v2c(null, "C"));
             Assert.Equal("'20240312'", BaseClass.v2c("12/03/2024", "D"));
+            Assert.Equal("'19000101'", "  /  /    ".v2c("D"));
             Assert.Equal("12.5", "12.50".v2c("N"));
         }
 
