@@ -28,6 +28,7 @@ namespace Tests
         // frmCompMst ends the program after it saves; its runs go in a child test process.
         const string CompMstChild = "LIAB_COMPMST_CHILD";
         static bool lCompanyReady;
+        static int nTestCompId;
 
         // Message boxes the screens showed (caption and text), answered by Answer.
         readonly List<string> Messages = new List<string>();
@@ -41,7 +42,7 @@ namespace Tests
             return dir;
         }
 
-        // The common database and one company (CompId 1, year 2025-26) with its database made
+        // The common database and one company (year 2025-26) with its database made
         // by frmUpdateTables "C", as frmCompMst makes it.
         static void OpenTestCompany()
         {
@@ -56,28 +57,28 @@ namespace Tests
                 GlobalVars.gCurrUserName = "Admin";
                 if (!lCompanyReady)
                 {
-                    string cDbName = ComDb + "Yr2025Id1";
                     // A run starts from databases made by this build's DDL (not in frmCompMst's
                     // child runs, which work on the parent's).
                     if (Environment.GetEnvironmentVariable(CompMstChild) == null)
                     {
-                        BaseClass.ExecuteSQL("Drop Database " + cDbName);
+                        BaseClass.ExecuteSQL("Drop Database " + ComDb + "Yr2025Id1");
                         BaseClass.ExecuteSQL("Drop Database " + ComDb);
                     }
                     GENERAL.Program.CreateCommonTables();
-                    if (Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + ComDb + ".dbo.CompMst where CompId = 1")) == 0)
+                    if (Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + ComDb + ".dbo.CompMst where CompName = 'LIAB TEST CO'")) == 0)
                     {
-                        BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst On");
-                        BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.CompMst (CompId,CompName,FromDate,ToDate,DbName,ExRCMCNo) Values (1,'LIAB TEST CO','20250401','20260331','" + cDbName + "','liabtest@mobile')");
-                        BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst Off");
+                        BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.CompMst (CompName,FromDate,ToDate,ExRCMCNo) Values ('LIAB TEST CO','20250401','20260331','liabtest@mobile')");
+                        int nId = Extension.ToInt32(BaseClass.ExecScalar("Select CompId from " + ComDb + ".dbo.CompMst where CompName = 'LIAB TEST CO'"));
+                        string cDbName = ComDb + "Yr2025Id" + nId;
+                        BaseClass.ExecuteSQL("Update " + ComDb + ".dbo.CompMst set DbName = '" + cDbName + "' where CompId = " + nId);
+                        BaseClass.ExecuteSQL("Create Database " + cDbName);
+                        GlobalVars.gCurDatabase = cDbName;
+                        new frmUpdateTables("C").UpdateTables();
                     }
-                    BaseClass.ExecuteSQL("Create Database " + cDbName);
-                    GlobalVars.gCurDatabase = cDbName;
-                    var frm = new frmUpdateTables("C");
-                    frm.UpdateTables();
+                    nTestCompId = Extension.ToInt32(BaseClass.ExecScalar("Select CompId from " + ComDb + ".dbo.CompMst where CompName = 'LIAB TEST CO'"));
                     lCompanyReady = true;
                 }
-                GlobalVars.gnCompId = 1;
+                GlobalVars.gnCompId = nTestCompId;
                 GENERAL.Program.OpenCompany();
             }
         }
@@ -125,6 +126,14 @@ namespace Tests
             }
         }
 
+        // Pumps until cond holds (the screens load their document asynchronously), 20 s at most.
+        static void WaitFor(Func<bool> cond)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!cond() && sw.ElapsedMilliseconds < 20000)
+                Pump(50);
+        }
+
         static T OpenFromMenu<T>(Form mdi, string cForm, string cParam, string cMenu) where T : Form
         {
             BaseClass.OpenChildForm(mdi, cForm, cParam, null, cMenu);
@@ -154,7 +163,9 @@ namespace Tests
 #if LIAB_SCREENS_ALL
         static void RunCompMstChild(string cMode)
         {
-            var psi = new ProcessStartInfo("mono", "\"" + Assembly.GetEntryAssembly().Location + "\" \"" + new Uri(typeof(LiabraryScreenTests).Assembly.CodeBase).LocalPath +
+            // The runner this test runs under (mono xunit.console.exe Tests.dll ...).
+            string cRunner = Environment.GetCommandLineArgs()[0];
+            var psi = new ProcessStartInfo("mono", "\"" + cRunner + "\" \"" + new Uri(typeof(LiabraryScreenTests).Assembly.CodeBase).LocalPath +
                 "\" -method Tests.LiabraryScreenTests.CompanyAddCreatesItsDatabaseAndEdit")
             { UseShellExecute = false };
             psi.EnvironmentVariables[CompMstChild] = cMode;
@@ -191,6 +202,8 @@ namespace Tests
                 }
                 else
                 {
+                    ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
+                    WaitFor(() => nav.Items["btnEdit"].Enabled);
                     Click(frm, "btnEdit");
                     Ctl<TextBox>(frm, "txtCompName").Text = "LIAB NEW CO RENAMED";
                     Leave(frm);

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
@@ -7,7 +8,7 @@ namespace Liabrary
     public partial class frmCompMst : frmNavigation
     {
         /// <summary>
-        /// Fills the country, state, city and currency lists from the common masters, before the
+        /// Fills the country, state and city lists from the common masters, before the
         /// company is bound (so the bound ids find their names).
         /// </summary>
         private void frmCompMst_FillMasters(EventArgs e)
@@ -16,7 +17,15 @@ namespace Liabrary
             FillMaster(cboStateId, "StateMst", "StateName", "StateId");
             FillMaster(cboToStateId, "StateMst", "StateName", "StateId");
             FillMaster(cboCityId, "CityMst", "CityName", "CityId");
-            FillMaster(cboCurrId, "CurrencyMst", "CurrencyName", "CurrencyId");
+        }
+
+        /// <summary>
+        /// Shows the defaults frmCompMst_InsertAfter_Click puts on the new company (year dates,
+        /// font, currency) in their boxes.
+        /// </summary>
+        private void frmCompMst_ShowNewCompany(object sender, CancelEventArgs e)
+        {
+            bindingSource.ResetCurrentItem();
         }
 
         private static void FillMaster(ComboBox cbo, string cTable, string cNameField, string cIdField)

@@ -1934,6 +1934,7 @@ namespace Liabrary
             this.Text = "Company Master";
             this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmCompMst_InsertBefore_Click);
             this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmCompMst_InsertAfter_Click);
+            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmCompMst_ShowNewCompany);
             this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmCompMst_EditAfter_Click);
             this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmCompMst_DeleteBefore_Click);
             this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmCompMst_DeleteAfter_Click);
