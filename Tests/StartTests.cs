@@ -1,7 +1,9 @@
 using System;
 using System.Configuration;
 using System.Data;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using GENERAL;
@@ -27,6 +29,29 @@ namespace Tests
             Program.ReadSettings(ConfigurationManager.OpenExeConfiguration(typeof(frmMDI).Assembly.Location));
             GlobalVars.gComDatabase = "StartTest" + DateTime.Now.ToString("MMddHHmmssfff");
             return GlobalVars.gComDatabase;
+        }
+
+        // Runs action while a timer closes every message box it opens; gives the boxes' captions
+        // and texts. (The load opens screens by date, e.g. on the 1st of a month, that this build
+        // may not hold.)
+        private static List<string> ClosingMessageBoxes(Action action)
+        {
+            List<string> aShown = new List<string>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        object oText = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(box);
+                        aShown.Add(box.Text + ": " + oText);
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return aShown;
         }
 
         [Fact]
@@ -67,12 +92,17 @@ namespace Tests
 
                 using (frmMDI frm = new frmMDI())
                 {
-                    frm.Show();
-                    Application.DoEvents();
+                    ClosingMessageBoxes(() => { frm.Show(); Application.DoEvents(); });
                     Assert.Null(uiError);
                     Assert.StartsWith("Start Test Traders [2024]  User : ", frm.Text);
                     Assert.Contains("[GN - " + cCompDb + "]", frm.Text);
-                    Assert.StartsWith("Installer Co, Contact : 9999999999 [Mon to Sat:10:00 AM To 6:00 PM]  Mail : help@example.com Ravi - 8888888888", frm.Controls["lblBottomStip"].Text);
+                    Control lblStrip = frm.Controls["lblBottomStip"];
+                    Assert.StartsWith("Installer Co, Contact : 9999999999 [Mon to Sat:10:00 AM To 6:00 PM]  Mail : help@example.com Ravi - 8888888888", lblStrip.Text);
+                    // The strip scrolls.
+                    int nLeft = lblStrip.Left;
+                    for (DateTime dUntil = DateTime.Now.AddMilliseconds(600); DateTime.Now < dUntil; Thread.Sleep(20))
+                        Application.DoEvents();
+                    Assert.NotEqual(nLeft, lblStrip.Left);
                     frm.Tag = "Y";
                 }
                 // A bill with nothing received gets its full amount back as balance; one with a
@@ -83,6 +113,8 @@ namespace Tests
             finally
             {
                 Application.ThreadException -= onError;
+                BaseClass.ExecuteSQL("Drop Database " + cComDb + "Yr2024Id1");
+                BaseClass.ExecuteSQL("Drop Database " + cComDb);
             }
         }
 
@@ -122,6 +154,7 @@ namespace Tests
             Assert.Equal("'O''Neil'", "O'Neil".v2c());
             Assert.Equal("''", BaseClass.v2c(null, "C"));
             Assert.Equal("'20240312'", BaseClass.v2c("12/03/2024", "D"));
+            Assert.Equal("'19000101'", "  /  /    ".v2c("D"));
             Assert.Equal("12.5", "12.50".v2c("N"));
         }
 
@@ -147,6 +180,18 @@ namespace Tests
                 Assert.Equal("CVP", frm.Param_NewInstance);
                 Assert.Equal("mnuCashPayment", frm.MenuName);
                 frm.Close();
+            }
+        }
+
+        [Fact]
+        public void OpenChildForm_ScreenNotInBuild_TellsTheUser()
+        {
+            using (Form mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                List<string> aShown = ClosingMessageBoxes(() => BaseClass.OpenChildForm(mdi, "Reports.RepLrReg", null, null, "RepLrRegister"));
+                Assert.Equal(new[] { "Alert Message!: The screen Reports.RepLrReg is not in this build." }, aShown);
+                Assert.Empty(mdi.MdiChildren);
             }
         }
     }
