@@ -160,19 +160,19 @@ namespace Tests
             return (T)frm.Controls.Find(cName, true)[0];
         }
 
-#if LIAB_SCREENS_ALL
         static void RunCompMstChild(string cMode)
         {
             // The runner this test runs under (mono xunit.console.exe Tests.dll ...).
             string cRunner = Environment.GetCommandLineArgs()[0];
             var psi = new ProcessStartInfo("mono", "\"" + cRunner + "\" \"" + new Uri(typeof(LiabraryScreenTests).Assembly.CodeBase).LocalPath +
                 "\" -method Tests.LiabraryScreenTests.CompanyAddCreatesItsDatabaseAndEdit")
-            { UseShellExecute = false };
+            { UseShellExecute = false, RedirectStandardOutput = true };
             psi.EnvironmentVariables[CompMstChild] = cMode;
             using (Process p = Process.Start(psi))
             {
+                string cOutput = p.StandardOutput.ReadToEnd();
                 Assert.True(p.WaitForExit(300000), "frmCompMst's run did not end");
-                Assert.Equal(0, p.ExitCode);
+                Assert.True(p.ExitCode == 0, cOutput);
             }
         }
 
@@ -224,11 +224,14 @@ namespace Tests
             Assert.Equal(0, Rows("Select BankId from " + cDbName + ".dbo.BankMst").Rows.Count);
             Assert.Contains("LIAB SUB", Rows("Select SubSchedule from " + cDbName + ".dbo.ScheduleMst").AsEnumerable().Select(r => Extension.Tostring(r["SubSchedule"])));
             Assert.Contains("Admin", Rows("Select UserName from " + ComDb + ".dbo.UserMst").AsEnumerable().Select(r => Extension.Tostring(r["UserName"])));
-
+#if LIAB_SCREENS_ALL
+            // Needs the company loaded back (CompMstService.Details), which fails under Mono yet.
             RunCompMstChild("EDIT:" + nCompId);
             Assert.Equal("LIAB NEW CO RENAMED", Extension.Tostring(BaseClass.ExecScalar("Select CompName from " + ComDb + ".dbo.CompMst where CompId = " + nCompId)));
+#endif
         }
 
+#if LIAB_SCREENS_ALL
         /// <summary>
         /// Cash payment (CVP) from the menu: a voucher is added, saved with its journal row (party
         /// debited, cash book credited), changed (the journal follows), and deleted with its
