@@ -104,6 +104,12 @@ namespace Tests
             {
                 foreach (Form f in new ArrayList(Application.OpenForms))
                 {
+                    // The print dialog is answered with its Print button.
+                    if (f is frmPrintOption && f.Visible && f.Controls.Find("btnPrint", true).Length > 0)
+                    {
+                        ((Button)f.Controls.Find("btnPrint", true)[0]).PerformClick();
+                        continue;
+                    }
                     if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
                         continue;
                     FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -234,8 +240,8 @@ namespace Tests
 #if LIAB_SCREENS_ALL
         /// <summary>
         /// Cash payment (CVP) from the menu: a voucher is added, saved with its journal row (party
-        /// debited, cash book credited), changed (the journal follows), and deleted with its
-        /// journal.
+        /// debited, cash book credited), printed, changed (the journal follows), and deleted with
+        /// its journal.
         /// </summary>
         [Fact]
         public void CashPaymentAddEditDeleteWithJournal()
@@ -267,6 +273,28 @@ namespace Tests
                 Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
                 Assert.Equal(nCash, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
                 Assert.Equal(500d, Extension.ToDouble(journal.Rows[0]["Amount"]));
+
+                // Print: the voucher through its template (FormExcel) to the printer's folder.
+                string cTemplate = Path.Combine(PrintExcelFile.ReportsFolder, "LiabCashVoucher.xlsx");
+                Directory.CreateDirectory(PrintExcelFile.ReportsFolder);
+                using (var pck = new OfficeOpenXml.ExcelPackage())
+                {
+                    var ws = pck.Workbook.Worksheets.Add("Voucher");
+                    ws.Cells[1, 1].Value = "#Voucher#";
+                    ws.Cells[2, 1].Value = "#AccName#";
+                    ws.Cells[3, 1].Value = "#Amount#";
+                    pck.SaveAs(new FileInfo(cTemplate));
+                }
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmBankEntry'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFileName,cFormName,MenuName,BookId,DefCopy,DefPrinter) Values ('LiabCashVoucher.xlsx','frmBankEntry','mnuCashPayment',0,1,'LiabPrinter')");
+                string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "LiabPrinter");
+                if (Directory.Exists(cPrinterDir))
+                    Directory.Delete(cPrinterDir, true);
+                Click(frm, "btnPrint");
+                Pump(500);
+                string cPrinted = Directory.GetFiles(cPrinterDir, "*.xlsx").Single();
+                using (var pck = new OfficeOpenXml.ExcelPackage(new FileInfo(cPrinted)))
+                    Assert.Equal("LIAB SUPPLIER", Extension.Tostring(pck.Workbook.Worksheets[1].Cells[2, 1].Value));
 
                 Click(frm, "btnEdit");
                 Ctl<TextBox>(frm, "txtAmount").Text = "750";
