@@ -226,7 +226,10 @@ namespace Tests
             Assert.Equal(1, comp.Rows.Count);
             int nCompId = Extension.ToInt32(comp.Rows[0]["CompId"]);
             string cDbName = Extension.Tostring(comp.Rows[0]["DbName"]);
-            Assert.Equal(ComDb + "Yr" + Extension.ToDateTime(comp.Rows[0]["FromDate"]).Year + "Id" + nCompId, cDbName);
+            // The new company's year starts on the 1st of April before today.
+            int nYear = DateTime.Today.Month > 3 ? DateTime.Today.Year : DateTime.Today.Year - 1;
+            Assert.Equal(new DateTime(nYear, 4, 1), Extension.ToDateTime(comp.Rows[0]["FromDate"]));
+            Assert.Equal(ComDb + "Yr" + nYear + "Id" + nCompId, cDbName);
             Assert.Equal(0, Rows("Select BankId from " + cDbName + ".dbo.BankMst").Rows.Count);
             Assert.Contains("LIAB SUB", Rows("Select SubSchedule from " + cDbName + ".dbo.ScheduleMst").AsEnumerable().Select(r => Extension.Tostring(r["SubSchedule"])));
             Assert.Contains("Admin", Rows("Select UserName from " + ComDb + ".dbo.UserMst").AsEnumerable().Select(r => Extension.Tostring(r["UserName"])));

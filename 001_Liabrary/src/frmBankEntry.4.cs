@@ -286,7 +286,7 @@ namespace Liabrary
                 }
             }
             oBank.AdjBill = LastAdjBill == "" ? "N" : LastAdjBill;
-            bindingSource.ResetCurrentItem();
+            bindingSource.ResetBindings(false);
 
             txtAmount.Tag = 0;
             TextAdjBills.Text = "";

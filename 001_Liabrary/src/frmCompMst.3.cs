@@ -25,7 +25,7 @@ namespace Liabrary
         /// </summary>
         private void frmCompMst_ShowNewCompany(object sender, CancelEventArgs e)
         {
-            bindingSource.ResetCurrentItem();
+            bindingSource.ResetBindings(false);
         }
 
         private static void FillMaster(ComboBox cbo, string cTable, string cNameField, string cIdField)
