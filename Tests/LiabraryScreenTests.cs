@@ -140,11 +140,33 @@ namespace Tests
                 Pump(50);
         }
 
-        static T OpenFromMenu<T>(Form mdi, string cForm, string cParam, string cMenu) where T : Form
+        // The main window as Program.Main opens it; closing it asks nothing (Tag "Y").
+        static Form OpenMdi()
         {
-            BaseClass.OpenChildForm(mdi, cForm, cParam, null, cMenu);
+            var mdi = new GENERAL.frmMDI();
+            mdi.Tag = "Y";
+            mdi.Show();
+            Pump();
+            return mdi;
+        }
+
+        // Clicks the main window's menu item and returns the screen it opened.
+        static T OpenFromMenu<T>(Form mdi, string cMenu) where T : Form
+        {
+            ToolStripMenuItem item = MenuItems(mdi.MainMenuStrip.Items).Single(i => i.Name == cMenu);
+            item.PerformClick();
             Pump();
             return mdi.MdiChildren.OfType<T>().Last();
+        }
+
+        static IEnumerable<ToolStripMenuItem> MenuItems(ToolStripItemCollection items)
+        {
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
+            {
+                yield return item;
+                foreach (ToolStripMenuItem sub in MenuItems(item.DropDownItems))
+                    yield return sub;
+            }
         }
 
         // The fields typed in are left, as the user tabs on (their bindings write then).
@@ -197,9 +219,8 @@ namespace Tests
                 if (cChild.StartsWith("EDIT:"))
                     GlobalVars.gnCompId = Extension.ToInt32(cChild.Substring(5));
                 StartAnswering();
-                var mdi = new Form { IsMdiContainer = true };
-                mdi.Show();
-                var frm = OpenFromMenu<frmCompMst>(mdi, "Liabrary.frmCompMst", null, "mnuCompany");
+                Form mdi = OpenMdi();
+                var frm = OpenFromMenu<frmCompMst>(mdi, "mnuCompany");
                 if (cChild == "ADD")
                 {
                     Click(frm, "btnAdd");
@@ -253,10 +274,9 @@ namespace Tests
             int nCash = NewAccount("LIAB CASH", "CASH");
             int nParty = NewAccount("LIAB SUPPLIER", "SUPPLIER");
             Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (Form mdi = OpenMdi())
             {
-                mdi.Show();
-                var frm = OpenFromMenu<frmBankEntry>(mdi, "Liabrary.frmBankEntry", "CVP", "mnuCashPayment");
+                var frm = OpenFromMenu<frmBankEntry>(mdi, "mnuCashPayment");
 
                 Click(frm, "btnAdd");
                 Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nCash;
@@ -327,10 +347,9 @@ namespace Tests
             int nBank = NewAccount("LIAB BANK", "BANK");
             int nParty = NewAccount("LIAB CUSTOMER", "CUSTOMER");
             Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (Form mdi = OpenMdi())
             {
-                mdi.Show();
-                var frm = OpenFromMenu<frmBankEntry>(mdi, "Liabrary.frmBankEntry", "BVR", "mnuBankReceive");
+                var frm = OpenFromMenu<frmBankEntry>(mdi, "mnuBankReceive");
 
                 Click(frm, "btnAdd");
                 Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBank;
@@ -384,10 +403,9 @@ namespace Tests
             }
 
             Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (Form mdi = OpenMdi())
             {
-                mdi.Show();
-                var frm = OpenFromMenu<frmTransferMobileAppData>(mdi, "Liabrary.frmTransferMobileAppData", null, "mnuDataTransferOnMobile");
+                var frm = OpenFromMenu<frmTransferMobileAppData>(mdi, "mnuDataTransferOnMobile");
                 Ctl<MaskedTextBox>(frm, "txtFDate").Text = "01/04/2025";
                 Ctl<MaskedTextBox>(frm, "txtTDate").Text = "31/03/2026";
                 Ctl<CheckBox>(frm, "chkSaleReg").Checked = true;
