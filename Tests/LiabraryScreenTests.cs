@@ -62,6 +62,7 @@ namespace Tests
                     if (Environment.GetEnvironmentVariable(CompMstChild) == null)
                     {
                         BaseClass.ExecuteSQL("Drop Database " + ComDb + "Yr2025Id1");
+                        BaseClass.ExecuteSQL("Drop Database " + ComDb + "Yr" + (DateTime.Today.Month > 3 ? DateTime.Today.Year : DateTime.Today.Year - 1) + "Id2");
                         BaseClass.ExecuteSQL("Drop Database " + ComDb);
                     }
                     GENERAL.Program.CreateCommonTables();
