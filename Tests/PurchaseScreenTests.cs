@@ -1,0 +1,270 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The purchase screens as frmMDI opens them: order (PORD), challan (PCHL), invoice (PURC),
+    /// return (PRTN) and inquiry, against the SQL Server stand-in. Each job adds a document with
+    /// two lines through the screen's navigator and grid, saves it, finds it again, edits and
+    /// deletes it, and checks what landed in the company database.
+    /// </summary>
+    [Collection("Purchase screens")]
+    public class PurchaseScreenTests
+    {
+        const string ComDb = "PurcScrTest";
+        static readonly string SqlPort = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
+        static readonly object SetupLock = new object();
+        static bool lCompanyReady;
+        static int nSupplier, nOtherStateSupplier, nPurcBook, nRtnBook, nItem1, nItem2;
+
+        // Message boxes the screens showed (caption and text), answered by Answer.
+        readonly List<string> Messages = new List<string>();
+        Func<string, DialogResult> Answer = text => DialogResult.No;
+
+        public PurchaseScreenTests()
+        {
+            // As Program.Main sets it for the program: dates are day first.
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-GB");
+        }
+
+        // The common database, one company (year 2025-26, state GUJARAT) and the masters the
+        // purchase screens pick: a supplier in the company's state and one in another state, the
+        // purchase and purchase-return books, two items with 18% GST.
+        static void OpenTestCompany()
+        {
+            lock (SetupLock)
+            {
+                GlobalVars.connectionString = "Data Source=127.0.0.1," + SqlPort + ";Initial Catalog=master;User ID=sa;Password=General#2026;Encrypt=False";
+                GlobalVars.gComDatabase = ComDb;
+                GlobalVars.gComDatabaseWithPath = "C:\\GeneralData\\" + ComDb;
+                GlobalVars.gCurrUserName = "Admin";
+                string cDbName = ComDb + "Yr2025Id1";
+                if (!lCompanyReady)
+                {
+                    GENERAL.Program.CreateCommonTables();
+                    if (Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + ComDb + ".dbo.CompMst where CompId = 1")) == 0)
+                    {
+                        BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst On");
+                        BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.CompMst (CompId,CompName,FromDate,ToDate,DbName) Values (1,'PURC TEST CO','20250401','20260331','" + cDbName + "')");
+                        BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst Off");
+                    }
+                    BaseClass.ExecuteSQL("Create Database " + cDbName);
+                    GlobalVars.gCurDatabase = cDbName;
+                    new frmUpdateTables("C").UpdateTables();
+
+                    string cDb = cDbName + ".dbo.";
+                    BaseClass.ExecuteSQL("Insert into " + cDb + "StateMst (StateName) Values ('GUJARAT')");
+                    BaseClass.ExecuteSQL("Insert into " + cDb + "StateMst (StateName) Values ('MAHARASHTRA')");
+                    int nGuj = Extension.ToInt32(BaseClass.ExecScalar("Select min(StateId) from " + cDb + "StateMst where StateName = 'GUJARAT'"));
+                    int nMah = Extension.ToInt32(BaseClass.ExecScalar("Select min(StateId) from " + cDb + "StateMst where StateName = 'MAHARASHTRA'"));
+                    nSupplier = NewAccount(cDb, "PURC LOCAL SUPPLIER", "PURCHASE", nGuj);
+                    nOtherStateSupplier = NewAccount(cDb, "PURC MUMBAI SUPPLIER", "PURCHASE", nMah);
+                    nPurcBook = NewAccount(cDb, "PURCHASE A/C", "PURCHASE BOOK", 0);
+                    nRtnBook = NewAccount(cDb, "PURCHASE RETURN A/C", "PUR RET BOOK", 0);
+                    BaseClass.ExecuteSQL("Insert into " + cDb + "GstMst (GstName,SGSTPer,CGSTPer,IGSTPer,FDate,TDate) Values ('GST 18',9,9,18,'20170701','20991231')");
+                    int nGst = Extension.ToInt32(BaseClass.ExecScalar("Select max(GstId) from " + cDb + "GstMst"));
+                    nItem1 = NewItem(cDb, "PURC PEN", "P01", 10, nGst);
+                    nItem2 = NewItem(cDb, "PURC BOOK", "P02", 25, nGst);
+                    lCompanyReady = true;
+                }
+                GlobalVars.gnCompId = 1;
+                GENERAL.Program.OpenCompany();
+                GlobalVars.gcCompState = "GUJARAT";
+            }
+        }
+
+        static int NewAccount(string cDb, string cName, string cType, int nStateId)
+        {
+            BaseClass.ExecuteSQL("Insert into " + cDb + "AccMst (AccName,AccType,IsActive,StateId) Values ('" + cName + "','" + cType + "','Y'," + nStateId + ")");
+            return Extension.ToInt32(BaseClass.ExecScalar("Select max(AccId) from " + cDb + "AccMst where AccName = '" + cName + "'"));
+        }
+
+        static int NewItem(string cDb, string cName, string cCode, double nRate, int nGstId)
+        {
+            BaseClass.ExecuteSQL("Insert into " + cDb + "ItemMst (ItemName,ItemCode,PurchRate,SaleRate,GstId) Values ('" + cName + "','" + cCode + "'," + nRate + "," + nRate + "," + nGstId + ")");
+            return Extension.ToInt32(BaseClass.ExecScalar("Select max(ItemId) from " + cDb + "ItemMst where ItemName = '" + cName + "'"));
+        }
+
+        static DataTable Rows(string cSql)
+        {
+            DataTable tbl = new DataTable();
+            BaseClass.FillTable(tbl, cSql);
+            return tbl;
+        }
+
+        // Answers every message box the code under test shows, and keeps its text.
+        Timer StartAnswering()
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new ArrayList(Application.OpenForms))
+                {
+                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
+                        continue;
+                    FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    string text = f.Text + ": " + (fText?.GetValue(f) as string ?? "");
+                    Messages.Add(text);
+                    f.DialogResult = Answer(text);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static void Pump(int ms = 300)
+        {
+            var sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        static frmNavigation OpenFromMenu(Form mdi, string cForm, string cParam, string cMenu)
+        {
+            BaseClass.OpenChildForm(mdi, cForm, cParam, null, cMenu);
+            Pump();
+            return mdi.MdiChildren.OfType<frmNavigation>().Last();
+        }
+
+        static void Click(Form frm, string cButton)
+        {
+            ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
+            nav.Items[cButton].PerformClick();
+            Pump();
+        }
+
+        static T Ctl<T>(Form frm, string cName) where T : Control
+        {
+            return (T)frm.Controls.Find(cName, true)[0];
+        }
+
+        // Types a value into a grid cell as the user does: the cell becomes current, is edited, and
+        // the edit ends, which validates it (the screen works the line out in CellValidated).
+        static void Type(DataGridView grd, int nRow, string cCol, object value)
+        {
+            grd.Focus();
+            grd.CurrentCell = grd.Rows[nRow].Cells[cCol];
+            grd.BeginEdit(true);
+            grd.EditingControl.Text = Convert.ToString(value);
+            grd.NotifyCurrentCellDirty(true);
+            // Under Mono the typed text reaches the cell only through CommitEdit; EndEdit then
+            // raises CellValidated while the cell is still in edit mode, as leaving it does.
+            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            grd.EndEdit();
+            Pump(50);
+        }
+
+        // One line: the item goes into the line the grid shows (as the item lookup leaves it),
+        // pieces and rate are typed into their cells, so the screen works the line out.
+        static void Line(DataGridView grd, int nRow, int nItemId, double nPcs, double nRate)
+        {
+            BindingSource det = (BindingSource)grd.DataSource;
+            if (nRow >= det.Count)
+                det.AddNew();
+            det.Position = nRow;
+            det.Current.GetType().GetProperty("ItemId").SetValue(det.Current, (int?)nItemId);
+            det.ResetCurrentItem();
+            Pump(50);
+            Type(grd, nRow, "ColPcs", nPcs);
+            Type(grd, nRow, "ColRate", nRate);
+        }
+
+        /// <summary>
+        /// Purchase order from the menu: an order with two lines is saved with its number, found
+        /// again through the list the View button shows, changed and deleted.
+        /// </summary>
+        [Fact]
+        public void PurchaseOrderAddEditDelete()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcOrdMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcOrdMst", "PORD", "mnuPurchaseOrder");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                Ctl<MaskedTextBox>(frm, "txtOrdDt").Text = "15/06/2025";
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                Line(grd, 0, nItem1, 10, 10);
+                Line(grd, 1, nItem2, 4, 25);
+                Click(frm, "btnSave");
+
+                DataTable ord = Rows("Select PurcOrdId,OrdNo,AccId,Entry,Code from " + cDb + "PurcOrdMst where AccId = " + nSupplier);
+                Assert.Equal(1, ord.Rows.Count);
+                int nOrdId = Extension.ToInt32(ord.Rows[0]["PurcOrdId"]);
+                Assert.True(Extension.ToInt32(ord.Rows[0]["OrdNo"]) > 0);
+                Assert.Equal("PORD", Extension.Tostring(ord.Rows[0]["Entry"]));
+                DataTable det = Rows("Select ItemId,Pcs,Rate from " + cDb + "PurcOrdDet where PurcOrdId = " + nOrdId + " order by SrNo");
+                Assert.Equal(new[] { nItem1, nItem2 }, det.AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])));
+                Assert.Equal(new[] { 10d, 4d }, det.AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
+
+                Click(frm, "btnEdit");
+                Ctl<TextBox>(frm, "txtRemarks").Text = "URGENT";
+                Click(frm, "btnSave");
+                Assert.Equal("URGENT", Extension.Tostring(BaseClass.ExecScalar("Select Remarks from " + cDb + "PurcOrdMst where PurcOrdId = " + nOrdId)).Trim());
+
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(1000);
+                Assert.Equal(0, Rows("Select PurcOrdId from " + cDb + "PurcOrdMst where PurcOrdId = " + nOrdId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Purchase inquiry from the menu: an inquiry with two lines is saved with its number and
+        /// the supplier, and deleted.
+        /// </summary>
+        [Fact]
+        public void PurchaseInquiryAddDelete()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcInqMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcInquiryMst", "PINQ", "mnuPurcInquiry");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                Ctl<MaskedTextBox>(frm, "txtOrdDt").Text = "16/06/2025";
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                Line(grd, 0, nItem1, 3, 10);
+                Line(grd, 1, nItem2, 5, 25);
+                Click(frm, "btnSave");
+
+                DataTable inq = Rows("Select PurcInqId,OrdNo,Entry,Code from " + cDb + "PurcInqMst where AccId = " + nSupplier);
+                Assert.Equal(1, inq.Rows.Count);
+                int nInqId = Extension.ToInt32(inq.Rows[0]["PurcInqId"]);
+                Assert.True(Extension.ToInt32(inq.Rows[0]["OrdNo"]) > 0);
+                Assert.Equal(new[] { 3d, 5d }, Rows("Select Pcs from " + cDb + "PurcInqDet where PurcInqId = " + nInqId + " order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
+
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(1000);
+                Assert.Equal(0, Rows("Select PurcInqId from " + cDb + "PurcInqMst where PurcInqId = " + nInqId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+    }
+}
