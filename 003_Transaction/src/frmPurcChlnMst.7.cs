@@ -16,6 +16,10 @@ namespace Transaction
 {
     public partial class frmPurcChlnMst : Liabrary.frmNavigation
     {
+        // Screen setting, public so that BaseClass.SetFormFromXML sets it per user like
+        // frmNavigation's: after a save, offer to attach documents to the challan.
+        public bool lAttachDocAlert;
+
         /// <summary>
         /// Loads an item's master values into the current detail row; with nItemId 0 it takes the
         /// item from the current ItemId or ItemCode cell.

@@ -15,6 +15,17 @@ namespace Transaction
 {
     public partial class frmPurcMst : frmNavigation
     {
+        // Screen settings the invoice code reads beside frmNavigation's (lPrintAlert, ...), public
+        // so that BaseClass.SetFormFromXML sets them per user like the others: round VAT/GST
+        // postings to the rupee, offer barcode printing after a save and on Print, and write a
+        // changed rate back to the item master.
+        public bool lVatRoundOff, lBrcdPrintAlert, lRateUpdateInItemMst;
+
+        // The screen's control-center settings as (key, value) pairs, read for PRINTROWS and
+        // PRINTCOLS by the barcode label sheet. Nothing in this build fills them, so the label
+        // layout comes from the FormExcel row of the print file.
+        private List<string[]> aControlCenter = new List<string[]>();
+
         private void frmPurcMst_EditBefore_Click(object sender, CancelEventArgs e)
         {
             // Editing is refused on the same linked-data check as deleting.
