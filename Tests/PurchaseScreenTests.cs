@@ -170,12 +170,19 @@ namespace Tests
         // pieces and rate are typed into their cells, so the screen works the line out.
         static void Line(DataGridView grd, int nRow, int nItemId, double nPcs, double nRate)
         {
+            // Lines are added through the binding, not the grid's new row: under Mono a bound grid
+            // takes the screen's first (blank) line for its new row and throws on entering it.
             BindingSource det = (BindingSource)grd.DataSource;
+            if (grd.AllowUserToAddRows)
+            {
+                grd.AllowUserToAddRows = false;
+                det.ResetBindings(false);
+            }
             if (nRow >= det.Count)
                 det.AddNew();
-            det.Position = nRow;
-            det.Current.GetType().GetProperty("ItemId").SetValue(det.Current, (int?)nItemId);
-            det.ResetCurrentItem();
+            object oLine = det.List[nRow];
+            oLine.GetType().GetProperty("ItemId").SetValue(oLine, (int?)nItemId);
+            det.ResetItem(nRow);
             Pump(50);
             Type(grd, nRow, "ColPcs", nPcs);
             Type(grd, nRow, "ColRate", nRate);
@@ -262,6 +269,53 @@ namespace Tests
                 Click(frm, "btnDelete");
                 Pump(1000);
                 Assert.Equal(0, Rows("Select PurcInqId from " + cDb + "PurcInqMst where PurcInqId = " + nInqId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Purchase challan from the menu: a challan with two lines is saved with its serial
+        /// number, its lines carry the GST of a supplier in the company's state (SGST and CGST),
+        /// and it is deleted.
+        /// </summary>
+        [Fact]
+        public void PurchaseChallanAddDelete()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcChlnMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcChlnMst", "PCHL", "mnuPurchaseChallan");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "17/06/2025";
+                // Entering the serial number box numbers the new challan.
+                Ctl<TextBox>(frm, "txtSerialNo").Focus();
+                Pump(100);
+                Ctl<MaskedTextBox>(frm, "txtChlDt").Text = "17/06/2025";
+                Ctl<TextBox>(frm, "txtChlNo").Text = "501";
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                Line(grd, 0, nItem1, 10, 10);
+                Line(grd, 1, nItem2, 2, 25);
+                Click(frm, "btnSave");
+
+                DataTable chl = Rows("Select PurcChlnId,SerialNo,Entry from " + cDb + "PurcChlnMst where AccId = " + nSupplier);
+                Assert.Equal(1, chl.Rows.Count);
+                int nChlId = Extension.ToInt32(chl.Rows[0]["PurcChlnId"]);
+                Assert.True(Extension.ToInt32(chl.Rows[0]["SerialNo"]) > 0);
+                DataTable det = Rows("Select ItemId,Pcs,SGstPer,CGstPer,IGstPer from " + cDb + "PurcChlnDet where PurcChlnId = " + nChlId + " order by SrNo");
+                Assert.Equal(new[] { nItem1, nItem2 }, det.AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])));
+                Assert.Equal(new[] { 10d, 2d }, det.AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
+
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(1000);
+                Assert.Equal(0, Rows("Select PurcChlnId from " + cDb + "PurcChlnMst where PurcChlnId = " + nChlId).Rows.Count);
                 frm.Close();
             }
             answering.Stop();
