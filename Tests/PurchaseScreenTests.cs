@@ -276,8 +276,7 @@ namespace Tests
 
         /// <summary>
         /// Purchase challan from the menu: a challan with two lines is saved with its serial
-        /// number, its lines carry the GST of a supplier in the company's state (SGST and CGST),
-        /// and it is deleted.
+        /// number and deleted.
         /// </summary>
         [Fact]
         public void PurchaseChallanAddDelete()
@@ -316,6 +315,52 @@ namespace Tests
                 Click(frm, "btnDelete");
                 Pump(1000);
                 Assert.Equal(0, Rows("Select PurcChlnId from " + cDb + "PurcChlnMst where PurcChlnId = " + nChlId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Purchase invoice from the menu: an invoice with two lines is saved with its serial
+        /// number, its lines and its journal (the supplier credited with the bill amount), and is
+        /// deleted with them.
+        /// </summary>
+        [Fact]
+        public void PurchaseInvoiceAddDeleteWithJournal()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "18/06/2025";
+                Ctl<TextBox>(frm, "txtSerialNo").Focus();
+                Pump(100);
+                Ctl<TextBox>(frm, "txtInvNo").Text = "77";
+                Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "18/06/2025";
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                Line(grd, 0, nItem1, 10, 10);
+                Line(grd, 1, nItem2, 2, 25);
+                Click(frm, "btnSave");
+
+                DataTable purc = Rows("Select PurcId,SerialNo,NetAmt from " + cDb + "PurcMst where AccId = " + nSupplier);
+                Assert.Equal(1, purc.Rows.Count);
+                int nPurcId = Extension.ToInt32(purc.Rows[0]["PurcId"]);
+                Assert.True(Extension.ToInt32(purc.Rows[0]["SerialNo"]) > 0);
+                Assert.Equal(new[] { nItem1, nItem2 }, Rows("Select ItemId from " + cDb + "PurcDet where PurcId = " + nPurcId + " and isnull(ItemId,0) > 0 order by SrNo").AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])));
+                DataTable journal = Rows("Select DrAcId,CrAcId,Amount from " + cDb + "JournalMst where Entry = 'PURC' and RecordId = " + nPurcId);
+                Assert.Contains(journal.AsEnumerable(), r => Extension.ToInt32(r["CrAcId"]) == nSupplier);
+
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(1000);
+                Assert.Equal(0, Rows("Select PurcId from " + cDb + "PurcMst where PurcId = " + nPurcId).Rows.Count);
                 frm.Close();
             }
             answering.Stop();
