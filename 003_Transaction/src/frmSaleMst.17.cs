@@ -24,9 +24,9 @@ namespace Transaction
         private void DeleteServiceData()
         {
             using (SqlConnection cn = new SqlConnection(GlobalVars.connectionString))
-            using (SqlCommand cmd = new SqlCommand("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where isnull(Entry,'') = 'SRVC' And isnull(Code,'') = 'SRVC' And isnull(SaleServiceId,0) = @SaleId", cn))
+            using (SqlCommand cmd = new SqlCommand("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where isnull(Entry,'') = 'SRVC' And isnull(Code,'') = 'SRVC' And isnull(SaleServiceId,'') = @SaleId", cn))
             {
-                cmd.Parameters.AddWithValue("@SaleId", ((Models.SaleMst.SaleMst)bindingSource.Current).SaleId.ToInt32());
+                cmd.Parameters.AddWithValue("@SaleId", ((Models.SaleMst.SaleMst)bindingSource.Current).SaleId.ToInt32().ToString());
                 cn.Open();
                 cmd.ExecuteNonQuery();
             }
