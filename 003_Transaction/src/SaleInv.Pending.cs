@@ -1,5 +1,15 @@
 // SaleInv.Pending.cs: pieces the sale screens need and no area's file holds yet. For the lead to
-// fold in (they belong with frmNavigation, framework).
+// fold in (the mode names belong with frmNavigation, framework; TaxPro with the outside services).
+//
+// needs that cannot be written here (members of other areas' classes in Liabrary):
+//   core:      OnlineFunc.SendSMS(string cMsg, string cMobNo, string cX, int nAccId, string cEntry,
+//              string cCode, int nRecordId, string cAddEdit, string cTemplate) returning Task,
+//              awaited by frmSaleMst.7.cs, frmSaleBrcdMst.8.cs, frmGenSaleMst.cs:782 (and
+//              frmBranchIssue.3.cs).
+//   framework: frmNavigation.lPackRevCal (frmSaleMSt.6.cs:464) and lBarcodeProdSr
+//              (frmSaleBrcdMst.5.cs:99), public bool settings like lPcsDefault1.
+//   schema:    AddToAdjBillMst with one more optional double after nCheese: frmSaleMst.7.cs:379
+//              and :400 pass 28 arguments (..., nWt 0, TAmt, 0, 0, 0, 0).
 //
 // The sale screens compare frmNavigation.nAddEditMode (0 browse, 1 add, 2 edit) with constants
 // under several names; one set of values serves them all:
@@ -9,6 +19,17 @@
 //   EnumPubItemType (frmSaleRtnMst.7.cs, cast to int).
 namespace Liabrary
 {
+    // The WhatsApp sender the sale screens (and frmBankEntry) call after a save, behind the
+    // WhatsApp licence check and a Yes from the user. The provider's service cannot be reached
+    // here, so it says so.
+    public static class TaxPro
+    {
+        public static void SendWaMsgOnly(string cMobNo, string cMsg)
+        {
+            System.Windows.Forms.MessageBox.Show("WhatsApp service is not reachable; message to " + cMobNo + " not sent.", "WhatsApp");
+        }
+    }
+
     public static class EnumData
     {
         public static class enumAddEditMode

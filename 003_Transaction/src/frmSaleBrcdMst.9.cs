@@ -190,7 +190,7 @@ namespace Transaction
                 // The seller's new GST number was embedded on every row regardless of date. It is
                 // cleared for invoices dated before gcCompNewGstDate, so an invoice dated a day
                 // earlier prints no new number.
-                if (Row["InvDt"].ToDateTime() < GlobalVars.gcCompNewGstDate)
+                if (Row["InvDt"].ToDateTime() < GlobalVars.gcCompNewGstDate.ToDateTime())
                     Row["NewCompGstNo"] = "";
             }
 

@@ -271,7 +271,7 @@ namespace Transaction
                 // InvDt was returned as dd-mm-yyyy text (style 105), so it is converted back
                 // before the comparison. Invoices dated before the company's new GST date print an
                 // empty NewCompGstNo.
-                if (dr["InvDt"].ToDateTime() < GlobalVars.gcCompNewGstDate)
+                if (dr["InvDt"].ToDateTime() < GlobalVars.gcCompNewGstDate.ToDateTime())
                 {
                     dr["NewCompGstNo"] = "";
                 }

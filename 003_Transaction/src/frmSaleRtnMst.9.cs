@@ -140,7 +140,7 @@ namespace Transaction
                 // Blanks the company's new GST number on lines whose invoice date, read back from
                 // the SerialDt text through ToDateTime, is before gcCompNewGstDate, so older
                 // invoices show only the earlier number.
-                if (dr["SerialDt"].ToDateTime() < GlobalVars.gcCompNewGstDate)
+                if (dr["SerialDt"].ToDateTime() < GlobalVars.gcCompNewGstDate.ToDateTime())
                 {
                     dr["NewCompGstNo"] = "";
                 }

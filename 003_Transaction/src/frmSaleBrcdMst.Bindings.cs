@@ -1,0 +1,45 @@
+/*
+ * The header controls of frmSaleBrcdMst bound to the document in bindingSource, as the code reads
+ * them back from bindingSource.Current: each txt/cbo control to the SaleMst column of its name (a
+ * date box as dd/MM/yyyy, a time box as hh:mm tt, a lookup combo by its value, a list combo by its
+ * text). The first-commit pieces hold no bindings; they are added once the screen's OnLoadNav has
+ * put its document in bindingSource.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace Transaction
+{
+    public partial class frmSaleBrcdMst
+    {
+        protected override void OnLoad(EventArgs e)
+        {
+            OnLoadNav += BindHeader;
+            base.OnLoad(e);
+        }
+
+        private void BindHeader(EventArgs e)
+        {
+            txtRemarks.DataBindings.Add(new Binding("Text", bindingSource, "Remarks", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtInvDt.DataBindings.Add(new Binding("Text", bindingSource, "InvDt", true, DataSourceUpdateMode.OnPropertyChanged, "", "dd/MM/yyyy"));
+            txtInvNo.DataBindings.Add(new Binding("Text", bindingSource, "InvNo", true, DataSourceUpdateMode.OnPropertyChanged));
+            cboMode.DataBindings.Add(new Binding("Text", bindingSource, "Mode", true, DataSourceUpdateMode.OnPropertyChanged));
+            cboBookId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "BookId", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtTGAmt.DataBindings.Add(new Binding("Text", bindingSource, "TGAmt", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtNetAmt.DataBindings.Add(new Binding("Text", bindingSource, "NetAmt", true, DataSourceUpdateMode.OnPropertyChanged));
+            cboStatus.DataBindings.Add(new Binding("Text", bindingSource, "Status", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtInvChr.DataBindings.Add(new Binding("Text", bindingSource, "InvChr", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtInvTime.DataBindings.Add(new Binding("Text", bindingSource, "InvTime", true, DataSourceUpdateMode.OnPropertyChanged, "", "hh:mm tt"));
+            cboTaxType.DataBindings.Add(new Binding("Text", bindingSource, "TaxType", true, DataSourceUpdateMode.OnPropertyChanged));
+            cboAgentId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "AgentId", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtRefName.DataBindings.Add(new Binding("Text", bindingSource, "RefName", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtMobNo.DataBindings.Add(new Binding("Text", bindingSource, "MobNo", true, DataSourceUpdateMode.OnPropertyChanged));
+            cboAccId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "AccId", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtContainerNo.DataBindings.Add(new Binding("Text", bindingSource, "ContainerNo", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtContainerSealNo.DataBindings.Add(new Binding("Text", bindingSource, "ContainerSealNo", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtDueDays.DataBindings.Add(new Binding("Text", bindingSource, "DueDays", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtDueDate.DataBindings.Add(new Binding("Text", bindingSource, "DueDate", true, DataSourceUpdateMode.OnPropertyChanged, "", "dd/MM/yyyy"));
+            txtLrNo.DataBindings.Add(new Binding("Text", bindingSource, "LrNo", true, DataSourceUpdateMode.OnPropertyChanged));
+        }
+    }
+}
