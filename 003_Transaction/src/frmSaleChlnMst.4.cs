@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using Microsoft.EntityFrameworkCore;
-using Transaction.Models;
+using SaleChlnMst = Transaction.Models.SaleChlnMst;
 using Liabrary;
 
 namespace Transaction

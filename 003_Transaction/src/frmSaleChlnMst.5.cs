@@ -7,15 +7,11 @@ using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
 using System.Xml.Linq;
-using Transaction.Helpers;
-using Transaction.Reports;
 using Transaction.Models.SaleChlnMst;
 using Transaction.Models.Services;
-using Transaction.Models.Parameters;
 using Transaction.Models;
 using Microsoft.EntityFrameworkCore;
 using Transaction;
-using Liabrary.Core;
 
 
 namespace Transaction

@@ -14,7 +14,6 @@ using System.Drawing.Design;
 using Liabrary;
 
 using Transaction.Models.SaleChlnMst;
-using Transaction.Models.SaleChlnDet;
 
 
 namespace Transaction

@@ -7,7 +7,6 @@ using Liabrary;
 using System.Linq;
 using System.Windows.Forms;
 using Models = Transaction.Models;
-using dbOps = Liabrary.DatabaseLayer.MsSql.DBOperations;
 using Transaction.Models.SaleOrdMst;
 using System.Data.SqlClient;
 
