@@ -96,7 +96,7 @@ namespace Transaction
 		/// </summary>
 		private void grdPurc_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
 				return;
 			for (int i = e.RowIndex; i <= (e.RowIndex + e.RowCount - 1); i++)
 			{
@@ -313,7 +313,7 @@ namespace Transaction
         /// </summary>
         private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
 		{
-			if (this.bindingNavigator.Items["btnSave"].Checked == true || this.bindingNavigator.Items["btnCancel"].Checked == true)
+			if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
 				return;
 			nSearchId = -1;
 			await FilterLRLoadMst();
@@ -328,7 +328,7 @@ namespace Transaction
 		/// </summary>
 		private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
 		{
-			if (this.bindingNavigator.Items["btnSave"].Checked == true || this.bindingNavigator.Items["btnCancel"].Checked == true)
+			if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
 				return;
             TextLicNo.Enabled = TextLicNo.TabStop = TextOwner.Enabled = TextOwner.TabStop = false;
 			grdPurc.ReadOnly = true;
@@ -383,7 +383,7 @@ namespace Transaction
         }
         private void grdPurc_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
         }
         /// <summary>
@@ -614,7 +614,7 @@ namespace Transaction
 		/// </summary>
 		private void txtSerialNo_Validating(object sender, CancelEventArgs e)
 		{
-			if (this.bindingNavigator.Items["btnSave"].Checked == true || this.bindingNavigator.Items["btnCancel"].Checked == true)
+			if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
 				return;
 			int cText = ((ZalverioTextBox)sender).Text.ToInt32();
 			if (txtChlNo.Focused == true && txtChlNo.Text.ToInt32() > 0)
@@ -640,7 +640,7 @@ namespace Transaction
 		/// </summary>
 		private void txtSerialDt_Validated(object sender, EventArgs e)
 		{
-			if (this.bindingNavigator.Items["btnSave"].Checked == true || this.bindingNavigator.Items["btnCancel"].Checked == true)
+			if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
 				return;
 			if (txtChlDt.Text.ToDateTime() < GlobalVars.FyStartDate || txtChlDt.Text.ToDateTime() > GlobalVars.FyEndDate)
 			{
@@ -652,7 +652,7 @@ namespace Transaction
 		}
 		private void txtSerialNo_Enter(object sender, EventArgs e)
 		{
-			if (this.bindingNavigator.Items["btnSave"].Checked == true || this.bindingNavigator.Items["btnCancel"].Checked == true)
+			if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
 				return;
 			if (this.bindingSource.Current == null)
 				return;
@@ -677,7 +677,7 @@ namespace Transaction
 		/// </summary>
 		private void cboVehicleId_Validated(object sender, EventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
 				return;
 			if (this.cboVehicleId.Focused == true)
 			{
@@ -706,7 +706,7 @@ namespace Transaction
 		/// </summary>
 		private void cboFromChl_Leave(object sender, EventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
 				return;
 			if (this.cboFromChl.Focused == false) return;
 			if (cboFromChl.Text.Trim().ToUpper() == "CHALLAN")
@@ -876,7 +876,7 @@ namespace Transaction
 		/// </summary>
 		private async void frmDeliveryLoadMst_DeleteAfter_Click(object sender, CancelEventArgs e)
 		{
-			if (this.bindingNavigator.Items["btnSave"].Checked == true || this.bindingNavigator.Items["btnCancel"].Checked == true)
+			if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
 				return;
 			await Task.Run(() => LRLoadmstService.Delete(((LRLoadMst)LRLoadmst).LRLoadId.ToInt32()));
 			
@@ -951,7 +951,7 @@ namespace Transaction
         /// </summary>
         private void cboDriverId_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
             if (this.cboDriverId.Focused == true)
             {

@@ -28,7 +28,7 @@ namespace Transaction
     /// frmNavigation and handled below. Most handlers return at once while the btnSave or btnCancel
     /// toolbar button is checked, so lookups, renumbering and focus moves do not run in that state.
     /// </summary>
-    public class frmLRUnLoadMst : Liabrary.frmNavigation
+    public partial class frmLRUnLoadMst : Liabrary.frmNavigation
     {
         private IContainer components;
         private ZalverioLabel zalverioLabel1;
