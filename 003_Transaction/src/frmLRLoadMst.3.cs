@@ -12,8 +12,6 @@ using Models = Transaction.Models;
 using Transaction.Models;
 using Transaction.Models.LRLoadMst;
 using Transaction.Models.Services;
-using Transaction.Reports.DataSetFind_Reports;
-using Transaction.Reports._rptViewer;
 
 namespace Transaction
 {

@@ -482,7 +482,7 @@ namespace Transaction
             if (bindingSource.Current != null)
             {
                 // The SaleChlnId is read from whatever item the refreshed view has made current.
-                int nSaleChlnId = ((SaleChlnMst)(bindingSource.Current)).SaleChlnId.ToInt32();
+                int nSaleChlnId = (bindingSourceDet.Current as LRLoadDet)?.SaleChlnId.ToInt32() ?? 0;
                 using (DataTable dt = new DataTable())
                 {
                     string cSql = "select isnull(SaleMst.InvNo,0) InvNo from " + GlobalVars.gCurDatabase + ".dbo.SaleMst" +

@@ -17,7 +17,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Linq;
 using Liabrary;
-using Transaction.Forms;
 using System.Security.Cryptography;
 using Transaction.Models.LRLoadMst;
 using Transaction.Models.Services;
@@ -208,7 +207,7 @@ namespace Transaction
 
             {
                 // A blank or 0 challan id gives ToInt() of 0, so the row is left untouched.
-                if (grdPurc.CurrentRow != null && grdPurc.CurrentRow.Cells[ColSaleChlnId.Name].Value.ToInt() > 0)
+                if (grdPurc.CurrentRow != null && grdPurc.CurrentRow.Cells[ColSaleChlnId.Name].Value.ToInt32() > 0)
                 {
                     DisplayUnBindFields(e.RowIndex);
                 }
@@ -252,7 +251,7 @@ namespace Transaction
             if (grdPurc.Columns[e.ColumnIndex].Name == ColSaleChlnId.Name)
 
             {
-                if (grdPurc.CurrentRow != null && grdPurc.CurrentRow.Cells[ColSaleChlnId.Name].Value.ToInt() > 0)
+                if (grdPurc.CurrentRow != null && grdPurc.CurrentRow.Cells[ColSaleChlnId.Name].Value.ToInt32() > 0)
                 {
                     DisplayUnBindFields(e.RowIndex);
                 }
@@ -278,7 +277,7 @@ namespace Transaction
 
             using (DataTable tbl = new DataTable())
             {
-                int nSaleChlnId = ((LRLoadDet)bindingSourceDet.Current).SaleChlnId.ToInt();
+                int nSaleChlnId = ((LRLoadDet)bindingSourceDet.Current).SaleChlnId.ToInt32();
                 // Origin city joins on CityId and destination city on DCityID through a second
                 // CityMst alias. isnull turns missing values into 0 or '', so the conversions
                 // below never see DBNull.
@@ -308,7 +307,7 @@ namespace Transaction
                 {
                     // Serial numbers are assigned only when the row has none: the third row (nRow
                     // 2) gets 3, and an existing number is kept.
-                    if (grdPurc.Rows[nRow].Cells[colSrNo.Name].Value.ToInt() == 0)
+                    if (grdPurc.Rows[nRow].Cells[colSrNo.Name].Value.ToInt32() == 0)
                     {
                         grdPurc.Rows[nRow].Cells[colSrNo.Name].Value = nRow + 1;
                         ((LRLoadDet)bindingSourceDet.Current).SrNo = nRow + 1;
@@ -316,7 +315,7 @@ namespace Transaction
                     }
                     // These display columns are written only to grid cells, not to the LRLoadDet
                     // object; the ids further down go to both.
-                    grdPurc.Rows[nRow].Cells[ColChlNo.Name].Value = tbl.Rows[0]["ChlNo"].ToInt();
+                    grdPurc.Rows[nRow].Cells[ColChlNo.Name].Value = tbl.Rows[0]["ChlNo"].ToInt32();
                     grdPurc.Rows[nRow].Cells[ColChlChr.Name].Value = tbl.Rows[0]["ChlChr"].Tostring().Trim();
                     grdPurc.Rows[nRow].Cells[ColFromAcc.Name].Value = tbl.Rows[0]["fromAcc"].Tostring().Trim();
                     grdPurc.Rows[nRow].Cells[ColCityName.Name].Value = tbl.Rows[0]["CityName"].Tostring().Trim();
@@ -336,25 +335,25 @@ namespace Transaction
 
                     // Each id is copied only when above 0, so a challan with no item, vehicle,
                     // prefix or unit leaves the row's existing value in place.
-                    if (tbl.Rows[0]["ItemId"].ToInt() > 0)
+                    if (tbl.Rows[0]["ItemId"].ToInt32() > 0)
                     {
-                        grdPurc.Rows[nRow].Cells[ColItemId.Name].Value = tbl.Rows[0]["ItemId"].ToInt();
-                        ((LRLoadDet)bindingSourceDet.Current).ItemId = tbl.Rows[0]["ItemId"].ToInt();
+                        grdPurc.Rows[nRow].Cells[ColItemId.Name].Value = tbl.Rows[0]["ItemId"].ToInt32();
+                        ((LRLoadDet)bindingSourceDet.Current).ItemId = tbl.Rows[0]["ItemId"].ToInt32();
                     }
-                    if (tbl.Rows[0]["VehicleId"].ToInt() > 0)
+                    if (tbl.Rows[0]["VehicleId"].ToInt32() > 0)
                     {
-                        grdPurc.Rows[nRow].Cells[ColVehicleId.Name].Value = tbl.Rows[0]["VehicleId"].ToInt();
-                        ((LRLoadDet)bindingSourceDet.Current).VehicleId = tbl.Rows[0]["VehicleId"].ToInt();
+                        grdPurc.Rows[nRow].Cells[ColVehicleId.Name].Value = tbl.Rows[0]["VehicleId"].ToInt32();
+                        ((LRLoadDet)bindingSourceDet.Current).VehicleId = tbl.Rows[0]["VehicleId"].ToInt32();
                     }
-                    if (tbl.Rows[0]["PrefixId"].ToInt() > 0)
+                    if (tbl.Rows[0]["PrefixId"].ToInt32() > 0)
                     {
-                        grdPurc.Rows[nRow].Cells[ColPrefixId.Name].Value = tbl.Rows[0]["PrefixId"].ToInt();
-                        ((LRLoadDet)bindingSourceDet.Current).PrefixId = tbl.Rows[0]["PrefixId"].ToInt();
+                        grdPurc.Rows[nRow].Cells[ColPrefixId.Name].Value = tbl.Rows[0]["PrefixId"].ToInt32();
+                        ((LRLoadDet)bindingSourceDet.Current).PrefixId = tbl.Rows[0]["PrefixId"].ToInt32();
                     }
-                    if (tbl.Rows[0]["UnitId"].ToInt() > 0)
+                    if (tbl.Rows[0]["UnitId"].ToInt32() > 0)
                     {
-                        grdPurc.Rows[nRow].Cells[ColUnitId.Name].Value = tbl.Rows[0]["UnitId"].ToInt();
-                        ((LRLoadDet)bindingSourceDet.Current).UnitId = tbl.Rows[0]["UnitId"].ToInt();
+                        grdPurc.Rows[nRow].Cells[ColUnitId.Name].Value = tbl.Rows[0]["UnitId"].ToInt32();
+                        ((LRLoadDet)bindingSourceDet.Current).UnitId = tbl.Rows[0]["UnitId"].ToInt32();
                     }
                 }
             }
@@ -414,7 +413,7 @@ namespace Transaction
                 NavigationField = "ChlNo";
             }
             // A new entry, with a challan number of 0, starts with no haste selection.
-            if (txtChlNo.Text.ToInt() == 0)
+            if (txtChlNo.Text.ToInt32() == 0)
             {
                 cboHasteId.SelectedIndex = -1;
             }
@@ -451,13 +450,13 @@ namespace Transaction
                 BaseClass.FillTable(tbl, sqlComm);
                 if (tbl.Rows.Count > 0)
                 {
-                    if (tbl.Rows[0]["HasteId"].ToInt() > 0)
+                    if (tbl.Rows[0]["HasteId"].ToInt32() > 0)
                     {
-                        nLastHasteId = tbl.Rows[0]["HasteId"].ToInt();
+                        nLastHasteId = tbl.Rows[0]["HasteId"].ToInt32();
                     }
-                    if (tbl.Rows[0]["THasteId"].ToInt() > 0)
+                    if (tbl.Rows[0]["THasteId"].ToInt32() > 0)
                     {
-                        nLastTHasteId = tbl.Rows[0]["THasteId"].ToInt();
+                        nLastTHasteId = tbl.Rows[0]["THasteId"].ToInt32();
                     }
                 }
             }
@@ -539,7 +538,7 @@ namespace Transaction
                     {
                         // For ADLSFLD tokens, the 11th character is read as a 1-based row number,
                         // so only one digit is taken. A 2 there reads row index 1.
-                        int nRowNo = (InnerFormula.Substring(10, 1).ToInt() - 1);
+                        int nRowNo = (InnerFormula.Substring(10, 1).ToInt32() - 1);
                         InnerFormulaValue = grdAdLs.Rows[nRowNo].Cells["ColAmount"].Value.ToDouble().ToString("0.00");
                     }
                     else if (Controls[InnerFormula] != null)
@@ -613,7 +612,7 @@ namespace Transaction
 
                     // Rounds to the row's ColRndOff decimals with default to-even rounding: 12.5
                     // with 0 decimals becomes 12.
-                    int nRndOff = row.Cells["ColRndOff"].Value.ToInt();
+                    int nRndOff = row.Cells["ColRndOff"].Value.ToInt32();
                     AddLessAmt = Math.Round(AddLessAmt, nRndOff);
                     row.Cells["ColAmount"].Value = AddLessAmt;
                     // "+" adds the amount to the total and "-" subtracts it; any other sign leaves

@@ -35,7 +35,7 @@ namespace Transaction
         {
             // Focus leaving a field during a save or cancel also raises Validated, so the reload
             // is skipped while either button is checked.
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
 
             // The destination list is rebuilt only when the origin combo itself still has focus.
@@ -73,7 +73,7 @@ namespace Transaction
 
         private void cboOHasteId_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
 
             // Changing an origin Haste changes the rate, so the rate is derived again rather than
@@ -88,7 +88,7 @@ namespace Transaction
 
         private void txtWt_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
             // A new weight feeds the amounts, so UpdateValues runs again.
             UpdateValues();
@@ -97,7 +97,7 @@ namespace Transaction
        
         private void txtQty_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
 
             UpdateValues();
@@ -105,7 +105,7 @@ namespace Transaction
 
         private void txtCurrencyAmt_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
             UpdateValues();
         }
@@ -116,7 +116,7 @@ namespace Transaction
         /// </summary>
         private async void frmLrMst_DeleteAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
 
             // The service delete runs on a worker thread and is awaited, so FillViewTable and the
@@ -154,7 +154,7 @@ namespace Transaction
         }
         private void txtLocalCollection_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
 
             UpdateValues();
@@ -165,14 +165,14 @@ namespace Transaction
         }
         private void txtDoorDelivery_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
             UpdateValues();
         }
 
         private void txtChlDt_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
 
             // The challan date takes part in the rate lookup, so a date change runs UpdateRate.
@@ -183,14 +183,14 @@ namespace Transaction
 
         private void cboDHasteId_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
             UpdateRate();
         }
 
         private void cboVehicleId_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
 
             // The vehicle combo's items are DataRowViews, and their Transport column holds the
@@ -209,7 +209,7 @@ namespace Transaction
         }
         private void txtHireRate_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
             // The amounts are recalculated only when nAddEditMode is 1 or 2.
             if (nAddEditMode == 1 || nAddEditMode == 2)
@@ -223,7 +223,7 @@ namespace Transaction
 
         private void txtAdvance_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
             if (nAddEditMode == 1 || nAddEditMode == 2)
             {
@@ -233,7 +233,7 @@ namespace Transaction
 
         private void txtOrderNo_KeyDown(object sender, KeyEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
 
             
