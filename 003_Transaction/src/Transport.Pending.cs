@@ -40,3 +40,22 @@ namespace Liabrary
         public const int ADD_MODE = 1;
     }
 }
+
+namespace Liabrary
+{
+    // PENDING (framework, for every screen whose detail source adds rows with AddNew): .NET's
+    // BindingSource.AddNew makes the new item current; Mono's leaves Position where it was once
+    // the list has an item, so code that fills bindingSourceDet.Current after AddNew (frmLRLoadMst
+    // ListFromChallan) writes into the first line. The source follows the item added, as on .NET.
+    public static class AddNewFollowsItem
+    {
+        public static void Follow(System.Windows.Forms.BindingSource bindingSource)
+        {
+            bindingSource.ListChanged += (sender, e) =>
+            {
+                if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded && bindingSource.Position != e.NewIndex)
+                    bindingSource.Position = e.NewIndex;
+            };
+        }
+    }
+}

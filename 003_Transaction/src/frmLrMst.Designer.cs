@@ -271,8 +271,8 @@ namespace Transaction
             this.cboVehicleId.ValueMember = "VehicleId";
             this.cboVehicleId.ColsToDisp = 1;
             this.cboVehicleId.EntityName = "VehicleMst";
-            this.cboVehicleId.SQLQuery.Add("select isnull(VehicleMst.VehicleNumber,'') VehicleNumber,isnull(TransportMst.TransportName,'') Transport,isnull(VehicleMst.VehicleId,0) VehicleId");
-            this.cboVehicleId.SQLQuery.Add("from CurrDb.VehicleMst left join CurrDb.TransportMst on TransportMst.TransportId = VehicleMst.TransportId order by isnull(VehicleMst.VehicleNumber,'')");
+            this.cboVehicleId.SQLQuery.Add("select isnull(VehicleMst.VehicleNumber,'') VehicleNumber,isnull(VehicleMst.Owner,'') Transport,isnull(VehicleMst.VehicleId,0) VehicleId");
+            this.cboVehicleId.SQLQuery.Add("from CurrDb.VehicleMst order by isnull(VehicleMst.VehicleNumber,'')");
             this.cboVehicleId.Validated += new System.EventHandler(this.cboVehicleId_Validated);
             this.zalverioLabel9.AutoSize = true;
             this.zalverioLabel9.Location = new System.Drawing.Point(8, 292);

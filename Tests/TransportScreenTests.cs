@@ -1,0 +1,353 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The transport screens as frmMDI opens them (LR entry LRCH, LR load LOAD, LR unload ULOD,
+    /// delivery load DLOD), against the SQL Server stand-in, on a company database made by this
+    /// build's DDL.
+    /// </summary>
+    [Collection("Transport screens")]
+    public class TransportScreenTests
+    {
+        const string ComDb = "TranScrTest";
+        static readonly string SqlPort = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
+        static readonly object SetupLock = new object();
+        static bool lCompanyReady;
+        static int nBranch, nOrigin, nDest, nConsignor, nConsignee, nItem, nUnit, nVehicle, nDriver;
+
+        // Message boxes the screens showed (caption and text), answered by Answer.
+        readonly List<string> Messages = new List<string>();
+        Func<string, DialogResult> Answer = text => DialogResult.Yes;
+
+        // How many rows a selection list picks (0: closes it with none, -1: all).
+        int nPickRows = -1;
+
+        static string Db => GlobalVars.gCurDatabase;
+
+        // The common database and one company (CompId 1, year 2025-26) with its database made by
+        // frmUpdateTables "C", and the masters the screens pick from.
+        static void OpenTestCompany()
+        {
+            lock (SetupLock)
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-GB");
+                GlobalVars.connectionString = "Data Source=127.0.0.1," + SqlPort + ";Initial Catalog=master;User ID=sa;Password=General#2026;Encrypt=False";
+                GlobalVars.gComDatabase = ComDb;
+                GlobalVars.gComDatabaseWithPath = "C:\\GeneralData\\" + ComDb;
+                GlobalVars.gCurrUserName = "Admin";
+                if (!lCompanyReady)
+                {
+                    string cDbName = ComDb + "Yr2025Id1";
+                    BaseClass.ExecuteSQL("Drop Database " + cDbName);
+                    BaseClass.ExecuteSQL("Drop Database " + ComDb);
+                    GENERAL.Program.CreateCommonTables();
+                    BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst On");
+                    BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.CompMst (CompId,CompName,FromDate,ToDate,DbName) Values (1,'TRANSPORT TEST CO','20250401','20260331','" + cDbName + "')");
+                    BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst Off");
+                    BaseClass.ExecuteSQL("Create Database " + cDbName);
+                    GlobalVars.gCurDatabase = cDbName;
+                    new frmUpdateTables("C").UpdateTables();
+                    nBranch = Insert("HasteMst", "HasteName", "'SURAT'");
+                    nOrigin = Insert("HasteMst", "HasteName", "'AHMEDABAD'");
+                    nDest = Insert("HasteMst", "HasteName", "'MUMBAI'");
+                    int nCity = Insert("CityMst", "CityName", "'AHMEDABAD'");
+                    int nDCity = Insert("CityMst", "CityName", "'MUMBAI'");
+                    nConsignor = Insert("AccMst", "AccName,AccType,IsActive,CityId,BlockNo,Street,MobNo", "'TR CONSIGNOR','SALES','Y'," + nCity + ",'12 MILL','RING ROAD','9800000001'");
+                    nConsignee = Insert("AccMst", "AccName,AccType,IsActive,CityId,BlockNo", "'TR CONSIGNEE','SALES','Y'," + nDCity + ",'4 DOCK'");
+                    nItem = Insert("ItemMst", "ItemName", "'YARN'");
+                    nUnit = Insert("UnitMst", "UnitName", "'BALE'");
+                    nDriver = Insert("DriverMst", "DriverName,LicNo", "'RAMESH','GJ05-123'");
+                    nVehicle = Insert("VehicleMst", "VehicleNumber,Owner,DriverId", "'GJ05AB1234','SHREE ROADLINES'," + nDriver);
+                    // Rate from Ahmedabad to Mumbai by weight: 2.50 a kg, hire 1.75 a kg.
+                    Insert("RateMst", "sDate,oHasteId,DHasteId,ChargePer,Rate,HireRate", "'20250401'," + nOrigin + "," + nDest + ",'WT',2.5,1.75");
+                    lCompanyReady = true;
+                }
+                GlobalVars.gnCompId = 1;
+                GENERAL.Program.OpenCompany();
+            }
+        }
+
+        static int Insert(string cTable, string cFields, string cValues)
+        {
+            BaseClass.ExecuteSQL("Insert into " + Db + ".dbo." + cTable + " (" + cFields + ") Values (" + cValues + ")");
+            string cKey = cTable.Substring(0, cTable.Length - 3) + "Id";
+            return Extension.ToInt32(BaseClass.ExecScalar("Select max(" + cKey + ") from " + Db + ".dbo." + cTable));
+        }
+
+        static DataTable Rows(string cSql)
+        {
+            DataTable tbl = new DataTable();
+            BaseClass.FillTable(tbl, cSql);
+            return tbl;
+        }
+
+        // Answers every message box the code under test shows, and keeps its text.
+        Timer StartAnswering()
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new ArrayList(Application.OpenForms))
+                {
+                    if (f is frmSelectionList fList && f.Visible)
+                    {
+                        DataGridView grd = (DataGridView)f.Controls["grdList"];
+                        grd.ClearSelection();
+                        foreach (DataGridViewRow row in grd.Rows)
+                            row.Selected = nPickRows < 0 || row.Index < nPickRows;
+                        if (nPickRows == 0)
+                            f.Close();
+                        else
+                            typeof(frmSelectionList).GetMethod("Pick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                        continue;
+                    }
+                    if (f is frmPrintOption && f.Visible)
+                    {
+                        ((Button)f.Controls["btnPrint"]).PerformClick();
+                        continue;
+                    }
+                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
+                        continue;
+                    FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    string text = f.Text + ": " + (fText?.GetValue(f) as string ?? "");
+                    Messages.Add(text);
+                    f.DialogResult = Answer(text);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static void Pump(int ms = 300)
+        {
+            var sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        static Form OpenFromMenu(Form mdi, string cForm, string cParam, string cMenu)
+        {
+            BaseClass.OpenChildForm(mdi, cForm, cParam, null, cMenu);
+            Pump();
+            return mdi.MdiChildren.Last();
+        }
+
+        static void Click(Form frm, string cButton)
+        {
+            ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
+            nav.Items[cButton].PerformClick();
+            Pump();
+        }
+
+        static T Ctl<T>(Form frm, string cName) where T : Control
+        {
+            return (T)frm.Controls.Find(cName, true)[0];
+        }
+
+        // Types into a field as a user does: focus, text, and leaving it (its Validating and
+        // Validated handlers run, and its binding writes).
+        static void Type(Form frm, string cName, string cText)
+        {
+            Control ctl = Ctl<Control>(frm, cName);
+            ctl.Focus();
+            Pump(50);
+            ctl.Text = cText;
+            frm.SelectNextControl(ctl, true, true, true, true);
+            Pump(100);
+        }
+
+        // A print template (the #Column# cells the F8 generator writes) set for the screen and
+        // menu in FormExcel; returns the folder the "printer" writes to.
+        static string SetPrintTemplate(string cForm, string cMenu, string cIdField, params string[] aFields)
+        {
+            string cFile = Path.Combine(Path.GetTempPath(), cForm + "Test.xlsx");
+            using (var pck = new OfficeOpenXml.ExcelPackage())
+            {
+                var ws = pck.Workbook.Worksheets.Add("Print");
+                for (int i = 0; i < aFields.Length; i++)
+                    ws.Cells[1, i + 1].Value = "#" + aFields[i] + "#";
+                pck.SaveAs(new FileInfo(cFile));
+            }
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = '" + cForm + "'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefCopy) Values ('" + cForm + "','" + cMenu + "','" + cFile + "',1)");
+            string cDir = Path.Combine(PrintExcelFile.PrinterFolder, "Default");
+            if (Directory.Exists(cDir))
+                foreach (string f in Directory.GetFiles(cDir, cForm + "Test_*"))
+                    File.Delete(f);
+            return cDir;
+        }
+
+        static string PrintedText(string cDir, string cForm)
+        {
+            string cOut = Directory.GetFiles(cDir, cForm + "Test_*").Single();
+            using (var pck = new OfficeOpenXml.ExcelPackage(new FileInfo(cOut)))
+            {
+                var ws = pck.Workbook.Worksheets[1];
+                return string.Join("|", Enumerable.Range(1, ws.Dimension.End.Column).Select(c => Extension.Tostring(ws.Cells[1, c].Value)));
+            }
+        }
+
+        static void Pick(Form frm, string cName, int nValue)
+        {
+            ComboBox cbo = Ctl<ComboBox>(frm, cName);
+            cbo.Focus();
+            Pump(50);
+            cbo.SelectedValue = nValue;
+            frm.SelectNextControl(cbo, true, true, true, true);
+            Pump(100);
+        }
+
+        /// <summary>
+        /// LR entry (LRCH) from the menu: an LR is added and saved with its number, freight worked
+        /// out from the rate list (by weight), found again, changed, printed and deleted.
+        /// </summary>
+        [Fact]
+        public void LrEntryAddFindEditDelete()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmLrMst", "LRCH", "mnuLrEntry");
+                Assert.Equal("frmLrMst", frm.Name);
+
+                Click(frm, "btnAdd");
+                Pick(frm, "cboHasteId", nBranch);
+                Type(frm, "txtChlDt", "10/06/2025");
+                Pick(frm, "cboOHasteId", nOrigin);
+                Pick(frm, "cboDHasteId", nDest);
+                Pick(frm, "cboAccId", nConsignor);
+                Pick(frm, "cboDAccId", nConsignee);
+                Pick(frm, "cboItemId", nItem);
+                Pick(frm, "cboUnitId", nUnit);
+                Type(frm, "txtPcs", "10");
+                Type(frm, "txtWt", "1000");
+                Type(frm, "txtQty", "1000");
+                Click(frm, "btnSave");
+
+                DataTable lr = Rows("Select SaleChlnId,ChlNo,Entry,Code,NetAmt,TGAmt,HireAmt,fromAcc,CurrencyRate from " + Db + ".dbo.SaleChlnMst where Code = 'LRCH'");
+                Assert.Equal(1, lr.Rows.Count);
+                int nId = Extension.ToInt32(lr.Rows[0]["SaleChlnId"]);
+                Assert.Equal(1, Extension.ToInt32(lr.Rows[0]["ChlNo"]));
+                Assert.Equal("LRCH", Extension.Tostring(lr.Rows[0]["Entry"]));
+                Assert.Equal("TR CONSIGNOR", Extension.Tostring(lr.Rows[0]["fromAcc"]));
+                Assert.Equal(2.5, Extension.ToDouble(lr.Rows[0]["CurrencyRate"]));
+                Assert.Equal(1750d, Extension.ToDouble(lr.Rows[0]["HireAmt"]));
+
+                Click(frm, "btnEdit");
+                Type(frm, "txtRemarks", "FRAGILE");
+                Click(frm, "btnSave");
+                Assert.Equal("FRAGILE", Extension.Tostring(BaseClass.ExecScalar("Select Remarks from " + Db + ".dbo.SaleChlnMst where SaleChlnId = " + nId)));
+
+                string cPrinter = SetPrintTemplate("frmLrMst", "mnuLrEntry", "SaleChlnId", "LrNo", "AccName", "Origin", "Destination", "NetAmt");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                Assert.Equal("1|TR CONSIGNOR|AHMEDABAD|MUMBAI|" + Extension.ToDouble(BaseClass.ExecScalar("Select NetAmt from " + Db + ".dbo.SaleChlnMst where SaleChlnId = " + nId)), PrintedText(cPrinter, "frmLrMst"));
+
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select SaleChlnId from " + Db + ".dbo.SaleChlnMst where SaleChlnId = " + nId).Rows.Count);
+
+                // An LR dated before the financial year is refused, and cancelling saves nothing.
+                Click(frm, "btnAdd");
+                Type(frm, "txtChlDt", "10/03/2025");
+                Assert.Contains(Messages, m => m.Contains("Date must be with in financial year"));
+                Click(frm, "btnCancel");
+                Assert.Equal(0, Rows("Select SaleChlnId from " + Db + ".dbo.SaleChlnMst where Code = 'LRCH'").Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+    
+        static int NewLr(int nNo, double nNetAmt)
+        {
+            return Insert("SaleChlnMst", "Entry,Code,ChlNo,ChlChr,ChlDt,HasteId,OHasteId,DHasteId,AccId,DAccId,fromAcc,ToAcc,ItemId,UnitId,Pcs,Wt,Qty,TAmt,NetAmt,VehicleId",
+                "'LRCH','LRCH'," + nNo + ",'','20250610'," + nBranch + "," + nOrigin + "," + nDest + "," + nConsignor + "," + nConsignee + ",'TR CONSIGNOR','TR CONSIGNEE'," + nItem + "," + nUnit + ",5,500,500,25000," + nNetAmt + "," + nVehicle);
+        }
+
+        /// <summary>
+        /// LR load (LOAD) from the menu: a load of two LRs picked from the challan list is saved
+        /// with its lines, found again, changed to one LR, printed and deleted with its lines.
+        /// </summary>
+        [Fact]
+        public void LrLoadTwoLrsAddFindEditDelete()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst");
+            int nLr1 = NewLr(101, 1250), nLr2 = NewLr(102, 800);
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmLRLoadMst", "LOAD", "mnuLRLoad");
+                Assert.Equal("frmLRLoadMst", frm.Name);
+
+                Click(frm, "btnAdd");
+                Pick(frm, "cboHasteId", nOrigin);
+                Pick(frm, "cboTHasteId", nDest);
+                Type(frm, "txtChlDt", "11/06/2025");
+                Pick(frm, "cboVehicleId", nVehicle);
+                nPickRows = -1;
+                ComboBox cboFrom = Ctl<ComboBox>(frm, "cboFromOrdChl");
+                cboFrom.Focus();
+                cboFrom.Text = "CHALLAN";
+                frm.SelectNextControl(cboFrom, true, true, true, true);
+                Pump(500);
+                Assert.Equal(2, Ctl<DataGridView>(frm, "grdPurc").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Click(frm, "btnSave");
+
+                DataTable load = Rows("Select LRLoadId,ChlNo,Entry,Code,HasteId,THasteId,VehicleId from " + Db + ".dbo.LRLoadMst");
+                Assert.Equal(1, load.Rows.Count);
+                int nId = Extension.ToInt32(load.Rows[0]["LRLoadId"]);
+                Assert.Equal(1, Extension.ToInt32(load.Rows[0]["ChlNo"]));
+                Assert.Equal("LOAD", Extension.Tostring(load.Rows[0]["Code"]));
+                Assert.Equal(nVehicle, Extension.ToInt32(load.Rows[0]["VehicleId"]));
+                string cLines = "Select SaleChlnId,SrNo from " + Db + ".dbo.LRLoadDet where LRLoadId = " + nId + " order by SrNo";
+                Assert.Equal(new[] { nLr1, nLr2 }, Rows(cLines).AsEnumerable().Select(r => Extension.ToInt32(r["SaleChlnId"])).ToArray());
+
+                // Found again through View's list.
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                Click(frm, "btnView");
+                Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
+
+                // Changed: the challan list picked again, now only the first LR.
+                Click(frm, "btnEdit");
+                nPickRows = 1;
+                cboFrom.Focus();
+                cboFrom.Text = "CHALLAN";
+                frm.SelectNextControl(cboFrom, true, true, true, true);
+                Pump(500);
+                Click(frm, "btnSave");
+                Assert.Equal(new[] { nLr1 }, Rows(cLines).AsEnumerable().Select(r => Extension.ToInt32(r["SaleChlnId"])).ToArray());
+
+                string cPrinter = SetPrintTemplate("frmLRLoadMst", "mnuLRLoad", "LRLoadId", "SerialNo", "VehicleNo");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                Assert.Equal("1|GJ05AB1234", PrintedText(cPrinter, "frmLRLoadMst"));
+
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
+                Assert.Equal(0, Rows("Select LRLoadDetId from " + Db + ".dbo.LRLoadDet").Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+    }
+}
