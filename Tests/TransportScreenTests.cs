@@ -288,6 +288,8 @@ namespace Tests
         public void LrLoadTwoLrsAddFindEditDelete()
         {
             OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRLoadDet");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRLoadMst");
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst");
             int nLr1 = NewLr(101, 1250), nLr2 = NewLr(102, 800);
             Timer answering = StartAnswering();
@@ -340,6 +342,165 @@ namespace Tests
                 Click(frm, "btnPrint");
                 Pump(1000);
                 Assert.Equal("1|GJ05AB1234", PrintedText(cPrinter, "frmLRLoadMst"));
+
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
+                Assert.Equal(0, Rows("Select LRLoadDetId from " + Db + ".dbo.LRLoadDet").Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+    
+        // Types an LR number into a grid cell as a user does: the cell is edited and the edit
+        // ends, which validates it. A new line comes through the binding, not the grid's new row:
+        // under Mono a bound grid throws on entering its new row (as PurchaseScreenTests notes).
+        static void GridType(Form frm, int nRow, string cCol, string cText)
+        {
+            DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+            BindingSource det = (BindingSource)grd.DataSource;
+            if (grd.AllowUserToAddRows)
+            {
+                grd.AllowUserToAddRows = false;
+                det.ResetBindings(false);
+            }
+            if (nRow >= det.Count)
+                det.AddNew();
+            grd.Focus();
+            grd.CurrentCell = grd[cCol, nRow];
+            grd.BeginEdit(true);
+            grd.EditingControl.Text = cText;
+            grd.NotifyCurrentCellDirty(true);
+            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            grd.EndEdit();
+            Pump(200);
+        }
+
+        static int[] Lines(string cSql)
+        {
+            return Rows(cSql).AsEnumerable().Select(r => Extension.ToInt32(r["SaleChlnId"])).ToArray();
+        }
+
+        /// <summary>
+        /// LR unload (ULOD) from the menu: an LR typed twice is refused; two LRs typed by number are
+        /// unloaded and saved with their lines, found again, changed, printed and deleted.
+        /// </summary>
+        [Fact]
+        public void LrUnloadTwoLrsAddFindEditDelete()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRUnLoadDet");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRUnLoadMst");
+            int nLr1 = NewLr(201, 1250), nLr2 = NewLr(202, 800);
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmLRUnLoadMst", "ULOD", "mnuLRUnLoad");
+                Assert.Equal("frmLRUnLoadMst", frm.Name);
+
+                // The same LR typed on a second line is refused; cancelling saves nothing.
+                Click(frm, "btnAdd");
+                Pick(frm, "cboHasteId", nBranch);
+                GridType(frm, 0, "ColChlNo", "201");
+                GridType(frm, 1, "ColChlNo", "201");
+                Assert.Contains(Messages, m => m.Contains("This LR Already Found In Current Transaction"));
+                Click(frm, "btnCancel");
+                Assert.Equal(0, Rows("Select LRUnLoadId from " + Db + ".dbo.LRUnLoadMst").Rows.Count);
+                // (Cancel brings the saved unload back through View, which leaves the grid
+                // read-only; the screen is opened again for the next one.)
+                frm.Close();
+                Pump();
+                frm = OpenFromMenu(mdi, "Transaction.frmLRUnLoadMst", "ULOD", "mnuLRUnLoad");
+
+                Click(frm, "btnAdd");
+                Pick(frm, "cboHasteId", nBranch);
+                Pick(frm, "cboTHasteId", nDest);
+                Type(frm, "txtChlDt", "12/06/2025");
+                Pick(frm, "cboVehicleId", nVehicle);
+                GridType(frm, 0, "ColChlNo", "201");
+                GridType(frm, 1, "ColChlNo", "202");
+                Click(frm, "btnSave");
+
+                DataTable unload = Rows("Select LRUnLoadId,ChlNo,Code,HasteId,THasteId from " + Db + ".dbo.LRUnLoadMst");
+                Assert.Equal(1, unload.Rows.Count);
+                int nId = Extension.ToInt32(unload.Rows[0]["LRUnLoadId"]);
+                Assert.Equal("ULOD", Extension.Tostring(unload.Rows[0]["Code"]));
+                Assert.Equal(nDest, Extension.ToInt32(unload.Rows[0]["THasteId"]));
+                string cLines = "Select SaleChlnId from " + Db + ".dbo.LRUnLoadDet where LRUnLoadId = " + nId + " order by SrNo";
+                Assert.Equal(new[] { nLr1, nLr2 }, Lines(cLines));
+
+                Click(frm, "btnView");
+                Assert.Equal(Extension.ToInt32(unload.Rows[0]["ChlNo"]), Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
+
+                // Changed: unloaded at another branch; the lines stay.
+                Click(frm, "btnEdit");
+                Pick(frm, "cboTHasteId", nOrigin);
+                Click(frm, "btnSave");
+                Assert.Equal(nOrigin, Extension.ToInt32(BaseClass.ExecScalar("Select THasteId from " + Db + ".dbo.LRUnLoadMst where LRUnLoadId = " + nId)));
+                Assert.Equal(new[] { nLr1, nLr2 }, Lines(cLines));
+
+                string cPrinter = SetPrintTemplate("frmLRUnLoadMst", "mnuLRUnLoad", "LRUnLoadId", "SerialNo", "LrNo");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                Assert.StartsWith(unload.Rows[0]["ChlNo"] + "|201", PrintedText(cPrinter, "frmLRUnLoadMst"));
+
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select LRUnLoadId from " + Db + ".dbo.LRUnLoadMst").Rows.Count);
+                Assert.Equal(0, Rows("Select LRUnLoadDetId from " + Db + ".dbo.LRUnLoadDet").Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Delivery load (DLOD) from the menu: two LRs picked from the challan list are loaded for
+        /// delivery with their amounts, found again, sent to the sale register to print, deleted.
+        /// </summary>
+        [Fact]
+        public void DeliveryLoadTwoLrsAddFindDelete()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRLoadDet");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRLoadMst");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst");
+            int nLr1 = NewLr(301, 1250), nLr2 = NewLr(302, 800);
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmDeliveryLoadMst", "DLOD", "mnuDeliveryLoad");
+                Assert.Equal("frmDeliveryLoadMst", frm.Name);
+
+                Click(frm, "btnAdd");
+                Type(frm, "txtChlDt", "13/06/2025");
+                nPickRows = -1;
+                ComboBox cboFrom = Ctl<ComboBox>(frm, "cboFromChl");
+                cboFrom.Focus();
+                cboFrom.Text = "Challan";
+                frm.SelectNextControl(cboFrom, true, true, true, true);
+                Pump(500);
+                Assert.Equal(2, Ctl<DataGridView>(frm, "grdPurc").Rows.Count);
+                Pick(frm, "cboVehicleId", nVehicle);
+                Click(frm, "btnSave");
+
+                DataTable load = Rows("Select LRLoadId,ChlNo,Code,VehicleId from " + Db + ".dbo.LRLoadMst");
+                Assert.Equal(1, load.Rows.Count);
+                int nId = Extension.ToInt32(load.Rows[0]["LRLoadId"]);
+                Assert.Equal("DLOD", Extension.Tostring(load.Rows[0]["Code"]));
+                Assert.Equal(nVehicle, Extension.ToInt32(load.Rows[0]["VehicleId"]));
+                DataTable lines = Rows("Select SaleChlnId,Amt from " + Db + ".dbo.LRLoadDet where LRLoadId = " + nId + " order by SaleChlnId");
+                Assert.Equal(new[] { nLr1, nLr2 }, lines.AsEnumerable().Select(r => Extension.ToInt32(r["SaleChlnId"])).ToArray());
+                Assert.Equal(new[] { 1250d, 800d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Amt"])).ToArray());
+
+                Click(frm, "btnView");
+                Assert.Equal(Extension.ToInt32(load.Rows[0]["ChlNo"]), Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
+
+                // Its print path sends the user to the sale register (a report not in this source).
+                SetPrintTemplate("frmDeliveryLoadMst", "mnuDeliveryLoad", "LRLoadId", "SerialNo");
+                Click(frm, "btnPrint");
+                Assert.Contains(Messages, m => m.Contains("Delivery Load list provide in Sale Register Report."));
 
                 Click(frm, "btnDelete");
                 Pump(500);

@@ -771,6 +771,19 @@ namespace Transaction
 			this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
 			this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
 			this.Load += new System.EventHandler(this.frmPurcChlnMst_Load);
+			// The fields' bindings to the load (the designer had none, so nothing typed reached it),
+			// and the detail source following the line AddNew adds (under Mono too).
+			ScreenBinding.Bind(this.txtChlNo, "Text", this.bindingSource, "ChlNo");
+			ScreenBinding.Bind(this.txtChlDt, "Text", this.bindingSource, "ChlDt", "dd/MM/yyyy");
+			ScreenBinding.Bind(this.txtRemarks, "Text", this.bindingSource, "Remarks");
+			ScreenBinding.Bind(this.cboFromChl, "Text", this.bindingSource, "FromChl");
+			ScreenBinding.Bind(this.cboAgentId, "SelectedValue", this.bindingSource, "AgentId");
+			ScreenBinding.Bind(this.cboCityId, "SelectedValue", this.bindingSource, "CityId");
+			ScreenBinding.Bind(this.cboAreaId, "SelectedValue", this.bindingSource, "AreaId");
+			ScreenBinding.Bind(this.cboTransportId, "SelectedValue", this.bindingSource, "TransportId");
+			ScreenBinding.Bind(this.cboVehicleId, "SelectedValue", this.bindingSource, "VehicleId");
+			ScreenBinding.Bind(this.cboDriverId, "SelectedValue", this.bindingSource, "DriverId");
+			AddNewFollowsItem.Follow(this.bindingSourceDet, this.grdPurc);
 			this.Controls.SetChildIndex(this.zalverioLabel1, 0);
 			this.Controls.SetChildIndex(this.zalverioLabel3, 0);
 			this.Controls.SetChildIndex(this.txtRemarks, 0);

@@ -1686,6 +1686,13 @@ namespace Transaction
             this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
             this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
             this.Load += new System.EventHandler(this.frmPurcChlnMst_Load);
+            // The fields' bindings to the unload (the designer had none, so nothing typed reached it).
+            ScreenBinding.Bind(this.txtChlNo, "Text", this.bindingSource, "ChlNo");
+            ScreenBinding.Bind(this.txtChlDt, "Text", this.bindingSource, "ChlDt", "dd/MM/yyyy");
+            ScreenBinding.Bind(this.cboHasteId, "SelectedValue", this.bindingSource, "HasteId");
+            ScreenBinding.Bind(this.cboTHasteId, "SelectedValue", this.bindingSource, "THasteId");
+            ScreenBinding.Bind(this.cboVehicleId, "SelectedValue", this.bindingSource, "VehicleId");
+            ScreenBinding.Bind(this.cboDriverId, "SelectedValue", this.bindingSource, "DriverId");
             this.Controls.SetChildIndex(this.zalverioLabel1, 0);
             this.Controls.SetChildIndex(this.zalverioLabel3, 0);
             this.Controls.SetChildIndex(this.txtRemarks, 0);
