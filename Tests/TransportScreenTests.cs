@@ -510,5 +510,71 @@ namespace Tests
             }
             answering.Stop();
         }
+    
+        /// <summary>
+        /// LR freight: the rate is charged on the charged weight (WT), the packages (PCS), once
+        /// (FIX) or on the invoice value (AMT), each rounded to the rupee; the tax percent is
+        /// charged on the gross and the net amount is rounded to the rupee.
+        /// </summary>
+        [Theory]
+        [InlineData("WT", 2450d, 2744d)]
+        [InlineData("PCS", 24d, 27d)]
+        [InlineData("FIX", 2d, 2d)]
+        [InlineData("AMT", 49000d, 54880d)]
+        public void LrFreightByChargeBasisWithTaxAndRoundOff(string cBasis, double nFreight, double nNet)
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmLrMst", "LRCH", "mnuLrEntry");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboRdUrd").Text = cBasis;
+                Type(frm, "txtPcs", "10");
+                Type(frm, "txtQty", "1000");
+                Type(frm, "txtTAmt", "20000");
+                Type(frm, "txtCurrencyRate", "2.45");
+                Type(frm, "txtCstPer", "12");
+                Assert.Equal(nFreight, Extension.ToDouble(Ctl<TextBox>(frm, "txtRAmt").Text));
+                Assert.Equal(nNet, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// LR load payment: TDS worked out from its percent on the net amount (rounded to the
+        /// rupee, halves up) unless an amount is given, and the payable is net less TDS.
+        /// </summary>
+        [Fact]
+        public void LrLoadTdsFromPercentUnlessGivenAndPayable()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmLRLoadMst", "LOAD", "mnuLRLoad");
+                Click(frm, "btnAdd");
+                MethodInfo updateValues = frm.GetType().GetMethod("UpdateValues", BindingFlags.NonPublic | BindingFlags.Instance);
+
+                Ctl<TextBox>(frm, "txtNetAmt").Text = "10025";
+                Ctl<TextBox>(frm, "txtTDSPer").Text = "2";
+                Ctl<TextBox>(frm, "txtTDSAmt").Text = "";
+                updateValues.Invoke(frm, null);
+                Assert.Equal(201d, Extension.ToDouble(Ctl<TextBox>(frm, "txtTDSAmt").Text));
+                Assert.Equal(9824d, Extension.ToDouble(Ctl<TextBox>(frm, "txtPaybleAmt").Text));
+
+                Ctl<TextBox>(frm, "txtTDSAmt").Text = "150";
+                updateValues.Invoke(frm, null);
+                Assert.Equal(150d, Extension.ToDouble(Ctl<TextBox>(frm, "txtTDSAmt").Text));
+                Assert.Equal(9875d, Extension.ToDouble(Ctl<TextBox>(frm, "txtPaybleAmt").Text));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }
