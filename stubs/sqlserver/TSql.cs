@@ -683,7 +683,16 @@ static class TSql
     public static Dictionary<string, string> NamesOf(List<Tok> t)
     {
         var d = new Dictionary<string, string>();
-        for (int i = 0; i < t.Count; i++)
+        // a SELECT's names are those of its select list: "select *" keeps the spelling of the DDL
+        int end = t.Count, depth = 0;
+        if (t[0].Is("SELECT"))
+            for (int i = 1; i < t.Count; i++)
+            {
+                if (t[i].Is("(")) depth++;
+                else if (t[i].Is(")")) depth--;
+                else if (depth == 0 && t[i].Is("FROM")) { end = i; break; }
+            }
+        for (int i = 0; i < end; i++)
         {
             if (!IsName(t[i])) continue;
             string l = t[i].Text.ToLowerInvariant();
