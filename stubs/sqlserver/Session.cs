@@ -426,11 +426,33 @@ public partial class Session
             catch (PostgresException e)
             {
                 if (tx != null) Pg("ROLLBACK TO SAVEPOINT standin");
-                string mended = attempt < 20 ? TSql.Mend(sql, e) : null;
-                if (mended == null) throw;
-                sql = mended;
+                if (attempt >= 20) throw;
+                string mended = TSql.Mend(sql, e);
+                if (mended != null) { sql = mended; continue; }
+                if (!EmptyParams(sql, ps, e)) throw;
             }
         }
+    }
+
+    /// <summary>'' parameters where PostgreSQL wants a number or a date: SQL Server reads them as 0 and
+    /// 1900-01-01. PostgreSQL's own types of the parameters tell which.</summary>
+    bool EmptyParams(string sql, List<Param> ps, PostgresException e)
+    {
+        if (!e.MessageText.StartsWith("invalid input syntax for type") || !ps.Any(p => p.Value is string v && v == "")) return false;
+        Pg("PREPARE standin_p AS " + sql);
+        string[] types;
+        using (var cmd = new NpgsqlCommand("SELECT parameter_types::text[] FROM pg_prepared_statements WHERE name = 'standin_p'", pg, tx))
+            types = (string[])cmd.ExecuteScalar();
+        Pg("DEALLOCATE standin_p");
+        bool changed = false;
+        for (int i = 0; i < ps.Count && i < types.Length; i++)
+        {
+            if (!(ps[i].Value is string v && v == "")) continue;
+            string t = types[i];
+            string value = t.StartsWith("timestamp") || t == "date" ? "1900-01-01" : t is "text" or "citext" or "unknown" or "character varying" ? null : "0";
+            if (value != null) { ps[i].Value = value; changed = true; }
+        }
+        return changed;
     }
 
     void Query(string sql, List<Param> ps, TokenWriter w, int doneToken, string verb, Dictionary<string, string> names)
