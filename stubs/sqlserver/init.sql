@@ -9,6 +9,19 @@ CREATE OR REPLACE FUNCTION public.mssql_booleq(boolean, integer) RETURNS boolean
 CREATE OR REPLACE FUNCTION public.mssql_boolne(boolean, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'select $1 <> ($2 <> 0)';
 CREATE OR REPLACE FUNCTION public.mssql_inteqbool(integer, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'select ($1 <> 0) = $2';
 CREATE OR REPLACE FUNCTION public.mssql_intnebool(integer, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'select ($1 <> 0) <> $2';
+-- a string compared with a number is read as a number
+CREATE OR REPLACE FUNCTION public.mssql_streqint(citext, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'select coalesce(nullif(btrim($1::text), ''''), ''0'')::numeric = $2';
+CREATE OR REPLACE FUNCTION public.mssql_strneint(citext, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'select coalesce(nullif(btrim($1::text), ''''), ''0'')::numeric <> $2';
+CREATE OR REPLACE FUNCTION public.mssql_inteqstr(integer, citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'select $1 = coalesce(nullif(btrim($2::text), ''''), ''0'')::numeric';
+CREATE OR REPLACE FUNCTION public.mssql_intnestr(integer, citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'select $1 <> coalesce(nullif(btrim($2::text), ''''), ''0'')::numeric';
+DO $$ BEGIN
+  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprleft = 'citext'::regtype AND oprright = 'integer'::regtype) THEN
+    CREATE OPERATOR public.= (LEFTARG = citext, RIGHTARG = integer, FUNCTION = public.mssql_streqint);
+    CREATE OPERATOR public.<> (LEFTARG = citext, RIGHTARG = integer, FUNCTION = public.mssql_strneint);
+    CREATE OPERATOR public.= (LEFTARG = integer, RIGHTARG = citext, FUNCTION = public.mssql_inteqstr);
+    CREATE OPERATOR public.<> (LEFTARG = integer, RIGHTARG = citext, FUNCTION = public.mssql_intnestr);
+  END IF;
+END $$;
 -- string + string is concatenation; datetime + n adds days
 CREATE OR REPLACE FUNCTION public.mssql_tsplus(timestamp, integer) RETURNS timestamp LANGUAGE sql IMMUTABLE AS 'select $1 + $2 * interval ''1 day''';
 CREATE OR REPLACE FUNCTION public.mssql_tsminus(timestamp, integer) RETURNS timestamp LANGUAGE sql IMMUTABLE AS 'select $1 - $2 * interval ''1 day''';
