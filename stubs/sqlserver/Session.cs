@@ -361,6 +361,8 @@ public partial class Session
                 return;
             case "SET":
                 if (k1 == "NOCOUNT") noCount = t.Count > 2 && t[2].Up == "ON";
+                else if (k1 == "IDENTITY_INSERT" && t.Count > 3 && t[t.Count - 1].Up == "OFF")
+                    Pg("SELECT mssql_identity_sync('" + TSql.Rewrite(t.GetRange(2, t.Count - 3), this, null, null).Replace("'", "''") + "')");
                 else if (t.Count > 1 && t[1].Kind == 'V') throw new SqlError(137, "Variables are not supported by the SQL Server stand-in.");
                 return;
             case "PRINT":

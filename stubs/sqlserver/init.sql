@@ -52,6 +52,16 @@ CREATE OR REPLACE FUNCTION public.round(numeric, integer, integer) RETURNS numer
 CREATE OR REPLACE FUNCTION public.scope_identity() RETURNS numeric LANGUAGE plpgsql VOLATILE AS
 'begin return lastval(); exception when others then return null; end';
 
+-- SET IDENTITY_INSERT t OFF: the identity goes on from the largest value inserted, as in SQL Server
+CREATE OR REPLACE FUNCTION public.mssql_identity_sync(tbl regclass) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE col name; m bigint;
+BEGIN
+  SELECT attname INTO col FROM pg_attribute WHERE attrelid = tbl AND attidentity <> '' AND NOT attisdropped;
+  IF col IS NULL THEN RETURN; END IF;
+  EXECUTE format('SELECT max(%I) FROM %s', col, tbl) INTO m;
+  IF m IS NOT NULL THEN PERFORM setval(pg_get_serial_sequence(tbl::text, col), m); END IF;
+END $$;
+
 CREATE OR REPLACE FUNCTION public.mssql_part(text) RETURNS text LANGUAGE sql IMMUTABLE AS $$
 select case lower($1) when 'yy' then 'year' when 'yyyy' then 'year' when 'year' then 'year'
   when 'q' then 'quarter' when 'qq' then 'quarter' when 'quarter' then 'quarter'
