@@ -378,7 +378,9 @@ static class TSql
                     {
                         ReadType(t, args[0].s, out string word, out string targs);
                         string w = word.ToLowerInvariant();
-                        string expr = Text(t, args[1].s, args[1].e);
+                        var exprToks = t.GetRange(args[1].s, args[1].e - args[1].s);
+                        Names(exprToks);
+                        string expr = Join(exprToks);
                         string style = args.Count > 2 ? Text(t, args[2].s, args[2].e) : "NULL";
                         string repl;
                         if (w is "varchar" or "nvarchar" or "char" or "nchar")
