@@ -6,7 +6,7 @@ set -e
 HERE="$(cd "$(dirname "$0")" && pwd)"
 RUN_DIR="${RUN_DIR:-/tmp/general-run}"
 SQLSERVER_PORT="${SQLSERVER_PORT:-1433}"
-PG_PORT="${PG_PORT:-5432}"
+PG_PORT="${PG_PORT:-54320}"   # not 5432, where a distribution cluster may run
 PGBIN="$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)"
 PGDATA="$RUN_DIR/pgdata"
 PGSOCK="$RUN_DIR/pgsock"
@@ -35,7 +35,7 @@ chmod 700 "$PGDATA"
 if [ ! -f "$PGDATA/PG_VERSION" ]; then
   as_pg "$PGBIN/initdb" -D "$PGDATA" -U postgres --auth=trust -E UTF8 --locale=C.UTF-8 >"$RUN_DIR/initdb.log"
 fi
-if ! "$PGBIN/pg_isready" -q -h 127.0.0.1 -p "$PG_PORT"; then
+if ! as_pg "$PGBIN/pg_ctl" -D "$PGDATA" status >/dev/null; then
   as_pg "$PGBIN/pg_ctl" -D "$PGDATA" -l "$RUN_DIR/pglog/postgresql.log" -w \
     -o "-c listen_addresses=127.0.0.1 -p $PG_PORT -k $PGSOCK" start >/dev/null
 fi
