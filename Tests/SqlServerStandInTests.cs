@@ -62,7 +62,9 @@ namespace Tests
                 string table = NewTable(conn, "AdjBillMst");
                 Assert.Equal(1, Execute(conn, "insert into " + table + " (AccName, Date, Amt, IsPaid) values ('Ramesh', '2024-04-01', 10.50, 1)"));
                 Execute(conn, "insert into StandInCompany..AdjBillMst (AccName, Date, Amt) values ('Suresh', '2024-04-02', null)");
-                Assert.Equal(2, Execute(conn, "update AdjBillMst set Amt = isnull(Amt,0) + 1".Replace("AdjBillMst", "[StandInCompany].[dbo].[AdjBillMst]")));
+                using (var company = Open("StandInCompany"))
+                    Assert.Equal(2, Execute(company, "update AdjBillMst set Amt = isnull(Amt,0) + 1"));
+                Assert.Equal(1, Execute(conn, "update [StandInCompany].[dbo].[AdjBillMst] set Bal = 5 where AccName = 'ramesh'"));
 
                 var ds = Fill(conn, "select * from " + table + " order by AdjBillMstId " +
                     "select top 1 isnull(AccName,'') + ' ' + convert(varchar(10), AdjBillMstId) AccName, convert(varchar(10), Date, 3) Dt from " + table + " where AccName = 'SURESH' " +
@@ -75,6 +77,7 @@ namespace Tests
                 Assert.Equal(true, rows[0]["IsPaid"]);
                 Assert.Equal(new DateTime(2024, 4, 1), rows[0]["Date"]);
                 Assert.Equal(1.00m, rows[1]["Amt"]);
+                Assert.Equal(5m, rows[0]["Bal"]);
                 Assert.Equal(DBNull.Value, rows[1]["Bal"]);
                 Assert.Equal("Suresh 2", ds.Tables[1].Rows[0]["AccName"]);
                 Assert.Equal("02/04/24", ds.Tables[1].Rows[0]["Dt"]);
