@@ -180,6 +180,13 @@ static class TdsValues
             }
             rows.Add(row);
         }
+        // sum(int) is bigint in PostgreSQL, int in SQL Server (the program has no bigint columns)
+        for (int i = 0; i < n; i++)
+            if (kinds[i] == K.Int8 && rows.All(row => row[i] == null || (long)row[i] >= int.MinValue && (long)row[i] <= int.MaxValue))
+            {
+                kinds[i] = K.Int4;
+                foreach (var row in rows) if (row[i] != null) row[i] = (int)(long)row[i];
+            }
         var plp = new bool[n];
         for (int i = 0; i < n; i++)
             plp[i] = rows.Any(row => row[i] is string s && s.Length > 4000 || row[i] is byte[] b && b.Length > 8000);
