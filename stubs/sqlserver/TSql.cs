@@ -360,7 +360,7 @@ static class TSql
         }
     }
 
-    /// <summary>isnull, convert, cast, dateadd/datediff/datename/datepart, count; innermost first.</summary>
+    /// <summary>isnull, convert, cast, dateadd/datediff/datename/datepart; innermost first.</summary>
     static void Functions(List<Tok> t)
     {
         for (int i = t.Count - 2; i >= 0; i--)
@@ -408,12 +408,6 @@ static class TSql
                 case "DATEADD": case "DATEDIFF": case "DATENAME": case "DATEPART":
                     if (args.Count > 0 && args[0].e - args[0].s == 1 && t[args[0].s].Kind == 'W')
                         t[args[0].s] = R("'" + t[args[0].s].Text.ToLowerInvariant() + "'");
-                    break;
-                case "COUNT": case "COUNT_BIG":
-                    if (close + 1 < t.Count && t[close + 1].Is("OVER")) break;
-                    t.Insert(close + 1, R(u == "COUNT" ? "AS int)" : "AS bigint)"));
-                    t[i] = R("count");
-                    t.Insert(i, R("CAST("));
                     break;
             }
         }
