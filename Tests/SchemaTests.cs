@@ -323,6 +323,18 @@ namespace Tests
             Assert.Equal(50, Extension.ToDouble(BaseClass.GetItemStock("frmSaleMst", "SALE", "grdPurc", nItem, 0, nLot2)[0]["BalPcs"]));
         }
 
+        // The purchase screen's next serial number (GetMaxNumber on SerialMst) follows the saved
+        // documents of its entry and code.
+        [Fact]
+        public void NextSerialNumber_FollowsTheSavedDocumentsOfItsEntryAndCode()
+        {
+            string cCur = db.CurDb + ".dbo.";
+            Assert.True(BaseClass.ExecuteSQL("Insert into " + cCur + "PurcMst (Entry,Code,BookId,SerialNo) values ('PURC','PURC',2,41)"));
+            Assert.True(BaseClass.ExecuteSQL("Insert into " + cCur + "PurcRtnMst (Entry,Code,BookId,SerialNo) values ('PRTN','PRTN',4,90)"));
+            Assert.Equal(42, BaseClass.GetMaxNumber("SerialMst", "SerialNo", " Where isnull(Entry,'') = 'PURC' And isnull(Code,'') = 'PURC'"));
+            Assert.Equal(1, BaseClass.GetMaxNumber("SerialMst", "SerialNo", " Where isnull(Entry,'') = 'PURC' And isnull(Code,'') = 'OPEN'"));
+        }
+
         public class RateLine
         {
             public int SaleDetId { get; set; }

@@ -1,4 +1,6 @@
--- A company database ("C"): masters, journal, bills, stock and every document table.
+-- A company database ("C"): masters, journal, bills, stock and every document table; the views
+-- View_ItemStockSumm / View_ItemStock (item quantities in and out by document line) and
+-- SerialMst (the serial numbers of the documents, for the next number).
 -- Run by frmUpdateTables "C". Each statement is re-runnable.
 
 IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AcGrpMst')
@@ -3098,5 +3100,27 @@ FROM ProdMst
 UNION ALL
 SELECT ProdDet.ItemId, 0 ItemSubGrpId, 0 LotId, '' BookName, 0.0 PPcs, 0.0 PFPcs, 0.0 PBox, 0.0 PFBox, 0.0 PPCase, 0.0 PFCase, 0.0 PNetPcs, 0.0 PFNetPcs, 0.0 SPcs, 0.0 SFPcs, 0.0 SBox, 0.0 SFBox, 0.0 SPCase, 0.0 SFCase, 0.0 SNetPcs, 0.0 SFNetPcs, 0.0 SrtnPcs, 0.0 SrtnFPcs, 0.0 SrtnBox, 0.0 SrtnFBox, 0.0 SrtnPCase, 0.0 SrtnFCase, 0.0 SrtnNetPcs, 0.0 SrtnFNetPcs, 0.0 PrtnPcs, 0.0 PrtnFPcs, 0.0 PrtnBox, 0.0 PrtnFBox, 0.0 PrtnPCase, 0.0 PrtnFCase, 0.0 PrtnNetPcs, 0.0 PrtnFNetPcs, 0.0 ProdPcs, isnull(ProdDet.Qty,0) ProdConsPcs
 FROM ProdDet
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'SerialMst')
+DROP VIEW SerialMst
+
+GO
+
+CREATE VIEW SerialMst AS
+SELECT Entry, Code, BookId, SerialNo FROM PurcMst
+UNION ALL
+SELECT Entry, Code, BookId, SerialNo FROM PurcChlnMst
+UNION ALL
+SELECT Entry, Code, BookId, SerialNo FROM PurcRtnMst
+UNION ALL
+SELECT Entry, Code, BookId, SerialNo FROM SaleMst
+UNION ALL
+SELECT Entry, Code, BookId, SerialNo FROM SaleRtnMst
+UNION ALL
+SELECT Entry, Code, BookId, SerialNo FROM IssueMst
+UNION ALL
+SELECT Entry, Code, BookId, SerialNo FROM RcvdMst
 
 GO
