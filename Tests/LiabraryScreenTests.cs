@@ -28,6 +28,7 @@ namespace Tests
         // frmCompMst ends the program after it saves; its runs go in a child test process.
         const string CompMstChild = "LIAB_COMPMST_CHILD";
         static bool lCompanyReady;
+        static int nTestCompId;
 
         // Message boxes the screens showed (caption and text), answered by Answer.
         readonly List<string> Messages = new List<string>();
@@ -41,7 +42,7 @@ namespace Tests
             return dir;
         }
 
-        // The common database and one company (CompId 1, year 2025-26) with its database made
+        // The common database and one company (year 2025-26) with its database made
         // by frmUpdateTables "C", as frmCompMst makes it.
         static void OpenTestCompany()
         {
@@ -56,28 +57,29 @@ namespace Tests
                 GlobalVars.gCurrUserName = "Admin";
                 if (!lCompanyReady)
                 {
-                    string cDbName = ComDb + "Yr2025Id1";
                     // A run starts from databases made by this build's DDL (not in frmCompMst's
                     // child runs, which work on the parent's).
                     if (Environment.GetEnvironmentVariable(CompMstChild) == null)
                     {
-                        BaseClass.ExecuteSQL("Drop Database " + cDbName);
+                        BaseClass.ExecuteSQL("Drop Database " + ComDb + "Yr2025Id1");
+                        BaseClass.ExecuteSQL("Drop Database " + ComDb + "Yr" + (DateTime.Today.Month > 3 ? DateTime.Today.Year : DateTime.Today.Year - 1) + "Id2");
                         BaseClass.ExecuteSQL("Drop Database " + ComDb);
                     }
                     GENERAL.Program.CreateCommonTables();
-                    if (Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + ComDb + ".dbo.CompMst where CompId = 1")) == 0)
+                    if (Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + ComDb + ".dbo.CompMst where CompName = 'LIAB TEST CO'")) == 0)
                     {
-                        BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst On");
-                        BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.CompMst (CompId,CompName,FromDate,ToDate,DbName,ExRCMCNo) Values (1,'LIAB TEST CO','20250401','20260331','" + cDbName + "','liabtest@mobile')");
-                        BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst Off");
+                        BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.CompMst (CompName,FromDate,ToDate,ExRCMCNo) Values ('LIAB TEST CO','20250401','20260331','liabtest@mobile')");
+                        int nId = Extension.ToInt32(BaseClass.ExecScalar("Select CompId from " + ComDb + ".dbo.CompMst where CompName = 'LIAB TEST CO'"));
+                        string cDbName = ComDb + "Yr2025Id" + nId;
+                        BaseClass.ExecuteSQL("Update " + ComDb + ".dbo.CompMst set DbName = '" + cDbName + "' where CompId = " + nId);
+                        BaseClass.ExecuteSQL("Create Database " + cDbName);
+                        GlobalVars.gCurDatabase = cDbName;
+                        new frmUpdateTables("C").UpdateTables();
                     }
-                    BaseClass.ExecuteSQL("Create Database " + cDbName);
-                    GlobalVars.gCurDatabase = cDbName;
-                    var frm = new frmUpdateTables("C");
-                    frm.UpdateTables();
+                    nTestCompId = Extension.ToInt32(BaseClass.ExecScalar("Select CompId from " + ComDb + ".dbo.CompMst where CompName = 'LIAB TEST CO'"));
                     lCompanyReady = true;
                 }
-                GlobalVars.gnCompId = 1;
+                GlobalVars.gnCompId = nTestCompId;
                 GENERAL.Program.OpenCompany();
             }
         }
@@ -103,6 +105,12 @@ namespace Tests
             {
                 foreach (Form f in new ArrayList(Application.OpenForms))
                 {
+                    // The print dialog is answered with its Print button.
+                    if (f is frmPrintOption && f.Visible && f.Controls.Find("btnPrint", true).Length > 0)
+                    {
+                        ((Button)f.Controls.Find("btnPrint", true)[0]).PerformClick();
+                        continue;
+                    }
                     if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
                         continue;
                     FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -125,11 +133,41 @@ namespace Tests
             }
         }
 
-        static T OpenFromMenu<T>(Form mdi, string cForm, string cParam, string cMenu) where T : Form
+        // Pumps until cond holds (the screens load their document asynchronously), 20 s at most.
+        static void WaitFor(Func<bool> cond)
         {
-            BaseClass.OpenChildForm(mdi, cForm, cParam, null, cMenu);
+            var sw = Stopwatch.StartNew();
+            while (!cond() && sw.ElapsedMilliseconds < 20000)
+                Pump(50);
+        }
+
+        // The main window as Program.Main opens it; closing it asks nothing (Tag "Y").
+        static Form OpenMdi()
+        {
+            var mdi = new GENERAL.frmMDI();
+            mdi.Tag = "Y";
+            mdi.Show();
+            Pump();
+            return mdi;
+        }
+
+        // Clicks the main window's menu item and returns the screen it opened.
+        static T OpenFromMenu<T>(Form mdi, string cMenu) where T : Form
+        {
+            ToolStripMenuItem item = MenuItems(mdi.MainMenuStrip.Items).Single(i => i.Name == cMenu);
+            item.PerformClick();
             Pump();
             return mdi.MdiChildren.OfType<T>().Last();
+        }
+
+        static IEnumerable<ToolStripMenuItem> MenuItems(ToolStripItemCollection items)
+        {
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
+            {
+                yield return item;
+                foreach (ToolStripMenuItem sub in MenuItems(item.DropDownItems))
+                    yield return sub;
+            }
         }
 
         // The fields typed in are left, as the user tabs on (their bindings write then).
@@ -151,17 +189,19 @@ namespace Tests
             return (T)frm.Controls.Find(cName, true)[0];
         }
 
-#if LIAB_SCREENS_ALL
         static void RunCompMstChild(string cMode)
         {
-            var psi = new ProcessStartInfo("mono", "\"" + Assembly.GetEntryAssembly().Location + "\" \"" + new Uri(typeof(LiabraryScreenTests).Assembly.CodeBase).LocalPath +
+            // The runner this test runs under (mono xunit.console.exe Tests.dll ...).
+            string cRunner = Environment.GetCommandLineArgs()[0];
+            var psi = new ProcessStartInfo("mono", "\"" + cRunner + "\" \"" + new Uri(typeof(LiabraryScreenTests).Assembly.CodeBase).LocalPath +
                 "\" -method Tests.LiabraryScreenTests.CompanyAddCreatesItsDatabaseAndEdit")
-            { UseShellExecute = false };
+            { UseShellExecute = false, RedirectStandardOutput = true };
             psi.EnvironmentVariables[CompMstChild] = cMode;
             using (Process p = Process.Start(psi))
             {
+                string cOutput = p.StandardOutput.ReadToEnd();
                 Assert.True(p.WaitForExit(300000), "frmCompMst's run did not end");
-                Assert.Equal(0, p.ExitCode);
+                Assert.True(p.ExitCode == 0, cOutput);
             }
         }
 
@@ -180,9 +220,8 @@ namespace Tests
                 if (cChild.StartsWith("EDIT:"))
                     GlobalVars.gnCompId = Extension.ToInt32(cChild.Substring(5));
                 StartAnswering();
-                var mdi = new Form { IsMdiContainer = true };
-                mdi.Show();
-                var frm = OpenFromMenu<frmCompMst>(mdi, "Liabrary.frmCompMst", null, "mnuCompany");
+                Form mdi = OpenMdi();
+                var frm = OpenFromMenu<frmCompMst>(mdi, "mnuCompany");
                 if (cChild == "ADD")
                 {
                     Click(frm, "btnAdd");
@@ -191,6 +230,8 @@ namespace Tests
                 }
                 else
                 {
+                    ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
+                    WaitFor(() => nav.Items["btnEdit"].Enabled);
                     Click(frm, "btnEdit");
                     Ctl<TextBox>(frm, "txtCompName").Text = "LIAB NEW CO RENAMED";
                     Leave(frm);
@@ -207,19 +248,25 @@ namespace Tests
             Assert.Equal(1, comp.Rows.Count);
             int nCompId = Extension.ToInt32(comp.Rows[0]["CompId"]);
             string cDbName = Extension.Tostring(comp.Rows[0]["DbName"]);
-            Assert.Equal(ComDb + "Yr" + Extension.ToDateTime(comp.Rows[0]["FromDate"]).Year + "Id" + nCompId, cDbName);
+            // The new company's year starts on the 1st of April before today.
+            int nYear = DateTime.Today.Month > 3 ? DateTime.Today.Year : DateTime.Today.Year - 1;
+            Assert.Equal(new DateTime(nYear, 4, 1), Extension.ToDateTime(comp.Rows[0]["FromDate"]));
+            Assert.Equal(ComDb + "Yr" + nYear + "Id" + nCompId, cDbName);
             Assert.Equal(0, Rows("Select BankId from " + cDbName + ".dbo.BankMst").Rows.Count);
             Assert.Contains("LIAB SUB", Rows("Select SubSchedule from " + cDbName + ".dbo.ScheduleMst").AsEnumerable().Select(r => Extension.Tostring(r["SubSchedule"])));
             Assert.Contains("Admin", Rows("Select UserName from " + ComDb + ".dbo.UserMst").AsEnumerable().Select(r => Extension.Tostring(r["UserName"])));
-
+#if LIAB_SCREENS_ALL
+            // Needs the company loaded back (CompMstService.Details), which fails under Mono yet.
             RunCompMstChild("EDIT:" + nCompId);
             Assert.Equal("LIAB NEW CO RENAMED", Extension.Tostring(BaseClass.ExecScalar("Select CompName from " + ComDb + ".dbo.CompMst where CompId = " + nCompId)));
+#endif
         }
 
+#if LIAB_SCREENS_ALL
         /// <summary>
         /// Cash payment (CVP) from the menu: a voucher is added, saved with its journal row (party
-        /// debited, cash book credited), changed (the journal follows), and deleted with its
-        /// journal.
+        /// debited, cash book credited), printed, changed (the journal follows), and deleted with
+        /// its journal.
         /// </summary>
         [Fact]
         public void CashPaymentAddEditDeleteWithJournal()
@@ -228,10 +275,9 @@ namespace Tests
             int nCash = NewAccount("LIAB CASH", "CASH");
             int nParty = NewAccount("LIAB SUPPLIER", "SUPPLIER");
             Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (Form mdi = OpenMdi())
             {
-                mdi.Show();
-                var frm = OpenFromMenu<frmBankEntry>(mdi, "Liabrary.frmBankEntry", "CVP", "mnuCashPayment");
+                var frm = OpenFromMenu<frmBankEntry>(mdi, "mnuCashPayment");
 
                 Click(frm, "btnAdd");
                 Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nCash;
@@ -251,6 +297,28 @@ namespace Tests
                 Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
                 Assert.Equal(nCash, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
                 Assert.Equal(500d, Extension.ToDouble(journal.Rows[0]["Amount"]));
+
+                // Print: the voucher through its template (FormExcel) to the printer's folder.
+                string cTemplate = Path.Combine(PrintExcelFile.ReportsFolder, "LiabCashVoucher.xlsx");
+                Directory.CreateDirectory(PrintExcelFile.ReportsFolder);
+                using (var pck = new OfficeOpenXml.ExcelPackage())
+                {
+                    var ws = pck.Workbook.Worksheets.Add("Voucher");
+                    ws.Cells[1, 1].Value = "#Voucher#";
+                    ws.Cells[2, 1].Value = "#AccName#";
+                    ws.Cells[3, 1].Value = "#Amount#";
+                    pck.SaveAs(new FileInfo(cTemplate));
+                }
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmBankEntry'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFileName,cFormName,MenuName,BookId,DefCopy,DefPrinter) Values ('LiabCashVoucher.xlsx','frmBankEntry','mnuCashPayment',0,1,'LiabPrinter')");
+                string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "LiabPrinter");
+                if (Directory.Exists(cPrinterDir))
+                    Directory.Delete(cPrinterDir, true);
+                Click(frm, "btnPrint");
+                Pump(500);
+                string cPrinted = Directory.GetFiles(cPrinterDir, "*.xlsx").Single();
+                using (var pck = new OfficeOpenXml.ExcelPackage(new FileInfo(cPrinted)))
+                    Assert.Equal("LIAB SUPPLIER", Extension.Tostring(pck.Workbook.Worksheets[1].Cells[2, 1].Value));
 
                 Click(frm, "btnEdit");
                 Ctl<TextBox>(frm, "txtAmount").Text = "750";
@@ -280,10 +348,9 @@ namespace Tests
             int nBank = NewAccount("LIAB BANK", "BANK");
             int nParty = NewAccount("LIAB CUSTOMER", "CUSTOMER");
             Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (Form mdi = OpenMdi())
             {
-                mdi.Show();
-                var frm = OpenFromMenu<frmBankEntry>(mdi, "Liabrary.frmBankEntry", "BVR", "mnuBankReceive");
+                var frm = OpenFromMenu<frmBankEntry>(mdi, "mnuBankReceive");
 
                 Click(frm, "btnAdd");
                 Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBank;
@@ -337,10 +404,9 @@ namespace Tests
             }
 
             Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (Form mdi = OpenMdi())
             {
-                mdi.Show();
-                var frm = OpenFromMenu<frmTransferMobileAppData>(mdi, "Liabrary.frmTransferMobileAppData", null, "mnuDataTransferOnMobile");
+                var frm = OpenFromMenu<frmTransferMobileAppData>(mdi, "mnuDataTransferOnMobile");
                 Ctl<MaskedTextBox>(frm, "txtFDate").Text = "01/04/2025";
                 Ctl<MaskedTextBox>(frm, "txtTDate").Text = "31/03/2026";
                 Ctl<CheckBox>(frm, "chkSaleReg").Checked = true;
