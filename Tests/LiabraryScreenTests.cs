@@ -208,7 +208,7 @@ namespace Tests
         /// <summary>
         /// Company master from the menu: a new company is saved, its database is created through
         /// frmUpdateTables "C" with the schedules of the common database, and the program ends as
-        /// the screen says; then the company's name is changed.
+        /// the screen says; then the company's name is changed, and the company printed.
         /// </summary>
         [Fact]
         public void CompanyAddCreatesItsDatabaseAndEdit()
@@ -259,6 +259,30 @@ namespace Tests
             // Needs the company loaded back (CompMstService.Details), which fails under Mono yet.
             RunCompMstChild("EDIT:" + nCompId);
             Assert.Equal("LIAB NEW CO RENAMED", Extension.Tostring(BaseClass.ExecScalar("Select CompName from " + ComDb + ".dbo.CompMst where CompId = " + nCompId)));
+
+            // Print: the logged-in company through its template.
+            Directory.CreateDirectory(PrintExcelFile.ReportsFolder);
+            using (var pck = new OfficeOpenXml.ExcelPackage())
+            {
+                pck.Workbook.Worksheets.Add("Company").Cells[1, 1].Value = "#CompName#";
+                pck.SaveAs(new FileInfo(Path.Combine(PrintExcelFile.ReportsFolder, "LiabCompany.xlsx")));
+            }
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmCompMst'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFileName,cFormName,MenuName,BookId,DefCopy,DefPrinter) Values ('LiabCompany.xlsx','frmCompMst','mnuCompany',0,1,'LiabCompPrinter')");
+            string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "LiabCompPrinter");
+            if (Directory.Exists(cPrinterDir))
+                Directory.Delete(cPrinterDir, true);
+            StartAnswering();
+            using (Form mdi = OpenMdi())
+            {
+                var frm = OpenFromMenu<frmCompMst>(mdi, "mnuCompany");
+                ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
+                WaitFor(() => nav.Items["btnPrint"].Enabled);
+                Click(frm, "btnPrint");
+                frm.Close();
+            }
+            using (var pck = new OfficeOpenXml.ExcelPackage(new FileInfo(Directory.GetFiles(cPrinterDir, "*.xlsx").Single())))
+                Assert.Equal("LIAB TEST CO", Extension.Tostring(pck.Workbook.Worksheets[1].Cells[1, 1].Value));
 #endif
         }
 
