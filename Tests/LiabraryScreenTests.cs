@@ -272,7 +272,7 @@ namespace Tests
             string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "LiabCompPrinter");
             if (Directory.Exists(cPrinterDir))
                 Directory.Delete(cPrinterDir, true);
-            StartAnswering();
+            Timer answering = StartAnswering();
             using (Form mdi = OpenMdi())
             {
                 var frm = OpenFromMenu<frmCompMst>(mdi, "mnuCompany");
@@ -281,6 +281,7 @@ namespace Tests
                 Click(frm, "btnPrint");
                 frm.Close();
             }
+            answering.Stop();
             using (var pck = new OfficeOpenXml.ExcelPackage(new FileInfo(Directory.GetFiles(cPrinterDir, "*.xlsx").Single())))
                 Assert.Equal("LIAB TEST CO", Extension.Tostring(pck.Workbook.Worksheets[1].Cells[1, 1].Value));
 #endif
