@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -121,19 +122,14 @@ namespace Liabrary
         /// </summary>
         private void FillViewTable()
         {
-            string strBranchFilter = "";
-            if (GlobalVars.gnBranchId > 0)
-            {
-                strBranchFilter = " And isnull(BankMst.BranchId,0) = " + Extension.ToInt32(GlobalVars.gnBranchId);
-            }
             string strSql = "Select isnull(BankMst.Voucher,0) Voucher,isnull(BankMst.VoucherChr,'') VoucherChr,convert(varchar(10),BankMst.Date,3) Date, " +
                             "isnull(AccMst.AccName,'') AccName,isnull(BankMst.Amount,0) Amount,isnull(BankMst.BankId,0) BankId " +
                             "From " + GlobalVars.gCurDatabase + ".dbo.BankMst " +
                             "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = BankMst.AccId " +
-                            "Where isnull(BankMst.Entry,'') = " + BaseClass.v2c(cEntry, "C") + " And isnull(BankMst.Mode,'') = " + BaseClass.v2c(cMode, "C") + strBranchFilter +
-                            " Order By BankMst.Date,isnull(BankMst.Voucher,0)";
-            TblBankMst = new DataTable();
-            BaseClass.FillTable(TblBankMst, strSql);
+                            "Where isnull(BankMst.Entry,'') = @Entry And isnull(BankMst.Mode,'') = @Mode " +
+                            "And (@BranchId = 0 or isnull(BankMst.BranchId,0) = @BranchId) " +
+                            "Order By BankMst.Date,isnull(BankMst.Voucher,0)";
+            TblBankMst = LiabScreenSql.Fill(strSql, new SqlParameter("@Entry", cEntry), new SqlParameter("@Mode", cMode), new SqlParameter("@BranchId", GlobalVars.gnBranchId));
             int nRow = TblBankMst.Rows.Count - 1;
             if (nRow > -1)
             {
@@ -175,13 +171,12 @@ namespace Liabrary
         /// </summary>
         private void FillBook()
         {
-            DataTable tbl = new DataTable();
             string strSql = "select AM.AccName BookName,isnull(AM.AccCode,'') Code,isnull(AM.Branch,'') Branch,isnull(AM.IFSC,'') IFSC,isnull(AM.AcNo,'') AcNo, " +
                             "isnull(AM.CurBal,0) CurBal,isnull(AM.CurCrDr,'') CurCrDr,isnull(AM.BookChr,'') BookChr, " +
                             "isnull(AM.DrLimit,0) DrLimit,isnull(AM.CrLimit,0) CrLimit, AM.AccId BookId " +
                             "from " + GlobalVars.gCurDatabase + ".dbo.AccMst AM " +
-                            "where AM.AccType = " + (cEntry == "BANK" ? "'BANK'" : "'CASH'") + " order by AM.AccName";
-            BaseClass.FillTable(tbl, strSql);
+                            "where AM.AccType = @AccType order by AM.AccName";
+            DataTable tbl = LiabScreenSql.Fill(strSql, new SqlParameter("@AccType", cEntry));
             object oldValue = cboBookId.SelectedValue;
             cboBookId.DataSource = tbl;
             cboBookId.DisplayMember = "BookName";
