@@ -125,7 +125,7 @@ namespace Tests
             foreach (string cType in new[] { "SALES BOOK", "PURCHASE BOOK", "SALE RTN BOOK", "PUR RET BOOK", "CASH", "BANK", "SALES", "PURCHASE", "COMMON", "AGENT" })
                 Assert.True(Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cCurDb + ".dbo.AccMst Where AccType = '" + cType + "'")) > 0, cType);
             Assert.Equal(12, Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cCurDb + ".dbo.AccMst")));
-            Assert.Equal(3, Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cCurDb + ".dbo.ItemMst")));
+            Assert.Equal(5, Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cCurDb + ".dbo.ItemMst")));
             // The stock view reads the document lines.
             Assert.Equal(0, Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cCurDb + ".dbo.View_ItemStockSumm")));
             // The places the common database and the company share have the same ids in both.
@@ -193,7 +193,13 @@ namespace Tests
             Assert.Equal(1, db.Value("Select count(*) from Cur.JournalMst Where RecordId = 9002"));
             Assert.Equal(50, db.Value("Select CurBal from Cur.AccMst Where AccId = " + nParty));
             Assert.Equal(0, db.Value("Select CurBal from Cur.AccMst Where AccId = " + nGst));
+
+            // The balance starts from the account's opening (OpCrDr "CR" a credit one).
+            Assert.True(BaseClass.ExecuteSQL("Update " + db.CurDb + ".dbo.AccMst set Opening = 80, OpCrDr = 'CR' Where AccId = " + nParty));
             BaseClass.DeleFromJournal(9002, "PURC");
+            Assert.Equal(80, db.Value("Select CurBal from Cur.AccMst Where AccId = " + nParty));
+            Assert.Equal("Cr", BaseClass.ExecScalar("Select CurCrDr from " + db.CurDb + ".dbo.AccMst Where AccId = " + nParty).ToString());
+            Assert.True(BaseClass.ExecuteSQL("Update " + db.CurDb + ".dbo.AccMst set Opening = 0, OpCrDr = 'Dr', CurBal = 0 Where AccId = " + nParty));
         }
 
         [Fact]
