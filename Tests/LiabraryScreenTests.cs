@@ -255,8 +255,8 @@ namespace Tests
             Assert.Equal(0, Rows("Select BankId from " + cDbName + ".dbo.BankMst").Rows.Count);
             Assert.Contains("LIAB SUB", Rows("Select SubSchedule from " + cDbName + ".dbo.ScheduleMst").AsEnumerable().Select(r => Extension.Tostring(r["SubSchedule"])));
             Assert.Contains("Admin", Rows("Select UserName from " + ComDb + ".dbo.UserMst").AsEnumerable().Select(r => Extension.Tostring(r["UserName"])));
-#if LIAB_SCREENS_ALL
-            // Needs the company loaded back (CompMstService.Details), which fails under Mono yet.
+#if LIAB_COMPMST_EDIT
+            // Needs the company loaded back (CompMstService.Details: EF FindAsync fails under Mono yet).
             RunCompMstChild("EDIT:" + nCompId);
             Assert.Equal("LIAB NEW CO RENAMED", Extension.Tostring(BaseClass.ExecScalar("Select CompName from " + ComDb + ".dbo.CompMst where CompId = " + nCompId)));
 
@@ -287,7 +287,9 @@ namespace Tests
 #endif
         }
 
-#if LIAB_SCREENS_ALL
+#if LIAB_BANKENTRY
+        // frmBankEntry joins the build when OnlineFunc.SendSMS, TaxPro (Liabrary) and
+        // BankDet.BillAcc (an account) are there.
         /// <summary>
         /// Cash payment (CVP) from the menu: a voucher is added, saved with its journal row (party
         /// debited, cash book credited), printed, changed (the journal follows), and deleted with
