@@ -405,7 +405,7 @@ namespace Liabrary
             this.grpboxTax.Controls.Add(this.zalverioLabel5);
             this.grpboxTax.Location = new System.Drawing.Point(6, 6);
             this.grpboxTax.Name = "grpboxTax";
-            this.grpboxTax.Size = new System.Drawing.Size(620, 242);
+            this.grpboxTax.Size = new System.Drawing.Size(670, 212);
             this.grpboxTax.TabIndex = 0;
             this.grpboxTax.Text = "Tax";
             // 
@@ -414,7 +414,7 @@ namespace Liabrary
             this.zalverioGroupBox4.Controls.Add(this.btnRemoveLogo);
             this.zalverioGroupBox4.Controls.Add(this.btnSelectLogo);
             this.zalverioGroupBox4.Controls.Add(this.picCompLogo);
-            this.zalverioGroupBox4.Location = new System.Drawing.Point(632, 164);
+            this.zalverioGroupBox4.Location = new System.Drawing.Point(682, 104);
             this.zalverioGroupBox4.Name = "zalverioGroupBox4";
             this.zalverioGroupBox4.Size = new System.Drawing.Size(260, 140);
             this.zalverioGroupBox4.TabIndex = 1;
@@ -446,9 +446,9 @@ namespace Liabrary
             this.grbContactDtl.Controls.Add(this.lblAddress2);
             this.grbContactDtl.Controls.Add(this.txtAddress1);
             this.grbContactDtl.Controls.Add(this.lblAddress1);
-            this.grbContactDtl.Location = new System.Drawing.Point(6, 164);
+            this.grbContactDtl.Location = new System.Drawing.Point(6, 104);
             this.grbContactDtl.Name = "grbContactDtl";
-            this.grbContactDtl.Size = new System.Drawing.Size(620, 242);
+            this.grbContactDtl.Size = new System.Drawing.Size(670, 212);
             this.grbContactDtl.TabIndex = 2;
             this.grbContactDtl.Text = "Contact";
             // 
@@ -460,7 +460,7 @@ namespace Liabrary
             this.grbCompDtl.Controls.Add(this.lblCompName);
             this.grbCompDtl.Location = new System.Drawing.Point(6, 6);
             this.grbCompDtl.Name = "grbCompDtl";
-            this.grbCompDtl.Size = new System.Drawing.Size(320, 122);
+            this.grbCompDtl.Size = new System.Drawing.Size(340, 92);
             this.grbCompDtl.TabIndex = 3;
             this.grbCompDtl.Text = "Company";
             // 
@@ -470,9 +470,9 @@ namespace Liabrary
             this.grbYearDtl.Controls.Add(this.txtFromDate);
             this.grbYearDtl.Controls.Add(this.lblToDate);
             this.grbYearDtl.Controls.Add(this.lblFromDate);
-            this.grbYearDtl.Location = new System.Drawing.Point(332, 6);
+            this.grbYearDtl.Location = new System.Drawing.Point(352, 6);
             this.grbYearDtl.Name = "grbYearDtl";
-            this.grbYearDtl.Size = new System.Drawing.Size(320, 152);
+            this.grbYearDtl.Size = new System.Drawing.Size(340, 92);
             this.grbYearDtl.TabIndex = 4;
             this.grbYearDtl.Text = "Year";
             // 
@@ -489,7 +489,7 @@ namespace Liabrary
             // 
             // zalverioLabel3
             // 
-            this.zalverioLabel3.Location = new System.Drawing.Point(10, 22);
+            this.zalverioLabel3.Location = new System.Drawing.Point(10, 25);
             this.zalverioLabel3.Name = "zalverioLabel3";
             this.zalverioLabel3.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel3.Text = "Password :";
@@ -497,7 +497,7 @@ namespace Liabrary
             // 
             // txtPassword
             // 
-            this.txtPassword.Location = new System.Drawing.Point(130, 22);
+            this.txtPassword.Location = new System.Drawing.Point(135, 22);
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.Size = new System.Drawing.Size(170, 24);
             this.txtPassword.TabIndex = 6;
@@ -505,7 +505,7 @@ namespace Liabrary
             // 
             // txtPTaxDate
             // 
-            this.txtPTaxDate.Location = new System.Drawing.Point(310, 22);
+            this.txtPTaxDate.Location = new System.Drawing.Point(465, 22);
             this.txtPTaxDate.Name = "txtPTaxDate";
             this.txtPTaxDate.Size = new System.Drawing.Size(170, 24);
             this.txtPTaxDate.TabIndex = 7;
@@ -513,7 +513,7 @@ namespace Liabrary
             // 
             // txtSrvTaxDate
             // 
-            this.txtSrvTaxDate.Location = new System.Drawing.Point(10, 52);
+            this.txtSrvTaxDate.Location = new System.Drawing.Point(135, 52);
             this.txtSrvTaxDate.Name = "txtSrvTaxDate";
             this.txtSrvTaxDate.Size = new System.Drawing.Size(170, 24);
             this.txtSrvTaxDate.TabIndex = 8;
@@ -521,7 +521,7 @@ namespace Liabrary
             // 
             // txtCstDate
             // 
-            this.txtCstDate.Location = new System.Drawing.Point(310, 52);
+            this.txtCstDate.Location = new System.Drawing.Point(465, 52);
             this.txtCstDate.Name = "txtCstDate";
             this.txtCstDate.Size = new System.Drawing.Size(170, 24);
             this.txtCstDate.TabIndex = 9;
@@ -529,7 +529,7 @@ namespace Liabrary
             // 
             // txtGstDate
             // 
-            this.txtGstDate.Location = new System.Drawing.Point(10, 82);
+            this.txtGstDate.Location = new System.Drawing.Point(135, 82);
             this.txtGstDate.Name = "txtGstDate";
             this.txtGstDate.Size = new System.Drawing.Size(170, 24);
             this.txtGstDate.TabIndex = 10;
@@ -537,87 +537,87 @@ namespace Liabrary
             // 
             // zalverioLabel11
             // 
-            this.zalverioLabel11.Location = new System.Drawing.Point(310, 82);
+            this.zalverioLabel11.Location = new System.Drawing.Point(340, 55);
             this.zalverioLabel11.Name = "zalverioLabel11";
             this.zalverioLabel11.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel11.Text = "Tds Rate :";
+            this.zalverioLabel11.Text = "Cst Date :";
             // 
             // txtTdsRate
             // 
-            this.txtTdsRate.Location = new System.Drawing.Point(430, 82);
+            this.txtTdsRate.Location = new System.Drawing.Point(465, 82);
             this.txtTdsRate.Name = "txtTdsRate";
             this.txtTdsRate.Size = new System.Drawing.Size(170, 24);
             this.txtTdsRate.TabIndex = 11;
             // 
             // txtTan
             // 
-            this.txtTan.Location = new System.Drawing.Point(10, 112);
+            this.txtTan.Location = new System.Drawing.Point(135, 112);
             this.txtTan.Name = "txtTan";
             this.txtTan.Size = new System.Drawing.Size(170, 24);
             this.txtTan.TabIndex = 12;
             // 
             // zalverioLabel7
             // 
-            this.zalverioLabel7.Location = new System.Drawing.Point(310, 112);
+            this.zalverioLabel7.Location = new System.Drawing.Point(340, 85);
             this.zalverioLabel7.Name = "zalverioLabel7";
             this.zalverioLabel7.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel7.Text = "PTax No :";
+            this.zalverioLabel7.Text = "Tds Rate :";
             // 
             // txtPTaxNo
             // 
-            this.txtPTaxNo.Location = new System.Drawing.Point(430, 112);
+            this.txtPTaxNo.Location = new System.Drawing.Point(465, 112);
             this.txtPTaxNo.Name = "txtPTaxNo";
             this.txtPTaxNo.Size = new System.Drawing.Size(170, 24);
             this.txtPTaxNo.TabIndex = 13;
             // 
             // txtSrvTaxNo
             // 
-            this.txtSrvTaxNo.Location = new System.Drawing.Point(10, 142);
+            this.txtSrvTaxNo.Location = new System.Drawing.Point(135, 142);
             this.txtSrvTaxNo.Name = "txtSrvTaxNo";
             this.txtSrvTaxNo.Size = new System.Drawing.Size(170, 24);
             this.txtSrvTaxNo.TabIndex = 14;
             // 
             // zalverioLabel1
             // 
-            this.zalverioLabel1.Location = new System.Drawing.Point(310, 142);
+            this.zalverioLabel1.Location = new System.Drawing.Point(340, 115);
             this.zalverioLabel1.Name = "zalverioLabel1";
             this.zalverioLabel1.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel1.Text = "Cst No :";
+            this.zalverioLabel1.Text = "PTax No :";
             // 
             // zalverioLabel2
             // 
-            this.zalverioLabel2.Location = new System.Drawing.Point(10, 172);
+            this.zalverioLabel2.Location = new System.Drawing.Point(10, 145);
             this.zalverioLabel2.Name = "zalverioLabel2";
             this.zalverioLabel2.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel2.Text = "Cst No :";
+            this.zalverioLabel2.Text = "Srv Tax No :";
             // 
             // txtCstNo
             // 
-            this.txtCstNo.Location = new System.Drawing.Point(130, 172);
+            this.txtCstNo.Location = new System.Drawing.Point(465, 142);
             this.txtCstNo.Name = "txtCstNo";
             this.txtCstNo.Size = new System.Drawing.Size(170, 24);
             this.txtCstNo.TabIndex = 15;
             // 
             // txtGstNo
             // 
-            this.txtGstNo.Location = new System.Drawing.Point(310, 172);
+            this.txtGstNo.Location = new System.Drawing.Point(135, 172);
             this.txtGstNo.Name = "txtGstNo";
             this.txtGstNo.Size = new System.Drawing.Size(170, 24);
             this.txtGstNo.TabIndex = 16;
             // 
             // zalverioLabel6
             // 
-            this.zalverioLabel6.Location = new System.Drawing.Point(10, 202);
+            this.zalverioLabel6.Location = new System.Drawing.Point(340, 145);
             this.zalverioLabel6.Name = "zalverioLabel6";
             this.zalverioLabel6.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel6.Text = "zalverio Group Box4 :";
+            this.zalverioLabel6.Text = "Cst No :";
             // 
             // zalverioLabel5
             // 
-            this.zalverioLabel5.Location = new System.Drawing.Point(310, 202);
+            this.zalverioLabel5.Location = new System.Drawing.Point(10, 175);
             this.zalverioLabel5.Name = "zalverioLabel5";
             this.zalverioLabel5.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel5.Text = "zalverio Group Box4 :";
+            this.zalverioLabel5.Text = "Gst No :";
             // 
             // btnRemoveLogo
             // 
@@ -647,21 +647,21 @@ namespace Liabrary
             // 
             // txtMobileNo
             // 
-            this.txtMobileNo.Location = new System.Drawing.Point(10, 22);
+            this.txtMobileNo.Location = new System.Drawing.Point(135, 22);
             this.txtMobileNo.Name = "txtMobileNo";
             this.txtMobileNo.Size = new System.Drawing.Size(170, 24);
             this.txtMobileNo.TabIndex = 20;
             // 
             // lblMobileNo
             // 
-            this.lblMobileNo.Location = new System.Drawing.Point(310, 22);
+            this.lblMobileNo.Location = new System.Drawing.Point(10, 25);
             this.lblMobileNo.Name = "lblMobileNo";
             this.lblMobileNo.Size = new System.Drawing.Size(115, 20);
             this.lblMobileNo.Text = "Mobile No :";
             // 
             // txtWebSite
             // 
-            this.txtWebSite.Location = new System.Drawing.Point(430, 22);
+            this.txtWebSite.Location = new System.Drawing.Point(465, 22);
             this.txtWebSite.Name = "txtWebSite";
             this.txtWebSite.Size = new System.Drawing.Size(170, 24);
             this.txtWebSite.TabIndex = 21;
@@ -669,77 +669,77 @@ namespace Liabrary
             // 
             // lblWebSite
             // 
-            this.lblWebSite.Location = new System.Drawing.Point(10, 52);
+            this.lblWebSite.Location = new System.Drawing.Point(340, 25);
             this.lblWebSite.Name = "lblWebSite";
             this.lblWebSite.Size = new System.Drawing.Size(115, 20);
             this.lblWebSite.Text = "Web Site :";
             // 
             // txtEmailId
             // 
-            this.txtEmailId.Location = new System.Drawing.Point(130, 52);
+            this.txtEmailId.Location = new System.Drawing.Point(135, 52);
             this.txtEmailId.Name = "txtEmailId";
             this.txtEmailId.Size = new System.Drawing.Size(170, 24);
             this.txtEmailId.TabIndex = 22;
             // 
             // lblEmailId
             // 
-            this.lblEmailId.Location = new System.Drawing.Point(310, 52);
+            this.lblEmailId.Location = new System.Drawing.Point(10, 55);
             this.lblEmailId.Name = "lblEmailId";
             this.lblEmailId.Size = new System.Drawing.Size(115, 20);
             this.lblEmailId.Text = "Email Id :";
             // 
             // txtPhoneNo
             // 
-            this.txtPhoneNo.Location = new System.Drawing.Point(430, 52);
+            this.txtPhoneNo.Location = new System.Drawing.Point(465, 52);
             this.txtPhoneNo.Name = "txtPhoneNo";
             this.txtPhoneNo.Size = new System.Drawing.Size(170, 24);
             this.txtPhoneNo.TabIndex = 23;
             // 
             // lblPhoneNo
             // 
-            this.lblPhoneNo.Location = new System.Drawing.Point(10, 82);
+            this.lblPhoneNo.Location = new System.Drawing.Point(340, 55);
             this.lblPhoneNo.Name = "lblPhoneNo";
             this.lblPhoneNo.Size = new System.Drawing.Size(115, 20);
             this.lblPhoneNo.Text = "Phone No :";
             // 
             // txtFaxNo
             // 
-            this.txtFaxNo.Location = new System.Drawing.Point(130, 82);
+            this.txtFaxNo.Location = new System.Drawing.Point(135, 82);
             this.txtFaxNo.Name = "txtFaxNo";
             this.txtFaxNo.Size = new System.Drawing.Size(170, 24);
             this.txtFaxNo.TabIndex = 24;
             // 
             // lblFaxNo
             // 
-            this.lblFaxNo.Location = new System.Drawing.Point(310, 82);
+            this.lblFaxNo.Location = new System.Drawing.Point(10, 85);
             this.lblFaxNo.Name = "lblFaxNo";
             this.lblFaxNo.Size = new System.Drawing.Size(115, 20);
             this.lblFaxNo.Text = "Fax No :";
             // 
             // txtPinCode
             // 
-            this.txtPinCode.Location = new System.Drawing.Point(430, 82);
+            this.txtPinCode.Location = new System.Drawing.Point(465, 82);
             this.txtPinCode.Name = "txtPinCode";
             this.txtPinCode.Size = new System.Drawing.Size(170, 24);
             this.txtPinCode.TabIndex = 25;
             // 
             // lblPinCode
             // 
-            this.lblPinCode.Location = new System.Drawing.Point(10, 112);
+            this.lblPinCode.Location = new System.Drawing.Point(340, 85);
             this.lblPinCode.Name = "lblPinCode";
             this.lblPinCode.Size = new System.Drawing.Size(115, 20);
             this.lblPinCode.Text = "Pin Code :";
             // 
             // lblCity
             // 
-            this.lblCity.Location = new System.Drawing.Point(310, 112);
+            this.lblCity.Location = new System.Drawing.Point(10, 115);
             this.lblCity.Name = "lblCity";
             this.lblCity.Size = new System.Drawing.Size(115, 20);
             this.lblCity.Text = "City :";
             // 
             // cboCityId
             // 
-            this.cboCityId.Location = new System.Drawing.Point(430, 112);
+            this.cboCityId.Location = new System.Drawing.Point(135, 112);
             this.cboCityId.Name = "cboCityId";
             this.cboCityId.Size = new System.Drawing.Size(170, 24);
             this.cboCityId.TabIndex = 26;
@@ -747,28 +747,28 @@ namespace Liabrary
             // 
             // lblState
             // 
-            this.lblState.Location = new System.Drawing.Point(10, 142);
+            this.lblState.Location = new System.Drawing.Point(340, 115);
             this.lblState.Name = "lblState";
             this.lblState.Size = new System.Drawing.Size(115, 20);
             this.lblState.Text = "State :";
             // 
             // cboStateId
             // 
-            this.cboStateId.Location = new System.Drawing.Point(130, 142);
+            this.cboStateId.Location = new System.Drawing.Point(465, 112);
             this.cboStateId.Name = "cboStateId";
             this.cboStateId.Size = new System.Drawing.Size(170, 24);
             this.cboStateId.TabIndex = 27;
             // 
             // lblCountry
             // 
-            this.lblCountry.Location = new System.Drawing.Point(310, 142);
+            this.lblCountry.Location = new System.Drawing.Point(10, 145);
             this.lblCountry.Name = "lblCountry";
             this.lblCountry.Size = new System.Drawing.Size(115, 20);
             this.lblCountry.Text = "Country :";
             // 
             // cboCountryId
             // 
-            this.cboCountryId.Location = new System.Drawing.Point(430, 142);
+            this.cboCountryId.Location = new System.Drawing.Point(135, 142);
             this.cboCountryId.Name = "cboCountryId";
             this.cboCountryId.Size = new System.Drawing.Size(170, 24);
             this.cboCountryId.TabIndex = 28;
@@ -776,77 +776,77 @@ namespace Liabrary
             // 
             // txtAddress3
             // 
-            this.txtAddress3.Location = new System.Drawing.Point(10, 172);
+            this.txtAddress3.Location = new System.Drawing.Point(465, 142);
             this.txtAddress3.Name = "txtAddress3";
             this.txtAddress3.Size = new System.Drawing.Size(170, 24);
             this.txtAddress3.TabIndex = 29;
             // 
             // lblAddress3
             // 
-            this.lblAddress3.Location = new System.Drawing.Point(310, 172);
+            this.lblAddress3.Location = new System.Drawing.Point(340, 145);
             this.lblAddress3.Name = "lblAddress3";
             this.lblAddress3.Size = new System.Drawing.Size(115, 20);
             this.lblAddress3.Text = "Address3 :";
             // 
             // txtAddress2
             // 
-            this.txtAddress2.Location = new System.Drawing.Point(430, 172);
+            this.txtAddress2.Location = new System.Drawing.Point(135, 172);
             this.txtAddress2.Name = "txtAddress2";
             this.txtAddress2.Size = new System.Drawing.Size(170, 24);
             this.txtAddress2.TabIndex = 30;
             // 
             // lblAddress2
             // 
-            this.lblAddress2.Location = new System.Drawing.Point(10, 202);
+            this.lblAddress2.Location = new System.Drawing.Point(10, 175);
             this.lblAddress2.Name = "lblAddress2";
             this.lblAddress2.Size = new System.Drawing.Size(115, 20);
             this.lblAddress2.Text = "Address2 :";
             // 
             // txtAddress1
             // 
-            this.txtAddress1.Location = new System.Drawing.Point(130, 202);
+            this.txtAddress1.Location = new System.Drawing.Point(465, 172);
             this.txtAddress1.Name = "txtAddress1";
             this.txtAddress1.Size = new System.Drawing.Size(170, 24);
             this.txtAddress1.TabIndex = 31;
             // 
             // lblAddress1
             // 
-            this.lblAddress1.Location = new System.Drawing.Point(310, 202);
+            this.lblAddress1.Location = new System.Drawing.Point(340, 175);
             this.lblAddress1.Name = "lblAddress1";
             this.lblAddress1.Size = new System.Drawing.Size(115, 20);
             this.lblAddress1.Text = "Address1 :";
             // 
             // lblCurr
             // 
-            this.lblCurr.Location = new System.Drawing.Point(10, 22);
+            this.lblCurr.Location = new System.Drawing.Point(10, 25);
             this.lblCurr.Name = "lblCurr";
             this.lblCurr.Size = new System.Drawing.Size(115, 20);
             this.lblCurr.Text = "Curr :";
             // 
             // cboCurrId
             // 
-            this.cboCurrId.Location = new System.Drawing.Point(130, 22);
+            this.cboCurrId.Location = new System.Drawing.Point(135, 22);
             this.cboCurrId.Name = "cboCurrId";
             this.cboCurrId.Size = new System.Drawing.Size(170, 24);
             this.cboCurrId.TabIndex = 32;
             // 
             // txtCompName
             // 
-            this.txtCompName.Location = new System.Drawing.Point(10, 52);
+            this.txtCompName.Location = new System.Drawing.Point(135, 52);
             this.txtCompName.Name = "txtCompName";
             this.txtCompName.Size = new System.Drawing.Size(170, 24);
             this.txtCompName.TabIndex = 33;
             // 
             // lblCompName
             // 
-            this.lblCompName.Location = new System.Drawing.Point(10, 82);
+            this.lblCompName.Location = new System.Drawing.Point(10, 55);
             this.lblCompName.Name = "lblCompName";
             this.lblCompName.Size = new System.Drawing.Size(115, 20);
             this.lblCompName.Text = "Comp Name :";
             // 
             // txtToDate
             // 
-            this.txtToDate.Location = new System.Drawing.Point(10, 22);
+            this.txtToDate.Location = new System.Drawing.Point(135, 22);
             this.txtToDate.Name = "txtToDate";
             this.txtToDate.Size = new System.Drawing.Size(170, 24);
             this.txtToDate.TabIndex = 34;
@@ -855,7 +855,7 @@ namespace Liabrary
             // 
             // txtFromDate
             // 
-            this.txtFromDate.Location = new System.Drawing.Point(10, 52);
+            this.txtFromDate.Location = new System.Drawing.Point(135, 52);
             this.txtFromDate.Name = "txtFromDate";
             this.txtFromDate.Size = new System.Drawing.Size(170, 24);
             this.txtFromDate.TabIndex = 35;
@@ -863,112 +863,112 @@ namespace Liabrary
             // 
             // lblToDate
             // 
-            this.lblToDate.Location = new System.Drawing.Point(10, 82);
+            this.lblToDate.Location = new System.Drawing.Point(10, 25);
             this.lblToDate.Name = "lblToDate";
             this.lblToDate.Size = new System.Drawing.Size(115, 20);
             this.lblToDate.Text = "To Date :";
             // 
             // lblFromDate
             // 
-            this.lblFromDate.Location = new System.Drawing.Point(10, 112);
+            this.lblFromDate.Location = new System.Drawing.Point(10, 55);
             this.lblFromDate.Name = "lblFromDate";
             this.lblFromDate.Size = new System.Drawing.Size(115, 20);
             this.lblFromDate.Text = "From Date :";
             // 
             // zalverioLabel10
             // 
-            this.zalverioLabel10.Location = new System.Drawing.Point(10, 258);
+            this.zalverioLabel10.Location = new System.Drawing.Point(10, 231);
             this.zalverioLabel10.Name = "zalverioLabel10";
             this.zalverioLabel10.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel10.Text = "Ex Add1 :";
             // 
             // txtExAdd1
             // 
-            this.txtExAdd1.Location = new System.Drawing.Point(130, 258);
+            this.txtExAdd1.Location = new System.Drawing.Point(135, 228);
             this.txtExAdd1.Name = "txtExAdd1";
             this.txtExAdd1.Size = new System.Drawing.Size(170, 24);
             this.txtExAdd1.TabIndex = 36;
             // 
             // zalverioLabel4
             // 
-            this.zalverioLabel4.Location = new System.Drawing.Point(340, 258);
+            this.zalverioLabel4.Location = new System.Drawing.Point(340, 231);
             this.zalverioLabel4.Name = "zalverioLabel4";
             this.zalverioLabel4.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel4.Text = "Ex Father Name :";
             // 
             // txtExFatherName
             // 
-            this.txtExFatherName.Location = new System.Drawing.Point(460, 258);
+            this.txtExFatherName.Location = new System.Drawing.Point(465, 228);
             this.txtExFatherName.Name = "txtExFatherName";
             this.txtExFatherName.Size = new System.Drawing.Size(170, 24);
             this.txtExFatherName.TabIndex = 37;
             // 
             // zalverioLabel8
             // 
-            this.zalverioLabel8.Location = new System.Drawing.Point(670, 258);
+            this.zalverioLabel8.Location = new System.Drawing.Point(670, 231);
             this.zalverioLabel8.Name = "zalverioLabel8";
             this.zalverioLabel8.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel8.Text = "Ex Name :";
             // 
             // txtExName
             // 
-            this.txtExName.Location = new System.Drawing.Point(790, 258);
+            this.txtExName.Location = new System.Drawing.Point(795, 228);
             this.txtExName.Name = "txtExName";
             this.txtExName.Size = new System.Drawing.Size(170, 24);
             this.txtExName.TabIndex = 38;
             // 
             // zalverioLabel9
             // 
-            this.zalverioLabel9.Location = new System.Drawing.Point(10, 288);
+            this.zalverioLabel9.Location = new System.Drawing.Point(10, 261);
             this.zalverioLabel9.Name = "zalverioLabel9";
             this.zalverioLabel9.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel9.Text = "Ex Add2 :";
             // 
             // txtExAdd2
             // 
-            this.txtExAdd2.Location = new System.Drawing.Point(130, 288);
+            this.txtExAdd2.Location = new System.Drawing.Point(135, 258);
             this.txtExAdd2.Name = "txtExAdd2";
             this.txtExAdd2.Size = new System.Drawing.Size(170, 24);
             this.txtExAdd2.TabIndex = 39;
             // 
             // zalverioLabel12
             // 
-            this.zalverioLabel12.Location = new System.Drawing.Point(340, 288);
+            this.zalverioLabel12.Location = new System.Drawing.Point(340, 261);
             this.zalverioLabel12.Name = "zalverioLabel12";
             this.zalverioLabel12.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel12.Text = "Ex State :";
             // 
             // txtExState
             // 
-            this.txtExState.Location = new System.Drawing.Point(460, 288);
+            this.txtExState.Location = new System.Drawing.Point(465, 258);
             this.txtExState.Name = "txtExState";
             this.txtExState.Size = new System.Drawing.Size(170, 24);
             this.txtExState.TabIndex = 40;
             // 
             // txtExCountry
             // 
-            this.txtExCountry.Location = new System.Drawing.Point(670, 288);
+            this.txtExCountry.Location = new System.Drawing.Point(795, 258);
             this.txtExCountry.Name = "txtExCountry";
             this.txtExCountry.Size = new System.Drawing.Size(170, 24);
             this.txtExCountry.TabIndex = 41;
             // 
             // zalverioLabel13
             // 
-            this.zalverioLabel13.Location = new System.Drawing.Point(10, 318);
+            this.zalverioLabel13.Location = new System.Drawing.Point(670, 261);
             this.zalverioLabel13.Name = "zalverioLabel13";
             this.zalverioLabel13.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel13.Text = "Ex File Date :";
+            this.zalverioLabel13.Text = "Ex Country :";
             // 
             // zalverioLabel15
             // 
-            this.zalverioLabel15.Location = new System.Drawing.Point(340, 318);
+            this.zalverioLabel15.Location = new System.Drawing.Point(10, 291);
             this.zalverioLabel15.Name = "zalverioLabel15";
             this.zalverioLabel15.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel15.Text = "Ex File Date :";
             // 
             // txtExFileDate
             // 
-            this.txtExFileDate.Location = new System.Drawing.Point(460, 318);
+            this.txtExFileDate.Location = new System.Drawing.Point(135, 288);
             this.txtExFileDate.Name = "txtExFileDate";
             this.txtExFileDate.Size = new System.Drawing.Size(170, 24);
             this.txtExFileDate.TabIndex = 42;
@@ -976,28 +976,28 @@ namespace Liabrary
             // 
             // txtExFileNo
             // 
-            this.txtExFileNo.Location = new System.Drawing.Point(670, 318);
+            this.txtExFileNo.Location = new System.Drawing.Point(465, 288);
             this.txtExFileNo.Name = "txtExFileNo";
             this.txtExFileNo.Size = new System.Drawing.Size(170, 24);
             this.txtExFileNo.TabIndex = 43;
             // 
             // zalverioLabel14
             // 
-            this.zalverioLabel14.Location = new System.Drawing.Point(10, 348);
+            this.zalverioLabel14.Location = new System.Drawing.Point(340, 291);
             this.zalverioLabel14.Name = "zalverioLabel14";
             this.zalverioLabel14.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel14.Text = "Ex IECDate :";
+            this.zalverioLabel14.Text = "Ex File No :";
             // 
             // zalverioLabel16
             // 
-            this.zalverioLabel16.Location = new System.Drawing.Point(340, 348);
+            this.zalverioLabel16.Location = new System.Drawing.Point(670, 291);
             this.zalverioLabel16.Name = "zalverioLabel16";
             this.zalverioLabel16.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel16.Text = "Ex IECDate :";
             // 
             // txtExIECDate
             // 
-            this.txtExIECDate.Location = new System.Drawing.Point(460, 348);
+            this.txtExIECDate.Location = new System.Drawing.Point(795, 288);
             this.txtExIECDate.Name = "txtExIECDate";
             this.txtExIECDate.Size = new System.Drawing.Size(170, 24);
             this.txtExIECDate.TabIndex = 44;
@@ -1005,42 +1005,42 @@ namespace Liabrary
             // 
             // txtExIECNo
             // 
-            this.txtExIECNo.Location = new System.Drawing.Point(670, 348);
+            this.txtExIECNo.Location = new System.Drawing.Point(135, 318);
             this.txtExIECNo.Name = "txtExIECNo";
             this.txtExIECNo.Size = new System.Drawing.Size(170, 24);
             this.txtExIECNo.TabIndex = 45;
             // 
             // zalverioLabel17
             // 
-            this.zalverioLabel17.Location = new System.Drawing.Point(10, 378);
+            this.zalverioLabel17.Location = new System.Drawing.Point(10, 321);
             this.zalverioLabel17.Name = "zalverioLabel17";
             this.zalverioLabel17.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel17.Text = "Ex Iss Auth :";
+            this.zalverioLabel17.Text = "Ex IECNo :";
             // 
             // txtExIssAuth
             // 
-            this.txtExIssAuth.Location = new System.Drawing.Point(130, 378);
+            this.txtExIssAuth.Location = new System.Drawing.Point(465, 318);
             this.txtExIssAuth.Name = "txtExIssAuth";
             this.txtExIssAuth.Size = new System.Drawing.Size(170, 24);
             this.txtExIssAuth.TabIndex = 46;
             // 
             // zalverioLabel18
             // 
-            this.zalverioLabel18.Location = new System.Drawing.Point(340, 378);
+            this.zalverioLabel18.Location = new System.Drawing.Point(340, 321);
             this.zalverioLabel18.Name = "zalverioLabel18";
             this.zalverioLabel18.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel18.Text = "Ex Est Date :";
+            this.zalverioLabel18.Text = "Ex Iss Auth :";
             // 
             // zalverioLabel19
             // 
-            this.zalverioLabel19.Location = new System.Drawing.Point(670, 378);
+            this.zalverioLabel19.Location = new System.Drawing.Point(670, 321);
             this.zalverioLabel19.Name = "zalverioLabel19";
             this.zalverioLabel19.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel19.Text = "Ex Est Date :";
             // 
             // txtExEstDate
             // 
-            this.txtExEstDate.Location = new System.Drawing.Point(790, 378);
+            this.txtExEstDate.Location = new System.Drawing.Point(795, 318);
             this.txtExEstDate.Name = "txtExEstDate";
             this.txtExEstDate.Size = new System.Drawing.Size(170, 24);
             this.txtExEstDate.TabIndex = 47;
@@ -1048,14 +1048,14 @@ namespace Liabrary
             // 
             // zalverioLabel20
             // 
-            this.zalverioLabel20.Location = new System.Drawing.Point(10, 408);
+            this.zalverioLabel20.Location = new System.Drawing.Point(10, 351);
             this.zalverioLabel20.Name = "zalverioLabel20";
             this.zalverioLabel20.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel20.Text = "Ex RCMCDate :";
             // 
             // txtExRCMCDate
             // 
-            this.txtExRCMCDate.Location = new System.Drawing.Point(130, 408);
+            this.txtExRCMCDate.Location = new System.Drawing.Point(135, 348);
             this.txtExRCMCDate.Name = "txtExRCMCDate";
             this.txtExRCMCDate.Size = new System.Drawing.Size(170, 24);
             this.txtExRCMCDate.TabIndex = 48;
@@ -1063,28 +1063,28 @@ namespace Liabrary
             // 
             // txtExRCMCNo
             // 
-            this.txtExRCMCNo.Location = new System.Drawing.Point(340, 408);
+            this.txtExRCMCNo.Location = new System.Drawing.Point(465, 348);
             this.txtExRCMCNo.Name = "txtExRCMCNo";
             this.txtExRCMCNo.Size = new System.Drawing.Size(170, 24);
             this.txtExRCMCNo.TabIndex = 49;
             // 
             // zalverioLabel21
             // 
-            this.zalverioLabel21.Location = new System.Drawing.Point(670, 408);
+            this.zalverioLabel21.Location = new System.Drawing.Point(340, 351);
             this.zalverioLabel21.Name = "zalverioLabel21";
             this.zalverioLabel21.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel21.Text = "Ex Valid Up To :";
+            this.zalverioLabel21.Text = "Ex RCMCNo :";
             // 
             // zalverioLabel22
             // 
-            this.zalverioLabel22.Location = new System.Drawing.Point(10, 438);
+            this.zalverioLabel22.Location = new System.Drawing.Point(670, 351);
             this.zalverioLabel22.Name = "zalverioLabel22";
             this.zalverioLabel22.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel22.Text = "Ex Valid Up To :";
             // 
             // txtExValidUpTo
             // 
-            this.txtExValidUpTo.Location = new System.Drawing.Point(130, 438);
+            this.txtExValidUpTo.Location = new System.Drawing.Point(795, 348);
             this.txtExValidUpTo.Name = "txtExValidUpTo";
             this.txtExValidUpTo.Size = new System.Drawing.Size(170, 24);
             this.txtExValidUpTo.TabIndex = 50;
@@ -1092,35 +1092,35 @@ namespace Liabrary
             // 
             // txtExBanker
             // 
-            this.txtExBanker.Location = new System.Drawing.Point(340, 438);
+            this.txtExBanker.Location = new System.Drawing.Point(135, 378);
             this.txtExBanker.Name = "txtExBanker";
             this.txtExBanker.Size = new System.Drawing.Size(170, 24);
             this.txtExBanker.TabIndex = 51;
             // 
             // zalverioLabel23
             // 
-            this.zalverioLabel23.Location = new System.Drawing.Point(670, 438);
+            this.zalverioLabel23.Location = new System.Drawing.Point(10, 381);
             this.zalverioLabel23.Name = "zalverioLabel23";
             this.zalverioLabel23.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel23.Text = "Ex Bank Ac No :";
+            this.zalverioLabel23.Text = "Ex Banker :";
             // 
             // txtExBankAcNo
             // 
-            this.txtExBankAcNo.Location = new System.Drawing.Point(790, 438);
+            this.txtExBankAcNo.Location = new System.Drawing.Point(465, 378);
             this.txtExBankAcNo.Name = "txtExBankAcNo";
             this.txtExBankAcNo.Size = new System.Drawing.Size(170, 24);
             this.txtExBankAcNo.TabIndex = 52;
             // 
             // zalverioLabel24
             // 
-            this.zalverioLabel24.Location = new System.Drawing.Point(10, 468);
+            this.zalverioLabel24.Location = new System.Drawing.Point(340, 381);
             this.zalverioLabel24.Name = "zalverioLabel24";
             this.zalverioLabel24.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel24.Text = "Ex Bank Add1 :";
+            this.zalverioLabel24.Text = "Ex Bank Ac No :";
             // 
             // txtExBankAdd1
             // 
-            this.txtExBankAdd1.Location = new System.Drawing.Point(130, 468);
+            this.txtExBankAdd1.Location = new System.Drawing.Point(795, 378);
             this.txtExBankAdd1.Name = "txtExBankAdd1";
             this.txtExBankAdd1.Size = new System.Drawing.Size(170, 24);
             this.txtExBankAdd1.TabIndex = 53;
@@ -1128,42 +1128,42 @@ namespace Liabrary
             // 
             // zalverioLabel25
             // 
-            this.zalverioLabel25.Location = new System.Drawing.Point(340, 468);
+            this.zalverioLabel25.Location = new System.Drawing.Point(670, 381);
             this.zalverioLabel25.Name = "zalverioLabel25";
             this.zalverioLabel25.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel25.Text = "Ex Bank Ac Type :";
+            this.zalverioLabel25.Text = "Ex Bank Add1 :";
             // 
             // txtExBankAcType
             // 
-            this.txtExBankAcType.Location = new System.Drawing.Point(460, 468);
+            this.txtExBankAcType.Location = new System.Drawing.Point(135, 408);
             this.txtExBankAcType.Name = "txtExBankAcType";
             this.txtExBankAcType.Size = new System.Drawing.Size(170, 24);
             this.txtExBankAcType.TabIndex = 54;
             // 
             // zalverioLabel26
             // 
-            this.zalverioLabel26.Location = new System.Drawing.Point(670, 468);
+            this.zalverioLabel26.Location = new System.Drawing.Point(10, 411);
             this.zalverioLabel26.Name = "zalverioLabel26";
             this.zalverioLabel26.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel26.Text = "Comp Symbol :";
+            this.zalverioLabel26.Text = "Ex Bank Ac Type :";
             // 
             // txtCompSymbol
             // 
-            this.txtCompSymbol.Location = new System.Drawing.Point(790, 468);
+            this.txtCompSymbol.Location = new System.Drawing.Point(465, 408);
             this.txtCompSymbol.Name = "txtCompSymbol";
             this.txtCompSymbol.Size = new System.Drawing.Size(170, 24);
             this.txtCompSymbol.TabIndex = 55;
             // 
             // zalverioLabel27
             // 
-            this.zalverioLabel27.Location = new System.Drawing.Point(10, 498);
+            this.zalverioLabel27.Location = new System.Drawing.Point(340, 411);
             this.zalverioLabel27.Name = "zalverioLabel27";
             this.zalverioLabel27.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel27.Text = "Is Prod Company :";
+            this.zalverioLabel27.Text = "Comp Symbol :";
             // 
             // txtIsProdCompany
             // 
-            this.txtIsProdCompany.Location = new System.Drawing.Point(130, 498);
+            this.txtIsProdCompany.Location = new System.Drawing.Point(795, 408);
             this.txtIsProdCompany.Name = "txtIsProdCompany";
             this.txtIsProdCompany.Size = new System.Drawing.Size(170, 24);
             this.txtIsProdCompany.TabIndex = 56;
@@ -1172,196 +1172,196 @@ namespace Liabrary
             // 
             // zalverioLabel28
             // 
-            this.zalverioLabel28.Location = new System.Drawing.Point(340, 498);
+            this.zalverioLabel28.Location = new System.Drawing.Point(670, 411);
             this.zalverioLabel28.Name = "zalverioLabel28";
             this.zalverioLabel28.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel28.Text = "Is Sister Concern :";
+            this.zalverioLabel28.Text = "Is Prod Company :";
             // 
             // txtIsSisterConcern
             // 
-            this.txtIsSisterConcern.Location = new System.Drawing.Point(460, 498);
+            this.txtIsSisterConcern.Location = new System.Drawing.Point(135, 438);
             this.txtIsSisterConcern.Name = "txtIsSisterConcern";
             this.txtIsSisterConcern.Size = new System.Drawing.Size(170, 24);
             this.txtIsSisterConcern.TabIndex = 57;
             // 
             // zalverioLabel29
             // 
-            this.zalverioLabel29.Location = new System.Drawing.Point(670, 498);
+            this.zalverioLabel29.Location = new System.Drawing.Point(10, 441);
             this.zalverioLabel29.Name = "zalverioLabel29";
             this.zalverioLabel29.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel29.Text = "Comp Caption :";
+            this.zalverioLabel29.Text = "Is Sister Concern :";
             // 
             // txtCompCaption
             // 
-            this.txtCompCaption.Location = new System.Drawing.Point(790, 498);
+            this.txtCompCaption.Location = new System.Drawing.Point(465, 438);
             this.txtCompCaption.Name = "txtCompCaption";
             this.txtCompCaption.Size = new System.Drawing.Size(170, 24);
             this.txtCompCaption.TabIndex = 58;
             // 
             // zalverioLabel30
             // 
-            this.zalverioLabel30.Location = new System.Drawing.Point(10, 528);
+            this.zalverioLabel30.Location = new System.Drawing.Point(340, 441);
             this.zalverioLabel30.Name = "zalverioLabel30";
             this.zalverioLabel30.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel30.Text = "Remarks :";
+            this.zalverioLabel30.Text = "Comp Caption :";
             // 
             // txtRemarks
             // 
-            this.txtRemarks.Location = new System.Drawing.Point(130, 528);
+            this.txtRemarks.Location = new System.Drawing.Point(795, 438);
             this.txtRemarks.Name = "txtRemarks";
             this.txtRemarks.Size = new System.Drawing.Size(170, 24);
             this.txtRemarks.TabIndex = 59;
             // 
             // zalverioLabel31
             // 
-            this.zalverioLabel31.Location = new System.Drawing.Point(340, 528);
+            this.zalverioLabel31.Location = new System.Drawing.Point(670, 441);
             this.zalverioLabel31.Name = "zalverioLabel31";
             this.zalverioLabel31.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel31.Text = "SMSSender Id :";
+            this.zalverioLabel31.Text = "Remarks :";
             // 
             // txtSMSSenderId
             // 
-            this.txtSMSSenderId.Location = new System.Drawing.Point(460, 528);
+            this.txtSMSSenderId.Location = new System.Drawing.Point(135, 468);
             this.txtSMSSenderId.Name = "txtSMSSenderId";
             this.txtSMSSenderId.Size = new System.Drawing.Size(170, 24);
             this.txtSMSSenderId.TabIndex = 60;
             // 
             // zalverioLabel34
             // 
-            this.zalverioLabel34.Location = new System.Drawing.Point(670, 528);
+            this.zalverioLabel34.Location = new System.Drawing.Point(10, 471);
             this.zalverioLabel34.Name = "zalverioLabel34";
             this.zalverioLabel34.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel34.Text = "SMSPassword :";
+            this.zalverioLabel34.Text = "SMSSender Id :";
             // 
             // txtSMSPassword
             // 
-            this.txtSMSPassword.Location = new System.Drawing.Point(790, 528);
+            this.txtSMSPassword.Location = new System.Drawing.Point(465, 468);
             this.txtSMSPassword.Name = "txtSMSPassword";
             this.txtSMSPassword.Size = new System.Drawing.Size(170, 24);
             this.txtSMSPassword.TabIndex = 61;
             // 
             // zalverioLabel33
             // 
-            this.zalverioLabel33.Location = new System.Drawing.Point(10, 558);
+            this.zalverioLabel33.Location = new System.Drawing.Point(340, 471);
             this.zalverioLabel33.Name = "zalverioLabel33";
             this.zalverioLabel33.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel33.Text = "SMSUser Id :";
+            this.zalverioLabel33.Text = "SMSPassword :";
             // 
             // txtSMSUserId
             // 
-            this.txtSMSUserId.Location = new System.Drawing.Point(130, 558);
+            this.txtSMSUserId.Location = new System.Drawing.Point(795, 468);
             this.txtSMSUserId.Name = "txtSMSUserId";
             this.txtSMSUserId.Size = new System.Drawing.Size(170, 24);
             this.txtSMSUserId.TabIndex = 62;
             // 
             // zalverioLabel32
             // 
-            this.zalverioLabel32.Location = new System.Drawing.Point(340, 558);
+            this.zalverioLabel32.Location = new System.Drawing.Point(670, 471);
             this.zalverioLabel32.Name = "zalverioLabel32";
             this.zalverioLabel32.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel32.Text = "PAN :";
+            this.zalverioLabel32.Text = "SMSUser Id :";
             // 
             // txtPAN
             // 
-            this.txtPAN.Location = new System.Drawing.Point(460, 558);
+            this.txtPAN.Location = new System.Drawing.Point(135, 498);
             this.txtPAN.Name = "txtPAN";
             this.txtPAN.Size = new System.Drawing.Size(170, 24);
             this.txtPAN.TabIndex = 63;
             // 
             // zalverioLabel35
             // 
-            this.zalverioLabel35.Location = new System.Drawing.Point(670, 558);
+            this.zalverioLabel35.Location = new System.Drawing.Point(10, 501);
             this.zalverioLabel35.Name = "zalverioLabel35";
             this.zalverioLabel35.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel35.Text = "Bank IFSC :";
+            this.zalverioLabel35.Text = "PAN :";
             // 
             // txtBankIFSC
             // 
-            this.txtBankIFSC.Location = new System.Drawing.Point(790, 558);
+            this.txtBankIFSC.Location = new System.Drawing.Point(465, 498);
             this.txtBankIFSC.Name = "txtBankIFSC";
             this.txtBankIFSC.Size = new System.Drawing.Size(170, 24);
             this.txtBankIFSC.TabIndex = 64;
             // 
             // zalverioLabel38
             // 
-            this.zalverioLabel38.Location = new System.Drawing.Point(10, 588);
+            this.zalverioLabel38.Location = new System.Drawing.Point(340, 501);
             this.zalverioLabel38.Name = "zalverioLabel38";
             this.zalverioLabel38.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel38.Text = "Bank Ac No :";
+            this.zalverioLabel38.Text = "Bank IFSC :";
             // 
             // txtBankAcNo
             // 
-            this.txtBankAcNo.Location = new System.Drawing.Point(130, 588);
+            this.txtBankAcNo.Location = new System.Drawing.Point(795, 498);
             this.txtBankAcNo.Name = "txtBankAcNo";
             this.txtBankAcNo.Size = new System.Drawing.Size(170, 24);
             this.txtBankAcNo.TabIndex = 65;
             // 
             // zalverioLabel37
             // 
-            this.zalverioLabel37.Location = new System.Drawing.Point(340, 588);
+            this.zalverioLabel37.Location = new System.Drawing.Point(670, 501);
             this.zalverioLabel37.Name = "zalverioLabel37";
             this.zalverioLabel37.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel37.Text = "Bank Name :";
+            this.zalverioLabel37.Text = "Bank Ac No :";
             // 
             // txtBankName
             // 
-            this.txtBankName.Location = new System.Drawing.Point(460, 588);
+            this.txtBankName.Location = new System.Drawing.Point(135, 528);
             this.txtBankName.Name = "txtBankName";
             this.txtBankName.Size = new System.Drawing.Size(170, 24);
             this.txtBankName.TabIndex = 66;
             // 
             // zalverioLabel36
             // 
-            this.zalverioLabel36.Location = new System.Drawing.Point(670, 588);
+            this.zalverioLabel36.Location = new System.Drawing.Point(10, 531);
             this.zalverioLabel36.Name = "zalverioLabel36";
             this.zalverioLabel36.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel36.Text = "Auth By :";
+            this.zalverioLabel36.Text = "Bank Name :";
             // 
             // txtAuthBy
             // 
-            this.txtAuthBy.Location = new System.Drawing.Point(790, 588);
+            this.txtAuthBy.Location = new System.Drawing.Point(465, 528);
             this.txtAuthBy.Name = "txtAuthBy";
             this.txtAuthBy.Size = new System.Drawing.Size(170, 24);
             this.txtAuthBy.TabIndex = 67;
             // 
             // zalverioLabel39
             // 
-            this.zalverioLabel39.Location = new System.Drawing.Point(10, 618);
+            this.zalverioLabel39.Location = new System.Drawing.Point(340, 531);
             this.zalverioLabel39.Name = "zalverioLabel39";
             this.zalverioLabel39.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel39.Text = "Comp Group :";
+            this.zalverioLabel39.Text = "Auth By :";
             // 
             // zalverioLabel40
             // 
-            this.zalverioLabel40.Location = new System.Drawing.Point(340, 618);
+            this.zalverioLabel40.Location = new System.Drawing.Point(670, 531);
             this.zalverioLabel40.Name = "zalverioLabel40";
             this.zalverioLabel40.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel40.Text = "Comp Group :";
             // 
             // cboCompGroup
             // 
-            this.cboCompGroup.Location = new System.Drawing.Point(460, 618);
+            this.cboCompGroup.Location = new System.Drawing.Point(795, 528);
             this.cboCompGroup.Name = "cboCompGroup";
             this.cboCompGroup.Size = new System.Drawing.Size(170, 24);
             this.cboCompGroup.TabIndex = 68;
             // 
             // zalverioLabel42
             // 
-            this.zalverioLabel42.Location = new System.Drawing.Point(670, 618);
+            this.zalverioLabel42.Location = new System.Drawing.Point(10, 561);
             this.zalverioLabel42.Name = "zalverioLabel42";
             this.zalverioLabel42.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel42.Text = "Firm Type :";
             // 
             // cboFirmType
             // 
-            this.cboFirmType.Location = new System.Drawing.Point(790, 618);
+            this.cboFirmType.Location = new System.Drawing.Point(135, 558);
             this.cboFirmType.Name = "cboFirmType";
             this.cboFirmType.Size = new System.Drawing.Size(170, 24);
             this.cboFirmType.TabIndex = 69;
             // 
             // txtPropName
             // 
-            this.txtPropName.Location = new System.Drawing.Point(10, 648);
+            this.txtPropName.Location = new System.Drawing.Point(465, 558);
             this.txtPropName.Name = "txtPropName";
             this.txtPropName.Size = new System.Drawing.Size(170, 24);
             this.txtPropName.TabIndex = 70;
@@ -1370,14 +1370,14 @@ namespace Liabrary
             // 
             // zalverioLabel41
             // 
-            this.zalverioLabel41.Location = new System.Drawing.Point(340, 648);
+            this.zalverioLabel41.Location = new System.Drawing.Point(340, 561);
             this.zalverioLabel41.Name = "zalverioLabel41";
             this.zalverioLabel41.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel41.Text = "Is Ord Company :";
+            this.zalverioLabel41.Text = "Prop Name :";
             // 
             // txtIsOrdCompany
             // 
-            this.txtIsOrdCompany.Location = new System.Drawing.Point(460, 648);
+            this.txtIsOrdCompany.Location = new System.Drawing.Point(795, 558);
             this.txtIsOrdCompany.Name = "txtIsOrdCompany";
             this.txtIsOrdCompany.Size = new System.Drawing.Size(170, 24);
             this.txtIsOrdCompany.TabIndex = 71;
@@ -1386,42 +1386,42 @@ namespace Liabrary
             // 
             // zalverioLabel43
             // 
-            this.zalverioLabel43.Location = new System.Drawing.Point(670, 648);
+            this.zalverioLabel43.Location = new System.Drawing.Point(670, 561);
             this.zalverioLabel43.Name = "zalverioLabel43";
             this.zalverioLabel43.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel43.Text = "Bank Branch :";
+            this.zalverioLabel43.Text = "Is Ord Company :";
             // 
             // txtBankBranch
             // 
-            this.txtBankBranch.Location = new System.Drawing.Point(790, 648);
+            this.txtBankBranch.Location = new System.Drawing.Point(135, 588);
             this.txtBankBranch.Name = "txtBankBranch";
             this.txtBankBranch.Size = new System.Drawing.Size(170, 24);
             this.txtBankBranch.TabIndex = 72;
             // 
             // zalverioLabel44
             // 
-            this.zalverioLabel44.Location = new System.Drawing.Point(10, 678);
+            this.zalverioLabel44.Location = new System.Drawing.Point(10, 591);
             this.zalverioLabel44.Name = "zalverioLabel44";
             this.zalverioLabel44.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel44.Text = "Adhar No :";
+            this.zalverioLabel44.Text = "Bank Branch :";
             // 
             // txtAdharNo
             // 
-            this.txtAdharNo.Location = new System.Drawing.Point(130, 678);
+            this.txtAdharNo.Location = new System.Drawing.Point(465, 588);
             this.txtAdharNo.Name = "txtAdharNo";
             this.txtAdharNo.Size = new System.Drawing.Size(170, 24);
             this.txtAdharNo.TabIndex = 73;
             // 
             // zalverioLabel45
             // 
-            this.zalverioLabel45.Location = new System.Drawing.Point(340, 678);
+            this.zalverioLabel45.Location = new System.Drawing.Point(340, 591);
             this.zalverioLabel45.Name = "zalverioLabel45";
             this.zalverioLabel45.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel45.Text = "tab Page3 :";
+            this.zalverioLabel45.Text = "Adhar No :";
             // 
             // txtRowHeight
             // 
-            this.txtRowHeight.Location = new System.Drawing.Point(10, 156);
+            this.txtRowHeight.Location = new System.Drawing.Point(135, 156);
             this.txtRowHeight.Name = "txtRowHeight";
             this.txtRowHeight.Size = new System.Drawing.Size(170, 24);
             this.txtRowHeight.TabIndex = 74;
@@ -1429,70 +1429,70 @@ namespace Liabrary
             // 
             // zalverioLabel48
             // 
-            this.zalverioLabel48.Location = new System.Drawing.Point(340, 156);
+            this.zalverioLabel48.Location = new System.Drawing.Point(10, 159);
             this.zalverioLabel48.Name = "zalverioLabel48";
             this.zalverioLabel48.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel48.Text = "Font Size :";
+            this.zalverioLabel48.Text = "Row Height :";
             // 
             // txtFontSize
             // 
-            this.txtFontSize.Location = new System.Drawing.Point(460, 156);
+            this.txtFontSize.Location = new System.Drawing.Point(465, 156);
             this.txtFontSize.Name = "txtFontSize";
             this.txtFontSize.Size = new System.Drawing.Size(170, 24);
             this.txtFontSize.TabIndex = 75;
             // 
             // zalverioLabel47
             // 
-            this.zalverioLabel47.Location = new System.Drawing.Point(670, 156);
+            this.zalverioLabel47.Location = new System.Drawing.Point(340, 159);
             this.zalverioLabel47.Name = "zalverioLabel47";
             this.zalverioLabel47.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel47.Text = "Font Name :";
+            this.zalverioLabel47.Text = "Font Size :";
             // 
             // zalverioLabel46
             // 
-            this.zalverioLabel46.Location = new System.Drawing.Point(10, 186);
+            this.zalverioLabel46.Location = new System.Drawing.Point(670, 159);
             this.zalverioLabel46.Name = "zalverioLabel46";
             this.zalverioLabel46.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel46.Text = "Font Name :";
             // 
             // cboFontName
             // 
-            this.cboFontName.Location = new System.Drawing.Point(130, 186);
+            this.cboFontName.Location = new System.Drawing.Point(795, 156);
             this.cboFontName.Name = "cboFontName";
             this.cboFontName.Size = new System.Drawing.Size(170, 24);
             this.cboFontName.TabIndex = 76;
             // 
             // txtCIN
             // 
-            this.txtCIN.Location = new System.Drawing.Point(340, 186);
+            this.txtCIN.Location = new System.Drawing.Point(135, 186);
             this.txtCIN.Name = "txtCIN";
             this.txtCIN.Size = new System.Drawing.Size(170, 24);
             this.txtCIN.TabIndex = 77;
             // 
             // zalverioLabel49
             // 
-            this.zalverioLabel49.Location = new System.Drawing.Point(670, 186);
+            this.zalverioLabel49.Location = new System.Drawing.Point(10, 189);
             this.zalverioLabel49.Name = "zalverioLabel49";
             this.zalverioLabel49.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel49.Text = "ESIPerc :";
+            this.zalverioLabel49.Text = "CIN :";
             // 
             // txtESIPerc
             // 
-            this.txtESIPerc.Location = new System.Drawing.Point(790, 186);
+            this.txtESIPerc.Location = new System.Drawing.Point(465, 186);
             this.txtESIPerc.Name = "txtESIPerc";
             this.txtESIPerc.Size = new System.Drawing.Size(170, 24);
             this.txtESIPerc.TabIndex = 78;
             // 
             // zalverioLabel50
             // 
-            this.zalverioLabel50.Location = new System.Drawing.Point(10, 216);
+            this.zalverioLabel50.Location = new System.Drawing.Point(340, 189);
             this.zalverioLabel50.Name = "zalverioLabel50";
             this.zalverioLabel50.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel50.Text = "PFPerc :";
+            this.zalverioLabel50.Text = "ESIPerc :";
             // 
             // txtPFPerc
             // 
-            this.txtPFPerc.Location = new System.Drawing.Point(130, 216);
+            this.txtPFPerc.Location = new System.Drawing.Point(795, 186);
             this.txtPFPerc.Name = "txtPFPerc";
             this.txtPFPerc.Size = new System.Drawing.Size(170, 24);
             this.txtPFPerc.TabIndex = 79;
@@ -1500,14 +1500,14 @@ namespace Liabrary
             // 
             // zalverioLabel51
             // 
-            this.zalverioLabel51.Location = new System.Drawing.Point(340, 216);
+            this.zalverioLabel51.Location = new System.Drawing.Point(670, 189);
             this.zalverioLabel51.Name = "zalverioLabel51";
             this.zalverioLabel51.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel51.Text = "New Gst Date :";
+            this.zalverioLabel51.Text = "PFPerc :";
             // 
             // txtNewGstDate
             // 
-            this.txtNewGstDate.Location = new System.Drawing.Point(460, 216);
+            this.txtNewGstDate.Location = new System.Drawing.Point(135, 216);
             this.txtNewGstDate.Name = "txtNewGstDate";
             this.txtNewGstDate.Size = new System.Drawing.Size(170, 24);
             this.txtNewGstDate.TabIndex = 80;
@@ -1515,59 +1515,59 @@ namespace Liabrary
             // 
             // txtNewGstNo
             // 
-            this.txtNewGstNo.Location = new System.Drawing.Point(670, 216);
+            this.txtNewGstNo.Location = new System.Drawing.Point(465, 216);
             this.txtNewGstNo.Name = "txtNewGstNo";
             this.txtNewGstNo.Size = new System.Drawing.Size(170, 24);
             this.txtNewGstNo.TabIndex = 81;
             // 
             // zalverioLabel52
             // 
-            this.zalverioLabel52.Location = new System.Drawing.Point(10, 246);
+            this.zalverioLabel52.Location = new System.Drawing.Point(10, 219);
             this.zalverioLabel52.Name = "zalverioLabel52";
             this.zalverioLabel52.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel52.Text = "To State :";
+            this.zalverioLabel52.Text = "New Gst Date :";
             // 
             // zalverioLabel53
             // 
-            this.zalverioLabel53.Location = new System.Drawing.Point(340, 246);
+            this.zalverioLabel53.Location = new System.Drawing.Point(340, 219);
             this.zalverioLabel53.Name = "zalverioLabel53";
             this.zalverioLabel53.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel53.Text = "To State :";
+            this.zalverioLabel53.Text = "New Gst No :";
             // 
             // cboToStateId
             // 
-            this.cboToStateId.Location = new System.Drawing.Point(460, 246);
+            this.cboToStateId.Location = new System.Drawing.Point(795, 216);
             this.cboToStateId.Name = "cboToStateId";
             this.cboToStateId.Size = new System.Drawing.Size(170, 24);
             this.cboToStateId.TabIndex = 82;
             // 
             // txtEWBPassword
             // 
-            this.txtEWBPassword.Location = new System.Drawing.Point(670, 246);
+            this.txtEWBPassword.Location = new System.Drawing.Point(135, 246);
             this.txtEWBPassword.Name = "txtEWBPassword";
             this.txtEWBPassword.Size = new System.Drawing.Size(170, 24);
             this.txtEWBPassword.TabIndex = 83;
             // 
             // zalverioLabel55
             // 
-            this.zalverioLabel55.Location = new System.Drawing.Point(10, 276);
+            this.zalverioLabel55.Location = new System.Drawing.Point(670, 219);
             this.zalverioLabel55.Name = "zalverioLabel55";
             this.zalverioLabel55.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel55.Text = "EWBUser Id :";
+            this.zalverioLabel55.Text = "To State :";
             // 
             // txtEWBUserId
             // 
-            this.txtEWBUserId.Location = new System.Drawing.Point(130, 276);
+            this.txtEWBUserId.Location = new System.Drawing.Point(465, 246);
             this.txtEWBUserId.Name = "txtEWBUserId";
             this.txtEWBUserId.Size = new System.Drawing.Size(170, 24);
             this.txtEWBUserId.TabIndex = 84;
             // 
             // zalverioLabel54
             // 
-            this.zalverioLabel54.Location = new System.Drawing.Point(340, 276);
+            this.zalverioLabel54.Location = new System.Drawing.Point(340, 249);
             this.zalverioLabel54.Name = "zalverioLabel54";
             this.zalverioLabel54.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel54.Text = "zalverio Group Box1 :";
+            this.zalverioLabel54.Text = "EWBUser Id :";
             // 
             // btnRemoveStamp
             // 
@@ -1597,234 +1597,234 @@ namespace Liabrary
             // 
             // cboSMSServiceProvider
             // 
-            this.cboSMSServiceProvider.Location = new System.Drawing.Point(460, 276);
+            this.cboSMSServiceProvider.Location = new System.Drawing.Point(795, 246);
             this.cboSMSServiceProvider.Name = "cboSMSServiceProvider";
             this.cboSMSServiceProvider.Size = new System.Drawing.Size(170, 24);
             this.cboSMSServiceProvider.TabIndex = 88;
             // 
             // lblserviceprovider
             // 
-            this.lblserviceprovider.Location = new System.Drawing.Point(670, 276);
+            this.lblserviceprovider.Location = new System.Drawing.Point(670, 399);
             this.lblserviceprovider.Name = "lblserviceprovider";
             this.lblserviceprovider.Size = new System.Drawing.Size(115, 20);
             this.lblserviceprovider.Text = "serviceprovider :";
             // 
             // cboIsWhatsAppLicense
             // 
-            this.cboIsWhatsAppLicense.Location = new System.Drawing.Point(790, 276);
+            this.cboIsWhatsAppLicense.Location = new System.Drawing.Point(135, 276);
             this.cboIsWhatsAppLicense.Name = "cboIsWhatsAppLicense";
             this.cboIsWhatsAppLicense.Size = new System.Drawing.Size(170, 24);
             this.cboIsWhatsAppLicense.TabIndex = 89;
             // 
             // zalverioLabel56
             // 
-            this.zalverioLabel56.Location = new System.Drawing.Point(10, 306);
+            this.zalverioLabel56.Location = new System.Drawing.Point(10, 279);
             this.zalverioLabel56.Name = "zalverioLabel56";
             this.zalverioLabel56.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel56.Text = "SMSEntry Id :";
+            this.zalverioLabel56.Text = "Is Whats App License :";
             // 
             // txtSMSEntryId
             // 
-            this.txtSMSEntryId.Location = new System.Drawing.Point(130, 306);
+            this.txtSMSEntryId.Location = new System.Drawing.Point(465, 276);
             this.txtSMSEntryId.Name = "txtSMSEntryId";
             this.txtSMSEntryId.Size = new System.Drawing.Size(170, 24);
             this.txtSMSEntryId.TabIndex = 90;
             // 
             // zalverioLabel57
             // 
-            this.zalverioLabel57.Location = new System.Drawing.Point(340, 306);
+            this.zalverioLabel57.Location = new System.Drawing.Point(340, 279);
             this.zalverioLabel57.Name = "zalverioLabel57";
             this.zalverioLabel57.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel57.Text = "SMSMessage Text3 :";
+            this.zalverioLabel57.Text = "SMSEntry Id :";
             // 
             // txtSMSMessageText3
             // 
-            this.txtSMSMessageText3.Location = new System.Drawing.Point(460, 306);
+            this.txtSMSMessageText3.Location = new System.Drawing.Point(795, 276);
             this.txtSMSMessageText3.Name = "txtSMSMessageText3";
             this.txtSMSMessageText3.Size = new System.Drawing.Size(170, 24);
             this.txtSMSMessageText3.TabIndex = 91;
             // 
             // zalverioLabel62
             // 
-            this.zalverioLabel62.Location = new System.Drawing.Point(670, 306);
+            this.zalverioLabel62.Location = new System.Drawing.Point(670, 279);
             this.zalverioLabel62.Name = "zalverioLabel62";
             this.zalverioLabel62.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel62.Text = "SMSTemplate Id3 :";
+            this.zalverioLabel62.Text = "SMSMessage Text3 :";
             // 
             // txtSMSTemplateId3
             // 
-            this.txtSMSTemplateId3.Location = new System.Drawing.Point(790, 306);
+            this.txtSMSTemplateId3.Location = new System.Drawing.Point(135, 306);
             this.txtSMSTemplateId3.Name = "txtSMSTemplateId3";
             this.txtSMSTemplateId3.Size = new System.Drawing.Size(170, 24);
             this.txtSMSTemplateId3.TabIndex = 92;
             // 
             // zalverioLabel63
             // 
-            this.zalverioLabel63.Location = new System.Drawing.Point(10, 336);
+            this.zalverioLabel63.Location = new System.Drawing.Point(10, 309);
             this.zalverioLabel63.Name = "zalverioLabel63";
             this.zalverioLabel63.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel63.Text = "SMSMessage Text2 :";
+            this.zalverioLabel63.Text = "SMSTemplate Id3 :";
             // 
             // txtSMSMessageText2
             // 
-            this.txtSMSMessageText2.Location = new System.Drawing.Point(130, 336);
+            this.txtSMSMessageText2.Location = new System.Drawing.Point(465, 306);
             this.txtSMSMessageText2.Name = "txtSMSMessageText2";
             this.txtSMSMessageText2.Size = new System.Drawing.Size(170, 24);
             this.txtSMSMessageText2.TabIndex = 93;
             // 
             // zalverioLabel60
             // 
-            this.zalverioLabel60.Location = new System.Drawing.Point(340, 336);
+            this.zalverioLabel60.Location = new System.Drawing.Point(340, 309);
             this.zalverioLabel60.Name = "zalverioLabel60";
             this.zalverioLabel60.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel60.Text = "SMSTemplate Id2 :";
+            this.zalverioLabel60.Text = "SMSMessage Text2 :";
             // 
             // txtSMSTemplateId2
             // 
-            this.txtSMSTemplateId2.Location = new System.Drawing.Point(460, 336);
+            this.txtSMSTemplateId2.Location = new System.Drawing.Point(795, 306);
             this.txtSMSTemplateId2.Name = "txtSMSTemplateId2";
             this.txtSMSTemplateId2.Size = new System.Drawing.Size(170, 24);
             this.txtSMSTemplateId2.TabIndex = 94;
             // 
             // zalverioLabel61
             // 
-            this.zalverioLabel61.Location = new System.Drawing.Point(670, 336);
+            this.zalverioLabel61.Location = new System.Drawing.Point(670, 309);
             this.zalverioLabel61.Name = "zalverioLabel61";
             this.zalverioLabel61.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel61.Text = "SMSMessage Text1 :";
+            this.zalverioLabel61.Text = "SMSTemplate Id2 :";
             // 
             // txtSMSMessageText1
             // 
-            this.txtSMSMessageText1.Location = new System.Drawing.Point(790, 336);
+            this.txtSMSMessageText1.Location = new System.Drawing.Point(135, 336);
             this.txtSMSMessageText1.Name = "txtSMSMessageText1";
             this.txtSMSMessageText1.Size = new System.Drawing.Size(170, 24);
             this.txtSMSMessageText1.TabIndex = 95;
             // 
             // zalverioLabel59
             // 
-            this.zalverioLabel59.Location = new System.Drawing.Point(10, 366);
+            this.zalverioLabel59.Location = new System.Drawing.Point(10, 339);
             this.zalverioLabel59.Name = "zalverioLabel59";
             this.zalverioLabel59.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel59.Text = "SMSTemplate Id1 :";
+            this.zalverioLabel59.Text = "SMSMessage Text1 :";
             // 
             // txtSMSTemplateId1
             // 
-            this.txtSMSTemplateId1.Location = new System.Drawing.Point(130, 366);
+            this.txtSMSTemplateId1.Location = new System.Drawing.Point(465, 336);
             this.txtSMSTemplateId1.Name = "txtSMSTemplateId1";
             this.txtSMSTemplateId1.Size = new System.Drawing.Size(170, 24);
             this.txtSMSTemplateId1.TabIndex = 96;
             // 
             // zalverioLabel58
             // 
-            this.zalverioLabel58.Location = new System.Drawing.Point(340, 366);
+            this.zalverioLabel58.Location = new System.Drawing.Point(340, 339);
             this.zalverioLabel58.Name = "zalverioLabel58";
             this.zalverioLabel58.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel58.Text = "Server IP :";
+            this.zalverioLabel58.Text = "SMSTemplate Id1 :";
             // 
             // zalverioLabel64
             // 
-            this.zalverioLabel64.Location = new System.Drawing.Point(670, 366);
+            this.zalverioLabel64.Location = new System.Drawing.Point(670, 339);
             this.zalverioLabel64.Name = "zalverioLabel64";
             this.zalverioLabel64.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel64.Text = "Server IP :";
             // 
             // txtServerIP
             // 
-            this.txtServerIP.Location = new System.Drawing.Point(790, 366);
+            this.txtServerIP.Location = new System.Drawing.Point(795, 336);
             this.txtServerIP.Name = "txtServerIP";
             this.txtServerIP.Size = new System.Drawing.Size(170, 24);
             this.txtServerIP.TabIndex = 97;
             // 
             // zalverioLabel65
             // 
-            this.zalverioLabel65.Location = new System.Drawing.Point(10, 396);
+            this.zalverioLabel65.Location = new System.Drawing.Point(10, 429);
             this.zalverioLabel65.Name = "zalverioLabel65";
             this.zalverioLabel65.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel65.Text = "Server IP :";
+            this.zalverioLabel65.Text = "";
             // 
             // zalverioLabel67
             // 
-            this.zalverioLabel67.Location = new System.Drawing.Point(340, 396);
+            this.zalverioLabel67.Location = new System.Drawing.Point(340, 429);
             this.zalverioLabel67.Name = "zalverioLabel67";
             this.zalverioLabel67.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel67.Text = "Digi Sign Licence Key :";
+            this.zalverioLabel67.Text = "";
             // 
             // zalverioLabel66
             // 
-            this.zalverioLabel66.Location = new System.Drawing.Point(670, 396);
+            this.zalverioLabel66.Location = new System.Drawing.Point(10, 369);
             this.zalverioLabel66.Name = "zalverioLabel66";
             this.zalverioLabel66.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel66.Text = "Digi Sign Licence Key :";
             // 
             // txtDigiSignLicenceKey
             // 
-            this.txtDigiSignLicenceKey.Location = new System.Drawing.Point(790, 396);
+            this.txtDigiSignLicenceKey.Location = new System.Drawing.Point(135, 366);
             this.txtDigiSignLicenceKey.Name = "txtDigiSignLicenceKey";
             this.txtDigiSignLicenceKey.Size = new System.Drawing.Size(170, 24);
             this.txtDigiSignLicenceKey.TabIndex = 98;
             // 
             // zalverioLabel68
             // 
-            this.zalverioLabel68.Location = new System.Drawing.Point(10, 426);
+            this.zalverioLabel68.Location = new System.Drawing.Point(340, 369);
             this.zalverioLabel68.Name = "zalverioLabel68";
             this.zalverioLabel68.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel68.Text = "Digi Sign PDFPwd :";
             // 
             // txtDigiSignPDFPwd
             // 
-            this.txtDigiSignPDFPwd.Location = new System.Drawing.Point(130, 426);
+            this.txtDigiSignPDFPwd.Location = new System.Drawing.Point(465, 366);
             this.txtDigiSignPDFPwd.Name = "txtDigiSignPDFPwd";
             this.txtDigiSignPDFPwd.Size = new System.Drawing.Size(170, 24);
             this.txtDigiSignPDFPwd.TabIndex = 99;
             // 
             // zalverioLabel71
             // 
-            this.zalverioLabel71.Location = new System.Drawing.Point(340, 426);
+            this.zalverioLabel71.Location = new System.Drawing.Point(670, 369);
             this.zalverioLabel71.Name = "zalverioLabel71";
             this.zalverioLabel71.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel71.Text = "Digi Sign Dongle Pwd :";
             // 
             // txtDigiSignDonglePwd
             // 
-            this.txtDigiSignDonglePwd.Location = new System.Drawing.Point(460, 426);
+            this.txtDigiSignDonglePwd.Location = new System.Drawing.Point(795, 366);
             this.txtDigiSignDonglePwd.Name = "txtDigiSignDonglePwd";
             this.txtDigiSignDonglePwd.Size = new System.Drawing.Size(170, 24);
             this.txtDigiSignDonglePwd.TabIndex = 100;
             // 
             // zalverioLabel72
             // 
-            this.zalverioLabel72.Location = new System.Drawing.Point(670, 426);
+            this.zalverioLabel72.Location = new System.Drawing.Point(10, 399);
             this.zalverioLabel72.Name = "zalverioLabel72";
             this.zalverioLabel72.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel72.Text = "Digi Sign Locataion :";
             // 
             // txtDigiSignLocataion
             // 
-            this.txtDigiSignLocataion.Location = new System.Drawing.Point(790, 426);
+            this.txtDigiSignLocataion.Location = new System.Drawing.Point(135, 396);
             this.txtDigiSignLocataion.Name = "txtDigiSignLocataion";
             this.txtDigiSignLocataion.Size = new System.Drawing.Size(170, 24);
             this.txtDigiSignLocataion.TabIndex = 101;
             // 
             // zalverioLabel69
             // 
-            this.zalverioLabel69.Location = new System.Drawing.Point(10, 456);
+            this.zalverioLabel69.Location = new System.Drawing.Point(340, 399);
             this.zalverioLabel69.Name = "zalverioLabel69";
             this.zalverioLabel69.Size = new System.Drawing.Size(115, 20);
             this.zalverioLabel69.Text = "Digi Sign User Id :";
             // 
             // txtDigiSignUserId
             // 
-            this.txtDigiSignUserId.Location = new System.Drawing.Point(130, 456);
+            this.txtDigiSignUserId.Location = new System.Drawing.Point(465, 396);
             this.txtDigiSignUserId.Name = "txtDigiSignUserId";
             this.txtDigiSignUserId.Size = new System.Drawing.Size(170, 24);
             this.txtDigiSignUserId.TabIndex = 102;
             // 
             // zalverioLabel70
             // 
-            this.zalverioLabel70.Location = new System.Drawing.Point(340, 456);
+            this.zalverioLabel70.Location = new System.Drawing.Point(670, 429);
             this.zalverioLabel70.Name = "zalverioLabel70";
             this.zalverioLabel70.Size = new System.Drawing.Size(115, 20);
-            this.zalverioLabel70.Text = "Digi Sign User Id :";
+            this.zalverioLabel70.Text = "";
             // 
             // dialogCompLogo
             // 

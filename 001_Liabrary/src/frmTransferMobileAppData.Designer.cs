@@ -164,7 +164,7 @@ namespace Liabrary
             this.chkInwOutDet.Name = "chkInwOutDet";
             this.chkInwOutDet.Size = new System.Drawing.Size(175, 22);
             this.chkInwOutDet.TabIndex = 13;
-            this.chkInwOutDet.Text = "Inward / Outward Detail";
+            this.chkInwOutDet.Text = "In/Out Detail";
             // 
             // chkInwOutSumm
             // 
@@ -172,7 +172,7 @@ namespace Liabrary
             this.chkInwOutSumm.Name = "chkInwOutSumm";
             this.chkInwOutSumm.Size = new System.Drawing.Size(175, 22);
             this.chkInwOutSumm.TabIndex = 14;
-            this.chkInwOutSumm.Text = "Inward / Outward Summary";
+            this.chkInwOutSumm.Text = "In/Out Summary";
             // 
             // btnTransfer
             // 
