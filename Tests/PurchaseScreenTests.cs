@@ -188,6 +188,31 @@ namespace Tests
             Type(grd, nRow, "ColRate", nRate);
         }
 
+        // Picks the item of a line in its item cell, as the item lookup leaves it, and moves on,
+        // which validates the cell (the screen then fills the line from the item master).
+        static void PickItem(DataGridView grd, int nRow, int nItemId)
+        {
+            BindingSource det = (BindingSource)grd.DataSource;
+            if (grd.AllowUserToAddRows)
+            {
+                grd.AllowUserToAddRows = false;
+                det.ResetBindings(false);
+            }
+            if (nRow >= det.Count)
+                det.AddNew();
+            grd.Focus();
+            // The item cell takes no typing: the lookup puts the item there (the screens handle
+            // a changed read-only item cell in CellValidated).
+            grd.Columns["ColItemId"].ReadOnly = true;
+            grd.CurrentCell = grd.Rows[nRow].Cells["ColItemId"];
+            grd.CurrentCell.Value = nItemId;
+            // Mono's grid does not validate a cell that was not edited when the current cell
+            // moves on, as .NET's does; the grid raises CellValidated here as leaving it would.
+            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.CurrentCell.ColumnIndex, nRow) });
+            Pump(50);
+        }
+
         /// <summary>
         /// Purchase order from the menu: an order with two lines is saved with its number, found
         /// again through the list the View button shows, changed and deleted.
@@ -361,6 +386,44 @@ namespace Tests
                 Click(frm, "btnDelete");
                 Pump(1000);
                 Assert.Equal(0, Rows("Select PurcId from " + cDb + "PurcMst where PurcId = " + nPurcId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// GST on a purchase invoice line follows the supplier's state: 10 pieces at 10 of an 18%
+        /// item from a supplier in the company's state carry SGST 9 and CGST 9, from a supplier
+        /// of another state IGST 18; the bill comes to 118 either way.
+        /// </summary>
+        [Fact]
+        public void PurchaseInvoiceGstSplitsBySupplierState()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                foreach (int nAcc in new[] { nSupplier, nOtherStateSupplier })
+                {
+                    Click(frm, "btnAdd");
+                    Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                    Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nAcc;
+                    Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "19/06/2025";
+                    Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "19/06/2025";
+                    PickItem(grd, 0, nItem1);
+                    grd.Rows[0].Cells["ColRateApp"].Value = "Pcs";
+                    Type(grd, 0, "ColPcs", 10);
+                    var line = grd.Rows[0];
+                    string[] aGst = { "ColSGstPer", "ColCGstPer", "ColIGstPer", "ColSGstAmt", "ColCGstAmt", "ColIGstAmt" };
+                    double[] aExpected = nAcc == nSupplier ? new[] { 9d, 9d, 0d, 9d, 9d, 0d } : new[] { 0d, 0d, 18d, 0d, 0d, 18d };
+                    Assert.Equal(aExpected, aGst.Select(c => Extension.ToDouble(line.Cells[c].Value)));
+                    Assert.Equal(100d, Extension.ToDouble(line.Cells["colAmt"].Value));
+                    Assert.Equal(118d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
+                    Click(frm, "btnCancel");
+                }
                 frm.Close();
             }
             answering.Stop();
