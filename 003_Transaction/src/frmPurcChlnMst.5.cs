@@ -6,8 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models.PurcChlnMst;
 using System.Transactions;
-using ClosedXML.Excel;
-using DocumentFormat.OpenXml.Spreadsheet;
 using System.ComponentModel;
 
 namespace Transaction
