@@ -109,6 +109,11 @@ namespace Tests
             {
                 foreach (Form f in new ArrayList(Application.OpenForms))
                 {
+                    if (f is frmPrintOption && f.Visible)
+                    {
+                        ((Button)f.Controls["btnPrint"]).PerformClick();
+                        continue;
+                    }
                     if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
                         continue;
                     FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -214,8 +219,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// Purchase order from the menu: an order with two lines is saved with its number, found
-        /// again through the list the View button shows, changed and deleted.
+        /// Purchase order from the menu: an order with two lines is saved with its number,
+        /// changed, printed through its print file (the printer gets the filled template) and
+        /// deleted.
         /// </summary>
         [Fact]
         public void PurchaseOrderAddEditDelete()
@@ -250,6 +256,32 @@ namespace Tests
                 Ctl<TextBox>(frm, "txtRemarks").Text = "URGENT";
                 Click(frm, "btnSave");
                 Assert.Equal("URGENT", Extension.Tostring(BaseClass.ExecScalar("Select Remarks from " + cDb + "PurcOrdMst where PurcOrdId = " + nOrdId)).Trim());
+
+                // The print file: the order number on top, a line row of serial and item.
+                string cTemplate = PrintExcelFile.TemplatePath("PurcOrdTest.xlsx");
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(cTemplate));
+                using (var pkg = new OfficeOpenXml.ExcelPackage())
+                {
+                    var ws = pkg.Workbook.Worksheets.Add("Order");
+                    ws.Cells[1, 1].Value = "#OrdNo#";
+                    ws.Cells[2, 1].Value = "#SrNo#";
+                    ws.Cells[2, 2].Value = "#ItemName#";
+                    pkg.SaveAs(new System.IO.FileInfo(cTemplate));
+                }
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmPurcOrdMst'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmPurcOrdMst','mnuPurchaseOrder','PurcOrdTest.xlsx','PurcTestPrinter',1)");
+                string cPrinterDir = System.IO.Path.Combine(PrintExcelFile.PrinterFolder, "PurcTestPrinter");
+                if (System.IO.Directory.Exists(cPrinterDir))
+                    System.IO.Directory.Delete(cPrinterDir, true);
+                Click(frm, "btnPrint");
+                Pump(1000);
+                string cPrinted = System.IO.Directory.GetFiles(cPrinterDir).Single();
+                using (var pkg = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(cPrinted)))
+                {
+                    var ws = pkg.Workbook.Worksheets.First();
+                    Assert.Equal(Extension.ToInt32(ord.Rows[0]["OrdNo"]), Extension.ToInt32(ws.Cells[1, 1].Value));
+                    Assert.Equal(new[] { "PURC PEN", "PURC BOOK" }, new[] { Extension.Tostring(ws.Cells[2, 2].Value), Extension.Tostring(ws.Cells[3, 2].Value) });
+                }
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");
