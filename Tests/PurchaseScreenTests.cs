@@ -18,7 +18,7 @@ namespace Tests
     /// deletes it, and checks what landed in the company database.
     /// </summary>
     [Collection("Purchase screens")]
-    public class PurchaseScreenTests
+    public partial class PurchaseScreenTests
     {
         const string ComDb = "PurcScrTest";
         static readonly string SqlPort = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";

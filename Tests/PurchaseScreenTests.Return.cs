@@ -1,0 +1,57 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    // The purchase return's job. frmPurcRtnMst joins the build once its line model has
+    // RateAppOnField and FAmt (see the purchase screens' report); this file joins the test build
+    // with it.
+    public partial class PurchaseScreenTests
+    {
+        /// <summary>
+        /// Purchase return from the menu: goods going back to the supplier are saved with their
+        /// serial number, lines and journal (the supplier debited), and deleted with them.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnAddDeleteWithJournal()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcRtnMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nRtnBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
+                Ctl<TextBox>(frm, "txtSerialNo").Focus();
+                Pump(100);
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                Line(grd, 0, nItem1, 2, 10);
+                Line(grd, 1, nItem2, 1, 25);
+                Click(frm, "btnSave");
+
+                DataTable rtn = Rows("Select PurcRtnId,SerialNo from " + cDb + "PurcRtnMst where AccId = " + nSupplier);
+                Assert.Equal(1, rtn.Rows.Count);
+                int nRtnId = Extension.ToInt32(rtn.Rows[0]["PurcRtnId"]);
+                Assert.True(Extension.ToInt32(rtn.Rows[0]["SerialNo"]) > 0);
+                Assert.Equal(new[] { nItem1, nItem2 }, Rows("Select ItemId from " + cDb + "PurcRtnDet where PurcRtnId = " + nRtnId + " and isnull(ItemId,0) > 0 order by SrNo").AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])));
+                DataTable journal = Rows("Select DrAcId,CrAcId,Amount from " + cDb + "JournalMst where Entry = 'PRTN' and RecordId = " + nRtnId);
+                Assert.Contains(journal.AsEnumerable(), r => Extension.ToInt32(r["DrAcId"]) == nSupplier);
+
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(1000);
+                Assert.Equal(0, Rows("Select PurcRtnId from " + cDb + "PurcRtnMst where PurcRtnId = " + nRtnId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+    }
+}
