@@ -45,6 +45,12 @@ namespace Tests
         static bool lCompanyReady, lEInvoiceStarted;
 
         readonly List<string> Messages = new List<string>();
+
+        public SaleInvoiceScreenTests()
+        {
+            // As Program.Main sets it for the program: dates are day first.
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-GB");
+        }
         Func<string, DialogResult> Answer = text => DialogResult.No;
 
         static string RepoRoot()
@@ -106,6 +112,90 @@ namespace Tests
         {
             Assert.True(BaseClass.ExecuteSQL("Insert into " + GlobalVars.gCurDatabase + ".dbo." + cTable + " (" + cColumns + ") Values (" + cValues + ")"));
             return Extension.ToInt32(Scalar("Select max(" + cIdField + ") from " + GlobalVars.gCurDatabase + ".dbo." + cTable));
+        }
+
+
+        static DataTable Rows(string cSql)
+        {
+            DataTable tbl = new DataTable();
+            BaseClass.FillTable(tbl, cSql);
+            return tbl;
+        }
+
+        // Answers every message box the code under test shows, and keeps its text.
+        Timer StartAnswering()
+        {
+            Application.ThreadException += (s, e) => Messages.Add("Exception: " + e.Exception);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new ArrayList(Application.OpenForms))
+                {
+                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
+                        continue;
+                    FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    string text = f.Text + ": " + (fText?.GetValue(f) as string ?? "");
+                    Messages.Add(text);
+                    f.DialogResult = Answer(text);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static void Pump(int ms = 300)
+        {
+            var sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        static T OpenFromMenu<T>(Form mdi, string cForm, string cParam, string cMenu) where T : Form
+        {
+            BaseClass.OpenChildForm(mdi, cForm, cParam, null, cMenu);
+            Pump();
+            return mdi.MdiChildren.OfType<T>().Last();
+        }
+
+        static void Click(Form frm, string cButton)
+        {
+            ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
+            nav.Items[cButton].PerformClick();
+            Pump();
+        }
+
+        static void Leave(Form frm)
+        {
+            frm.ValidateChildren();
+            Pump(100);
+        }
+
+        // Types into a box as a user does: focus, text, then focus moves on (Validating, Validated).
+        static void Type(Form frm, string cName, string cText, string cNext)
+        {
+            Control c = frm.Controls.Find(cName, true)[0];
+            c.Focus();
+            Pump(50);
+            c.Text = cText;
+            frm.Controls.Find(cNext, true)[0].Focus();
+            Pump(100);
+        }
+
+        static T Ctl<T>(Form frm, string cName) where T : Control
+        {
+            return (T)frm.Controls.Find(cName, true)[0];
+        }
+
+        static int NewAccount(string cName, string cType, string cGstin = "", string cState = "GUJARAT")
+        {
+            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.AccMst where AccName = '" + cName + "'");
+            int nState = Extension.ToInt32(Scalar("Select min(StateId) from " + GlobalVars.gCurDatabase + ".dbo.StateMst where StateName = '" + cState + "'"));
+            if (nState == 0)
+                nState = Insert("StateMst", "StateId", "StateName", "'" + cState + "'");
+            return Insert("AccMst", "AccId", "AccName,AccType,NewGstNo,StateId,IsActive", "'" + cName + "','" + cType + "','" + cGstin + "'," + nState + ",'Y'");
         }
 
         static string Sha256(string s)
@@ -187,6 +277,64 @@ namespace Tests
                 Assert.Contains("Invalid Recipient GSTIN", Extension.Tostring(frm.TblDocs.Rows[0]["Result"]));
             }
             Assert.Equal("", Extension.Tostring(Scalar("Select isnull(eInvoiceIrn,'') From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = " + nSale)));
+        }
+
+        /// <summary>
+        /// General sale (GSAL) from the menu: an invoice of a gross amount is added for a
+        /// customer, saved with its journal (customer debited, book credited) and its bill, found
+        /// again, changed (the journal follows) and deleted.
+        /// </summary>
+        [Fact]
+        public void GeneralSaleAddEditDeleteWithJournal()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("GSAL BOOK", "SALES BOOK");
+            int nParty = NewAccount("GSAL CUSTOMER", "SALES");
+            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where Code = 'GSAL'");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmGenSaleMst>(mdi, "Transaction.frmGenSaleMst", "GSAL", "mnuGenSaleMst");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "15/06/2025";
+                Type(frm, "txtTGAmt", "1000", "cboStatus");
+                Click(frm, "btnSave");
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+
+                DataTable sale = Rows("Select SaleId,InvNo,NetAmt,AccId,BookId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where Code = 'GSAL'");
+                Assert.Equal(1, sale.Rows.Count);
+                int nSaleId = Extension.ToInt32(sale.Rows[0]["SaleId"]);
+                Assert.Equal(1, Extension.ToInt32(sale.Rows[0]["InvNo"]));
+                Assert.Equal(1000d, Extension.ToDouble(sale.Rows[0]["NetAmt"]));
+                string cJournal = "Select DrAcId,CrAcId,Amount from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'GSAL' and RecordId = " + nSaleId;
+                DataTable journal = Rows(cJournal);
+                Assert.Equal(1, journal.Rows.Count);
+                Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
+                Assert.Equal(nBook, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
+                Assert.Equal(1000d, Extension.ToDouble(journal.Rows[0]["Amount"]));
+                Assert.Equal(1000d, Extension.ToDouble(Scalar("Select Amount from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where Code = 'GSAL' and RecordId = " + nSaleId)));
+
+                // Found again by its number, changed: the journal follows.
+                ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleMst.InvNo,0) = 1";
+                Click(frm, "btnView");
+                Assert.Equal("1000.00", Extension.ToDouble(Ctl<TextBox>(frm, "txtTGAmt").Text).ToString("0.00"));
+                Click(frm, "btnEdit");
+                Type(frm, "txtTGAmt", "1500", "cboStatus");
+                Click(frm, "btnSave");
+                journal = Rows(cJournal);
+                Assert.Equal(1, journal.Rows.Count);
+                Assert.Equal(1500d, Extension.ToDouble(journal.Rows[0]["Amount"]));
+
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select SaleId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = " + nSaleId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
         }
     }
 }

@@ -1,13 +1,13 @@
 // SaleInv.Pending.cs: pieces the sale screens need and no area's file holds yet. For the lead to
 // fold in (the mode names belong with frmNavigation, framework; TaxPro with the outside services).
 //
-// needs that cannot be written here (members of other areas' classes in Liabrary):
-//   core:      OnlineFunc.SendSMS(string cMsg, string cMobNo, string cX, int nAccId, string cEntry,
-//              string cCode, int nRecordId, string cAddEdit, string cTemplate) returning Task,
-//              awaited by frmSaleMst.7.cs, frmSaleBrcdMst.8.cs, frmGenSaleMst.cs:782 (and
-//              frmBranchIssue.3.cs).
+// Members of other areas' classes that the sale screens call, held here as members of the
+// screens themselves until those classes have them (then remove them here):
+//   core:      OnlineFunc.SendSMS(cMsg, cMobNo, cX, nAccId, cEntry, cCode, nRecordId, cAddEdit,
+//              cTemplate), awaited after a save (frmSaleMst.7.cs, frmSaleBrcdMst.8.cs,
+//              frmGenSaleMst.cs:782); no SMS gateway can be reached here, so nothing is sent.
 //   framework: frmNavigation.lPackRevCal (frmSaleMSt.6.cs:464) and lBarcodeProdSr
-//              (frmSaleBrcdMst.5.cs:99), public bool settings like lPcsDefault1.
+//              (frmSaleBrcdMst.5.cs:99), screen settings like lPcsDefault1.
 //   schema:    AddToAdjBillMst with one more optional double after nCheese: frmSaleMst.7.cs:379
 //              and :400 pass 28 arguments (..., nWt 0, TAmt, 0, 0, 0, 0).
 //
@@ -17,6 +17,56 @@
 //   (frmSaleMst.14.cs, cast to int), eFormStatus.View (frmSaleMst.16.cs), EnumModes.AddNewModeFlags
 //   (frmSaleRtnMst.3.cs), EditMode.Off/kNoEdit (frmSaleBrcdMst.11.cs, frmSaleRtnMst.6.cs),
 //   EnumPubItemType (frmSaleRtnMst.7.cs, cast to int).
+namespace Transaction
+{
+    using System.Threading.Tasks;
+
+    public partial class frmSaleMst
+    {
+        public bool lPackRevCal;
+
+        private static class OnlineFunc
+        {
+            public static Task SendSMS(string cMsg, string cMobNo, string cX, int nAccId, string cEntry, string cCode, int nRecordId, string cAddEdit, string cTemplate)
+            {
+                return Task.CompletedTask;
+            }
+        }
+
+        private static void AddToAdjBillMst(int nRecordId, string cEntry, string cCode, string cMode, int nVouNo, string cVouChr, System.DateTime dDate,
+            int nDrAcId, int nCrAcId, double nAmount, string cRemarks, string cStatus, string cTaxType, string cBillNoChr, string cFormName, string cNarration,
+            int nItemId, double nPcs, double nBox, double nPCase, double nNetPcs, double nFCase, double nWt, double nTaxableAmt, double nQty, double nMtr, double nCheese, double nExtra)
+        {
+            Liabrary.BaseClass.AddToAdjBillMst(nRecordId, cEntry, cCode, cMode, nVouNo, cVouChr, dDate, nDrAcId, nCrAcId, nAmount, cRemarks, cStatus, cTaxType, cBillNoChr, cFormName, cNarration,
+                nItemId, nPcs, nBox, nPCase, nNetPcs, nFCase, nWt, nTaxableAmt, nQty, nMtr, nCheese);
+        }
+    }
+
+    public partial class frmSaleBrcdMst
+    {
+        public bool lBarcodeProdSr;
+
+        private static class OnlineFunc
+        {
+            public static Task SendSMS(string cMsg, string cMobNo, string cX, int nAccId, string cEntry, string cCode, int nRecordId, string cAddEdit, string cTemplate)
+            {
+                return Task.CompletedTask;
+            }
+        }
+    }
+
+    public partial class frmGenSaleMst
+    {
+        private static class OnlineFunc
+        {
+            public static Task SendSMS(string cMsg, string cMobNo, string cX, int nAccId, string cEntry, string cCode, int nRecordId, string cAddEdit, string cTemplate)
+            {
+                return Task.CompletedTask;
+            }
+        }
+    }
+}
+
 namespace Liabrary
 {
     // The WhatsApp sender the sale screens (and frmBankEntry) call after a save, behind the
