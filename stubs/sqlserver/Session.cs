@@ -316,6 +316,8 @@ public partial class Session
         {
             int number = e is SqlError se ? se.Number : e is PostgresException pe ? ErrorNumber(pe.SqlState) : 50000;
             string msg = e is PostgresException pe2 ? pe2.MessageText : e.Message;
+            msg = System.Text.RegularExpressions.Regex.Replace(msg, "^schema \"(.*)\" already exists$", "Database '$1' already exists. Choose a different database name.");
+            msg = System.Text.RegularExpressions.Regex.Replace(msg, "^schema \"(.*)\" does not exist$", "Database '$1' does not exist. Make sure that the name is entered correctly.");
             w.Message(0xAA, number, 16, msg, "STANDIN");
             Console.WriteLine("error " + number + ": " + msg + " in: " + sql + (lastPgSql != null ? "\n  as: " + lastPgSql : ""));
             return false;
