@@ -1,8 +1,11 @@
 using System;
+using System.Configuration;
 using System.Linq;
 using System.Threading.Tasks;
+using GENERAL;
 using Liabrary;
-using Microsoft.EntityFrameworkCore;
+using Liabrary.Models.BankMst;
+using Liabrary.Models.Services;
 using Transaction.Models.SaleMst;
 using Transaction.Models.Services;
 using Xunit;
@@ -15,14 +18,26 @@ namespace Tests
     /// </summary>
     public class DataLayerTests
     {
+        private static readonly Lazy<string> CompanyDb = new Lazy<string>(CreateCompanyDb);
+
+        // A company database of this run's own, made as frmCompMst makes one: Create Database, then
+        // frmUpdateTables "C" (the tables the models map); the server from GENERAL.exe.config.
+        private static string CreateCompanyDb()
+        {
+            Program.ReadSettings(ConfigurationManager.OpenExeConfiguration(typeof(frmMDI).Assembly.Location));
+            GlobalVars.gCurDatabase = "DataLayer" + DateTime.Now.ToString("MMddHHmmssfff");
+            Assert.True(BaseClass.ExecuteSQL("Create Database " + GlobalVars.gCurDatabase));
+            using (frmUpdateTables frm = new frmUpdateTables("C"))
+            {
+                frm.ShowDialog();
+                Assert.Empty(frm.Errors);
+            }
+            return GlobalVars.gCurDatabase;
+        }
+
         public DataLayerTests()
         {
-            GlobalVars.connectionString = "Data Source=127.0.0.1,1433;Initial Catalog=master;User ID=sa;Password=sa;Encrypt=False";
-            GlobalVars.gCurDatabase = "DataLayerTests";
-            using (var db = new SaleMstContext(GlobalVars.connectionString))
-            {
-                db.Database.EnsureCreated();
-            }
+            GlobalVars.gCurDatabase = CompanyDb.Value;
         }
 
         private static SaleMst NewInvoice(int nInvNo)
@@ -90,6 +105,52 @@ namespace Tests
             Assert.Equal(2, LineCount(nSaleId));
 
             service.Delete(nSaleId);
+        }
+    
+
+        /// <summary>
+        /// A bank line's Reference brings its bill and the bill's party: the credited account of a
+        /// payment (purchase) bill. DeleteBankDet removes a saved line at once, and the voucher
+        /// still saves afterwards.
+        /// </summary>
+        [Fact]
+        public async Task BankLineReferenceGivesBillAndPartyAndDeleteBankDetRemovesLineAtOnce()
+        {
+            int nBillId;
+            using (var db = new BankMstContext(GlobalVars.connectionString))
+            {
+                var book = new AccMst { AccName = "Purchase A/c" };
+                var party = new AccMst { AccName = "Supplier One" };
+                db.AccMst.AddRange(book, party);
+                db.SaveChanges();
+                var bill = new AdjBillMst { Entry = "PURC", Mode = "PMNT", BillNoChr = "P-7", DrAcId = book.AccId, CrAcId = party.AccId, Amount = 500 };
+                db.AdjBillMst.Add(bill);
+                db.SaveChanges();
+                nBillId = bill.AdjBillId;
+            }
+
+            var service = new BankMstService();
+            var voucher = new BankMst { Entry = "BVP", Mode = "PMNT", Voucher = 1, Date = new DateTime(2026, 4, 2), Amount = 300 };
+            voucher.BankDet.Add(new BankDet { SrNo = 1, AdjBillId = nBillId, AdjAmt = 300 });
+            voucher.BankDet.Add(new BankDet { SrNo = 2, AdjAmt = 0 });
+            service.Create(voucher);
+
+            voucher = await service.Details(voucher.BankId);
+            BankDet line = voucher.BankDet.First();
+            service.Reference(line);
+            Assert.Equal("P-7", line.AdjBill.BillNoChr);
+            Assert.Equal("Supplier One", line.BillAcc.AccName);
+
+            BankDet second = voucher.BankDet.Last();
+            service.DeleteBankDet(second.BankDetId);
+            using (var db = new BankMstContext(GlobalVars.connectionString))
+            {
+                Assert.Equal(1, db.BankDet.Count(p => p.BankId == voucher.BankId));
+            }
+            voucher.BankDet.Remove(second);
+            voucher.Remarks = "edited";
+            service.Edit(voucher);
+            Assert.Equal("edited", (await new BankMstService().Details(voucher.BankId)).Remarks);
         }
     }
 }

@@ -21,7 +21,6 @@ namespace Liabrary.Models.BankMst
         public double? TotLess { get; set; }
         public int? SrNo { get; set; }
         public double? AcEfctTotAdd { get; set; }
-        public string BillAcc { get; set; }
         public string Entry { get; set; }
         public int? Fld1AccId { get; set; }
         public string Fld1AdLsSign { get; set; }
@@ -50,5 +49,9 @@ namespace Liabrary.Models.BankMst
 
         public virtual BankMst Bank { get; set; }
         public virtual AdjBillMst AdjBill { get; set; }
+        /// <summary>
+        /// The party account of the bill (AdjBill), not a column: filled by BankMstService.Reference.
+        /// </summary>
+        public virtual AccMst BillAcc { get; set; }
     }
 }

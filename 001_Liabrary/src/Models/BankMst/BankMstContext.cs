@@ -6,8 +6,9 @@ using Microsoft.EntityFrameworkCore;
 namespace Liabrary.Models.BankMst
 {
     /// <summary>
-    /// Cash and bank vouchers, their bill-adjustment lines and the bills those lines settle, in
-    /// the open company's database (GlobalVars.gCurDatabase, as read at construction).
+    /// Cash and bank vouchers, their bill-adjustment lines, the bills those lines settle and the
+    /// bills' accounts, in the open company's database (GlobalVars.gCurDatabase, as read at
+    /// construction).
     /// </summary>
     public class BankMstContext : DbContext
     {
@@ -38,6 +39,7 @@ namespace Liabrary.Models.BankMst
         public virtual DbSet<BankMst> BankMst { get; set; }
         public virtual DbSet<BankDet> BankDet { get; set; }
         public virtual DbSet<AdjBillMst> AdjBillMst { get; set; }
+        public virtual DbSet<AccMst> AccMst { get; set; }
 
         protected override void OnModelCreating(ModelBuilder modelBuilder)
         {
@@ -58,11 +60,18 @@ namespace Liabrary.Models.BankMst
                 entity.HasOne(d => d.AdjBill)
                     .WithMany()
                     .HasForeignKey(d => d.AdjBillId);
+
+                entity.Ignore(d => d.BillAcc);
             });
 
             modelBuilder.Entity<AdjBillMst>(entity =>
             {
                 entity.HasKey(e => e.AdjBillId);
+            });
+
+            modelBuilder.Entity<AccMst>(entity =>
+            {
+                entity.HasKey(e => e.AccId);
             });
 
             foreach (var property in modelBuilder.Model.GetEntityTypes().SelectMany(t => t.GetProperties())

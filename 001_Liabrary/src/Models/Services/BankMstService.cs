@@ -40,9 +40,19 @@ namespace Liabrary.Models.Services
             }
         }
 
+        /// <summary>
+        /// Loads the line's bill, and the bill's party account into BillAcc: the debited account of
+        /// a receipt bill (sale), the credited one of a payment bill (purchase), as AddToAdjBillMst
+        /// writes them.
+        /// </summary>
         public void Reference(BankDet bankDet)
         {
             LoadReferences(bankDet, bankDet.BankDetId.ToInt32());
+            if (bankDet.AdjBill != null)
+            {
+                int nAccId = Extension.Tostring(bankDet.AdjBill.Mode).Trim() == "PMNT" ? bankDet.AdjBill.CrAcId.ToInt32() : bankDet.AdjBill.DrAcId.ToInt32();
+                bankDet.BillAcc = db.AccMst.Find(nAccId);
+            }
         }
     }
 }

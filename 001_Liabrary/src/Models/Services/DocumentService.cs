@@ -32,15 +32,19 @@ namespace Liabrary.Models.Services
         /// </summary>
         protected abstract void LoadLines(TMst mst);
 
-        public async Task<TMst> Details(int id)
+        /// <summary>
+        /// Reads synchronously: the screens await it on the UI thread, and the SQL client's
+        /// asynchronous reads do not complete under Mono.
+        /// </summary>
+        public Task<TMst> Details(int id)
         {
             db = NewContext();
-            TMst mst = await db.Set<TMst>().FindAsync(id);
+            TMst mst = db.Set<TMst>().Find(id);
             if (mst != null)
             {
                 LoadLines(mst);
             }
-            return mst;
+            return Task.FromResult(mst);
         }
 
         /// <summary>
