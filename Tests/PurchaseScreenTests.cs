@@ -14,8 +14,8 @@ namespace Tests
     /// <summary>
     /// The purchase screens as frmMDI opens them: order (PORD), challan (PCHL), invoice (PURC),
     /// return (PRTN) and inquiry, against the SQL Server stand-in. Each job adds a document with
-    /// two lines through the screen's navigator and grid, saves it, finds it again, edits and
-    /// deletes it, and checks what landed in the company database.
+    /// two lines through the screen's navigator and grid, saves it, checks what landed in the
+    /// company database and deletes it; the order is also changed and printed.
     /// </summary>
     [Collection("Purchase screens")]
     public partial class PurchaseScreenTests
