@@ -14,11 +14,11 @@ namespace Tests
     /// <summary>
     /// The purchase screens as frmMDI opens them: order (PORD), challan (PCHL), invoice (PURC),
     /// return (PRTN) and inquiry, against the SQL Server stand-in. Each job adds a document with
-    /// two lines through the screen's navigator and grid, saves it, finds it again, edits and
-    /// deletes it, and checks what landed in the company database.
+    /// two lines through the screen's navigator and grid, saves it, checks what landed in the
+    /// company database and deletes it; the order is also changed and printed.
     /// </summary>
     [Collection("Purchase screens")]
-    public class PurchaseScreenTests
+    public partial class PurchaseScreenTests
     {
         const string ComDb = "PurcScrTest";
         static readonly string SqlPort = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
@@ -109,6 +109,11 @@ namespace Tests
             {
                 foreach (Form f in new ArrayList(Application.OpenForms))
                 {
+                    if (f is frmPrintOption && f.Visible)
+                    {
+                        ((Button)f.Controls["btnPrint"]).PerformClick();
+                        continue;
+                    }
                     if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
                         continue;
                     FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -188,9 +193,35 @@ namespace Tests
             Type(grd, nRow, "ColRate", nRate);
         }
 
+        // Picks the item of a line in its item cell, as the item lookup leaves it, and moves on,
+        // which validates the cell (the screen then fills the line from the item master).
+        static void PickItem(DataGridView grd, int nRow, int nItemId)
+        {
+            BindingSource det = (BindingSource)grd.DataSource;
+            if (grd.AllowUserToAddRows)
+            {
+                grd.AllowUserToAddRows = false;
+                det.ResetBindings(false);
+            }
+            if (nRow >= det.Count)
+                det.AddNew();
+            grd.Focus();
+            // The item cell takes no typing: the lookup puts the item there (the screens handle
+            // a changed read-only item cell in CellValidated).
+            grd.Columns["ColItemId"].ReadOnly = true;
+            grd.CurrentCell = grd.Rows[nRow].Cells["ColItemId"];
+            grd.CurrentCell.Value = nItemId;
+            // Mono's grid does not validate a cell that was not edited when the current cell
+            // moves on, as .NET's does; the grid raises CellValidated here as leaving it would.
+            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.CurrentCell.ColumnIndex, nRow) });
+            Pump(50);
+        }
+
         /// <summary>
-        /// Purchase order from the menu: an order with two lines is saved with its number, found
-        /// again through the list the View button shows, changed and deleted.
+        /// Purchase order from the menu: an order with two lines is saved with its number,
+        /// changed, printed through its print file (the printer gets the filled template) and
+        /// deleted.
         /// </summary>
         [Fact]
         public void PurchaseOrderAddEditDelete()
@@ -225,6 +256,32 @@ namespace Tests
                 Ctl<TextBox>(frm, "txtRemarks").Text = "URGENT";
                 Click(frm, "btnSave");
                 Assert.Equal("URGENT", Extension.Tostring(BaseClass.ExecScalar("Select Remarks from " + cDb + "PurcOrdMst where PurcOrdId = " + nOrdId)).Trim());
+
+                // The print file: the order number on top, a line row of serial and item.
+                string cTemplate = PrintExcelFile.TemplatePath("PurcOrdTest.xlsx");
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(cTemplate));
+                using (var pkg = new OfficeOpenXml.ExcelPackage())
+                {
+                    var ws = pkg.Workbook.Worksheets.Add("Order");
+                    ws.Cells[1, 1].Value = "#OrdNo#";
+                    ws.Cells[2, 1].Value = "#SrNo#";
+                    ws.Cells[2, 2].Value = "#ItemName#";
+                    pkg.SaveAs(new System.IO.FileInfo(cTemplate));
+                }
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmPurcOrdMst'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmPurcOrdMst','mnuPurchaseOrder','PurcOrdTest.xlsx','PurcTestPrinter',1)");
+                string cPrinterDir = System.IO.Path.Combine(PrintExcelFile.PrinterFolder, "PurcTestPrinter");
+                if (System.IO.Directory.Exists(cPrinterDir))
+                    System.IO.Directory.Delete(cPrinterDir, true);
+                Click(frm, "btnPrint");
+                Pump(1000);
+                string cPrinted = System.IO.Directory.GetFiles(cPrinterDir).Single();
+                using (var pkg = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(cPrinted)))
+                {
+                    var ws = pkg.Workbook.Worksheets.First();
+                    Assert.Equal(Extension.ToInt32(ord.Rows[0]["OrdNo"]), Extension.ToInt32(ws.Cells[1, 1].Value));
+                    Assert.Equal(new[] { "PURC PEN", "PURC BOOK" }, new[] { Extension.Tostring(ws.Cells[2, 2].Value), Extension.Tostring(ws.Cells[3, 2].Value) });
+                }
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");
@@ -361,6 +418,44 @@ namespace Tests
                 Click(frm, "btnDelete");
                 Pump(1000);
                 Assert.Equal(0, Rows("Select PurcId from " + cDb + "PurcMst where PurcId = " + nPurcId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// GST on a purchase invoice line follows the supplier's state: 10 pieces at 10 of an 18%
+        /// item from a supplier in the company's state carry SGST 9 and CGST 9, from a supplier
+        /// of another state IGST 18; the bill comes to 118 either way.
+        /// </summary>
+        [Fact]
+        public void PurchaseInvoiceGstSplitsBySupplierState()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                foreach (int nAcc in new[] { nSupplier, nOtherStateSupplier })
+                {
+                    Click(frm, "btnAdd");
+                    Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                    Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nAcc;
+                    Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "19/06/2025";
+                    Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "19/06/2025";
+                    PickItem(grd, 0, nItem1);
+                    grd.Rows[0].Cells["ColRateApp"].Value = "Pcs";
+                    Type(grd, 0, "ColPcs", 10);
+                    var line = grd.Rows[0];
+                    string[] aGst = { "ColSGstPer", "ColCGstPer", "ColIGstPer", "ColSGstAmt", "ColCGstAmt", "ColIGstAmt" };
+                    double[] aExpected = nAcc == nSupplier ? new[] { 9d, 9d, 0d, 9d, 9d, 0d } : new[] { 0d, 0d, 18d, 0d, 0d, 18d };
+                    Assert.Equal(aExpected, aGst.Select(c => Extension.ToDouble(line.Cells[c].Value)));
+                    Assert.Equal(100d, Extension.ToDouble(line.Cells["colAmt"].Value));
+                    Assert.Equal(118d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
+                    Click(frm, "btnCancel");
+                }
                 frm.Close();
             }
             answering.Stop();

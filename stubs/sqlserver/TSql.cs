@@ -360,7 +360,7 @@ static class TSql
         }
     }
 
-    /// <summary>isnull, convert, cast, dateadd/datediff/datename/datepart, count; innermost first.</summary>
+    /// <summary>isnull, convert, cast, dateadd/datediff/datename/datepart; innermost first.</summary>
     static void Functions(List<Tok> t)
     {
         for (int i = t.Count - 2; i >= 0; i--)
@@ -378,7 +378,9 @@ static class TSql
                     {
                         ReadType(t, args[0].s, out string word, out string targs);
                         string w = word.ToLowerInvariant();
-                        string expr = Text(t, args[1].s, args[1].e);
+                        var exprToks = t.GetRange(args[1].s, args[1].e - args[1].s);
+                        Names(exprToks);
+                        string expr = Join(exprToks);
                         string style = args.Count > 2 ? Text(t, args[2].s, args[2].e) : "NULL";
                         string repl;
                         if (w is "varchar" or "nvarchar" or "char" or "nchar")
@@ -406,12 +408,6 @@ static class TSql
                 case "DATEADD": case "DATEDIFF": case "DATENAME": case "DATEPART":
                     if (args.Count > 0 && args[0].e - args[0].s == 1 && t[args[0].s].Kind == 'W')
                         t[args[0].s] = R("'" + t[args[0].s].Text.ToLowerInvariant() + "'");
-                    break;
-                case "COUNT": case "COUNT_BIG":
-                    if (close + 1 < t.Count && t[close + 1].Is("OVER")) break;
-                    t.Insert(close + 1, R(u == "COUNT" ? "AS int)" : "AS bigint)"));
-                    t[i] = R("count");
-                    t.Insert(i, R("CAST("));
                     break;
             }
         }
@@ -683,7 +679,16 @@ static class TSql
     public static Dictionary<string, string> NamesOf(List<Tok> t)
     {
         var d = new Dictionary<string, string>();
-        for (int i = 0; i < t.Count; i++)
+        // a SELECT's names are those of its select list: "select *" keeps the spelling of the DDL
+        int end = t.Count, depth = 0;
+        if (t[0].Is("SELECT"))
+            for (int i = 1; i < t.Count; i++)
+            {
+                if (t[i].Is("(")) depth++;
+                else if (t[i].Is(")")) depth--;
+                else if (depth == 0 && t[i].Is("FROM")) { end = i; break; }
+            }
+        for (int i = 0; i < end; i++)
         {
             if (!IsName(t[i])) continue;
             string l = t[i].Text.ToLowerInvariant();
