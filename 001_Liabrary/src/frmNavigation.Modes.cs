@@ -33,3 +33,52 @@ namespace Liabrary
 
     public enum enumObjOperation { objView = 0, objAdd = 1, objEdit = 2 }
 }
+
+namespace Liabrary
+{
+    // More names of the same values, compared with a cast (enums) or without one (int constants).
+    public enum EnumMode { ViewMode = 0, AddRecord = 1, EditRecord = 2 }
+
+    public enum EnumAddEditMode { View = 0, Add = 1, Edit = 2 }
+
+    public enum EnumPubItemType { None = 0, AddMode = 1, EditMode = 2 }
+
+    public static class ADDMODE
+    {
+        public const int VIEW = 0, ADD = 1, EDIT = 2;
+    }
+
+    public static class AddEditMode
+    {
+        public const int VIEW = 0, ADD = 1, EDIT = 2;
+    }
+
+    public static class eAddEditMode
+    {
+        public const int ADD_MODE = 1;
+    }
+
+    public static class eFormStatus
+    {
+        public const int View = 0, Add = 1, Edit = 2;
+    }
+
+    public static class EditMode
+    {
+        public const int Off = 0, kNoEdit = 0, Add = 1, Edit = 2;
+    }
+
+    public static class EnumModes
+    {
+        public static class AddNewModeFlags
+        {
+            public const int None = 0, Add = 1, Edit = 2;
+        }
+    }
+
+    // Save is no mode of the screen: nAddEditMode never equals it.
+    public static class EnumNavigation
+    {
+        public enum EnumButtonMode { None = 0, Add = 1, Modify = 2, Save = 3 }
+    }
+}

@@ -81,6 +81,9 @@ namespace Liabrary
         public bool lSummarised;
         public bool lPcsDefault1;
         public bool lLumSum;
+        public bool lPackRevCal;
+        public bool lBarcodeProdSr;
+        public bool lActiveRateListMst;
         public bool msgInsertNotify = true;
         public bool msgUpdateAlert = true;
         public bool msgUpdateNotify = true;
@@ -188,6 +191,12 @@ namespace Liabrary
             RaiseAfter(InsertAfter_Click, sender);
         }
 
+        // Starts a new document as the Add button does (a screen that starts one from code).
+        protected void RaiseInsert_Click()
+        {
+            btnAdd_Click(btnAdd, EventArgs.Empty);
+        }
+
         // Edit: EditBefore (cancels when the document may not change), change mode, EditAfter.
         private void btnEdit_Click(object sender, EventArgs e)
         {
@@ -237,7 +246,8 @@ namespace Liabrary
         }
 
         // The toolbar takes no focus, so the control being typed in is still active: its grid
-        // edit is ended and its bindings are written, as leaving it would.
+        // edit is ended and its bindings are written, as leaving it would (a ScreenBinding field
+        // only when its control's value changed).
         private void WriteActiveControl()
         {
             Control ctrl = ActiveControl;
@@ -248,7 +258,12 @@ namespace Liabrary
                 if (ctrl is DataGridView grd)
                     grd.EndEdit();
                 foreach (Binding b in ctrl.DataBindings)
-                    b.WriteValue();
+                {
+                    if (b is ScreenBinding.Field field)
+                        field.WriteChanged();
+                    else
+                        b.WriteValue();
+                }
             }
         }
 
