@@ -142,11 +142,11 @@ namespace Transaction
             if (!DesignMode)
             {
                 cboBookId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", bindingSource, "BookId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-                txtChlDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "ChlDt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
+                txtChlDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "ChlDt", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "", "dd/MM/yyyy"));
                 txtChlNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "ChlNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
                 txtChlChr.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "ChlChr", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
                 cboTaxType.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "TaxType", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-                txtChlTime.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "ChlTime", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "hh:mm tt"));
+                txtChlTime.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "ChlTime", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "", "hh:mm tt"));
                 cboAccId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", bindingSource, "AccId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
                 cboDAccId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", bindingSource, "DAccId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
                 cboAgentId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", bindingSource, "AgentId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
@@ -155,7 +155,7 @@ namespace Transaction
                 cboLocalOgs.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "LocalOgs", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
                 cboTransportId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", bindingSource, "TransportId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
                 txtLrNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "LrNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-                txtLrDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "LrDt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
+                txtLrDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "LrDt", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "", "dd/MM/yyyy"));
                 txtOrderNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "OrderNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
                 cboStationId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", bindingSource, "StationId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
                 cboTStationId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", bindingSource, "TStationId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
@@ -169,7 +169,7 @@ namespace Transaction
                 txtContainerSealNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "ContainerSealNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
                 txtDimension.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "Dimension", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
                 txteBillNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "eBillNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-                txteBillDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "eBillDt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
+                txteBillDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "eBillDt", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "", "dd/MM/yyyy"));
                 txtNetAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "NetAmt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
                 txtRemarks.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "Remarks", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             }

@@ -118,7 +118,6 @@ namespace Transaction
             this.cboBookId.SQLQuery.Add("from CurrDb.AccMst AM");
             this.cboBookId.SQLQuery.Add("where AM.AccType = 'SALES BOOK'");
             this.cboBookId.SQLQuery.Add("order by AM.AccName");
-            this.cboBookId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "BookId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // zalverioLabel7
             this.zalverioLabel7.Name = "zalverioLabel7";
             this.zalverioLabel7.Text = "&Date :";
@@ -133,7 +132,6 @@ namespace Transaction
             this.txtOrdDt.Mask = "00/00/0000";
             this.txtOrdDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.txtOrdDt.Mendatory = true;
-            this.txtOrdDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "OrdDt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "dd/MM/yyyy"));
             // zalverioLabel8
             this.zalverioLabel8.Name = "zalverioLabel8";
             this.zalverioLabel8.Text = "Order No. :";
@@ -147,7 +145,6 @@ namespace Transaction
             this.txtOrdNo.DisplayFormat = "N0";
             this.txtOrdNo.MaxLength = 20;
             this.txtOrdNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtOrdNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "OrdNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // zalverioLabel2
             this.zalverioLabel2.Name = "zalverioLabel2";
             this.zalverioLabel2.Text = "Party :";
@@ -188,7 +185,6 @@ namespace Transaction
             this.cboAccId.SQLQuery.Add("left join CurrDb.StateMst StateMst on StateMst.StateId = AM.StateId");
             this.cboAccId.SQLQuery.Add("where AM.AccType In ('COMMON','SALES','PURCHASE','CASH')");
             this.cboAccId.SQLQuery.Add("order by AM.AccName");
-            this.cboAccId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AccId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // zalverioLabel4
             this.zalverioLabel4.Name = "zalverioLabel4";
             this.zalverioLabel4.Text = "Agent :";
@@ -213,7 +209,6 @@ namespace Transaction
             this.cboAgentId.SQLQuery.Add("from CurrDb.AccMst");
             this.cboAgentId.SQLQuery.Add("where AccType = 'AGENT'");
             this.cboAgentId.SQLQuery.Add("order by AccName");
-            this.cboAgentId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AgentId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // txtOrdChr
             this.txtOrdChr.Name = "txtOrdChr";
             this.txtOrdChr.Location = new System.Drawing.Point(555, 75);
@@ -221,7 +216,6 @@ namespace Transaction
             this.txtOrdChr.DataType = Liabrary.enumDataType.Char;
             this.txtOrdChr.DisplayFormat = "";
             this.txtOrdChr.MaxLength = 3;
-            this.txtOrdChr.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "OrdChr", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // zalverioLabel5
             this.zalverioLabel5.Name = "zalverioLabel5";
             this.zalverioLabel5.Text = "Area :";
@@ -273,7 +267,6 @@ namespace Transaction
             this.cboLocalOgs.ColsToDisp = 1;
             this.cboLocalOgs.Database = Liabrary.enumDatabase.CurrDb;
             this.cboLocalOgs.Items.AddRange(new object[] { "Local", "Ogs", "Export", "Import" });
-            this.cboLocalOgs.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "LocalOgs", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // zalverioLabel17
             this.zalverioLabel17.Name = "zalverioLabel17";
             this.zalverioLabel17.Text = "Transport :";
@@ -296,7 +289,6 @@ namespace Transaction
             this.cboTransportId.SQLQuery.Add("select  TransportName,  TransportId ");
             this.cboTransportId.SQLQuery.Add("from CurrDb.TransportMst");
             this.cboTransportId.SQLQuery.Add("order by TransportName");
-            this.cboTransportId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "TransportId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // zalverioLabel25
             this.zalverioLabel25.Name = "zalverioLabel25";
             this.zalverioLabel25.Text = "LrNo :";
@@ -309,7 +301,6 @@ namespace Transaction
             this.txtLrNo.DataType = Liabrary.enumDataType.Char;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.MaxLength = 50;
-            this.txtLrNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "LrNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // zalverioLabel35
             this.zalverioLabel35.Name = "zalverioLabel35";
             this.zalverioLabel35.Text = "&LrDate :";
@@ -401,7 +392,6 @@ namespace Transaction
             this.cboCurrencyId.SQLQuery.Add("select  CurrencyName,  CurrencyId ");
             this.cboCurrencyId.SQLQuery.Add("from CurrDb.CurrencyMst");
             this.cboCurrencyId.SQLQuery.Add("order by CurrencyName");
-            this.cboCurrencyId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "CurrencyId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // lblCurrencyRate
             this.lblCurrencyRate.Name = "lblCurrencyRate";
             this.lblCurrencyRate.Text = "Rate :";
@@ -428,14 +418,13 @@ namespace Transaction
             this.txtCurrencyAmt.DisplayFormat = "N2";
             this.txtCurrencyAmt.MaxLength = 9;
             this.txtCurrencyAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtCurrencyAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "CurrencyAmt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // grdPurc
             this.grdPurc.Name = "grdPurc";
             this.grdPurc.Location = new System.Drawing.Point(10, 230);
             this.grdPurc.Size = new System.Drawing.Size(970, 260);
             this.grdPurc.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.grdPurc.AllowUserToAddRows = false;
-            this.grdPurc.AllowUserToDeleteRows = false;
+            this.grdPurc.AllowUserToAddRows = true;
+            this.grdPurc.AllowUserToDeleteRows = true;
             this.grdPurc.AllowUserToResizeRows = false;
             this.grdPurc.RowHeadersWidth = 30;
             this.grdPurc.TabOnEnterKey = true;
@@ -821,6 +810,17 @@ namespace Transaction
             this.Controls.Add(this.grdPurc);
             this.Controls.Add(this.zalverioLabel3);
             this.Controls.Add(this.txtRemarks);
+            this.cboBookId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "BookId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtOrdDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "OrdDt", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "", "dd/MM/yyyy"));
+            this.txtOrdNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "OrdNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cboAccId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AccId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cboAgentId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AgentId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtOrdChr.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "OrdChr", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cboLocalOgs.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "LocalOgs", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cboTransportId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "TransportId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtLrNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "LrNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cboCurrencyId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "CurrencyId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtCurrencyAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "CurrencyAmt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.EntityName = "SaleInqMst";
             this.Name = "frmSaleInquiryMst";
             this.Text = "Sale Inquiry";
