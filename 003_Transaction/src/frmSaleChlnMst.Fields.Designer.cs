@@ -141,6 +141,8 @@ namespace Transaction
         {
             if (!DesignMode)
             {
+                // the detail source follows the line the grid adds, as on .NET (Transport.Pending.cs)
+                Liabrary.AddNewFollowsItem.Follow(bindingSourceDet, grdPurc);
                 cboBookId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", bindingSource, "BookId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
                 txtChlDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "ChlDt", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "", "dd/MM/yyyy"));
                 txtChlNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "ChlNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));

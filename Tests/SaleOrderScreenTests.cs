@@ -1,0 +1,245 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The sale order (frmSaleOrdMst) as frmMDI opens it, on the SQL Server stand-in, with a
+    /// company made by frmUpdateTables and the sample masters (SampleData.sql).
+    /// </summary>
+    [Collection("Sale order screens")]
+    public class SaleOrderScreenTests
+    {
+        const string ComDb = "SaleOrdTest";
+        const string CurDb = ComDb + "Yr2025Id1";
+        static readonly string SqlPort = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
+        static readonly object SetupLock = new object();
+        static bool lCompanyReady;
+
+        // Message boxes the screens showed (caption: text), answered by Answer.
+        readonly List<string> Messages = new List<string>();
+        Func<string, DialogResult> Answer = text => text.Contains("Print") ? DialogResult.No : DialogResult.Yes;
+
+        static string SqlFile(string cName)
+        {
+            string cDir = AppDomain.CurrentDomain.BaseDirectory;
+            while (cDir != null && !File.Exists(Path.Combine(cDir, "001_Liabrary", "src", "Sql", cName)))
+                cDir = Path.GetDirectoryName(cDir.TrimEnd(Path.DirectorySeparatorChar));
+            return Path.Combine(cDir, "001_Liabrary", "src", "Sql", cName);
+        }
+
+        static void LoadSampleData(string cDatabase)
+        {
+            var csb = new SqlConnectionStringBuilder(GlobalVars.connectionString) { InitialCatalog = cDatabase };
+            using (var cn = new SqlConnection(csb.ConnectionString))
+            {
+                cn.Open();
+                foreach (string cBatch in frmUpdateTables.SplitBatches(File.ReadAllText(SqlFile("SampleData.sql"))))
+                    using (var cmd = new SqlCommand(cBatch, cn))
+                        cmd.ExecuteNonQuery();
+            }
+        }
+
+        // The common database and one company (CompId 1, 2025-26, in Gujarat) with its database
+        // made by frmUpdateTables "C" and the sample masters, opened as Program opens it.
+        static void OpenTestCompany()
+        {
+            lock (SetupLock)
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
+                GlobalVars.connectionString = "Data Source=127.0.0.1," + SqlPort + ";Initial Catalog=master;User ID=sa;Password=General#2026;Encrypt=False";
+                GlobalVars.gComDatabase = ComDb;
+                GlobalVars.gComDatabaseWithPath = "C:\\GeneralData\\" + ComDb;
+                GlobalVars.gCurrUserName = "Admin";
+                GlobalVars.gnBranchId = 0;
+                if (!lCompanyReady)
+                {
+                    BaseClass.ExecuteSQL("Drop Database " + CurDb);
+                    BaseClass.ExecuteSQL("Drop Database " + ComDb);
+                    GENERAL.Program.CreateCommonTables();
+                    LoadSampleData(ComDb);
+                    BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst On");
+                    BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.CompMst (CompId,CompName,FromDate,ToDate,DbName,CompSymbol,StateId) Values (1,'SALE ORDER TEST CO','20250401','20260331','" + CurDb + "','ST'," +
+                                         "(Select min(StateId) from " + ComDb + ".dbo.StateMst where StateName = 'GUJARAT'))");
+                    BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst Off");
+                    BaseClass.ExecuteSQL("Create Database " + CurDb);
+                    GlobalVars.gCurDatabase = CurDb;
+                    using (var frm = new frmUpdateTables("C"))
+                        frm.UpdateTables();
+                    LoadSampleData(CurDb);
+                    lCompanyReady = true;
+                }
+                GlobalVars.gnCompId = 1;
+                GENERAL.Program.OpenCompany();
+            }
+        }
+
+        static int Id(string cSql)
+        {
+            return Extension.ToInt32(BaseClass.ExecScalar(cSql.Replace("Cur.", CurDb + ".dbo.")));
+        }
+
+        static DataTable Rows(string cSql)
+        {
+            DataTable tbl = new DataTable();
+            BaseClass.FillTable(tbl, cSql.Replace("Cur.", CurDb + ".dbo."));
+            return tbl;
+        }
+
+        Timer StartAnswering()
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new ArrayList(Application.OpenForms))
+                {
+                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
+                        continue;
+                    FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    string text = f.Text + ": " + (fText?.GetValue(f) as string ?? "");
+                    Messages.Add(text);
+                    f.DialogResult = Answer(text);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static void Pump(int ms = 300)
+        {
+            var sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        static void Click(Form frm, string cButton)
+        {
+            ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
+            nav.Items[cButton].PerformClick();
+            Pump();
+        }
+
+        static T Ctl<T>(Form frm, string cName) where T : Control
+        {
+            return (T)frm.Controls.Find(cName, true)[0];
+        }
+
+        // Puts a value into a cell of the line grid as a user does: the cell becomes current,
+        // a text cell takes the value in edit mode (so CellValidated works the line out when it
+        // is left), a lookup cell takes the picked value as the lookup list gives it.
+        static void SetCell(DataGridView grd, int nRow, string cColumn, object oValue)
+        {
+            grd.Focus();
+            grd.CurrentCell = grd[cColumn, nRow];
+            if (grd.Columns[cColumn] is DataGridViewComboBoxColumn)
+            {
+                grd.CurrentCell.Value = oValue;
+            }
+            else
+            {
+                grd.BeginEdit(true);
+                grd.EditingControl.Text = Convert.ToString(oValue, CultureInfo.InvariantCulture);
+                grd.NotifyCurrentCellDirty(true);
+                grd.EndEdit();
+            }
+            grd.CurrentCell = grd[grd.Columns["ColRemarks"].Index, nRow];
+            Pump(100);
+        }
+
+        // A new order of the party on the date with the lines (item name, pieces, rate) typed in,
+        // the form left in add mode.
+        static DataGridView NewOrder(Form frm, string cParty, string cDate, params (string cItem, double nPcs, double nRate)[] aLines)
+        {
+            Click(frm, "btnAdd");
+            Ctl<ComboBox>(frm, "cboAccId").SelectedValue = Id("Select AccId from Cur.AccMst where AccName = '" + cParty + "'");
+            var txtOrdDt = Ctl<MaskedTextBox>(frm, "txtOrdDt");
+            txtOrdDt.Text = cDate;
+            txtOrdDt.DataBindings["Text"].WriteValue();
+            var grd = Ctl<DataGridView>(frm, "grdPurc");
+            for (int i = 0; i < aLines.Length; i++)
+            {
+                SetCell(grd, i, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = '" + aLines[i].cItem + "'"));
+                SetCell(grd, i, "ColRateApp", "Pcs");
+                SetCell(grd, i, "ColPcs", aLines[i].nPcs);
+                SetCell(grd, i, "ColRate", aLines[i].nRate);
+            }
+            return grd;
+        }
+
+        static Form OpenOrder(Form mdi, string cParam, string cMenu)
+        {
+            BaseClass.OpenChildForm(mdi, "Transaction.frmSaleOrdMst", cParam, null, cMenu);
+            Pump();
+            return mdi.MdiChildren.Last();
+        }
+
+        /// <summary>
+        /// Sale order from the menu: an order is saved with its header (number, the number text
+        /// made of company symbol, month, padded number and year) and its line, found again
+        /// through View, its line changed, and deleted with its lines.
+        /// </summary>
+        [Fact]
+        public void SaleOrderAddFindEditDelete()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenOrder(mdi, "SORD", "mnuSaleOrder");
+                Assert.Equal("frmSaleOrdMst", frm.Name);
+                NewOrder(frm, "RAMESH TRADERS", "15/06/2025", ("COTTON SHIRT", 10, 450));
+                Click(frm, "btnSave");
+
+                DataTable mst = Rows("Select SaleOrdId,OrdNo,OrdNoStr,AccId,Entry,Code from Cur.SaleOrdMst where Code = 'SORD' order by SaleOrdId desc");
+                Assert.Equal(1, mst.Rows.Count);
+                int nSaleOrdId = Extension.ToInt32(mst.Rows[0]["SaleOrdId"]);
+                Assert.Equal(Id("Select AccId from Cur.AccMst where AccName = 'RAMESH TRADERS'"), Extension.ToInt32(mst.Rows[0]["AccId"]));
+                Assert.Equal("SORD", Extension.Tostring(mst.Rows[0]["Entry"]));
+                Assert.Equal("ST/Jun/00001/2025-2026", Extension.Tostring(mst.Rows[0]["OrdNoStr"]));
+                string cDet = "Select ItemId,Pcs,Rate from Cur.SaleOrdDet where isnull(ItemId,0) > 0 and SaleOrdId = " + nSaleOrdId + " order by SrNo";
+                DataTable det = Rows(cDet);
+                Assert.Equal(1, det.Rows.Count);
+                Assert.Equal(Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"), Extension.ToInt32(det.Rows[0]["ItemId"]));
+                Assert.Equal(10d, Extension.ToDouble(det.Rows[0]["Pcs"]));
+
+                // Found again: View with the record buttons' filter brings the order back.
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                ToolStrip nav = Ctl<ToolStrip>(frm, "bindingNavigator");
+                nav.Items["btnView"].Tag = " And isnull(SaleOrdMst.SaleOrdId,0) = " + nSaleOrdId;
+                Click(frm, "btnView");
+                nav.Items["btnView"].Tag = null;
+                Assert.Equal("1", Ctl<TextBox>(frm, "txtOrdNo").Text.Trim());
+
+                Click(frm, "btnEdit");
+                SetCell(Ctl<DataGridView>(frm, "grdPurc"), 0, "ColPcs", 6d);
+                Click(frm, "btnSave");
+                det = Rows(cDet);
+                Assert.Equal(1, det.Rows.Count);
+                Assert.Equal(6d, Extension.ToDouble(det.Rows[0]["Pcs"]));
+
+                Click(frm, "btnDelete");
+                Pump(1000);
+                Assert.Equal(0, Rows("Select SaleOrdId from Cur.SaleOrdMst where SaleOrdId = " + nSaleOrdId).Rows.Count);
+                Assert.Equal(0, Rows("Select SaleOrdDetId from Cur.SaleOrdDet where SaleOrdId = " + nSaleOrdId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+    }
+}
