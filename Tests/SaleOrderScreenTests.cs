@@ -241,5 +241,6 @@ namespace Tests
             }
             answering.Stop();
         }
+
     }
 }

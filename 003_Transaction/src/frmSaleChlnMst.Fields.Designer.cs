@@ -141,8 +141,6 @@ namespace Transaction
         {
             if (!DesignMode)
             {
-                // the detail source follows the line the grid adds, as on .NET (Transport.Pending.cs)
-                Liabrary.AddNewFollowsItem.Follow(bindingSourceDet, grdPurc);
                 // a lookup picked in the grid is read back through its list, as on .NET (SaleOrder.Pending.cs)
                 Liabrary.LookupComboCell.Hook(grdPurc);
                 cboBookId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", bindingSource, "BookId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
