@@ -336,5 +336,115 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        // An item at 9% SGST + 9% CGST (18% IGST) from 2017 on.
+        static int NewItem(string cName, double nRate)
+        {
+            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.ItemMst where ItemName = '" + cName + "'");
+            int nGst = Extension.ToInt32(Scalar("Select min(GstId) from " + GlobalVars.gCurDatabase + ".dbo.GstMst where GstName = 'GST 18'"));
+            if (nGst == 0)
+                nGst = Insert("GstMst", "GstId", "GstName,SGSTPer,CGSTPer,IGSTPer,FDate,TDate", "'GST 18',9,9,18,'20170701','20991231'");
+            return Insert("ItemMst", "ItemId", "ItemName,ItemCode,HsnCode,GstId,SaleRate,IsActive", "'" + cName + "','" + cName + "','5208'," + nGst + "," + nRate + ",'Y'");
+        }
+
+        // Types a value into a grid cell as the user does: the cell becomes current, is edited, and
+        // the edit ends, which validates it (the screen works the line out in CellValidated).
+        static void TypeCell(DataGridView grd, int nRow, string cCol, object value)
+        {
+            grd.Focus();
+            grd.CurrentCell = grd.Rows[nRow].Cells[cCol];
+            grd.BeginEdit(true);
+            grd.EditingControl.Text = Convert.ToString(value);
+            grd.NotifyCurrentCellDirty(true);
+            // Under Mono the typed text reaches the cell only through CommitEdit; EndEdit then
+            // raises CellValidated while the cell is still in edit mode, as leaving it does.
+            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            grd.EndEdit();
+            Pump(50);
+        }
+
+        // One line: the item is picked in its cell (as the item lookup leaves it), then pieces and
+        // rate are typed, so the screen fills the line from the item master and works it out.
+        static void GridLine(Form frm, int nRow, int nItemId, double nPcs, double nRate)
+        {
+            DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+            // Lines are added through the binding, not the grid's new row: under Mono a bound grid
+            // takes the screen's first (blank) line for its new row and throws on entering it.
+            BindingSource det = (BindingSource)grd.DataSource;
+            if (grd.AllowUserToAddRows)
+            {
+                grd.AllowUserToAddRows = false;
+                det.ResetBindings(false);
+            }
+            if (nRow >= det.Count)
+            {
+                det.AddNew();
+                det.ResetBindings(false);
+                Pump(50);
+            }
+            grd.Focus();
+            grd.Columns["ColItemId"].ReadOnly = true;
+            grd.CurrentCell = grd.Rows[nRow].Cells["ColItemId"];
+            grd.CurrentCell.Value = nItemId;
+            // Mono's grid does not validate a cell that was not edited when the current cell
+            // moves on, as .NET's does; the grid raises CellValidated here as leaving it would.
+            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.CurrentCell.ColumnIndex, nRow) });
+            Pump(50);
+            TypeCell(grd, nRow, "ColPcs", nPcs);
+            TypeCell(grd, nRow, "ColRate", nRate);
+        }
+
+        /// <summary>
+        /// Sale invoice (SALE) from the menu: an invoice of two lines is saved with its number, its
+        /// lines and its journal (customer against the sales book), and deleted with them.
+        /// </summary>
+        [Fact]
+        public void SaleInvoiceWithTwoLinesIsSavedAndDeleted()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SALE BOOK T", "SALES BOOK");
+            int nParty = NewAccount("SALE CUSTOMER T", "SALES", "24AAACT1111A1Z5");
+            int nItem1 = NewItem("SALE ITEM A", 100), nItem2 = NewItem("SALE ITEM B", 50);
+            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where Code = 'SALE'");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "15/06/2025";
+                GridLine(frm, 0, nItem1, 10, 100);
+                GridLine(frm, 1, nItem2, 4, 50);
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+
+                DataTable sale = Rows("Select SaleId,InvNo,Entry,BookId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where Code = 'SALE' and AccId = " + nParty);
+                Assert.Equal(1, sale.Rows.Count);
+                int nSaleId = Extension.ToInt32(sale.Rows[0]["SaleId"]);
+                Assert.Equal(1, Extension.ToInt32(sale.Rows[0]["InvNo"]));
+                Assert.Equal("SALE", Extension.Tostring(sale.Rows[0]["Entry"]));
+                Assert.Equal(nBook, Extension.ToInt32(sale.Rows[0]["BookId"]));
+                DataTable lines = Rows("Select ItemId,Pcs,Rate from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId + " order by SrNo, SaleDetId");
+                Assert.Equal(new[] { nItem1, nItem2 }, lines.AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])).ToArray());
+                Assert.Equal(new[] { 10d, 4d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])).ToArray());
+                Assert.Equal(new[] { 100d, 50d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Rate"])).ToArray());
+                DataTable journal = Rows("Select DrAcId,CrAcId from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'SALE' and RecordId = " + nSaleId);
+                Assert.Equal(1, journal.Rows.Count);
+                Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
+                Assert.Equal(nBook, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
+
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select SaleId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = " + nSaleId).Rows.Count);
+                Assert.Equal(0, Rows("Select SaleDetId from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }

@@ -766,7 +766,6 @@ namespace Transaction
             // grdSubDet (created in code; its deleting-row handler is wired here)
             // 
             this.grdSubDet.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.GrdSubDet_UserDeletingRow);
-            this.bindingSourceDet.AddingNew += new System.ComponentModel.AddingNewEventHandler(this.bindingSourceDet_AddingNew);
         }
     }
 }
