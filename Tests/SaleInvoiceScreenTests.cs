@@ -446,5 +446,56 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        /// <summary>
+        /// Sale return (SRTN) from the menu: a return of two lines is saved with its serial
+        /// number, its lines and its journal (sales book against the customer, the mirror of a
+        /// sale), and deleted with them.
+        /// </summary>
+        [Fact]
+        public void SaleReturnWithTwoLinesIsSavedWithItsJournalAndDeleted()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SRTN BOOK T", "SALES BOOK");
+            int nParty = NewAccount("SRTN CUSTOMER T", "SALES", "24AAACR2222B1Z5");
+            int nItem1 = NewItem("SRTN ITEM A", 100), nItem2 = NewItem("SRTN ITEM B", 50);
+            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where AccId = " + nParty);
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleRtnMst>(mdi, "Transaction.frmSaleRtnMst", "SRTN", "mnuSaleReturn");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
+                GridLine(frm, 0, nItem1, 2, 100);
+                GridLine(frm, 1, nItem2, 1, 50);
+                // The bills grid as the screen leaves it once it has listed the customer's bills
+                // (none here): no new row.
+                Ctl<DataGridView>(frm, "grdAdjBill").AllowUserToAddRows = false;
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+
+                DataTable rtn = Rows("Select SaleRtnId,SerialNo,BookId,FinalAmt from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where AccId = " + nParty);
+                Assert.Equal(1, rtn.Rows.Count);
+                int nRtnId = Extension.ToInt32(rtn.Rows[0]["SaleRtnId"]);
+                Assert.True(Extension.ToInt32(rtn.Rows[0]["SerialNo"]) > 0);
+                DataTable lines = Rows("Select ItemId,Pcs,Rate from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnDet where SaleRtnId = " + nRtnId + " order by SrNo, SaleRtnDetId");
+                Assert.Equal(new[] { nItem1, nItem2 }, lines.AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])).ToArray());
+                DataTable journal = Rows("Select DrAcId,CrAcId from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'SRTN' and RecordId = " + nRtnId);
+                Assert.Equal(1, journal.Rows.Count);
+                Assert.Equal(nBook, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
+                Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
+
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select SaleRtnId from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where SaleRtnId = " + nRtnId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }
