@@ -228,9 +228,11 @@ namespace Tests
         {
             OpenTestCompany();
             StartEInvoiceStandIn();
-            int nSale = StoredInvoice(7101, "27AAACX9999Q1Z2");
+            // A number of this run's own: the service keeps the documents it has registered.
+            int nInvNo = 10000 + (int)(DateTime.Now.Ticks / TimeSpan.TicksPerSecond % 80000);
+            int nSale = StoredInvoice(nInvNo, "27AAACX9999Q1Z2");
 
-            using (var frm = new frmeInvoiceBillStatus(7101, 7101, "", 0, "", "SaleId", "DRCT", "SALE"))
+            using (var frm = new frmeInvoiceBillStatus(nInvNo, nInvNo, "", 0, "", "SaleId", "DRCT", "SALE"))
             {
                 frm.FillDocs();
                 Assert.Equal(1, frm.TblDocs.Rows.Count);
@@ -239,18 +241,18 @@ namespace Tests
             }
             DataTable dt = new DataTable();
             BaseClass.FillTable(dt, "Select eInvoiceIrn, eInvoiceAckNo, eInvoiceAckDt From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = " + nSale);
-            Assert.Equal(Sha256(CompGstin + "2025-26" + "INV" + "7101"), Extension.Tostring(dt.Rows[0]["eInvoiceIrn"]));
+            Assert.Equal(Sha256(CompGstin + "2025-26" + "INV" + nInvNo), Extension.Tostring(dt.Rows[0]["eInvoiceIrn"]));
             Assert.Equal(15, Extension.Tostring(dt.Rows[0]["eInvoiceAckNo"]).Length);
             Assert.Equal(DateTime.Today, Extension.ToDateTime(dt.Rows[0]["eInvoiceAckDt"]).Date);
 
-            using (var frm = new frmeInvoiceBillStatus(7101, 7101, "", 0, "", "SaleId", "DRCT", "SALE"))
+            using (var frm = new frmeInvoiceBillStatus(nInvNo, nInvNo, "", 0, "", "SaleId", "DRCT", "SALE"))
             {
                 frm.FillDocs();
                 frm.GenerateAll();
                 Assert.Equal("Already generated", Extension.Tostring(frm.TblDocs.Rows[0]["Result"]));
             }
 
-            using (var frm = new frmeWayBillStatus(7101, 7101, "", 0, "", "SaleId", "DRCT", "SALE"))
+            using (var frm = new frmeWayBillStatus(nInvNo, nInvNo, "", 0, "", "SaleId", "DRCT", "SALE"))
             {
                 frm.FillDocs();
                 frm.GenerateAll();
@@ -493,6 +495,56 @@ namespace Tests
                 Click(frm, "btnDelete");
                 Pump(500);
                 Assert.Equal(0, Rows("Select SaleRtnId from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where SaleRtnId = " + nRtnId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Barcode invoice (mnuSaleInvBarcode): scanning a purchased piece's barcode (its purchase
+        /// sub-line id) adds a one-piece line of that item at the purchase line's sale rate; a
+        /// second scan of the same piece is refused; the invoice is saved with the barcode on
+        /// its line.
+        /// </summary>
+        [Fact]
+        public void BarcodeInvoiceScanAddsTheLineAndSaves()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("BRCD BOOK T", "SALES BOOK");
+            int nParty = NewAccount("BRCD CUSTOMER T", "SALES", "24AAACB3333C1Z5");
+            int nItem = NewItem("BRCD ITEM", 80);
+            int nPurcDet = Insert("PurcDet", "PurcDetId", "PurcId,SrNo,ItemId,Pcs,Rate,SaleRate,Mrp", "0,1," + nItem + ",1,60,75,90");
+            int nBarcode = Insert("PurcSubDet", "PurcSubDetId", "PurcDetId,SrNo,ProdNo", nPurcDet + ",1,'P-1'");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleBrcdMst>(mdi, "Transaction.frmSaleBrcdMst", "SALE", "mnuSaleInvBarcode");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "16/06/2025";
+                Ctl<ComboBox>(frm, "cboMode").Text = "Credit";
+                Ctl<DataGridView>(frm, "grdPurc").AllowUserToAddRows = false;
+                TextBox txtBarcode = Ctl<TextBox>(frm, "TextPurcSubDetId");
+                MethodInfo onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (int n in new[] { 1, 2 })
+                {
+                    txtBarcode.Text = nBarcode.ToString();
+                    onKeyDown.Invoke(txtBarcode, new object[] { new KeyEventArgs(Keys.Return) });
+                    Pump(100);
+                }
+                Assert.Contains(Messages, m => m.Contains("is already in this invoice"));
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                Assert.Equal(1, grd.Rows.Count);
+                Assert.Equal(nItem, Extension.ToInt32(grd.Rows[0].Cells["ColItemId"].Value));
+                Assert.Equal(1d, Extension.ToDouble(grd.Rows[0].Cells["ColPcs"].Value));
+                Assert.Equal(75d, Extension.ToDouble(grd.Rows[0].Cells["ColRate"].Value));
+                Click(frm, "btnSave");
+                Pump(500);
+                DataTable line = Rows("Select SaleDet.ItemId, SaleDet.PurcSubDetId From " + GlobalVars.gCurDatabase + ".dbo.SaleDet join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = SaleDet.SaleId Where SaleDet.PurcSubDetId = " + nBarcode);
+                Assert.Equal(1, line.Rows.Count);
+                Assert.Equal(nItem, Extension.ToInt32(line.Rows[0]["ItemId"]));
                 frm.Close();
             }
             answering.Stop();

@@ -3,8 +3,8 @@
  * holds. Print, the invoice number proposal, the grid's key press and cell formatting are written
  * as the sale invoice screen has them. The barcode box (TextPurcSubDetId) takes a purchase
  * sub-detail id: Enter, or leaving the box, adds one piece of that purchase line's item to the
- * invoice at the purchase line's sale rate, through cboGridItemUpdate with lFromPurcSubDet, and
- * clears the box for the next scan. A barcode that is unknown, already on this invoice or sold on
+ * invoice (in the grid's empty last line, or a new one) at the purchase line's sale rate, through
+ * cboGridItemUpdate with lFromPurcSubDet, and clears the box for the next scan. A barcode that is unknown, already on this invoice or sold on
  * another invoice is refused with a message.
  */
 using System;
@@ -164,8 +164,11 @@ namespace Transaction
                 return;
             }
             DataRow dr = dt.Rows[0];
-            SaleDet det = (SaleDet)bindingSourceDet.AddNew();
-            det.SrNo = bindingSourceDet.Count;
+            // The line goes into the empty line the grid shows at its end, or into a new one.
+            SaleDet det = bindingSourceDet.Count > 0 ? (SaleDet)bindingSourceDet[bindingSourceDet.Count - 1] : null;
+            if (det == null || Extension.ToInt32(det.ItemId) > 0)
+                det = (SaleDet)bindingSourceDet.AddNew();
+            det.SrNo = bindingSourceDet.IndexOf(det) + 1;
             det.PurcSubDetId = (int)nBarcode;
             det.ItemId = dr["ItemId"].ToInt32();
             if (dr["ItemSubGrpId"].ToInt32() > 0) det.ItemSubGrpId = dr["ItemSubGrpId"].ToInt32();
@@ -176,6 +179,9 @@ namespace Transaction
             det.Pcs = 1;
             bindingSourceDet.EndEdit();
             int nRow = bindingSourceDet.IndexOf(det);
+            // The grid takes the new line up (Mono's grid does not follow the list by itself).
+            bindingSourceDet.ResetBindings(false);
+            bindingSourceDet.Position = nRow;
             cboGridItemUpdate(nRow, true);
             grdPurc_CellValidated(grdPurc, null);
             UpdateValues();
