@@ -131,6 +131,11 @@ namespace Tests
             {
                 foreach (Form f in new ArrayList(Application.OpenForms))
                 {
+                    if (f is frmPrintOption && f.Visible)
+                    {
+                        ((Button)f.Controls["btnPrint"]).PerformClick();
+                        continue;
+                    }
                     if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
                         continue;
                     FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -399,7 +404,8 @@ namespace Tests
 
         /// <summary>
         /// Sale invoice (SALE) from the menu: an invoice of two lines is saved with its number, its
-        /// lines and its journal (customer against the sales book), and deleted with them.
+        /// lines and its journal (customer against the sales book), printed through its print file
+        /// (the printer gets the filled template), and deleted with them.
         /// </summary>
         [Fact]
         public void SaleInvoiceWithTwoLinesIsSavedAndDeleted()
@@ -438,6 +444,34 @@ namespace Tests
                 Assert.Equal(1, journal.Rows.Count);
                 Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
                 Assert.Equal(nBook, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
+
+                // Printed through its print file: the invoice number on top, a row a line.
+                string cTemplate = PrintExcelFile.TemplatePath("SaleInvTest.xlsx");
+                Directory.CreateDirectory(Path.GetDirectoryName(cTemplate));
+                using (var pkg = new OfficeOpenXml.ExcelPackage())
+                {
+                    var ws = pkg.Workbook.Worksheets.Add("Invoice");
+                    ws.Cells[1, 1].Value = "#InvNo#";
+                    ws.Cells[2, 1].Value = "#SrNo#";
+                    ws.Cells[2, 2].Value = "#ItemName#";
+                    ws.Cells[2, 3].Value = "#Pcs#";
+                    pkg.SaveAs(new FileInfo(cTemplate));
+                }
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmSaleMst'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmSaleMst','mnuSaleInvoice','SaleInvTest.xlsx','SaleTestPrinter',1)");
+                string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "SaleTestPrinter");
+                if (Directory.Exists(cPrinterDir))
+                    Directory.Delete(cPrinterDir, true);
+                Click(frm, "btnPrint");
+                Pump(1000);
+                string cPrinted = Directory.GetFiles(cPrinterDir).Single();
+                using (var pkg = new OfficeOpenXml.ExcelPackage(new FileInfo(cPrinted)))
+                {
+                    var ws = pkg.Workbook.Worksheets.First();
+                    Assert.Equal(1, Extension.ToInt32(ws.Cells[1, 1].Value));
+                    Assert.Equal(new[] { "SALE ITEM A", "SALE ITEM B" }, new[] { Extension.Tostring(ws.Cells[2, 2].Value), Extension.Tostring(ws.Cells[3, 2].Value) });
+                    Assert.Equal(new[] { 10d, 4d }, new[] { Extension.ToDouble(ws.Cells[2, 3].Value), Extension.ToDouble(ws.Cells[3, 3].Value) });
+                }
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");

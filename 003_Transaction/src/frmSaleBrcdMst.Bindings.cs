@@ -3,7 +3,8 @@
  * them back from bindingSource.Current: each txt/cbo control to the SaleMst column of its name (a
  * date box as dd/MM/yyyy, a time box as hh:mm tt, a lookup combo by its value, a list combo by its
  * text). The first-commit pieces hold no bindings; they are added once the screen's OnLoadNav has
- * put its document in bindingSource.
+ * put its document in bindingSource. After a save the controls show the document again, with what
+ * the save handlers wrote into it (its number, totals).
  */
 using System;
 using System.Windows.Forms;
@@ -15,6 +16,7 @@ namespace Transaction
         protected override void OnLoad(EventArgs e)
         {
             OnLoadNav += BindHeader;
+            SaveAfter_Click += (sender, e2) => bindingSource.ResetBindings(false);
             base.OnLoad(e);
         }
 

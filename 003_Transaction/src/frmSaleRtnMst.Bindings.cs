@@ -15,6 +15,7 @@ namespace Transaction
         protected override void OnLoad(EventArgs e)
         {
             OnLoadNav += BindHeader;
+            SaveAfter_Click += (sender, e2) => bindingSource.ResetBindings(false);
             base.OnLoad(e);
         }
 
