@@ -70,6 +70,8 @@ namespace Transaction.Models.PurcRtnMst
         public double? FSGstPer { get; set; }
         public string PkgDt { get; set; }
         public string Type { get; set; }
+        public string RateAppOnField { get; set; }
+        public double? FAmt { get; set; }
 
         public virtual PurcRtnMst PurcRtn { get; set; }
         public virtual ICollection<PurcRtnSubDet> PurcRtnSubDet { get; set; }

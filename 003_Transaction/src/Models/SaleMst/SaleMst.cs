@@ -62,7 +62,7 @@ namespace Transaction.Models.SaleMst
         public string Mode { get; set; }
         public double? NetAmt { get; set; }
         public DateTime? OrdDt { get; set; }
-        public int? OrdNo { get; set; }
+        public string OrdNo { get; set; }
         public string RdUrd { get; set; }
         public string RefName { get; set; }
         public string Remarks { get; set; }
