@@ -28,7 +28,7 @@ namespace Transaction
     /// frmNavigation and handled below. Most handlers return at once while the btnSave or btnCancel
     /// toolbar button is checked, so lookups, renumbering and focus moves do not run in that state.
     /// </summary>
-    public class frmLRUnLoadMst : Liabrary.frmNavigation
+    public partial class frmLRUnLoadMst : Liabrary.frmNavigation
     {
         private IContainer components;
         private ZalverioLabel zalverioLabel1;
@@ -1686,6 +1686,13 @@ namespace Transaction
             this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
             this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
             this.Load += new System.EventHandler(this.frmPurcChlnMst_Load);
+            // The fields' bindings to the unload (the designer had none, so nothing typed reached it).
+            ScreenBinding.Bind(this.txtChlNo, "Text", this.bindingSource, "ChlNo");
+            ScreenBinding.Bind(this.txtChlDt, "Text", this.bindingSource, "ChlDt", "dd/MM/yyyy");
+            ScreenBinding.Bind(this.cboHasteId, "SelectedValue", this.bindingSource, "HasteId");
+            ScreenBinding.Bind(this.cboTHasteId, "SelectedValue", this.bindingSource, "THasteId");
+            ScreenBinding.Bind(this.cboVehicleId, "SelectedValue", this.bindingSource, "VehicleId");
+            ScreenBinding.Bind(this.cboDriverId, "SelectedValue", this.bindingSource, "DriverId");
             this.Controls.SetChildIndex(this.zalverioLabel1, 0);
             this.Controls.SetChildIndex(this.zalverioLabel3, 0);
             this.Controls.SetChildIndex(this.txtRemarks, 0);

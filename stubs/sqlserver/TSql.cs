@@ -316,8 +316,12 @@ static class TSql
         "user", "limit", "offset", "do", "only", "analyse", "analyze", "array", "both", "leading", "trailing", "placing",
         "returning", "symmetric", "window", "lateral", "verbose", "freeze", "ilike", "isnull", "notnull", "similar",
         "variadic", "end", "order", "group", "check", "column", "default", "desc", "asc", "table", "to", "from", "fetch" };
+    // PostgreSQL keywords that a T-SQL name or a column alias without AS may be: quoted
+    static readonly HashSet<string> Labels = new HashSet<string> {
+        "day", "month", "year", "hour", "minute", "second", "limit", "do", "analyse", "analyze", "both", "leading",
+        "trailing", "placing", "symmetric", "asymmetric", "lateral", "verbose", "variadic", "freeze", "similar" };
     static readonly Dictionary<string, string> CatalogFunctions = new Dictionary<string, string> {
-        ["SYS.TABLES"] = "mssql_sys_tables", ["SYS.OBJECTS"] = "mssql_sys_objects", ["SYS.COLUMNS"] = "mssql_sys_columns",
+        ["SYS.TABLES"] = "mssql_sys_tables", ["SYS.OBJECTS"] = "mssql_sys_objects", ["SYS.COLUMNS"] = "mssql_sys_columns", ["SYS.EXTENDED_PROPERTIES"] = "mssql_sys_extended_properties",
         ["SYS.DATABASES"] = "mssql_sys_databases", ["SYS.SYSDATABASES"] = "mssql_sys_databases",
         ["INFORMATION_SCHEMA.TABLES"] = "mssql_is_tables", ["INFORMATION_SCHEMA.COLUMNS"] = "mssql_is_columns" };
 
@@ -335,7 +339,11 @@ static class TSql
                 else if (t[j + 1].Is(".") && j + 2 < t.Count && IsName(t[j + 2])) { parts.Add(null); j++; }
                 else break;
             }
-            if (parts.Count == 1 && t[i].Kind == 'W') continue;
+            if (parts.Count == 1 && t[i].Kind == 'W')
+            {
+                if (Labels.Contains(t[i].Text.ToLowerInvariant())) t[i] = R(Ident(t[i].Text));
+                continue;
+            }
             string db = null;
             var rest = parts;
             if (parts.Count >= 3 && (parts[1] == null || parts[1].Up == "DBO")) { db = parts[0].Text; rest = parts.GetRange(2, parts.Count - 2); }
@@ -352,7 +360,7 @@ static class TSql
         }
     }
 
-    /// <summary>isnull, convert, cast, dateadd/datediff/datename/datepart, count; innermost first.</summary>
+    /// <summary>isnull, convert, cast, dateadd/datediff/datename/datepart; innermost first.</summary>
     static void Functions(List<Tok> t)
     {
         for (int i = t.Count - 2; i >= 0; i--)
@@ -370,7 +378,9 @@ static class TSql
                     {
                         ReadType(t, args[0].s, out string word, out string targs);
                         string w = word.ToLowerInvariant();
-                        string expr = Text(t, args[1].s, args[1].e);
+                        var exprToks = t.GetRange(args[1].s, args[1].e - args[1].s);
+                        Names(exprToks);
+                        string expr = Join(exprToks);
                         string style = args.Count > 2 ? Text(t, args[2].s, args[2].e) : "NULL";
                         string repl;
                         if (w is "varchar" or "nvarchar" or "char" or "nchar")
@@ -398,12 +408,6 @@ static class TSql
                 case "DATEADD": case "DATEDIFF": case "DATENAME": case "DATEPART":
                     if (args.Count > 0 && args[0].e - args[0].s == 1 && t[args[0].s].Kind == 'W')
                         t[args[0].s] = R("'" + t[args[0].s].Text.ToLowerInvariant() + "'");
-                    break;
-                case "COUNT": case "COUNT_BIG":
-                    if (close + 1 < t.Count && t[close + 1].Is("OVER")) break;
-                    t.Insert(close + 1, R(u == "COUNT" ? "AS int)" : "AS bigint)"));
-                    t[i] = R("count");
-                    t.Insert(i, R("CAST("));
                     break;
             }
         }
@@ -675,7 +679,16 @@ static class TSql
     public static Dictionary<string, string> NamesOf(List<Tok> t)
     {
         var d = new Dictionary<string, string>();
-        for (int i = 0; i < t.Count; i++)
+        // a SELECT's names are those of its select list: "select *" keeps the spelling of the DDL
+        int end = t.Count, depth = 0;
+        if (t[0].Is("SELECT"))
+            for (int i = 1; i < t.Count; i++)
+            {
+                if (t[i].Is("(")) depth++;
+                else if (t[i].Is(")")) depth--;
+                else if (depth == 0 && t[i].Is("FROM")) { end = i; break; }
+            }
+        for (int i = 0; i < end; i++)
         {
             if (!IsName(t[i])) continue;
             string l = t[i].Text.ToLowerInvariant();

@@ -298,13 +298,27 @@ CREATE TABLE AccMst (
     TransportId int NULL,
     WebAccPwd nvarchar(100) NULL,
     LastEntryDt datetime NULL,
-    OpBal float NULL,
     OpCrDr nvarchar(10) NULL,
     CrtBy int NULL,
     CrtDate datetime NULL,
     MdfBy int NULL,
     MdfDate datetime NULL
 )
+
+GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AccMst' AND COLUMN_NAME = 'Opening')
+ALTER TABLE AccMst ADD Opening float NULL
+
+GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AccMst' AND COLUMN_NAME = 'ShowAc')
+ALTER TABLE AccMst ADD ShowAc nvarchar(10) NULL
+
+GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AccMst' AND COLUMN_NAME = 'GstDate')
+ALTER TABLE AccMst ADD GstDate datetime NULL
 
 GO
 
@@ -372,6 +386,26 @@ CREATE TABLE HasteMst (
     HasteId int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     HasteName nvarchar(100) NULL,
     MobNo nvarchar(50) NULL
+)
+
+GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserAuth')
+CREATE TABLE UserAuth (
+    UserAuthId int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    UserId int NULL,
+    MenuName nvarchar(100) NULL,
+    IsAllow nvarchar(10) NULL
+)
+
+GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'MenuMst')
+CREATE TABLE MenuMst (
+    MenuId int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    MenuName nvarchar(100) NULL,
+    MenuText nvarchar(200) NULL,
+    ParentMenu nvarchar(100) NULL
 )
 
 GO

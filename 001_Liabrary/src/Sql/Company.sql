@@ -1,4 +1,6 @@
--- A company database ("C"): masters, journal, bills, stock and every document table.
+-- A company database ("C"): masters, journal, bills, stock and every document table; the views
+-- View_ItemStockSumm / View_ItemStock (item quantities in and out by document line) and
+-- SerialMst (the serial numbers of the documents, for the next number).
 -- Run by frmUpdateTables "C". Each statement is re-runnable.
 
 IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AcGrpMst')
@@ -182,13 +184,27 @@ CREATE TABLE AccMst (
     TransportId int NULL,
     WebAccPwd nvarchar(100) NULL,
     LastEntryDt datetime NULL,
-    OpBal float NULL,
     OpCrDr nvarchar(10) NULL,
     CrtBy int NULL,
     CrtDate datetime NULL,
     MdfBy int NULL,
     MdfDate datetime NULL
 )
+
+GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AccMst' AND COLUMN_NAME = 'Opening')
+ALTER TABLE AccMst ADD Opening float NULL
+
+GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AccMst' AND COLUMN_NAME = 'ShowAc')
+ALTER TABLE AccMst ADD ShowAc nvarchar(10) NULL
+
+GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AccMst' AND COLUMN_NAME = 'GstDate')
+ALTER TABLE AccMst ADD GstDate datetime NULL
 
 GO
 
@@ -454,6 +470,11 @@ CREATE TABLE DriverMst (
 
 GO
 
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'DriverMst' AND COLUMN_NAME = 'RTO')
+ALTER TABLE DriverMst ADD RTO nvarchar(100) NULL
+
+GO
+
 IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'VehicleMst')
 CREATE TABLE VehicleMst (
     VehicleId int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -582,7 +603,9 @@ CREATE TABLE AdjBillMst (
     NetPcs float NULL,
     FCase float NULL,
     TotAdd float NULL,
-    TaxableAmt float NULL
+    TaxableAmt float NULL,
+    AcEfctTotAdd float NULL,
+    TGAmt float NULL
 )
 
 GO
@@ -617,7 +640,8 @@ CREATE TABLE BankMst (
     UnAdjAmt float NULL,
     CrtDate datetime NULL,
     MdfBy int NULL,
-    MdfDate datetime NULL
+    MdfDate datetime NULL,
+    AdjBill nvarchar(100) NULL
 )
 
 GO
@@ -665,7 +689,8 @@ CREATE TABLE BankDet (
     OrgTotAdd float NULL,
     OrgTotLess float NULL,
     Fld5Amount float NULL,
-    SrNo int NULL
+    SrNo int NULL,
+    BillAcc nvarchar(100) NULL
 )
 
 GO
@@ -746,7 +771,9 @@ CREATE TABLE PurcInqDet (
     TotPcs float NULL,
     ItemSubGrpId int NULL,
     RateAppOnField nvarchar(50) NULL,
-    RatePerUnit float NULL
+    RatePerUnit float NULL,
+    Mrp float NULL,
+    SubString nvarchar(500) NULL
 )
 
 GO
@@ -828,10 +855,11 @@ CREATE TABLE PurcOrdDet (
     ItemSubGrpId int NULL,
     RateAppOnField nvarchar(50) NULL,
     RatePerUnit float NULL,
-    ExpDt datetime NULL,
+    ExpDt nvarchar(100) NULL,
     LotId int NULL,
     Mrp float NULL,
-    PkgDt datetime NULL
+    PkgDt nvarchar(100) NULL,
+    SubString nvarchar(500) NULL
 )
 
 GO
@@ -979,10 +1007,11 @@ CREATE TABLE PurcChlnDet (
     NMrp float NULL,
     NMrpPer float NULL,
     NetPcs float NULL,
-    PkgDt datetime NULL,
+    PkgDt nvarchar(100) NULL,
     SchemeItemDetId int NULL,
     Type nvarchar(50) NULL,
-    RateAppOnField nvarchar(50) NULL
+    RateAppOnField nvarchar(50) NULL,
+    SubString nvarchar(500) NULL
 )
 
 GO
@@ -1194,7 +1223,7 @@ CREATE TABLE PurcDet (
     ItemId int NULL,
     ItemSubGrpId int NULL,
     LotId int NULL,
-    MRP float NULL,
+    Mrp float NULL,
     MstRate float NULL,
     PackPer float NULL,
     PCase float NULL,
@@ -1235,11 +1264,14 @@ CREATE TABLE PurcDet (
     FSGstPer float NULL,
     NMrp float NULL,
     NMrpPer float NULL,
-    PkgDt datetime NULL,
+    PkgDt nvarchar(100) NULL,
     Type nvarchar(50) NULL,
     UnitId int NULL,
     VehicleId int NULL,
-    RateAppOnField nvarchar(50) NULL
+    RateAppOnField nvarchar(50) NULL,
+    PTS float NULL,
+    PTR float NULL,
+    SubString nvarchar(500) NULL
 )
 
 GO
@@ -1405,13 +1437,14 @@ CREATE TABLE PurcRtnMst (
     SGst5Amt float NULL,
     Status nvarchar(20) NULL,
     TDSAmt float NULL,
-    TdsOnNetAmt float NULL,
+    TdsOnNetAmt nvarchar(100) NULL,
     TFCGstAmt float NULL,
     TFIGstAmt float NULL,
     TFSGstAmt float NULL,
     CrtDate datetime NULL,
     MdfBy int NULL,
     MdfDate datetime NULL,
+    eInvoiceImg image NULL,
     IsPrint nvarchar(10) NULL
 )
 
@@ -1461,6 +1494,7 @@ CREATE TABLE PurcRtnDet (
     SGstAmt float NULL,
     SGstPer float NULL,
     SrNo int NULL,
+    SubString nvarchar(500) NULL,
     TotAmt float NULL,
     TotBox float NULL,
     TotFBox float NULL,
@@ -1485,7 +1519,7 @@ CREATE TABLE PurcRtnDet (
     FNetPcs float NULL,
     FSGstAmt float NULL,
     FSGstPer float NULL,
-    PkgDt datetime NULL,
+    PkgDt nvarchar(100) NULL,
     Type nvarchar(50) NULL,
     RateAppOnField nvarchar(50) NULL
 )
@@ -1539,7 +1573,8 @@ CREATE TABLE SaleInqMst (
     CrtDate datetime NULL,
     MdfBy int NULL,
     MdfDate datetime NULL,
-    IsPrint nvarchar(10) NULL
+    IsPrint nvarchar(10) NULL,
+    TransportId int NULL
 )
 
 GO
@@ -1568,7 +1603,13 @@ CREATE TABLE SaleInqDet (
     SGstAmt float NULL,
     SGstPer float NULL,
     SrNo int NULL,
-    RateAppOnField nvarchar(50) NULL
+    RateAppOnField nvarchar(50) NULL,
+    Mrp float NULL,
+    MstRate float NULL,
+    Pcs float NULL,
+    Box float NULL,
+    PCase float NULL,
+    SubString nvarchar(500) NULL
 )
 
 GO
@@ -1655,7 +1696,8 @@ CREATE TABLE SaleOrdDet (
     IGstAmt float NULL,
     ItemSubGrpId int NULL,
     SGstAmt float NULL,
-    RateAppOnField nvarchar(50) NULL
+    RateAppOnField nvarchar(50) NULL,
+    SubString nvarchar(500) NULL
 )
 
 GO
@@ -1676,7 +1718,7 @@ CREATE TABLE SaleChlnMst (
     ChlDt datetime NULL,
     ChlNo int NULL,
     ChlTime datetime NULL,
-    CityId int NULL,
+    CityID int NULL,
     Code nvarchar(20) NULL,
     ContactNo nvarchar(50) NULL,
     ContainerNo nvarchar(50) NULL,
@@ -1704,7 +1746,7 @@ CREATE TABLE SaleChlnMst (
     eBillNo nvarchar(50) NULL,
     Entry nvarchar(20) NULL,
     ERIRNo nvarchar(100) NULL,
-    FromAcc nvarchar(100) NULL,
+    fromAcc nvarchar(100) NULL,
     HasteId int NULL,
     HireRate float NULL,
     InsCompId int NULL,
@@ -1834,6 +1876,7 @@ CREATE TABLE SaleChlnDet (
     SGstAmt float NULL,
     SGstPer float NULL,
     SrNo int NULL,
+    SubString nvarchar(500) NULL,
     TotAmt float NULL,
     TotBox float NULL,
     TotFBox float NULL,
@@ -2066,7 +2109,8 @@ CREATE TABLE SaleMst (
     CrtDate datetime NULL,
     MdfBy int NULL,
     MdfDate datetime NULL,
-    ReturnAmt float NULL
+    ReturnAmt float NULL,
+    eInvoiceImg image NULL
 )
 
 GO
@@ -2154,6 +2198,7 @@ CREATE TABLE SaleDet (
     SGstAmt float NULL,
     SGstPer float NULL,
     SrNo int NULL,
+    SubString nvarchar(500) NULL,
     TDate datetime NULL,
     TDisc1Amt float NULL,
     TDiscAmt float NULL,
@@ -2350,7 +2395,7 @@ CREATE TABLE SaleRtnMst (
     Status nvarchar(20) NULL,
     TCGstAmt float NULL,
     TDSAmt float NULL,
-    TdsOnNetAmt float NULL,
+    TdsOnNetAmt nvarchar(100) NULL,
     TFCGstAmt float NULL,
     TFIGstAmt float NULL,
     TFSGstAmt float NULL,
@@ -2359,6 +2404,7 @@ CREATE TABLE SaleRtnMst (
     CrtDate datetime NULL,
     MdfBy int NULL,
     MdfDate datetime NULL,
+    eInvoiceImg image NULL,
     IsPrint nvarchar(10) NULL
 )
 
@@ -2408,6 +2454,7 @@ CREATE TABLE SaleRtnDet (
     SGstAmt float NULL,
     SGstPer float NULL,
     SrNo int NULL,
+    SubString nvarchar(500) NULL,
     TotAmt float NULL,
     TotBox float NULL,
     TotFBox float NULL,
@@ -2620,7 +2667,10 @@ CREATE TABLE IssueDet (
     VatGAmt float NULL,
     VatPer float NULL,
     ItemGrpId int NULL,
-    RateAppOnField nvarchar(50) NULL
+    RateAppOnField nvarchar(50) NULL,
+    Mrp float NULL,
+    MstRate float NULL,
+    SubString nvarchar(500) NULL
 )
 
 GO
@@ -2735,6 +2785,7 @@ CREATE TABLE RcvdDet (
     SGstAmt float NULL,
     SGstPer float NULL,
     SrNo int NULL,
+    SubString nvarchar(500) NULL,
     TotAmt float NULL,
     TotBox float NULL,
     TotFBox float NULL,
@@ -2884,7 +2935,8 @@ CREATE TABLE LRLoadMst (
     MdfBy int NULL,
     MdfDate datetime NULL,
     BranchId int NULL,
-    IsPrint nvarchar(10) NULL
+    IsPrint nvarchar(10) NULL,
+    FromChl nvarchar(100) NULL
 )
 
 GO
@@ -2952,7 +3004,7 @@ CREATE TABLE LRUnLoadDet (
     LRUnLoadId int NULL,
     SaleChlnId int NULL,
     ItemId int NULL,
-    Remarks nvarchar(500) NULL,
+    Remarks float NULL,
     SrNo int NULL,
     UnitId int NULL
 )
@@ -3048,5 +3100,27 @@ FROM ProdMst
 UNION ALL
 SELECT ProdDet.ItemId, 0 ItemSubGrpId, 0 LotId, '' BookName, 0.0 PPcs, 0.0 PFPcs, 0.0 PBox, 0.0 PFBox, 0.0 PPCase, 0.0 PFCase, 0.0 PNetPcs, 0.0 PFNetPcs, 0.0 SPcs, 0.0 SFPcs, 0.0 SBox, 0.0 SFBox, 0.0 SPCase, 0.0 SFCase, 0.0 SNetPcs, 0.0 SFNetPcs, 0.0 SrtnPcs, 0.0 SrtnFPcs, 0.0 SrtnBox, 0.0 SrtnFBox, 0.0 SrtnPCase, 0.0 SrtnFCase, 0.0 SrtnNetPcs, 0.0 SrtnFNetPcs, 0.0 PrtnPcs, 0.0 PrtnFPcs, 0.0 PrtnBox, 0.0 PrtnFBox, 0.0 PrtnPCase, 0.0 PrtnFCase, 0.0 PrtnNetPcs, 0.0 PrtnFNetPcs, 0.0 ProdPcs, isnull(ProdDet.Qty,0) ProdConsPcs
 FROM ProdDet
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'SerialMst')
+DROP VIEW SerialMst
+
+GO
+
+CREATE VIEW SerialMst AS
+SELECT Entry, Code, BookId, SerialNo FROM PurcMst
+UNION ALL
+SELECT Entry, Code, BookId, SerialNo FROM PurcChlnMst
+UNION ALL
+SELECT Entry, Code, BookId, SerialNo FROM PurcRtnMst
+UNION ALL
+SELECT Entry, Code, BookId, SerialNo FROM SaleMst
+UNION ALL
+SELECT Entry, Code, BookId, SerialNo FROM SaleRtnMst
+UNION ALL
+SELECT Entry, Code, BookId, SerialNo FROM IssueMst
+UNION ALL
+SELECT Entry, Code, BookId, SerialNo FROM RcvdMst
 
 GO
