@@ -255,8 +255,6 @@ namespace Tests
             Assert.Equal(0, Rows("Select BankId from " + cDbName + ".dbo.BankMst").Rows.Count);
             Assert.Contains("LIAB SUB", Rows("Select SubSchedule from " + cDbName + ".dbo.ScheduleMst").AsEnumerable().Select(r => Extension.Tostring(r["SubSchedule"])));
             Assert.Contains("Admin", Rows("Select UserName from " + ComDb + ".dbo.UserMst").AsEnumerable().Select(r => Extension.Tostring(r["UserName"])));
-#if LIAB_COMPMST_EDIT
-            // Needs the company loaded back (CompMstService.Details: EF FindAsync fails under Mono yet).
             RunCompMstChild("EDIT:" + nCompId);
             Assert.Equal("LIAB NEW CO RENAMED", Extension.Tostring(BaseClass.ExecScalar("Select CompName from " + ComDb + ".dbo.CompMst where CompId = " + nCompId)));
 
@@ -284,12 +282,8 @@ namespace Tests
             answering.Stop();
             using (var pck = new OfficeOpenXml.ExcelPackage(new FileInfo(Directory.GetFiles(cPrinterDir, "*.xlsx").Single())))
                 Assert.Equal("LIAB TEST CO", Extension.Tostring(pck.Workbook.Worksheets[1].Cells[1, 1].Value));
-#endif
         }
 
-#if LIAB_BANKENTRY
-        // frmBankEntry joins the build when OnlineFunc.SendSMS, TaxPro (Liabrary) and
-        // BankDet.BillAcc (an account) are there.
         /// <summary>
         /// Cash payment (CVP) from the menu: a voucher is added, saved with its journal row (party
         /// debited, cash book credited), printed, changed (the journal follows), and deleted with
@@ -404,7 +398,6 @@ namespace Tests
             answering.Stop();
         }
 
-#endif
         /// <summary>
         /// Data Transfer on Mobile: the sale register of the company goes to the mobile app's
         /// saleregmst in MariaDB, replacing what was there, and its upload time is stamped.

@@ -113,6 +113,8 @@ namespace Liabrary
 
         private void frmBankEntry_Load(object sender, EventArgs e)
         {
+            // The user's settings of the screen (print and SMS alerts, book-wise numbering, ...).
+            BaseClass.SetFormFromXML(this.Name, this);
             lLoadCompete = true;
         }
 
@@ -189,22 +191,31 @@ namespace Liabrary
 
         /// <summary>
         /// The five add/less columns of the grid carry their setting in Tag as [caption, percent,
-        /// sign, account id, formula]. The settings are made in the add/less setup (frmAddLessMst,
-        /// not in this source); a column without a setting stays hidden.
+        /// sign, account id, formula], from the screen's add/less rows for grdBankDet (the user's
+        /// settings, BaseClass.SetAddLessGridFromXML). A column without a setting stays hidden.
         /// </summary>
         private void SetAddLessColumns(bool lView)
         {
+            DataGridView grdSetting = new DataGridView { AllowUserToAddRows = false };
+            foreach (string cCol in new string[] { "ColCaption", "ColPerc", "ColSign", "ColAmount", "ColAccId", "ColFormula", "ColRndOff" })
+            {
+                grdSetting.Columns.Add(cCol, cCol);
+            }
+            BaseClass.SetAddLessGridFromXML(this.Name, grdBankDet.Name, grdSetting);
             for (int I = 1; I <= 5; I++)
             {
                 DataGridViewColumn colAmt = grdBankDet.Columns["ColFld" + I.ToString() + "Amount"];
                 DataGridViewColumn colPerc = grdBankDet.Columns["ColFld" + I.ToString() + "Perc"];
-                string[] sLine = colAmt.Tag as string[];
-                colAmt.Visible = colPerc.Visible = sLine != null;
-                if (sLine != null)
+                string[] sLine = null;
+                if (I <= grdSetting.Rows.Count)
                 {
-                    colAmt.HeaderText = Extension.Tostring(sLine[0]).Trim();
-                    colAmt.ReadOnly = colPerc.ReadOnly = lView;
+                    DataGridViewRow row = grdSetting.Rows[I - 1];
+                    sLine = new string[] { Extension.Tostring(row.Cells["ColCaption"].Value), Extension.Tostring(row.Cells["ColPerc"].Value), Extension.Tostring(row.Cells["ColSign"].Value), Extension.Tostring(row.Cells["ColAccId"].Value), Extension.Tostring(row.Cells["ColFormula"].Value) };
+                    colAmt.HeaderText = sLine[0];
                 }
+                colAmt.Tag = sLine;
+                colAmt.Visible = colPerc.Visible = sLine != null;
+                colAmt.ReadOnly = colPerc.ReadOnly = lView;
             }
         }
 
