@@ -398,6 +398,68 @@ namespace Tests
             answering.Stop();
         }
 
+#if LIAB_BANK_BILLS
+        // Waits for BankMstService.Create to keep the lines' bills (loaded by Reference) as they
+        // are: it inserts them again now (duplicate key on AdjBillMst), and for a bill list in
+        // grdBankDet (ZalverioDataGridView has none yet); the lines are put as that list would.
+        /// <summary>
+        /// Bank payment (BVP) adjusting two purchase bills: the lines keep their bills, the voucher
+        /// lists the bill numbers, and the journal row carries them.
+        /// </summary>
+        [Fact]
+        public void BankPaymentAdjustsTwoBills()
+        {
+            OpenTestCompany();
+            int nBank = NewAccount("LIAB BANK PAY", "BANK");
+            int nParty = NewAccount("LIAB BILL SUPPLIER", "SUPPLIER");
+            BaseClass.ExecuteSQL("Insert into " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst (Entry,Code,BillNoChr,Date,Amount,CrAcId) Values " +
+                "('PURC','PURC','P-11','20250610',400," + nParty + "),('PURC','PURC','P-12','20250612',300," + nParty + ")");
+            DataTable bills = Rows("Select AdjBillId from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where CrAcId = " + nParty + " order by BillNoChr");
+            Timer answering = StartAnswering();
+            using (Form mdi = OpenMdi())
+            {
+                var frm = OpenFromMenu<frmBankEntry>(mdi, "mnuBankPayment");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBank;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtDate").Text = "25/06/2025";
+                Ctl<TextBox>(frm, "txtChqNo").Text = "654321";
+                Ctl<MaskedTextBox>(frm, "txtChqDate").Text = "25/06/2025";
+                Ctl<TextBox>(frm, "txtAmount").Text = "700";
+                Leave(frm);
+                // The bills as the grid's bill list puts them on its lines.
+                var bsDet = (BindingSource)typeof(frmBankEntry).GetField("bindingSourceDet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                var voucher = (Liabrary.Models.BankMst.BankMst)((BindingSource)bsDet.DataSource).Current;
+                foreach (DataRow bill in bills.Rows)
+                {
+                    voucher.BankDet.Add(new Liabrary.Models.BankMst.BankDet { Entry = "Purc", AdjBillId = Extension.ToInt32(bill["AdjBillId"]), AdjAmt = bills.Rows.IndexOf(bill) == 0 ? 400 : 300 });
+                }
+                // Mono's DataGridView fails (MoveCurrentCell, y out of range) when its bound list
+                // changes while it shows the new-row line.
+                Ctl<DataGridView>(frm, "grdBankDet").AllowUserToAddRows = false;
+                bsDet.ResetBindings(false);
+                Pump();
+                Click(frm, "btnSave");
+
+                DataTable bank = Rows("Select BankId,AdjBills from " + GlobalVars.gCurDatabase + ".dbo.BankMst where Mode = 'BVP' and AccId = " + nParty);
+                Assert.Equal(1, bank.Rows.Count);
+                Assert.Equal("P-11, P-12", Extension.Tostring(bank.Rows[0]["AdjBills"]));
+                int nBankId = Extension.ToInt32(bank.Rows[0]["BankId"]);
+                DataTable lines = Rows("Select AdjBillId,AdjAmt from " + GlobalVars.gCurDatabase + ".dbo.BankDet where BankId = " + nBankId + " order by AdjBillId");
+                Assert.Equal(2, lines.Rows.Count);
+                Assert.Equal(400d, Extension.ToDouble(lines.Rows[0]["AdjAmt"]));
+                DataTable journal = Rows("Select DrAcId,CrAcId,Amount,BillNoChr,Narration from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'BVP' and RecordId = " + nBankId);
+                Assert.Equal(1, journal.Rows.Count);
+                Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
+                Assert.Equal(nBank, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
+                Assert.Equal("P-11, P-12", Extension.Tostring(journal.Rows[0]["BillNoChr"]));
+                Assert.EndsWith("B.No:P-11, P-12", Extension.Tostring(journal.Rows[0]["Narration"]));
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+#endif
         /// <summary>
         /// Data Transfer on Mobile: the sale register of the company goes to the mobile app's
         /// saleregmst in MariaDB, replacing what was there, and its upload time is stamped.
