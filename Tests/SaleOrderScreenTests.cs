@@ -104,6 +104,11 @@ namespace Tests
             {
                 foreach (Form f in new ArrayList(Application.OpenForms))
                 {
+                    if (f is frmPrintOption && f.Visible)
+                    {
+                        ((Button)f.Controls["btnPrint"]).PerformClick();
+                        continue;
+                    }
                     if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
                         continue;
                     FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -232,6 +237,31 @@ namespace Tests
                 det = Rows(cDet);
                 Assert.Equal(1, det.Rows.Count);
                 Assert.Equal(6d, Extension.ToDouble(det.Rows[0]["Pcs"]));
+
+                // Print: the order's print file, with its number and its line's item.
+                string cTemplate = PrintExcelFile.TemplatePath("SaleOrdTest.xlsx");
+                Directory.CreateDirectory(Path.GetDirectoryName(cTemplate));
+                using (var pkg = new OfficeOpenXml.ExcelPackage())
+                {
+                    var ws = pkg.Workbook.Worksheets.Add("Order");
+                    ws.Cells[1, 1].Value = "#OrdNoStr#";
+                    ws.Cells[2, 1].Value = "#SrNo#";
+                    ws.Cells[2, 2].Value = "#ItemName#";
+                    pkg.SaveAs(new FileInfo(cTemplate));
+                }
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmSaleOrdMst'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmSaleOrdMst','mnuSaleOrder','SaleOrdTest.xlsx','SaleOrdTestPrinter',1)");
+                string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "SaleOrdTestPrinter");
+                if (Directory.Exists(cPrinterDir))
+                    Directory.Delete(cPrinterDir, true);
+                Click(frm, "btnPrint");
+                Pump(1000);
+                using (var pkg = new OfficeOpenXml.ExcelPackage(new FileInfo(Directory.GetFiles(cPrinterDir).Single())))
+                {
+                    var ws = pkg.Workbook.Worksheets.First();
+                    Assert.Equal("ST/Jun/00001/2025-2026", Extension.Tostring(ws.Cells[1, 1].Value));
+                    Assert.Equal("COTTON SHIRT", Extension.Tostring(ws.Cells[2, 2].Value));
+                }
 
                 Click(frm, "btnDelete");
                 Pump(1000);
