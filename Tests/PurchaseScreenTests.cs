@@ -379,8 +379,8 @@ namespace Tests
 
         /// <summary>
         /// Purchase invoice from the menu: an invoice with two lines is saved with its serial
-        /// number, its lines and its journal (the supplier credited with the bill amount), and is
-        /// deleted with them.
+        /// number, its lines and its journal (the supplier credited with the bill amount), a line
+        /// is changed, and the invoice is deleted with them.
         /// </summary>
         [Fact]
         public void PurchaseInvoiceAddDeleteWithJournal()
@@ -411,8 +411,16 @@ namespace Tests
                 int nPurcId = Extension.ToInt32(purc.Rows[0]["PurcId"]);
                 Assert.True(Extension.ToInt32(purc.Rows[0]["SerialNo"]) > 0);
                 Assert.Equal(new[] { nItem1, nItem2 }, Rows("Select ItemId from " + cDb + "PurcDet where PurcId = " + nPurcId + " and isnull(ItemId,0) > 0 order by SrNo").AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])));
-                DataTable journal = Rows("Select DrAcId,CrAcId,Amount from " + cDb + "JournalMst where Entry = 'PURC' and RecordId = " + nPurcId);
-                Assert.Contains(journal.AsEnumerable(), r => Extension.ToInt32(r["CrAcId"]) == nSupplier);
+                string cJournal = "Select DrAcId,CrAcId,Amount from " + cDb + "JournalMst where Entry = 'PURC' and RecordId = " + nPurcId;
+                Assert.Contains(Rows(cJournal).AsEnumerable(), r => Extension.ToInt32(r["CrAcId"]) == nSupplier);
+
+                // A changed line is saved and the journal is posted again, not added to.
+                int nJournalRows = Rows(cJournal).Rows.Count;
+                Click(frm, "btnEdit");
+                Type(grd, 1, "ColPcs", 3);
+                Click(frm, "btnSave");
+                Assert.Equal(new[] { 10d, 3d }, Rows("Select Pcs from " + cDb + "PurcDet where PurcId = " + nPurcId + " and isnull(ItemId,0) > 0 order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
+                Assert.Equal(nJournalRows, Rows(cJournal).Rows.Count);
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");
