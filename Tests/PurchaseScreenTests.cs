@@ -29,6 +29,9 @@ namespace Tests
         // Message boxes the screens showed (caption and text), answered by Answer.
         readonly List<string> Messages = new List<string>();
         Func<string, DialogResult> Answer = text => DialogResult.No;
+        // The key column and value of the document to pick in a selection list (View).
+        string cPickKey = "";
+        int nPickId;
 
         public PurchaseScreenTests()
         {
@@ -112,6 +115,17 @@ namespace Tests
                     if (f is frmPrintOption && f.Visible)
                     {
                         ((Button)f.Controls["btnPrint"]).PerformClick();
+                        continue;
+                    }
+                    if (f is frmSelectionList && f.Visible)
+                    {
+                        // The user double-clicks the document's row.
+                        DataGridView grdList = f.Controls.OfType<DataGridView>().First();
+                        DataGridViewRow row = grdList.Rows.Cast<DataGridViewRow>().First(r => Extension.ToInt32(((DataRowView)r.DataBoundItem)[cPickKey]) == nPickId);
+                        DataGridViewCell cell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        grdList.CurrentCell = cell;
+                        typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(grdList, new object[] { new DataGridViewCellEventArgs(cell.ColumnIndex, row.Index) });
                         continue;
                     }
                     if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
@@ -220,8 +234,8 @@ namespace Tests
 
         /// <summary>
         /// Purchase order from the menu: an order with two lines is saved with its number,
-        /// changed, printed through its print file (the printer gets the filled template) and
-        /// deleted.
+        /// changed, found again through View, printed through its print file (the printer gets
+        /// the filled template) and deleted.
         /// </summary>
         [Fact]
         public void PurchaseOrderAddEditDelete()
@@ -256,6 +270,15 @@ namespace Tests
                 Ctl<TextBox>(frm, "txtRemarks").Text = "URGENT";
                 Click(frm, "btnSave");
                 Assert.Equal("URGENT", Extension.Tostring(BaseClass.ExecScalar("Select Remarks from " + cDb + "PurcOrdMst where PurcOrdId = " + nOrdId)).Trim());
+
+                // Found again: View lists the orders and the picked one comes back on the screen.
+                cPickKey = "PurcOrdId";
+                nPickId = nOrdId;
+                Click(frm, "btnView");
+                Pump(500);
+                Assert.Equal(Extension.ToInt32(ord.Rows[0]["OrdNo"]), Extension.ToInt32(Ctl<TextBox>(frm, "txtOrdNo").Text));
+                Assert.Equal(nSupplier, Extension.ToInt32(Ctl<ComboBox>(frm, "cboAccId").SelectedValue));
+                Assert.Equal(2, grd.Rows.Count);
 
                 // The print file: the order number on top, a line row of serial and item.
                 string cTemplate = PrintExcelFile.TemplatePath("PurcOrdTest.xlsx");
