@@ -232,6 +232,40 @@ namespace Tests
             Pump(50);
         }
 
+        // A print file for a screen and menu: a header cell and a line row of serial and item,
+        // printed to its own printer folder, which is emptied.
+        static string NewPrintFile(string cForm, string cMenu, string cHeaderField)
+        {
+            string cFile = cForm + "Test.xlsx";
+            string cTemplate = PrintExcelFile.TemplatePath(cFile);
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(cTemplate));
+            using (var pkg = new OfficeOpenXml.ExcelPackage())
+            {
+                var ws = pkg.Workbook.Worksheets.Add("Doc");
+                ws.Cells[1, 1].Value = "#" + cHeaderField + "#";
+                ws.Cells[2, 1].Value = "#SrNo#";
+                ws.Cells[2, 2].Value = "#ItemName#";
+                pkg.SaveAs(new System.IO.FileInfo(cTemplate));
+            }
+            string cPrinter = cForm + "Printer";
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = '" + cForm + "'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('" + cForm + "','" + cMenu + "','" + cFile + "','" + cPrinter + "',1)");
+            string cPrinterDir = System.IO.Path.Combine(PrintExcelFile.PrinterFolder, cPrinter);
+            if (System.IO.Directory.Exists(cPrinterDir))
+                System.IO.Directory.Delete(cPrinterDir, true);
+            return cPrinterDir;
+        }
+
+        // The header cell and the item names of the one workbook the printer got.
+        static Tuple<int, string[]> Printed(string cPrinterDir)
+        {
+            using (var pkg = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(System.IO.Directory.GetFiles(cPrinterDir).Single())))
+            {
+                var ws = pkg.Workbook.Worksheets.First();
+                return Tuple.Create(Extension.ToInt32(ws.Cells[1, 1].Value), new[] { Extension.Tostring(ws.Cells[2, 2].Value), Extension.Tostring(ws.Cells[3, 2].Value) });
+            }
+        }
+
         /// <summary>
         /// Purchase order from the menu: an order with two lines is saved with its number,
         /// changed, found again through View, printed through its print file (the printer gets
@@ -280,31 +314,13 @@ namespace Tests
                 Assert.Equal(nSupplier, Extension.ToInt32(Ctl<ComboBox>(frm, "cboAccId").SelectedValue));
                 Assert.Equal(2, grd.Rows.Count);
 
-                // The print file: the order number on top, a line row of serial and item.
-                string cTemplate = PrintExcelFile.TemplatePath("PurcOrdTest.xlsx");
-                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(cTemplate));
-                using (var pkg = new OfficeOpenXml.ExcelPackage())
-                {
-                    var ws = pkg.Workbook.Worksheets.Add("Order");
-                    ws.Cells[1, 1].Value = "#OrdNo#";
-                    ws.Cells[2, 1].Value = "#SrNo#";
-                    ws.Cells[2, 2].Value = "#ItemName#";
-                    pkg.SaveAs(new System.IO.FileInfo(cTemplate));
-                }
-                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmPurcOrdMst'");
-                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmPurcOrdMst','mnuPurchaseOrder','PurcOrdTest.xlsx','PurcTestPrinter',1)");
-                string cPrinterDir = System.IO.Path.Combine(PrintExcelFile.PrinterFolder, "PurcTestPrinter");
-                if (System.IO.Directory.Exists(cPrinterDir))
-                    System.IO.Directory.Delete(cPrinterDir, true);
+                // Printed through its print file: the order number on top, a row a line.
+                string cPrinterDir = NewPrintFile("frmPurcOrdMst", "mnuPurchaseOrder", "OrdNo");
                 Click(frm, "btnPrint");
                 Pump(1000);
-                string cPrinted = System.IO.Directory.GetFiles(cPrinterDir).Single();
-                using (var pkg = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(cPrinted)))
-                {
-                    var ws = pkg.Workbook.Worksheets.First();
-                    Assert.Equal(Extension.ToInt32(ord.Rows[0]["OrdNo"]), Extension.ToInt32(ws.Cells[1, 1].Value));
-                    Assert.Equal(new[] { "PURC PEN", "PURC BOOK" }, new[] { Extension.Tostring(ws.Cells[2, 2].Value), Extension.Tostring(ws.Cells[3, 2].Value) });
-                }
+                var printed = Printed(cPrinterDir);
+                Assert.Equal(Extension.ToInt32(ord.Rows[0]["OrdNo"]), printed.Item1);
+                Assert.Equal(new[] { "PURC PEN", "PURC BOOK" }, printed.Item2);
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");
@@ -403,7 +419,7 @@ namespace Tests
         /// <summary>
         /// Purchase invoice from the menu: an invoice with two lines is saved with its serial
         /// number, its lines and its journal (the supplier credited with the bill amount), a line
-        /// is changed, and the invoice is deleted with them.
+        /// is changed, the invoice is printed, and it is deleted with them.
         /// </summary>
         [Fact]
         public void PurchaseInvoiceAddDeleteWithJournal()
@@ -444,6 +460,13 @@ namespace Tests
                 Click(frm, "btnSave");
                 Assert.Equal(new[] { 10d, 3d }, Rows("Select Pcs from " + cDb + "PurcDet where PurcId = " + nPurcId + " and isnull(ItemId,0) > 0 order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
                 Assert.Equal(nJournalRows, Rows(cJournal).Rows.Count);
+
+                string cPrinterDir = NewPrintFile("frmPurcMst", "mnuPurchaseInvoice", "SerialNo");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                var printed = Printed(cPrinterDir);
+                Assert.Equal(Extension.ToInt32(purc.Rows[0]["SerialNo"]), printed.Item1);
+                Assert.Equal(new[] { "PURC PEN", "PURC BOOK" }, printed.Item2);
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");
