@@ -514,5 +514,36 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        /// <summary>
+        /// frmMDI's purchase menus open the purchase screens with their entry codes (the opening
+        /// menus with OPEN).
+        /// </summary>
+        [Fact]
+        public void MdiMenusOpenThePurchaseScreens()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new GENERAL.frmMDI())
+            {
+                mdi.Show();
+                Pump();
+                var aMenus = new[] { Tuple.Create("mnuPurcOrd", "frmPurcOrdMst", "PORD"), Tuple.Create("mnuPurcChln", "frmPurcChlnMst", "PCHL"),
+                    Tuple.Create("mnuPurchaseInvoice", "frmPurcMst", "PURC"), Tuple.Create("mnuPurcInquiry", "frmPurcInquiryMst", "PINQ"),
+                    Tuple.Create("mnuPurcOrdOpn", "frmPurcOrdMst", "OPEN"), Tuple.Create("mnuPurcChlnOpn", "frmPurcChlnMst", "OPEN") };
+                foreach (var menu in aMenus)
+                {
+                    var item = (ToolStripMenuItem)typeof(GENERAL.frmMDI).GetField(menu.Item1, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mdi);
+                    item.PerformClick();
+                    Pump();
+                    frmNavigation frm = mdi.MdiChildren.OfType<frmNavigation>().Last();
+                    Assert.Equal(menu.Item2, frm.GetType().Name);
+                    Assert.Equal(menu.Item3, frm.Param_NewInstance);
+                    frm.Close();
+                }
+                mdi.Tag = "Y";
+            }
+            answering.Stop();
+        }
     }
 }
