@@ -6,9 +6,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The purchase return's job. frmPurcRtnMst joins the build once its line model has
-    // RateAppOnField and FAmt (see the purchase screens' report); this file joins the test build
-    // with it.
+    // The purchase return's job.
     public partial class PurchaseScreenTests
     {
         /// <summary>

@@ -530,7 +530,8 @@ namespace Tests
                 Pump();
                 var aMenus = new[] { Tuple.Create("mnuPurcOrd", "frmPurcOrdMst", "PORD"), Tuple.Create("mnuPurcChln", "frmPurcChlnMst", "PCHL"),
                     Tuple.Create("mnuPurchaseInvoice", "frmPurcMst", "PURC"), Tuple.Create("mnuPurcInquiry", "frmPurcInquiryMst", "PINQ"),
-                    Tuple.Create("mnuPurcOrdOpn", "frmPurcOrdMst", "OPEN"), Tuple.Create("mnuPurcChlnOpn", "frmPurcChlnMst", "OPEN") };
+                    Tuple.Create("mnuPurcOrdOpn", "frmPurcOrdMst", "OPEN"), Tuple.Create("mnuPurcChlnOpn", "frmPurcChlnMst", "OPEN"),
+                    Tuple.Create("toolStripMenuItem1", "frmPurcRtnMst", "PRTN"), Tuple.Create("mnuPurcReturnOp", "frmPurcRtnMst", "OPEN") };
                 foreach (var menu in aMenus)
                 {
                     var item = (ToolStripMenuItem)typeof(GENERAL.frmMDI).GetField(menu.Item1, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mdi);
