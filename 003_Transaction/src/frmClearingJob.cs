@@ -242,7 +242,7 @@ namespace Transaction
         /// Cancel item is checked.
         /// </summary>
         private async void frmPurcChlnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
-        {if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) { return; }
+        {if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
             nSearchId = -1;
             await FilterSaleChlnMst();
 
@@ -252,7 +252,7 @@ namespace Transaction
         }
 
         private void frmPurcChlnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
-        {if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) { return; }
+        {if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
             // The ERIR number, GSTIN and billing type are not typed in, in either add or edit
             // mode; GSTIN is filled from the customer selection.
             txtERIRNo.Enabled = TextGstin.Enabled = txtOwnerRisk.Enabled = false;
@@ -820,7 +820,7 @@ namespace Transaction
         /// </summary>
         private void txtChlDt_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
             if (nAddEditMode == 0)
             {
                 return;
@@ -853,7 +853,7 @@ namespace Transaction
         /// before the box validates.
         /// </summary>
         private void txtChlDt_Enter(object sender, EventArgs e)
-        {if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) { return; }
+        {if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
             if (nAddEditMode == 0)
             {
                 return;
@@ -875,7 +875,7 @@ namespace Transaction
         /// </summary>
         private void txtChlNo_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
             if (nAddEditMode == 0)
             {
                 return;
@@ -958,7 +958,7 @@ namespace Transaction
         /// from the columns of cboAccId's query.
         /// </summary>
         private void cboAccId_Validated(object sender, EventArgs e)
-        {if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) { return; }
+        {if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
             if (nAddEditMode == 0)
             {
                 return;
@@ -984,7 +984,7 @@ namespace Transaction
 
         private void txtChlNo_Enter(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
             if (nAddEditMode == 0) { return; }
         }
 
@@ -994,7 +994,7 @@ namespace Transaction
         /// currency chosen the value is not copied here.
         /// </summary>
         private void txtNetAmt_KeyDown(object sender, KeyEventArgs e)
-        { if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) { return; }
+        { if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
             if (e.KeyCode == Keys.Return)
             {
                 if (cboCurrencyId.SelectedValue.ToInt32() > 0)
@@ -1013,7 +1013,7 @@ namespace Transaction
         /// </summary>
         private void cboAccId_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
             DataRowView row = (DataRowView)cboAccId.SelectedItem;
             if (row != null)
             {

@@ -173,7 +173,7 @@ namespace Transaction
             }            
             BaseClass.SetGridFromXML(this.Name, grdPurcChln.Name, grdPurcChln);
             BaseClass.SetFormFromXML(this.Name, this);
-            this.CreateFooter(grdPurcChln);
+            BaseClass.CreateFooter(this, grdPurcChln);
             // Only columns with non-blank Tag text are kept in aFormulas.
             foreach (DataGridViewColumn dc in grdPurcChln.Columns)
             {

@@ -1,0 +1,19 @@
+// Branch.Pending.cs: pieces the branch, production, insurance and clearing screens call and that
+// no area's file holds yet. For the lead to fold in; each says where it belongs.
+using System.Threading.Tasks;
+
+namespace Transaction
+{
+    public partial class frmClearingJob
+    {
+        // PENDING (core, OnlineFunc.SendSMS): no SMS gateway can be reached here, so nothing is
+        // sent. Remove this nested class when Liabrary.OnlineFunc has SendSMS.
+        private static class OnlineFunc
+        {
+            public static Task SendSMS(string cMsg, string cMobNo, string cUnused, int nAccId, string cEntry, string cCode, int nTransId, string cMode, string cTemplate, string cExtra = "")
+            {
+                return Task.CompletedTask;
+            }
+        }
+    }
+}
