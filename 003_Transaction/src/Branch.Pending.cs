@@ -16,4 +16,17 @@ namespace Transaction
             }
         }
     }
+
+    public partial class frmBranchIssue
+    {
+        // PENDING (core, OnlineFunc.SendSMS): no SMS gateway can be reached here, so nothing is
+        // sent. Remove this nested class when Liabrary.OnlineFunc has SendSMS.
+        private static class OnlineFunc
+        {
+            public static Task SendSMS(string cMsg, string cMobNo, string cUnused, int nAccId, string cEntry, string cCode, int nTransId, string cMode, string cTemplate, string cExtra = "")
+            {
+                return Task.CompletedTask;
+            }
+        }
+    }
 }

@@ -18,8 +18,6 @@ using Microsoft.EntityFrameworkCore;
 using Transaction.Models;
 using Transaction.Models.Services;
 using Transaction.Models.IssueMst;
-using Transaction.Models.CommonQuery;
-using Transaction.Models.BaseQuery;
 
 
 namespace Transaction

@@ -16,7 +16,6 @@ using System.Windows.Forms;
 using Liabrary;
 using Transaction;
 using Transaction.Models.IssueMst;
-using Transaction.Models.ItemMst;
 using Transaction.Models.Services;
 
 namespace Transaction
