@@ -29,4 +29,25 @@ namespace Transaction
             }
         }
     }
+
+    public partial class frmBranchRec
+    {
+        // PENDING (core, OnlineFunc.SendSMS): no SMS gateway can be reached here, so nothing is
+        // sent. Remove this nested class when Liabrary.OnlineFunc has SendSMS.
+        private static class OnlineFunc
+        {
+            public static Task SendSMS(string cMsg, string cMobNo, string cUnused, int nAccId, string cEntry, string cCode, int nTransId, string cMode, string cTemplate, string cExtra = "")
+            {
+                return Task.CompletedTask;
+            }
+        }
+    }
+}
+
+namespace Liabrary
+{
+    // PENDING (framework, frmNavigation.Modes.cs, beside the other names of nAddEditMode's values):
+    // frmBranchRec.2.cs leaves a line's values alone while the screen is filling rows, not editing
+    // them; that is the browse value 0.
+    public enum EnumTransMode { Fill = 0 }
 }

@@ -3,7 +3,6 @@
 // piece of the screen holds: it carries the lines' totals to the IssueMst header.
 using System;
 using System.Linq;
-using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models.IssueMst;
 
@@ -13,19 +12,18 @@ namespace Transaction
     {
         private void UpdateValues()
         {
-            if (bindingSource.Current == null)
+            IssueMst mst = bindingSource.Current as IssueMst;
+            if (mst == null)
             {
                 return;
             }
-            IssueMst mst = (IssueMst)bindingSource.Current;
-            Func<DataGridViewColumn, double> Sum = c => grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => (p.Cells[c.Name].Value).ToDouble());
-            mst.TAmt = Sum(colAmt);
-            mst.TDiscAmt = Sum(ColDiscAmt);
-            mst.TDisc1Amt = Sum(ColDisc1Amt);
-            mst.TDisc2Amt = Sum(ColDisc2Amt);
-            mst.TVatAmt = Sum(ColVatAmt);
-            mst.TCessAmt = Sum(ColCessAmt);
-            mst.TGAmt = Sum(ColGAmt);
+            mst.TAmt = mst.IssueDet.Sum(p => p.Amt.ToDouble());
+            mst.TDiscAmt = mst.IssueDet.Sum(p => p.DiscAmt.ToDouble());
+            mst.TDisc1Amt = mst.IssueDet.Sum(p => p.Disc1Amt.ToDouble());
+            mst.TDisc2Amt = mst.IssueDet.Sum(p => p.Disc2Amt.ToDouble());
+            mst.TVatAmt = mst.IssueDet.Sum(p => p.VatAmt.ToDouble());
+            mst.TCessAmt = mst.IssueDet.Sum(p => p.CessAmt.ToDouble());
+            mst.TGAmt = mst.IssueDet.Sum(p => p.GAmt.ToDouble());
             mst.NetAmt = Math.Round((mst.TGAmt).ToDouble(), 2);
         }
     }

@@ -13,7 +13,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Runtime.InteropServices;
-using Transaction.Controllers;
 using Transaction.Models.RcvdMst;
 using System.ComponentModel;
 using Liabrary;

@@ -231,7 +231,7 @@ namespace Transaction
                 // file.
                 if (MessageBox.Show(this, "Generate new excel file ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
-                    var DT = GetPrintTable();
+                    var DT = GetPrintTable(0, 0, "", "");
                     ExcelReport mExcelReport = new ExcelReport();
                     int RowNum = DT.Rows.Count + 0;
                     int nCol1 = 1;
