@@ -51,3 +51,17 @@ namespace Liabrary
     // them; that is the browse value 0.
     public enum EnumTransMode { Fill = 0 }
 }
+
+namespace Liabrary
+{
+    // PENDING (framework, frmNavigation.Modes.cs): frmClearingInvoice.5.cs compares nAddEditMode
+    // with these names, without a cast. frmNavigation has no state before Add other than browsing,
+    // so BeforeAdd_mode is the browse value.
+    public static class enmFormMode
+    {
+        public const int Browse_mode = 0;
+        public const int BeforeAdd_mode = 0;
+        public const int Add_mode = 1;
+        public const int Edit_mode = 2;
+    }
+}

@@ -344,7 +344,7 @@ namespace Transaction
                 {
                     // Shown when the chosen selection matched no rows; the loop then continues
                     // with the next template.
-                    MessageBox.Show("Record Not found for BillNo : " + f.nFINo + " And " + f.nTInvNo + " Chr : " + f.cInvChr);
+                    MessageBox.Show("Record Not found for BillNo : " + f.nFInvNo + " And " + f.nTInvNo + " Chr : " + f.cInvChr);
                 }
             }
 

@@ -17,39 +17,6 @@ namespace Transaction
 {
     public partial class frmClearingInvoice : Liabrary.frmNavigation
     {
-        private Liabrary.ZalverioMultiCombo cboAccId;
-        private Liabrary.ZalverioTextBox txtInvChr;
-        private Liabrary.ZalverioMultiCombo cboMode;
-        /// <summary>
-        /// Item grid whose rows UpdateValues sums and whose footer CallFooterTotal refreshes; each
-        /// cell is looked up by the Name of one of the column fields below, so renaming a column
-        /// changes which cell is read.
-        /// </summary>
-        private Liabrary.ZalverioDataGridView grdPurc;
-        private Liabrary.ZalverioTextBox txtTIGstAmt;
-        private Liabrary.ZalverioTextBox txtTCGstAmt;
-        private Liabrary.ZalverioTextBox txtTSGstAmt;
-        private Liabrary.ZalverioTextBox txtNetAmt;
-        private Liabrary.ZalverioTextBox txtTGAmt;
-        private Liabrary.ZalverioTextBox txtTCessAmt;
-        private Liabrary.ZalverioTextBox txtBillNoStr;
-        private Liabrary.ZalverioMultiCombo cboSaleChlnId;
-        private Liabrary.ZalverioMultiCombo cboDAccId;
-        private Liabrary.ZalverioTextBoxColumn colAmt;
-        private Liabrary.ZalverioTextBoxColumn ColSGstPer;
-        private Liabrary.ZalverioTextBoxColumn ColSGstAmt;
-        private Liabrary.ZalverioTextBoxColumn ColCGstPer;
-        private Liabrary.ZalverioTextBoxColumn ColCGstAmt;
-        private Liabrary.ZalverioTextBoxColumn ColIGstPer;
-        private Liabrary.ZalverioTextBoxColumn ColIGstAmt;
-        private Liabrary.ZalverioTextBoxColumn ColGstGAmt;
-        private Liabrary.ZalverioTextBoxColumn ColGAmt;
-        private Liabrary.ZalverioTextBox txtRndOff;
-        /// <summary>
-        /// Shows the ERIRNo of the job picked in cboSaleChlnId; it is set on the box only, not on
-        /// the record.
-        /// </summary>
-        private Liabrary.ZalverioTextBox TextERIRNo;
 
         /// <summary>
         /// Recomputes every total from the grid on each call, so it can be rerun after any row

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using Liabrary;
 using System.Threading.Tasks;
 using Transaction.Models.Services;
-using Transaction.Models.SaleChln;
 using System.Linq;
 using Transaction.Models.SaleMst;
 using Transaction.Models;

@@ -17,6 +17,7 @@ using System.Windows.Forms;
 using Liabrary;
 using System.Threading.Tasks;
 using Transaction.Models.Services;
+using static Liabrary.BaseClass;
 
 namespace Transaction
 {
