@@ -1,0 +1,304 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The branch issue/receipt, production, insurance and clearing screens as frmMDI opens them,
+    /// against the SQL Server stand-in, on a company database made by this build's DDL.
+    /// </summary>
+    [Collection("Branch screens")]
+    public class BranchScreenTests : IClassFixture<BranchScreenTests.DropDatabases>
+    {
+        // Drops this class's databases when its tests are done.
+        public class DropDatabases : IDisposable
+        {
+            public void Dispose()
+            {
+                if (!lCompanyReady)
+                    return;
+                BaseClass.ExecuteSQL("Drop Database " + ComDb + "Yr2025Id1");
+                BaseClass.ExecuteSQL("Drop Database " + ComDb);
+            }
+        }
+
+        const string ComDb = "BrchScrTest";
+        static readonly string SqlPort = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
+        static readonly object SetupLock = new object();
+        static bool lCompanyReady;
+        static int nBranch, nGst, nParty, nOtherParty, nBook, nItem, nItem2, nTransport;
+
+        // Message boxes the screens showed (caption and text), answered by Answer.
+        readonly List<string> Messages = new List<string>();
+        Func<string, DialogResult> Answer = text => DialogResult.Yes;
+
+        // How many rows a selection list picks (0: closes it with none, -1: all).
+        int nPickRows = -1;
+
+        static string Db => GlobalVars.gCurDatabase;
+
+        // The common database and one company (CompId 1, year 2025-26) with its database made by
+        // frmUpdateTables "C", and the masters the screens pick from.
+        static void OpenTestCompany()
+        {
+            lock (SetupLock)
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-GB");
+                GlobalVars.connectionString = "Data Source=127.0.0.1," + SqlPort + ";Initial Catalog=master;User ID=sa;Password=General#2026;Encrypt=False";
+                GlobalVars.gComDatabase = ComDb;
+                GlobalVars.gComDatabaseWithPath = "C:\\GeneralData\\" + ComDb;
+                GlobalVars.gCurrUserName = "Admin";
+                if (!lCompanyReady)
+                {
+                    string cDbName = ComDb + "Yr2025Id1";
+                    BaseClass.ExecuteSQL("Drop Database " + cDbName);
+                    BaseClass.ExecuteSQL("Drop Database " + ComDb);
+                    GENERAL.Program.CreateCommonTables();
+                    BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst On");
+                    BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.CompMst (CompId,CompName,FromDate,ToDate,DbName) Values (1,'BRANCH TEST CO','20250401','20260331','" + cDbName + "')");
+                    BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst Off");
+                    BaseClass.ExecuteSQL("Create Database " + cDbName);
+                    GlobalVars.gCurDatabase = cDbName;
+                    new frmUpdateTables("C").UpdateTables();
+                    int nState = Insert("StateMst", "StateName", "'GUJARAT'");
+                    int nOtherState = Insert("StateMst", "StateName", "'MAHARASHTRA'");
+                    nBranch = Insert("BranchMst", "BranchName", "'SURAT'");
+                    nGst = Insert("GstMst", "SGstPer,CGstPer,IGstPer,FDate,TDate", "9,9,18,'20170701','20991231'");
+                    nParty = Insert("AccMst", "AccName,AccType,IsActive,StateId,NewGstNo,MobNo", "'BR PARTY','SALES','Y'," + nState + ",'24AAAAA0000A1Z5','9800000001'");
+                    nOtherParty = Insert("AccMst", "AccName,AccType,IsActive,StateId", "'BR OUTSIDE','SALES','Y'," + nOtherState);
+                    nBook = Insert("AccMst", "AccName,AccType,IsActive", "'BRANCH BOOK','SALES BOOK','Y'");
+                    nItem = Insert("ItemMst", "ItemName,ItemCode,GstId,SaleRate,PurchRate", "'COTTON YARN','CY1'," + nGst + ",100,90");
+                    nItem2 = Insert("ItemMst", "ItemName,ItemCode,GstId,SaleRate,PurchRate", "'POLY YARN','PY1'," + nGst + ",50,40");
+                    nTransport = Insert("TransportMst", "TransportName", "'SHREE ROADLINES'");
+                    lCompanyReady = true;
+                }
+                GlobalVars.gnCompId = 1;
+                GENERAL.Program.OpenCompany();
+                GlobalVars.gcBranchStateName = "GUJARAT";
+            }
+        }
+
+        static int Insert(string cTable, string cFields, string cValues)
+        {
+            BaseClass.ExecuteSQL("Insert into " + Db + ".dbo." + cTable + " (" + cFields + ") Values (" + cValues + ")");
+            string cKey = cTable.Substring(0, cTable.Length - 3) + "Id";
+            return Extension.ToInt32(BaseClass.ExecScalar("Select max(" + cKey + ") from " + Db + ".dbo." + cTable));
+        }
+
+        static DataTable Rows(string cSql)
+        {
+            DataTable tbl = new DataTable();
+            BaseClass.FillTable(tbl, cSql);
+            return tbl;
+        }
+
+        // Answers every message box the code under test shows, and keeps its text.
+        Timer StartAnswering()
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new ArrayList(Application.OpenForms))
+                {
+                    if (f is frmSelectionList fList && f.Visible)
+                    {
+                        DataGridView grd = (DataGridView)f.Controls["grdList"];
+                        grd.ClearSelection();
+                        foreach (DataGridViewRow row in grd.Rows)
+                            row.Selected = nPickRows < 0 || row.Index < nPickRows;
+                        if (nPickRows == 0)
+                            f.Close();
+                        else
+                            typeof(frmSelectionList).GetMethod("Pick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                        continue;
+                    }
+                    if (f is frmPrintOption && f.Visible)
+                    {
+                        ((Button)f.Controls["btnPrint"]).PerformClick();
+                        continue;
+                    }
+                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
+                        continue;
+                    FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    string text = f.Text + ": " + (fText?.GetValue(f) as string ?? "");
+                    Messages.Add(text);
+                    f.DialogResult = Answer(text);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static void Pump(int ms = 300)
+        {
+            var sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        static Form OpenFromMenu(Form mdi, string cForm, string cParam, string cMenu)
+        {
+            BaseClass.OpenChildForm(mdi, cForm, cParam, null, cMenu);
+            Pump();
+            return mdi.MdiChildren.Last();
+        }
+
+        static void Click(Form frm, string cButton)
+        {
+            ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
+            nav.Items[cButton].PerformClick();
+            Pump();
+        }
+
+        static T Ctl<T>(Form frm, string cName) where T : Control
+        {
+            return (T)frm.Controls.Find(cName, true)[0];
+        }
+
+        // Types into a field as a user does: focus, text, and leaving it (its Validating and
+        // Validated handlers run, and its binding writes).
+        static void Type(Form frm, string cName, string cText)
+        {
+            Control ctl = Ctl<Control>(frm, cName);
+            ctl.Focus();
+            Pump(50);
+            ctl.Text = cText;
+            frm.SelectNextControl(ctl, true, true, true, true);
+            Pump(100);
+        }
+
+        // A print template (the #Column# cells the F8 generator writes) set for the screen and
+        // menu in FormExcel; returns the folder the "printer" writes to.
+        static string SetPrintTemplate(string cForm, string cMenu, string cIdField, params string[] aFields)
+        {
+            string cFile = Path.Combine(Path.GetTempPath(), cForm + "Test.xlsx");
+            using (var pck = new OfficeOpenXml.ExcelPackage())
+            {
+                var ws = pck.Workbook.Worksheets.Add("Print");
+                for (int i = 0; i < aFields.Length; i++)
+                    ws.Cells[1, i + 1].Value = "#" + aFields[i] + "#";
+                pck.SaveAs(new FileInfo(cFile));
+            }
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = '" + cForm + "'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefCopy) Values ('" + cForm + "','" + cMenu + "','" + cFile + "',1)");
+            string cDir = Path.Combine(PrintExcelFile.PrinterFolder, "Default");
+            if (Directory.Exists(cDir))
+                foreach (string f in Directory.GetFiles(cDir, cForm + "Test_*"))
+                    File.Delete(f);
+            return cDir;
+        }
+
+        static string PrintedText(string cDir, string cForm)
+        {
+            string cOut = Directory.GetFiles(cDir, cForm + "Test_*").Single();
+            using (var pck = new OfficeOpenXml.ExcelPackage(new FileInfo(cOut)))
+            {
+                var ws = pck.Workbook.Worksheets[1];
+                return string.Join("|", Enumerable.Range(1, ws.Dimension.End.Column).Select(c => Extension.Tostring(ws.Cells[1, c].Value)));
+            }
+        }
+
+        static void Pick(Form frm, string cName, int nValue)
+        {
+            ComboBox cbo = Ctl<ComboBox>(frm, cName);
+            cbo.Focus();
+            Pump(50);
+            cbo.SelectedValue = nValue;
+            frm.SelectNextControl(cbo, true, true, true, true);
+            Pump(100);
+        }
+
+
+        static Transaction.Models.IssueMst.IssueDet IssueLine(int nSrNo, int nItemId, double nPcs, double nRate, double nDiscAmt, double nGstPer)
+        {
+            double nAmt = nPcs * nRate;
+            double nGst = Math.Round((nAmt - nDiscAmt) * nGstPer / 100, 2);
+            return new Transaction.Models.IssueMst.IssueDet { SrNo = nSrNo, ItemId = nItemId, Pcs = nPcs, Rate = nRate, Amt = nAmt, DiscAmt = nDiscAmt, VatAmt = nGst, GAmt = nAmt - nDiscAmt + nGst };
+        }
+
+        /// <summary>
+        /// Branch issue (ISSU) from the menu: an issue of two lines, saved through the screen's
+        /// service as its save does, is found through View's list with both lines in its grid
+        /// and its header totals, and the screen's Delete removes it with its lines.
+        /// </summary>
+        [Fact]
+        public void BranchIssueFindDelete()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.IssueDet");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.IssueMst");
+            var mst = new Transaction.Models.IssueMst.IssueMst { Entry = "ISSU", Code = "ISSU", SerialNo = 1, ChlDt = new DateTime(2025, 6, 10), BookId = nBook, AccId = nParty, ToBranchId = nBranch, BranchId = GlobalVars.gnBranchId };
+            mst.IssueDet.Add(IssueLine(1, nItem, 10, 100, 0, 5));
+            mst.IssueDet.Add(IssueLine(2, nItem2, 4, 50, 20, 5));
+            new Transaction.Models.Services.IssueMstService().Create(mst);
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmBranchIssue", "ISSU", "mnuBranchIssue");
+                nPickRows = 1;
+                Click(frm, "btnView");
+                Pump(500);
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                Assert.Equal(2, grd.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal(nParty, Extension.ToInt32(Ctl<ComboBox>(frm, "cboAccId").SelectedValue));
+
+                // The totals its lines give the header (UpdateValues, run after a line changes).
+                typeof(Transaction.frmBranchIssue).GetMethod("UpdateValues", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
+                var cur = (Transaction.Models.IssueMst.IssueMst)((BindingSource)typeof(frmNavigation).GetField("bindingSource", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(frm)).Current;
+                Assert.Equal(1200d, cur.TAmt);
+                Assert.Equal(20d, cur.TDiscAmt);
+                Assert.Equal(59d, cur.TVatAmt);
+                Assert.Equal(1239d, cur.NetAmt);
+
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select IssueId from " + Db + ".dbo.IssueMst").Rows.Count);
+                Assert.Equal(0, Rows("Select IssueDetId from " + Db + ".dbo.IssueDet").Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Each screen opens from its menu item with the entry code frmMDI passes, and Add then
+        /// Cancel leaves nothing saved.
+        /// </summary>
+        [Theory]
+        [InlineData("Transaction.frmBranchIssue", "ISSU", "mnuBranchIssue", "IssueMst")]
+        [InlineData("Transaction.frmBranchRec", "RCVD", "mnuBranchRec", "RcvdMst")]
+        [InlineData("Transaction.frmProdMst", "PROD", "mnuProdMst", "ProdMst")]
+        [InlineData("Transaction.frmInsuranceEntry", "INSE", "mnuInsuranceEntry", "LRLoadMst")]
+        [InlineData("Transaction.frmClearingJob", "JOBC", "mnuJobDetail", "SaleChlnMst")]
+        public void OpensFromMenuAddCancel(string cForm, string cCode, string cMenu, string cTable)
+        {
+            OpenTestCompany();
+            int nBefore = Rows("Select * from " + Db + ".dbo." + cTable).Rows.Count;
+            Timer answering = StartAnswering();
+            Answer = text => DialogResult.Yes;
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, cForm, cCode, cMenu);
+                Assert.Equal(cForm.Substring(12), frm.Name);
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+            Assert.Equal(nBefore, Rows("Select * from " + Db + ".dbo." + cTable).Rows.Count);
+        }
+    }
+}
