@@ -35,7 +35,7 @@ namespace Tests
         static readonly string SqlPort = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
         static readonly object SetupLock = new object();
         static bool lCompanyReady;
-        static int nBranch, nGst, nParty, nOtherParty, nBook, nItem, nItem2, nTransport;
+        static int nBranch, nGst, nParty, nOtherParty, nBook, nItem, nItem2, nTransport, nGrp, nProduct, nScreen;
 
         // Message boxes the screens showed (caption and text), answered by Answer.
         readonly List<string> Messages = new List<string>();
@@ -79,6 +79,11 @@ namespace Tests
                     nItem = Insert("ItemMst", "ItemName,ItemCode,GstId,SaleRate,PurchRate", "'COTTON YARN','CY1'," + nGst + ",100,90");
                     nItem2 = Insert("ItemMst", "ItemName,ItemCode,GstId,SaleRate,PurchRate", "'POLY YARN','PY1'," + nGst + ",50,40");
                     nTransport = Insert("TransportMst", "TransportName", "'SHREE ROADLINES'");
+                    nGrp = Insert("ItemGrpMst", "ItemGrpName", "'FINISHED'");
+                    nProduct = Insert("ItemMst", "ItemName,ItemGrpId", "'DYED FABRIC'," + nGrp);
+                    nScreen = Insert("ScreenMst", "ScreenName", "'MAIN GODOWN'");
+                    BaseClass.ExecuteSQL("Update " + Db + ".dbo.ItemMst Set BasicRate = 4 Where ItemId = " + nItem);
+                    BaseClass.ExecuteSQL("Update " + Db + ".dbo.ItemMst Set BasicRate = 6 Where ItemId = " + nItem2);
                     lCompanyReady = true;
                 }
                 GlobalVars.gnCompId = 1;
@@ -267,6 +272,87 @@ namespace Tests
                 Pump(500);
                 Assert.Equal(0, Rows("Select IssueId from " + Db + ".dbo.IssueMst").Rows.Count);
                 Assert.Equal(0, Rows("Select IssueDetId from " + Db + ".dbo.IssueDet").Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        // Puts a value in a grid cell as a user's entry does: the cell made current, its value
+        // set, and the cell left (its CellValidated handler runs).
+        static void TypeCell(DataGridView grd, string cColumn, int nRow, object oValue)
+        {
+            grd.Focus();
+            grd.CurrentCell = grd[cColumn, nRow];
+            grd.CurrentCell.Value = oValue;
+            grd.CurrentCell = grd[grd.Columns[cColumn].Index == 0 ? 1 : 0, nRow];
+            Pump(50);
+        }
+
+        /// <summary>
+        /// Production (PROD) from the menu: a production of two consumed items is added through
+        /// the grid, saved with its number and lines, found again, a line changed, printed (the
+        /// total consumed) and deleted with its lines.
+        /// </summary>
+        [Fact]
+        public void ProductionAddFindEditPrintDelete()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.ProdDet");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.ProdMst");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmProdMst", "PROD", "mnuProdMst");
+                Click(frm, "btnAdd");
+                Type(frm, "txtSerialDt", "10/06/2025");
+                Pick(frm, "cboItemGrpId", nGrp);
+                Pick(frm, "cboItemId", nProduct);
+                Type(frm, "txtNetQty", "250");
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurcChln");
+                TypeCell(grd, "colItemId", 0, nItem);
+                TypeCell(grd, "ColQty", 0, 10d);
+                TypeCell(grd, "ColScreenId", 0, nScreen);
+                // The second line: Mono's grid cannot take entry on its new row, so the line is
+                // added to the lines' source as that row would.
+                ((BindingSource)frm.GetType().GetField("bindingSourceDet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).AddNew();
+                Pump(50);
+                TypeCell(grd, "colItemId", 1, nItem2);
+                TypeCell(grd, "ColQty", 1, 15d);
+                TypeCell(grd, "ColSrNo", 1, 2);
+                Click(frm, "btnSave");
+
+                DataTable prod = Rows("Select ProdId,SerialNo,Entry,Code,ItemId,NetQty from " + Db + ".dbo.ProdMst");
+                Assert.Equal(1, prod.Rows.Count);
+                int nId = Extension.ToInt32(prod.Rows[0]["ProdId"]);
+                Assert.Equal(1, Extension.ToInt32(prod.Rows[0]["SerialNo"]));
+                Assert.Equal("PROD", Extension.Tostring(prod.Rows[0]["Entry"]));
+                Assert.Equal(nProduct, Extension.ToInt32(prod.Rows[0]["ItemId"]));
+                Assert.Equal(250d, Extension.ToDouble(prod.Rows[0]["NetQty"]));
+                string cLines = "Select ItemId,Qty,ProdPer from " + Db + ".dbo.ProdDet where ProdId = " + nId + " order by ItemId";
+                Assert.Equal(new[] { nItem + ":10", nItem2 + ":15" }, Rows(cLines).AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"]) + ":" + Extension.ToDouble(r["Qty"])).ToArray());
+
+                // Found again through View's list, a line changed.
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                nPickRows = 1;
+                Click(frm, "btnView");
+                Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtSerialNo").Text));
+                Click(frm, "btnEdit");
+                TypeCell(grd, "ColQty", 1, 20d);
+                TypeCell(grd, "ColScreenId", 1, nScreen);
+                Click(frm, "btnSave");
+                Assert.Equal(new[] { nItem + ":10", nItem2 + ":20" }, Rows(cLines).AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"]) + ":" + Extension.ToDouble(r["Qty"])).ToArray());
+
+                string cPrinter = SetPrintTemplate("frmProdMst", "mnuProdMst", "ProdId", "SerialNo", "Product", "TotQty");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                Assert.StartsWith("1|DYED FABRIC|30", PrintedText(cPrinter, "frmProdMst"));
+
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select ProdId from " + Db + ".dbo.ProdMst").Rows.Count);
+                Assert.Equal(0, Rows("Select ProdDetId from " + Db + ".dbo.ProdDet").Rows.Count);
                 frm.Close();
             }
             answering.Stop();
