@@ -14,6 +14,8 @@ namespace Transaction
         protected override void OnLoad(EventArgs e)
         {
             OnLoadNav += BindHeader;
+            // Lines added with bindingSourceDet.AddNew are filled through Current, as on .NET.
+            Liabrary.AddNewFollowsItem.Follow(bindingSourceDet);
             base.OnLoad(e);
         }
 
