@@ -330,6 +330,68 @@ namespace Tests
             answering.Stop();
         }
 
+        /// <summary>
+        /// Clearing job (JOBC) from the menu: a job is added and saved under its job number,
+        /// found again, changed and printed; a second job under the same number gives the
+        /// number message and is not saved.
+        /// </summary>
+        [Fact]
+        public void ClearingJobAddFindEditPrint()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmClearingJob", "JOBC", "mnuJobDetail");
+                Click(frm, "btnAdd");
+                Type(frm, "txtChlDt", "10/06/2025");
+                Type(frm, "txtInvNo", "101");
+                Pick(frm, "cboAccId", nParty);
+                Type(frm, "txtContainerNo", "MAWB77");
+                Type(frm, "txtOrderNo", "COTTON BALES");
+                Type(frm, "txtQty", "5");
+                Type(frm, "txtNetAmt", "25000");
+                Click(frm, "btnSave");
+
+                DataTable job = Rows("Select SaleChlnId,InvNo,Entry,AccId,ContainerNo,OrderNo,NetAmt from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'");
+                Assert.Equal(1, job.Rows.Count);
+                int nId = Extension.ToInt32(job.Rows[0]["SaleChlnId"]);
+                Assert.Equal("101", Extension.Tostring(job.Rows[0]["InvNo"]));
+                Assert.Equal("SCHL", Extension.Tostring(job.Rows[0]["Entry"]));
+                Assert.Equal(nParty, Extension.ToInt32(job.Rows[0]["AccId"]));
+                Assert.Equal("COTTON BALES", Extension.Tostring(job.Rows[0]["OrderNo"]));
+                Assert.Equal(25000d, Extension.ToDouble(job.Rows[0]["NetAmt"]));
+
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                nPickRows = 1;
+                Click(frm, "btnView");
+                Assert.Equal("101", Ctl<TextBox>(frm, "txtInvNo").Text);
+                Click(frm, "btnEdit");
+                Type(frm, "txtRemarks", "INV 55");
+                Click(frm, "btnSave");
+                Assert.Equal("INV 55", Extension.Tostring(BaseClass.ExecScalar("Select Remarks from " + Db + ".dbo.SaleChlnMst where SaleChlnId = " + nId)));
+
+                string cPrinter = SetPrintTemplate("frmClearingJob", "mnuJobDetail", "SaleChlnId", "InvNo", "OrderNo");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                Assert.Equal("101|COTTON BALES", PrintedText(cPrinter, "frmClearingJob"));
+
+                Click(frm, "btnAdd");
+                Type(frm, "txtChlDt", "11/06/2025");
+                Type(frm, "txtInvNo", "101");
+                Pick(frm, "cboAccId", nParty);
+                Click(frm, "btnSave");
+                Assert.Contains(Messages, m => m.Contains("This number alreay Exists"));
+                Click(frm, "btnCancel");
+                Assert.Equal(1, Rows("Select SaleChlnId from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'").Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
         // Puts a value in a grid cell as a user's entry does: the cell made current, its value
         // set, and the cell left (its CellValidated handler runs).
         static void TypeCell(DataGridView grd, string cColumn, int nRow, object oValue)

@@ -38,7 +38,7 @@ namespace Transaction
             cboUnitId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "UnitId", true, DataSourceUpdateMode.OnPropertyChanged));
             txtNetAmt.DataBindings.Add(new Binding("Text", bindingSource, "NetAmt", true, DataSourceUpdateMode.OnPropertyChanged));
             cboCurrencyId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "CurrencyId", true, DataSourceUpdateMode.OnPropertyChanged));
-            cboMode.DataBindings.Add(new Binding("SelectedValue", bindingSource, "Mode", true, DataSourceUpdateMode.OnPropertyChanged));
+            cboMode.DataBindings.Add(new Binding("Text", bindingSource, "Mode", true, DataSourceUpdateMode.OnPropertyChanged));
             txtCurrencyAmt.DataBindings.Add(new Binding("Text", bindingSource, "CurrencyAmt", true, DataSourceUpdateMode.OnPropertyChanged));
             txtOrderNo.DataBindings.Add(new Binding("Text", bindingSource, "OrderNo", true, DataSourceUpdateMode.OnPropertyChanged));
             txtERIRNo.DataBindings.Add(new Binding("Text", bindingSource, "ERIRNo", true, DataSourceUpdateMode.OnPropertyChanged));

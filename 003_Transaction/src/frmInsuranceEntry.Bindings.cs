@@ -25,7 +25,7 @@ namespace Transaction
             txtChlDt.DataBindings.Add(new Binding("Text", bindingSource, "ChlDt", true, DataSourceUpdateMode.OnPropertyChanged, "", "dd/MM/yyyy"));
             txtChlNo.DataBindings.Add(new Binding("Text", bindingSource, "ChlNo", true, DataSourceUpdateMode.OnPropertyChanged));
             cboInsCompId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "InsCompId", true, DataSourceUpdateMode.OnPropertyChanged));
-            cboFromChl.DataBindings.Add(new Binding("SelectedValue", bindingSource, "FromChl", true, DataSourceUpdateMode.OnPropertyChanged));
+            cboFromChl.DataBindings.Add(new Binding("Text", bindingSource, "FromChl", true, DataSourceUpdateMode.OnPropertyChanged));
             txtPolicyNo.DataBindings.Add(new Binding("Text", bindingSource, "PolicyNo", true, DataSourceUpdateMode.OnPropertyChanged));
             txtEndDate.DataBindings.Add(new Binding("Text", bindingSource, "EndDate", true, DataSourceUpdateMode.OnPropertyChanged, "", "dd/MM/yyyy"));
             txtStartDate.DataBindings.Add(new Binding("Text", bindingSource, "StartDate", true, DataSourceUpdateMode.OnPropertyChanged, "", "dd/MM/yyyy"));
