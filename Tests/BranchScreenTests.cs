@@ -483,6 +483,7 @@ namespace Tests
         [InlineData("Transaction.frmProdMst", "PROD", "mnuProdMst", "ProdMst")]
         [InlineData("Transaction.frmInsuranceEntry", "INSE", "mnuInsuranceEntry", "LRLoadMst")]
         [InlineData("Transaction.frmClearingJob", "JOBC", "mnuJobDetail", "SaleChlnMst")]
+        [InlineData("Transaction.frmClearingInvoice", "JOBI", "mnuJobInvoice", "SaleMst")]
         public void OpensFromMenuAddCancel(string cForm, string cCode, string cMenu, string cTable)
         {
             OpenTestCompany();

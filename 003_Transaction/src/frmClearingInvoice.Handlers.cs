@@ -14,7 +14,7 @@ namespace Transaction
         protected override void OnLoad(System.EventArgs e)
         {
             // FillGrid adds lines with bindingSourceDet.AddNew and fills them through Current, as on .NET.
-            AddNewFollowsItem.Follow(bindingSourceDet);
+            AddNewFollowsItem.Follow(bindingSourceDet, grdPurc);
             base.OnLoad(e);
         }
 

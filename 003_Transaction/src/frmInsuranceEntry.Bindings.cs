@@ -15,7 +15,7 @@ namespace Transaction
         {
             OnLoadNav += BindHeader;
             // Lines added with bindingSourceDet.AddNew are filled through Current, as on .NET.
-            Liabrary.AddNewFollowsItem.Follow(bindingSourceDet);
+            Liabrary.AddNewFollowsItem.Follow(bindingSourceDet, grdPurc);
             base.OnLoad(e);
         }
 
