@@ -392,6 +392,73 @@ namespace Tests
             answering.Stop();
         }
 
+        /// <summary>
+        /// Clearing invoice (menu code JOBI) from the menu: picking a clearing job fills the
+        /// invoice from it and its lines from the branch's charge heads at the party's rate for
+        /// the job's risk (B: the second rate); GST goes as SGST and CGST to a party in the
+        /// branch's state and as IGST to one outside it; the net is rounded to the rupee with the
+        /// difference kept as round-off; saved, found again and deleted.
+        /// </summary>
+        [Theory]
+        [InlineData(false, 90d, 0d, 1717d, 0.1)]
+        [InlineData(true, 0d, 180d, 1717d, 0.1)]
+        public void ClearingInvoiceFromJob(bool lOtherState, double nSGst1, double nIGst1, double nNetAmt, double nRndOff)
+        {
+            OpenTestCompany();
+            foreach (string cTable in new[] { "SaleDet", "SaleMst", "PartyItemMst" })
+                BaseClass.ExecuteSQL("Delete from " + Db + ".dbo." + cTable);
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'");
+            int nBillTo = lOtherState ? nOtherParty : nParty;
+            foreach (int n in new[] { nItem, nItem2 })
+                Insert("PartyItemMst", "Entry,Code,ItemId,BranchId", "'HEAD','EHED'," + n + ",0");
+            Insert("PartyItemMst", "AccId,Code,ItemId,DiscPer,DiscPer1", nBillTo + ",'EHED'," + nItem + ",900,1000");
+            Insert("PartyItemMst", "AccId,Code,ItemId,DiscPer,DiscPer1", nBillTo + ",'EHED'," + nItem2 + ",400,455");
+            int nJob = Insert("SaleChlnMst", "Entry,Code,InvNo,ChlDt,Mode,AccId,OwnerRisk,BranchId,ERIRNo,OrderNo,NetAmt",
+                "'SCHL','JOBC','201','20250610','Export'," + nBillTo + ",'B',0,'','COTTON BALES',25000");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmClearingInvoice", "JOBI", "mnuJobInvoice");
+                Click(frm, "btnAdd");
+                Pick(frm, "cboSaleChlnId", nJob);
+                Pump(300);
+                Type(frm, "txtInvDt", "12/06/2025");
+                Click(frm, "btnSave");
+
+                DataTable inv = Rows("Select SaleId,Entry,Code,InvNo,SaleChlnId,AccId,TSGstAmt,TCGstAmt,TIGstAmt,TGAmt,NetAmt,RndOff from " + Db + ".dbo.SaleMst");
+                Assert.Equal(1, inv.Rows.Count);
+                int nId = Extension.ToInt32(inv.Rows[0]["SaleId"]);
+                Assert.Equal("SALE", Extension.Tostring(inv.Rows[0]["Entry"]));
+                Assert.Equal("JOBI", Extension.Tostring(inv.Rows[0]["Code"]));
+                Assert.Equal(1, Extension.ToInt32(inv.Rows[0]["InvNo"]));
+                Assert.Equal(nJob, Extension.ToInt32(inv.Rows[0]["SaleChlnId"]));
+                Assert.Equal(nBillTo, Extension.ToInt32(inv.Rows[0]["AccId"]));
+                Assert.Equal(nNetAmt, Extension.ToDouble(inv.Rows[0]["NetAmt"]));
+                Assert.Equal(nRndOff, Math.Round(Extension.ToDouble(inv.Rows[0]["RndOff"]), 2));
+                DataTable lines = Rows("Select ItemId,Amt,SGstAmt,CGstAmt,IGstAmt,GAmt from " + Db + ".dbo.SaleDet where SaleId = " + nId + " order by SrNo");
+                Assert.Equal(new[] { nItem, nItem2 }, lines.AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])).ToArray());
+                Assert.Equal(1000d, Extension.ToDouble(lines.Rows[0]["Amt"]));
+                Assert.Equal(nSGst1, Extension.ToDouble(lines.Rows[0]["SGstAmt"]));
+                Assert.Equal(nSGst1, Extension.ToDouble(lines.Rows[0]["CGstAmt"]));
+                Assert.Equal(nIGst1, Extension.ToDouble(lines.Rows[0]["IGstAmt"]));
+                Assert.Equal(1180d, Extension.ToDouble(lines.Rows[0]["GAmt"]));
+                Assert.Equal(536.9, Extension.ToDouble(lines.Rows[1]["GAmt"]));
+
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                nPickRows = 1;
+                Click(frm, "btnView");
+                Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtInvNo").Text));
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select SaleId from " + Db + ".dbo.SaleMst").Rows.Count);
+                Assert.Equal(0, Rows("Select SaleDetId from " + Db + ".dbo.SaleDet").Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
         // Puts a value in a grid cell as a user's entry does: the cell made current, its value
         // set, and the cell left (its CellValidated handler runs).
         static void TypeCell(DataGridView grd, string cColumn, int nRow, object oValue)
