@@ -459,6 +459,76 @@ namespace Tests
             answering.Stop();
         }
 
+        /// <summary>
+        /// Insurance entry (INSE) from the menu: picking the insurer fills the policy and its
+        /// opening balance (the cover amount while no entry exists); the sale invoices of the
+        /// period are taken in as lines, and the balance left is the opening balance less their
+        /// gross; saved, found again and deleted with its lines. Leaving the insurer blank gives
+        /// its message.
+        /// </summary>
+        [Fact]
+        public void InsuranceEntryFromInvoices()
+        {
+            OpenTestCompany();
+            foreach (string cTable in new[] { "SaleDet", "SaleMst", "LRLoadDet", "LRLoadMst", "InsCompMst" })
+                BaseClass.ExecuteSQL("Delete from " + Db + ".dbo." + cTable);
+            int nIns = Insert("InsCompMst", "InsCompName,PolicyName,PolicyNo,Amount,date,enddate,DeductionPer", "'NEW INDIA','marine','p-9',100000,'20250401','20260331',0");
+            int nSale1 = Insert("SaleMst", "Entry,Code,InvNo,InvDt,AccId,TGAmt,NetAmt", "'SALE','SALE',1,'20250610'," + nParty + ",1180,1180");
+            int nSale2 = Insert("SaleMst", "Entry,Code,InvNo,InvDt,AccId,TGAmt,NetAmt", "'SALE','SALE',2,'20250612'," + nParty + ",536.9,537");
+            Insert("SaleMst", "Entry,Code,InvNo,InvDt,AccId,TGAmt,NetAmt", "'SALE','SALE',3,'20250710'," + nParty + ",999,999");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmInsuranceEntry", "INSE", "mnuInsuranceEntry");
+                Click(frm, "btnAdd");
+                ComboBox cboIns = Ctl<ComboBox>(frm, "cboInsCompId");
+                cboIns.Focus();
+                Pump(50);
+                cboIns.SelectedIndex = -1;
+                cboIns.Text = "";
+                frm.SelectNextControl(cboIns, true, true, true, true);
+                Pump(100);
+                Assert.Contains(Messages, m => m.Contains("Ins.Name should not be blank"));
+
+                Pick(frm, "cboInsCompId", nIns);
+                Assert.Equal("P-9", Ctl<TextBox>(frm, "txtPolicyNo").Text);
+                Type(frm, "txtChlDt", "30/06/2025");
+                Type(frm, "txtStartDate", "01/06/2025");
+                Type(frm, "txtEndDate", "30/06/2025");
+                nPickRows = -1;
+                ComboBox cboFrom = Ctl<ComboBox>(frm, "cboFromChl");
+                cboFrom.Focus();
+                cboFrom.Text = "Invoice";
+                frm.SelectNextControl(cboFrom, true, true, true, true);
+                Pump(500);
+                Click(frm, "btnSave");
+
+                DataTable ins = Rows("Select LRLoadId,ChlNo,Entry,Code,InsCompId,PolicyNo,InsBalAmt,GrossAmt,BalAmt from " + Db + ".dbo.LRLoadMst");
+                Assert.Equal(1, ins.Rows.Count);
+                int nId = Extension.ToInt32(ins.Rows[0]["LRLoadId"]);
+                Assert.Equal("INSE", Extension.Tostring(ins.Rows[0]["Entry"]));
+                Assert.Equal(1, Extension.ToInt32(ins.Rows[0]["ChlNo"]));
+                Assert.Equal(nIns, Extension.ToInt32(ins.Rows[0]["InsCompId"]));
+                Assert.Equal(100000d, Extension.ToDouble(ins.Rows[0]["InsBalAmt"]));
+                Assert.Equal(1716.9, Extension.ToDouble(ins.Rows[0]["GrossAmt"]));
+                Assert.Equal(98283d, Extension.ToDouble(ins.Rows[0]["BalAmt"]));
+                Assert.Equal(new[] { nSale1, nSale2 }, Rows("Select SaleId from " + Db + ".dbo.LRLoadDet where LRLoadId = " + nId + " order by SaleId").AsEnumerable().Select(r => Extension.ToInt32(r["SaleId"])).ToArray());
+
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                nPickRows = 1;
+                Click(frm, "btnView");
+                Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
+                Assert.Equal(0, Rows("Select LRLoadDetId from " + Db + ".dbo.LRLoadDet").Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
         // Puts a value in a grid cell as a user's entry does: the cell made current, its value
         // set, and the cell left (its CellValidated handler runs).
         static void TypeCell(DataGridView grd, string cColumn, int nRow, object oValue)
