@@ -611,33 +611,47 @@ namespace Tests
         }
 
         /// <summary>
-        /// Each screen opens from its menu item with the entry code frmMDI passes, and Add then
-        /// Cancel leaves nothing saved.
+        /// Each screen opens from its item in frmMDI's menu, with the entry code its handler
+        /// passes, and Add then Cancel leaves nothing saved.
         /// </summary>
         [Theory]
-        [InlineData("Transaction.frmBranchIssue", "ISSU", "mnuBranchIssue", "IssueMst")]
-        [InlineData("Transaction.frmBranchRec", "RCVD", "mnuBranchRec", "RcvdMst")]
-        [InlineData("Transaction.frmProdMst", "PROD", "mnuProdMst", "ProdMst")]
-        [InlineData("Transaction.frmInsuranceEntry", "INSE", "mnuInsuranceEntry", "LRLoadMst")]
-        [InlineData("Transaction.frmClearingJob", "JOBC", "mnuJobDetail", "SaleChlnMst")]
-        [InlineData("Transaction.frmClearingInvoice", "JOBI", "mnuJobInvoice", "SaleMst")]
-        public void OpensFromMenuAddCancel(string cForm, string cCode, string cMenu, string cTable)
+        [InlineData("frmBranchIssue", "ISSU", "mnuBranchIssue", "IssueMst")]
+        [InlineData("frmBranchRec", "RCVD", "mnuBranchRec", "RcvdMst")]
+        [InlineData("frmProdMst", "PROD", "mnuProdMst", "ProdMst")]
+        [InlineData("frmInsuranceEntry", "INSE", "mnuInsuranceEntry", "LRLoadMst")]
+        [InlineData("frmClearingJob", "JOBC", "mnuJobDetail", "SaleChlnMst")]
+        [InlineData("frmClearingInvoice", "JOBI", "mnuJobInvoice", "SaleMst")]
+        public void OpensFromMdiMenuAddCancel(string cForm, string cCode, string cMenu, string cTable)
         {
             OpenTestCompany();
             int nBefore = Rows("Select * from " + Db + ".dbo." + cTable).Rows.Count;
             Timer answering = StartAnswering();
-            Answer = text => DialogResult.Yes;
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
             {
                 mdi.Show();
-                Form frm = OpenFromMenu(mdi, cForm, cCode, cMenu);
-                Assert.Equal(cForm.Substring(12), frm.Name);
+                Pump();
+                ToolStripMenuItem item = MenuItems(mdi.MainMenuStrip.Items).Single(i => i.Name == cMenu);
+                item.PerformClick();
+                Pump();
+                var frm = (frmNavigation)mdi.MdiChildren.Last();
+                Assert.Equal(cForm, frm.Name);
+                Assert.Equal(cCode, frm.Param_NewInstance);
                 Click(frm, "btnAdd");
                 Click(frm, "btnCancel");
                 frm.Close();
             }
             answering.Stop();
             Assert.Equal(nBefore, Rows("Select * from " + Db + ".dbo." + cTable).Rows.Count);
+        }
+
+        static IEnumerable<ToolStripMenuItem> MenuItems(ToolStripItemCollection items)
+        {
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
+            {
+                yield return item;
+                foreach (ToolStripMenuItem sub in MenuItems(item.DropDownItems))
+                    yield return sub;
+            }
         }
     }
 }
