@@ -236,7 +236,7 @@ namespace Tests
         /// <summary>
         /// Branch issue (ISSU) from the menu: an issue of two lines, saved through the screen's
         /// service as its save does, is found through View's list with both lines in its grid
-        /// and its header totals, and the screen's Delete removes it with its lines.
+        /// and its header totals, printed, and the screen's Delete removes it with its lines.
         /// </summary>
         [Fact]
         public void BranchIssueFindDelete()
@@ -267,6 +267,11 @@ namespace Tests
                 Assert.Equal(20d, cur.TDiscAmt);
                 Assert.Equal(59d, cur.TVatAmt);
                 Assert.Equal(1239d, cur.NetAmt);
+
+                string cPrinter = SetPrintTemplate("frmBranchIssue", "mnuBranchIssue", "IssueId", "ItemName", "ItemCode");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                Assert.Equal("COTTON YARN|CY1", PrintedText(cPrinter, "frmBranchIssue"));
 
                 Click(frm, "btnDelete");
                 Pump(500);
