@@ -1,0 +1,662 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The branch issue/receipt, production, insurance and clearing screens as frmMDI opens them,
+    /// against the SQL Server stand-in, on a company database made by this build's DDL.
+    /// </summary>
+    [Collection("Branch screens")]
+    public class BranchScreenTests : IClassFixture<BranchScreenTests.DropDatabases>
+    {
+        // Drops this class's databases when its tests are done.
+        public class DropDatabases : IDisposable
+        {
+            public void Dispose()
+            {
+                if (!lCompanyReady)
+                    return;
+                BaseClass.ExecuteSQL("Drop Database " + ComDb + "Yr2025Id1");
+                BaseClass.ExecuteSQL("Drop Database " + ComDb);
+            }
+        }
+
+        const string ComDb = "BrchScrTest";
+        static readonly string SqlPort = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
+        static readonly object SetupLock = new object();
+        static bool lCompanyReady;
+        static int nBranch, nGst, nParty, nOtherParty, nBook, nItem, nItem2, nTransport, nGrp, nProduct, nScreen;
+
+        // Message boxes the screens showed (caption and text), answered by Answer.
+        readonly List<string> Messages = new List<string>();
+        Func<string, DialogResult> Answer = text => DialogResult.Yes;
+
+        // How many rows a selection list picks (0: closes it with none, -1: all).
+        int nPickRows = -1;
+
+        static string Db => GlobalVars.gCurDatabase;
+
+        // The common database and one company (CompId 1, year 2025-26) with its database made by
+        // frmUpdateTables "C", and the masters the screens pick from.
+        static void OpenTestCompany()
+        {
+            lock (SetupLock)
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-GB");
+                GlobalVars.connectionString = "Data Source=127.0.0.1," + SqlPort + ";Initial Catalog=master;User ID=sa;Password=General#2026;Encrypt=False";
+                GlobalVars.gComDatabase = ComDb;
+                GlobalVars.gComDatabaseWithPath = "C:\\GeneralData\\" + ComDb;
+                GlobalVars.gCurrUserName = "Admin";
+                if (!lCompanyReady)
+                {
+                    string cDbName = ComDb + "Yr2025Id1";
+                    BaseClass.ExecuteSQL("Drop Database " + cDbName);
+                    BaseClass.ExecuteSQL("Drop Database " + ComDb);
+                    GENERAL.Program.CreateCommonTables();
+                    BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst On");
+                    BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.CompMst (CompId,CompName,FromDate,ToDate,DbName) Values (1,'BRANCH TEST CO','20250401','20260331','" + cDbName + "')");
+                    BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst Off");
+                    BaseClass.ExecuteSQL("Create Database " + cDbName);
+                    GlobalVars.gCurDatabase = cDbName;
+                    new frmUpdateTables("C").UpdateTables();
+                    int nState = Insert("StateMst", "StateName", "'GUJARAT'");
+                    int nOtherState = Insert("StateMst", "StateName", "'MAHARASHTRA'");
+                    nBranch = Insert("BranchMst", "BranchName", "'SURAT'");
+                    nGst = Insert("GstMst", "SGstPer,CGstPer,IGstPer,FDate,TDate", "9,9,18,'20170701','20991231'");
+                    nParty = Insert("AccMst", "AccName,AccType,IsActive,StateId,NewGstNo,MobNo", "'BR PARTY','SALES','Y'," + nState + ",'24AAAAA0000A1Z5','9800000001'");
+                    nOtherParty = Insert("AccMst", "AccName,AccType,IsActive,StateId", "'BR OUTSIDE','SALES','Y'," + nOtherState);
+                    nBook = Insert("AccMst", "AccName,AccType,IsActive", "'BRANCH BOOK','SALES BOOK','Y'");
+                    nItem = Insert("ItemMst", "ItemName,ItemCode,GstId,SaleRate,PurchRate", "'COTTON YARN','CY1'," + nGst + ",100,90");
+                    nItem2 = Insert("ItemMst", "ItemName,ItemCode,GstId,SaleRate,PurchRate", "'POLY YARN','PY1'," + nGst + ",50,40");
+                    nTransport = Insert("TransportMst", "TransportName", "'SHREE ROADLINES'");
+                    nGrp = Insert("ItemGrpMst", "ItemGrpName", "'FINISHED'");
+                    nProduct = Insert("ItemMst", "ItemName,ItemGrpId", "'DYED FABRIC'," + nGrp);
+                    nScreen = Insert("ScreenMst", "ScreenName", "'MAIN GODOWN'");
+                    BaseClass.ExecuteSQL("Update " + Db + ".dbo.ItemMst Set BasicRate = 4 Where ItemId = " + nItem);
+                    BaseClass.ExecuteSQL("Update " + Db + ".dbo.ItemMst Set BasicRate = 6 Where ItemId = " + nItem2);
+                    lCompanyReady = true;
+                }
+                GlobalVars.gnCompId = 1;
+                GENERAL.Program.OpenCompany();
+                GlobalVars.gcBranchStateName = "GUJARAT";
+            }
+        }
+
+        static int Insert(string cTable, string cFields, string cValues)
+        {
+            BaseClass.ExecuteSQL("Insert into " + Db + ".dbo." + cTable + " (" + cFields + ") Values (" + cValues + ")");
+            string cKey = cTable.Substring(0, cTable.Length - 3) + "Id";
+            return Extension.ToInt32(BaseClass.ExecScalar("Select max(" + cKey + ") from " + Db + ".dbo." + cTable));
+        }
+
+        static DataTable Rows(string cSql)
+        {
+            DataTable tbl = new DataTable();
+            BaseClass.FillTable(tbl, cSql);
+            return tbl;
+        }
+
+        // Answers every message box the code under test shows, and keeps its text.
+        Timer StartAnswering()
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new ArrayList(Application.OpenForms))
+                {
+                    if (f is frmSelectionList fList && f.Visible)
+                    {
+                        DataGridView grd = (DataGridView)f.Controls["grdList"];
+                        grd.ClearSelection();
+                        foreach (DataGridViewRow row in grd.Rows)
+                            row.Selected = nPickRows < 0 || row.Index < nPickRows;
+                        if (nPickRows == 0)
+                            f.Close();
+                        else
+                            typeof(frmSelectionList).GetMethod("Pick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                        continue;
+                    }
+                    if (f is frmPrintOption && f.Visible)
+                    {
+                        ((Button)f.Controls["btnPrint"]).PerformClick();
+                        continue;
+                    }
+                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
+                        continue;
+                    FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    string text = f.Text + ": " + (fText?.GetValue(f) as string ?? "");
+                    Messages.Add(text);
+                    f.DialogResult = Answer(text);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static void Pump(int ms = 300)
+        {
+            var sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        static Form OpenFromMenu(Form mdi, string cForm, string cParam, string cMenu)
+        {
+            BaseClass.OpenChildForm(mdi, cForm, cParam, null, cMenu);
+            Pump();
+            return mdi.MdiChildren.Last();
+        }
+
+        static void Click(Form frm, string cButton)
+        {
+            ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
+            nav.Items[cButton].PerformClick();
+            Pump();
+        }
+
+        static T Ctl<T>(Form frm, string cName) where T : Control
+        {
+            return (T)frm.Controls.Find(cName, true)[0];
+        }
+
+        // Types into a field as a user does: focus, text, and leaving it (its Validating and
+        // Validated handlers run, and its binding writes).
+        static void Type(Form frm, string cName, string cText)
+        {
+            Control ctl = Ctl<Control>(frm, cName);
+            ctl.Focus();
+            Pump(50);
+            ctl.Text = cText;
+            frm.SelectNextControl(ctl, true, true, true, true);
+            Pump(100);
+        }
+
+        // A print template (the #Column# cells the F8 generator writes) set for the screen and
+        // menu in FormExcel; returns the folder the "printer" writes to.
+        static string SetPrintTemplate(string cForm, string cMenu, string cIdField, params string[] aFields)
+        {
+            string cFile = Path.Combine(Path.GetTempPath(), cForm + "Test.xlsx");
+            using (var pck = new OfficeOpenXml.ExcelPackage())
+            {
+                var ws = pck.Workbook.Worksheets.Add("Print");
+                for (int i = 0; i < aFields.Length; i++)
+                    ws.Cells[1, i + 1].Value = "#" + aFields[i] + "#";
+                pck.SaveAs(new FileInfo(cFile));
+            }
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = '" + cForm + "'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefCopy) Values ('" + cForm + "','" + cMenu + "','" + cFile + "',1)");
+            string cDir = Path.Combine(PrintExcelFile.PrinterFolder, "Default");
+            if (Directory.Exists(cDir))
+                foreach (string f in Directory.GetFiles(cDir, cForm + "Test_*"))
+                    File.Delete(f);
+            return cDir;
+        }
+
+        static string PrintedText(string cDir, string cForm)
+        {
+            string cOut = Directory.GetFiles(cDir, cForm + "Test_*").Single();
+            using (var pck = new OfficeOpenXml.ExcelPackage(new FileInfo(cOut)))
+            {
+                var ws = pck.Workbook.Worksheets[1];
+                return string.Join("|", Enumerable.Range(1, ws.Dimension.End.Column).Select(c => Extension.Tostring(ws.Cells[1, c].Value)));
+            }
+        }
+
+        static void Pick(Form frm, string cName, int nValue)
+        {
+            ComboBox cbo = Ctl<ComboBox>(frm, cName);
+            cbo.Focus();
+            Pump(50);
+            cbo.SelectedValue = nValue;
+            frm.SelectNextControl(cbo, true, true, true, true);
+            Pump(100);
+        }
+
+
+        static Transaction.Models.IssueMst.IssueDet IssueLine(int nSrNo, int nItemId, double nPcs, double nRate, double nDiscAmt, double nGstPer)
+        {
+            double nAmt = nPcs * nRate;
+            double nGst = Math.Round((nAmt - nDiscAmt) * nGstPer / 100, 2);
+            return new Transaction.Models.IssueMst.IssueDet { SrNo = nSrNo, ItemId = nItemId, Pcs = nPcs, Rate = nRate, Amt = nAmt, DiscAmt = nDiscAmt, VatAmt = nGst, GAmt = nAmt - nDiscAmt + nGst };
+        }
+
+        /// <summary>
+        /// Branch issue (ISSU) from the menu: an issue of two lines, saved through the screen's
+        /// service as its save does, is found through View's list with both lines in its grid
+        /// and its header totals, printed, and the screen's Delete removes it with its lines.
+        /// </summary>
+        [Fact]
+        public void BranchIssueFindDelete()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.IssueDet");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.IssueMst");
+            var mst = new Transaction.Models.IssueMst.IssueMst { Entry = "ISSU", Code = "ISSU", SerialNo = 1, ChlDt = new DateTime(2025, 6, 10), BookId = nBook, AccId = nParty, ToBranchId = nBranch, BranchId = GlobalVars.gnBranchId };
+            mst.IssueDet.Add(IssueLine(1, nItem, 10, 100, 0, 5));
+            mst.IssueDet.Add(IssueLine(2, nItem2, 4, 50, 20, 5));
+            new Transaction.Models.Services.IssueMstService().Create(mst);
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmBranchIssue", "ISSU", "mnuBranchIssue");
+                nPickRows = 1;
+                Click(frm, "btnView");
+                Pump(500);
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                Assert.Equal(2, grd.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal(nParty, Extension.ToInt32(Ctl<ComboBox>(frm, "cboAccId").SelectedValue));
+
+                // The totals its lines give the header (UpdateValues, run after a line changes).
+                typeof(Transaction.frmBranchIssue).GetMethod("UpdateValues", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
+                var cur = (Transaction.Models.IssueMst.IssueMst)((BindingSource)typeof(frmNavigation).GetField("bindingSource", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(frm)).Current;
+                Assert.Equal(1200d, cur.TAmt);
+                Assert.Equal(20d, cur.TDiscAmt);
+                Assert.Equal(59d, cur.TVatAmt);
+                Assert.Equal(1239d, cur.NetAmt);
+
+                string cPrinter = SetPrintTemplate("frmBranchIssue", "mnuBranchIssue", "IssueId", "ItemName", "ItemCode");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                Assert.Equal("COTTON YARN|CY1", PrintedText(cPrinter, "frmBranchIssue"));
+
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select IssueId from " + Db + ".dbo.IssueMst").Rows.Count);
+                Assert.Equal(0, Rows("Select IssueDetId from " + Db + ".dbo.IssueDet").Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Branch receipt (RCVD) from the menu takes in what a branch issue sent: the issue's
+        /// lines are picked from its list (From: ISSUE) and saved with the issue line each came
+        /// from, after which the issue is no longer offered; a receipt left without its book
+        /// gives the book message and nothing is saved.
+        /// </summary>
+        [Fact]
+        public void BranchReceiptTakesInIssue()
+        {
+            OpenTestCompany();
+            foreach (string cTable in new[] { "RcvdDet", "RcvdMst", "IssueDet", "IssueMst" })
+                BaseClass.ExecuteSQL("Delete from " + Db + ".dbo." + cTable);
+            var issue = new Transaction.Models.IssueMst.IssueMst { Entry = "ISSU", Code = "ISSU", SerialNo = 1, SerialDt = new DateTime(2025, 6, 10), ChlDt = new DateTime(2025, 6, 10), BookId = nBook, AccId = nParty, ToBranchId = nBranch, BranchId = GlobalVars.gnBranchId };
+            issue.IssueDet.Add(IssueLine(1, nItem, 10, 100, 0, 5));
+            issue.IssueDet.Add(IssueLine(2, nItem2, 4, 50, 20, 5));
+            new Transaction.Models.Services.IssueMstService().Create(issue);
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmBranchRec", "RCVD", "mnuBranchRec");
+
+                Click(frm, "btnAdd");
+                Type(frm, "cboBookId", "");
+                Assert.Contains(Messages, m => m.Contains("Sales Book should not be blank"));
+                Click(frm, "btnCancel");
+                Assert.Equal(0, Rows("Select RcvdId from " + Db + ".dbo.RcvdMst").Rows.Count);
+
+                Click(frm, "btnAdd");
+                Type(frm, "txtSerialDt", "11/06/2025");
+                Pick(frm, "cboBookId", nBook);
+                Pick(frm, "cboAccId", nParty);
+                nPickRows = -1;
+                ComboBox cboFrom = Ctl<ComboBox>(frm, "cboFromOrdChl");
+                cboFrom.Focus();
+                cboFrom.Text = "ISSUE";
+                frm.SelectNextControl(cboFrom, true, true, true, true);
+                Pump(500);
+                Assert.Equal(2, Ctl<DataGridView>(frm, "grdPurc").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Click(frm, "btnSave");
+
+                DataTable rcvd = Rows("Select RcvdId,Entry,Code,AccId,NetAmt from " + Db + ".dbo.RcvdMst");
+                Assert.Equal(1, rcvd.Rows.Count);
+                Assert.Equal("RCVD", Extension.Tostring(rcvd.Rows[0]["Entry"]));
+                Assert.Equal(nParty, Extension.ToInt32(rcvd.Rows[0]["AccId"]));
+                int nId = Extension.ToInt32(rcvd.Rows[0]["RcvdId"]);
+                Assert.Equal(issue.IssueDet.Select(d => d.IssueDetId).OrderBy(n => n).ToArray(),
+                    Rows("Select IssueDetId from " + Db + ".dbo.RcvdDet where RcvdId = " + nId + " order by IssueDetId").AsEnumerable().Select(r => Extension.ToInt32(r["IssueDetId"])).ToArray());
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Clearing job (JOBC) from the menu: a job is added and saved under its job number,
+        /// found again, changed and printed; a second job under the same number gives the
+        /// number message and is not saved.
+        /// </summary>
+        [Fact]
+        public void ClearingJobAddFindEditPrint()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmClearingJob", "JOBC", "mnuJobDetail");
+                Click(frm, "btnAdd");
+                Type(frm, "txtChlDt", "10/06/2025");
+                Type(frm, "txtInvNo", "101");
+                Pick(frm, "cboAccId", nParty);
+                Type(frm, "txtContainerNo", "MAWB77");
+                Type(frm, "txtOrderNo", "COTTON BALES");
+                Type(frm, "txtQty", "5");
+                Type(frm, "txtNetAmt", "25000");
+                Click(frm, "btnSave");
+
+                DataTable job = Rows("Select SaleChlnId,InvNo,Entry,AccId,ContainerNo,OrderNo,NetAmt from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'");
+                Assert.Equal(1, job.Rows.Count);
+                int nId = Extension.ToInt32(job.Rows[0]["SaleChlnId"]);
+                Assert.Equal("101", Extension.Tostring(job.Rows[0]["InvNo"]));
+                Assert.Equal("SCHL", Extension.Tostring(job.Rows[0]["Entry"]));
+                Assert.Equal(nParty, Extension.ToInt32(job.Rows[0]["AccId"]));
+                Assert.Equal("COTTON BALES", Extension.Tostring(job.Rows[0]["OrderNo"]));
+                Assert.Equal(25000d, Extension.ToDouble(job.Rows[0]["NetAmt"]));
+
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                nPickRows = 1;
+                Click(frm, "btnView");
+                Assert.Equal("101", Ctl<TextBox>(frm, "txtInvNo").Text);
+                Click(frm, "btnEdit");
+                Type(frm, "txtRemarks", "INV 55");
+                Click(frm, "btnSave");
+                Assert.Equal("INV 55", Extension.Tostring(BaseClass.ExecScalar("Select Remarks from " + Db + ".dbo.SaleChlnMst where SaleChlnId = " + nId)));
+
+                string cPrinter = SetPrintTemplate("frmClearingJob", "mnuJobDetail", "SaleChlnId", "InvNo", "OrderNo");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                Assert.Equal("101|COTTON BALES", PrintedText(cPrinter, "frmClearingJob"));
+
+                Click(frm, "btnAdd");
+                Type(frm, "txtChlDt", "11/06/2025");
+                Type(frm, "txtInvNo", "101");
+                Pick(frm, "cboAccId", nParty);
+                Click(frm, "btnSave");
+                Assert.Contains(Messages, m => m.Contains("This number alreay Exists"));
+                Click(frm, "btnCancel");
+                Assert.Equal(1, Rows("Select SaleChlnId from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'").Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Clearing invoice (menu code JOBI) from the menu: picking a clearing job fills the
+        /// invoice from it and its lines from the branch's charge heads at the party's rate for
+        /// the job's risk (B: the second rate); GST goes as SGST and CGST to a party in the
+        /// branch's state and as IGST to one outside it; the net is rounded to the rupee with the
+        /// difference kept as round-off; saved, found again and deleted.
+        /// </summary>
+        [Theory]
+        [InlineData(false, 90d, 0d, 1717d, 0.1)]
+        [InlineData(true, 0d, 180d, 1717d, 0.1)]
+        public void ClearingInvoiceFromJob(bool lOtherState, double nSGst1, double nIGst1, double nNetAmt, double nRndOff)
+        {
+            OpenTestCompany();
+            foreach (string cTable in new[] { "SaleDet", "SaleMst", "PartyItemMst" })
+                BaseClass.ExecuteSQL("Delete from " + Db + ".dbo." + cTable);
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'");
+            int nBillTo = lOtherState ? nOtherParty : nParty;
+            foreach (int n in new[] { nItem, nItem2 })
+                Insert("PartyItemMst", "Entry,Code,ItemId,BranchId", "'HEAD','EHED'," + n + ",0");
+            Insert("PartyItemMst", "AccId,Code,ItemId,DiscPer,DiscPer1", nBillTo + ",'EHED'," + nItem + ",900,1000");
+            Insert("PartyItemMst", "AccId,Code,ItemId,DiscPer,DiscPer1", nBillTo + ",'EHED'," + nItem2 + ",400,455");
+            int nJob = Insert("SaleChlnMst", "Entry,Code,InvNo,ChlDt,Mode,AccId,OwnerRisk,BranchId,ERIRNo,OrderNo,NetAmt",
+                "'SCHL','JOBC','201','20250610','Export'," + nBillTo + ",'B',0,'','COTTON BALES',25000");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmClearingInvoice", "JOBI", "mnuJobInvoice");
+                Click(frm, "btnAdd");
+                Pick(frm, "cboSaleChlnId", nJob);
+                Pump(300);
+                Type(frm, "txtInvDt", "12/06/2025");
+                Click(frm, "btnSave");
+
+                DataTable inv = Rows("Select SaleId,Entry,Code,InvNo,SaleChlnId,AccId,TSGstAmt,TCGstAmt,TIGstAmt,TGAmt,NetAmt,RndOff from " + Db + ".dbo.SaleMst");
+                Assert.Equal(1, inv.Rows.Count);
+                int nId = Extension.ToInt32(inv.Rows[0]["SaleId"]);
+                Assert.Equal("SALE", Extension.Tostring(inv.Rows[0]["Entry"]));
+                Assert.Equal("JOBI", Extension.Tostring(inv.Rows[0]["Code"]));
+                Assert.Equal(1, Extension.ToInt32(inv.Rows[0]["InvNo"]));
+                Assert.Equal(nJob, Extension.ToInt32(inv.Rows[0]["SaleChlnId"]));
+                Assert.Equal(nBillTo, Extension.ToInt32(inv.Rows[0]["AccId"]));
+                Assert.Equal(nNetAmt, Extension.ToDouble(inv.Rows[0]["NetAmt"]));
+                Assert.Equal(nRndOff, Math.Round(Extension.ToDouble(inv.Rows[0]["RndOff"]), 2));
+                DataTable lines = Rows("Select ItemId,Amt,SGstAmt,CGstAmt,IGstAmt,GAmt from " + Db + ".dbo.SaleDet where SaleId = " + nId + " order by SrNo");
+                Assert.Equal(new[] { nItem, nItem2 }, lines.AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])).ToArray());
+                Assert.Equal(1000d, Extension.ToDouble(lines.Rows[0]["Amt"]));
+                Assert.Equal(nSGst1, Extension.ToDouble(lines.Rows[0]["SGstAmt"]));
+                Assert.Equal(nSGst1, Extension.ToDouble(lines.Rows[0]["CGstAmt"]));
+                Assert.Equal(nIGst1, Extension.ToDouble(lines.Rows[0]["IGstAmt"]));
+                Assert.Equal(1180d, Extension.ToDouble(lines.Rows[0]["GAmt"]));
+                Assert.Equal(536.9, Extension.ToDouble(lines.Rows[1]["GAmt"]));
+
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                nPickRows = 1;
+                Click(frm, "btnView");
+                Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtInvNo").Text));
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select SaleId from " + Db + ".dbo.SaleMst").Rows.Count);
+                Assert.Equal(0, Rows("Select SaleDetId from " + Db + ".dbo.SaleDet").Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Insurance entry (INSE) from the menu: picking the insurer fills the policy and its
+        /// opening balance (the cover amount while no entry exists); the sale invoices of the
+        /// period are taken in as lines, and the balance left is the opening balance less their
+        /// gross; saved, found again and deleted with its lines. Leaving the insurer blank gives
+        /// its message.
+        /// </summary>
+        [Fact]
+        public void InsuranceEntryFromInvoices()
+        {
+            OpenTestCompany();
+            foreach (string cTable in new[] { "SaleDet", "SaleMst", "LRLoadDet", "LRLoadMst", "InsCompMst" })
+                BaseClass.ExecuteSQL("Delete from " + Db + ".dbo." + cTable);
+            int nIns = Insert("InsCompMst", "InsCompName,PolicyName,PolicyNo,Amount,date,enddate,DeductionPer", "'NEW INDIA','marine','p-9',100000,'20250401','20260331',0");
+            int nSale1 = Insert("SaleMst", "Entry,Code,InvNo,InvDt,AccId,TGAmt,NetAmt", "'SALE','SALE',1,'20250610'," + nParty + ",1180,1180");
+            int nSale2 = Insert("SaleMst", "Entry,Code,InvNo,InvDt,AccId,TGAmt,NetAmt", "'SALE','SALE',2,'20250612'," + nParty + ",536.9,537");
+            Insert("SaleMst", "Entry,Code,InvNo,InvDt,AccId,TGAmt,NetAmt", "'SALE','SALE',3,'20250710'," + nParty + ",999,999");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmInsuranceEntry", "INSE", "mnuInsuranceEntry");
+                Click(frm, "btnAdd");
+                ComboBox cboIns = Ctl<ComboBox>(frm, "cboInsCompId");
+                cboIns.Focus();
+                Pump(50);
+                cboIns.SelectedIndex = -1;
+                cboIns.Text = "";
+                frm.SelectNextControl(cboIns, true, true, true, true);
+                Pump(100);
+                Assert.Contains(Messages, m => m.Contains("Ins.Name should not be blank"));
+
+                Pick(frm, "cboInsCompId", nIns);
+                Assert.Equal("P-9", Ctl<TextBox>(frm, "txtPolicyNo").Text);
+                Type(frm, "txtChlDt", "30/06/2025");
+                Type(frm, "txtStartDate", "01/06/2025");
+                Type(frm, "txtEndDate", "30/06/2025");
+                nPickRows = -1;
+                ComboBox cboFrom = Ctl<ComboBox>(frm, "cboFromChl");
+                cboFrom.Focus();
+                cboFrom.Text = "Invoice";
+                frm.SelectNextControl(cboFrom, true, true, true, true);
+                Pump(500);
+                Click(frm, "btnSave");
+
+                DataTable ins = Rows("Select LRLoadId,ChlNo,Entry,Code,InsCompId,PolicyNo,InsBalAmt,GrossAmt,BalAmt from " + Db + ".dbo.LRLoadMst");
+                Assert.Equal(1, ins.Rows.Count);
+                int nId = Extension.ToInt32(ins.Rows[0]["LRLoadId"]);
+                Assert.Equal("INSE", Extension.Tostring(ins.Rows[0]["Entry"]));
+                Assert.Equal(1, Extension.ToInt32(ins.Rows[0]["ChlNo"]));
+                Assert.Equal(nIns, Extension.ToInt32(ins.Rows[0]["InsCompId"]));
+                Assert.Equal(100000d, Extension.ToDouble(ins.Rows[0]["InsBalAmt"]));
+                Assert.Equal(1716.9, Extension.ToDouble(ins.Rows[0]["GrossAmt"]));
+                Assert.Equal(98283d, Extension.ToDouble(ins.Rows[0]["BalAmt"]));
+                Assert.Equal(new[] { nSale1, nSale2 }, Rows("Select SaleId from " + Db + ".dbo.LRLoadDet where LRLoadId = " + nId + " order by SaleId").AsEnumerable().Select(r => Extension.ToInt32(r["SaleId"])).ToArray());
+
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                nPickRows = 1;
+                Click(frm, "btnView");
+                Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
+                Assert.Equal(0, Rows("Select LRLoadDetId from " + Db + ".dbo.LRLoadDet").Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        // Puts a value in a grid cell as a user's entry does: the cell made current, its value
+        // set, and the cell left (its CellValidated handler runs).
+        static void TypeCell(DataGridView grd, string cColumn, int nRow, object oValue)
+        {
+            grd.Focus();
+            grd.CurrentCell = grd[cColumn, nRow];
+            grd.CurrentCell.Value = oValue;
+            grd.CurrentCell = grd[grd.Columns[cColumn].Index == 0 ? 1 : 0, nRow];
+            Pump(50);
+        }
+
+        /// <summary>
+        /// Production (PROD) from the menu: a production of two consumed items is added through
+        /// the grid, saved with its number and lines, found again, a line changed, printed (the
+        /// total consumed) and deleted with its lines.
+        /// </summary>
+        [Fact]
+        public void ProductionAddFindEditPrintDelete()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.ProdDet");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.ProdMst");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmProdMst", "PROD", "mnuProdMst");
+                Click(frm, "btnAdd");
+                Type(frm, "txtSerialDt", "10/06/2025");
+                Pick(frm, "cboItemGrpId", nGrp);
+                Pick(frm, "cboItemId", nProduct);
+                Type(frm, "txtNetQty", "250");
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurcChln");
+                TypeCell(grd, "colItemId", 0, nItem);
+                TypeCell(grd, "ColQty", 0, 10d);
+                TypeCell(grd, "ColScreenId", 0, nScreen);
+                // The second line: Mono's grid cannot take entry on its new row, so the line is
+                // added to the lines' source as that row would.
+                ((BindingSource)frm.GetType().GetField("bindingSourceDet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).AddNew();
+                Pump(50);
+                TypeCell(grd, "colItemId", 1, nItem2);
+                TypeCell(grd, "ColQty", 1, 15d);
+                TypeCell(grd, "ColSrNo", 1, 2);
+                Click(frm, "btnSave");
+
+                DataTable prod = Rows("Select ProdId,SerialNo,Entry,Code,ItemId,NetQty from " + Db + ".dbo.ProdMst");
+                Assert.Equal(1, prod.Rows.Count);
+                int nId = Extension.ToInt32(prod.Rows[0]["ProdId"]);
+                Assert.Equal(1, Extension.ToInt32(prod.Rows[0]["SerialNo"]));
+                Assert.Equal("PROD", Extension.Tostring(prod.Rows[0]["Entry"]));
+                Assert.Equal(nProduct, Extension.ToInt32(prod.Rows[0]["ItemId"]));
+                Assert.Equal(250d, Extension.ToDouble(prod.Rows[0]["NetQty"]));
+                string cLines = "Select ItemId,Qty,ProdPer from " + Db + ".dbo.ProdDet where ProdId = " + nId + " order by ItemId";
+                Assert.Equal(new[] { nItem + ":10", nItem2 + ":15" }, Rows(cLines).AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"]) + ":" + Extension.ToDouble(r["Qty"])).ToArray());
+
+                // Found again through View's list, a line changed.
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                nPickRows = 1;
+                Click(frm, "btnView");
+                Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtSerialNo").Text));
+                Click(frm, "btnEdit");
+                TypeCell(grd, "ColQty", 1, 20d);
+                TypeCell(grd, "ColScreenId", 1, nScreen);
+                Click(frm, "btnSave");
+                Assert.Equal(new[] { nItem + ":10", nItem2 + ":20" }, Rows(cLines).AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"]) + ":" + Extension.ToDouble(r["Qty"])).ToArray());
+
+                string cPrinter = SetPrintTemplate("frmProdMst", "mnuProdMst", "ProdId", "SerialNo", "Product", "TotQty");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                Assert.StartsWith("1|DYED FABRIC|30", PrintedText(cPrinter, "frmProdMst"));
+
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select ProdId from " + Db + ".dbo.ProdMst").Rows.Count);
+                Assert.Equal(0, Rows("Select ProdDetId from " + Db + ".dbo.ProdDet").Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Each screen opens from its item in frmMDI's menu, with the entry code its handler
+        /// passes, and Add then Cancel leaves nothing saved.
+        /// </summary>
+        [Theory]
+        [InlineData("frmBranchIssue", "ISSU", "mnuBranchIssue", "IssueMst")]
+        [InlineData("frmBranchRec", "RCVD", "mnuBranchRec", "RcvdMst")]
+        [InlineData("frmProdMst", "PROD", "mnuProdMst", "ProdMst")]
+        [InlineData("frmInsuranceEntry", "INSE", "mnuInsuranceEntry", "LRLoadMst")]
+        [InlineData("frmClearingJob", "JOBC", "mnuJobDetail", "SaleChlnMst")]
+        [InlineData("frmClearingInvoice", "JOBI", "mnuJobInvoice", "SaleMst")]
+        public void OpensFromMdiMenuAddCancel(string cForm, string cCode, string cMenu, string cTable)
+        {
+            OpenTestCompany();
+            int nBefore = Rows("Select * from " + Db + ".dbo." + cTable).Rows.Count;
+            Timer answering = StartAnswering();
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
+            {
+                mdi.Show();
+                Pump();
+                ToolStripMenuItem item = MenuItems(mdi.MainMenuStrip.Items).Single(i => i.Name == cMenu);
+                item.PerformClick();
+                Pump();
+                var frm = (frmNavigation)mdi.MdiChildren.Last();
+                Assert.Equal(cForm, frm.Name);
+                Assert.Equal(cCode, frm.Param_NewInstance);
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+            Assert.Equal(nBefore, Rows("Select * from " + Db + ".dbo." + cTable).Rows.Count);
+        }
+
+        static IEnumerable<ToolStripMenuItem> MenuItems(ToolStripItemCollection items)
+        {
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
+            {
+                yield return item;
+                foreach (ToolStripMenuItem sub in MenuItems(item.DropDownItems))
+                    yield return sub;
+            }
+        }
+    }
+}
