@@ -398,10 +398,8 @@ namespace Tests
             answering.Stop();
         }
 
-#if LIAB_BANK_BILLS
-        // Waits for BankMstService.Create to keep the lines' bills (loaded by Reference) as they
-        // are: it inserts them again now (duplicate key on AdjBillMst), and for a bill list in
-        // grdBankDet (ZalverioDataGridView has none yet); the lines are put as that list would.
+        // grdBankDet has no bill list yet (ZalverioDataGridView); the lines are put as that list
+        // would.
         /// <summary>
         /// Bank payment (BVP) adjusting two purchase bills: the lines keep their bills, the voucher
         /// lists the bill numbers, and the journal row carries them.
@@ -459,7 +457,6 @@ namespace Tests
             answering.Stop();
         }
 
-#endif
         /// <summary>
         /// Data Transfer on Mobile: the sale register of the company goes to the mobile app's
         /// saleregmst in MariaDB, replacing what was there, and its upload time is stamped.

@@ -49,13 +49,15 @@ namespace Liabrary.Models.Services
 
         /// <summary>
         /// Adds a new document with all its lines. The context is replaced first, so nothing left
-        /// tracked from an earlier document is saved with it.
+        /// tracked from an earlier document is saved with it. What the lines point to and that
+        /// already has an id (a bill, challan or order loaded by Reference) is an existing row:
+        /// attached unchanged, not inserted again.
         /// </summary>
         public void Create(TMst mst)
         {
             RemoveUnUsedEntity();
             db = NewContext();
-            db.Set<TMst>().Add(mst);
+            db.Set<TMst>().Attach(mst);
             db.SaveChanges();
         }
 

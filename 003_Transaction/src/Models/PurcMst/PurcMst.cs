@@ -21,7 +21,7 @@ namespace Transaction.Models.PurcMst
         public double? Cess12Amt { get; set; }
         public double? Cess4Amt { get; set; }
         public DateTime? ChlDt { get; set; }
-        public int? ChlNo { get; set; }
+        public string ChlNo { get; set; }
         public string Code { get; set; }
         public int? CrtBy { get; set; }
         public int? DriverId { get; set; }
@@ -30,7 +30,7 @@ namespace Transaction.Models.PurcMst
         public string Entry { get; set; }
         public double? FinalAmt { get; set; }
         public DateTime? InvDt { get; set; }
-        public int? InvNo { get; set; }
+        public string InvNo { get; set; }
         public double? LessAmt { get; set; }
         public string LocalOgs { get; set; }
         public string LrNo { get; set; }
