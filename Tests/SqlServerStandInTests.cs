@@ -208,6 +208,35 @@ namespace Tests
         }
 
         [Fact]
+        public void StrRightAlignsAndRoundsAsSqlServerDoes()
+        {
+            using (var conn = Open())
+            {
+                var row = Fill(conn, "select str(isnull(null, 1500.5), 10) Bal, str(-12.5) Neg, str(123.45, 6, 1) Dec, str(123.456, 5, 2) Fit, str(1234567, 5) Wide").Tables[0].Rows[0];
+                Assert.Equal("      1501", row["Bal"]);
+                Assert.Equal("       -13", row["Neg"]);
+                Assert.Equal(" 123.5", row["Dec"]);
+                Assert.Equal("123.5", row["Fit"]);
+                Assert.Equal("*****", row["Wide"]);
+            }
+        }
+
+        /// <summary>Ids inserted explicitly under IDENTITY_INSERT ON: the next plain insert, on any connection, goes past them.</summary>
+        [Fact]
+        public void ExplicitIdsMoveTheIdentityOnAtOnce()
+        {
+            using (var conn = Open())
+            using (var other = Open())
+            {
+                string table = NewTable(conn, "LotMst");
+                Execute(conn, "Set Identity_Insert " + table + " On; Insert into " + table + " (LotMstId, AccName) Values (7, 'explicit')");
+                Execute(other, "Insert into " + table + " (AccName) Values ('next')");
+                Assert.Equal(8, Fill(other, "select LotMstId from " + table + " where AccName = 'next'").Tables[0].Rows[0][0]);
+                Execute(conn, "Set Identity_Insert " + table + " Off");
+            }
+        }
+
+        [Fact]
         public void SchemaChecksRunDdlOnlyWhenMissing()
         {
             using (var conn = Open())

@@ -32,6 +32,7 @@ public partial class Session
     long txId;
     string loginDb = "master", curDb = "master";
     bool noCount;
+    string identityInsert;   // the table SET IDENTITY_INSERT ... ON names, as rewritten; null when off
     long lastRowCount;
     readonly List<string> tableVars = new List<string>();
 
@@ -200,6 +201,7 @@ public partial class Session
     {
         if (rollback && tx != null) { tx.Rollback(); tx = null; tranCount = 0; }
         noCount = false;
+        identityInsert = null;
         if (curDb != loginDb) UseDb(loginDb);
         pendingReset = true;
     }
@@ -363,8 +365,12 @@ public partial class Session
                 return;
             case "SET":
                 if (k1 == "NOCOUNT") noCount = t.Count > 2 && t[2].Up == "ON";
-                else if (k1 == "IDENTITY_INSERT" && t.Count > 3 && t[t.Count - 1].Up == "OFF")
-                    Pg("SELECT mssql_identity_sync('" + TSql.Rewrite(t.GetRange(2, t.Count - 3), this, null, null).Replace("'", "''") + "')");
+                else if (k1 == "IDENTITY_INSERT" && t.Count > 3)
+                {
+                    identityInsert = TSql.Rewrite(t.GetRange(2, t.Count - 3), this, null, null).Replace("'", "''");
+                    Pg("SELECT mssql_identity_sync('" + identityInsert + "')");
+                    if (t[t.Count - 1].Up == "OFF") identityInsert = null;
+                }
                 else if (t.Count > 1 && t[1].Kind == 'V') throw new SqlError(137, "Variables are not supported by the SQL Server stand-in.");
                 return;
             case "PRINT":
@@ -387,6 +393,8 @@ public partial class Session
         string sql = TSql.Rewrite(t, this, ps, used);
         TSql.RememberNames(t, pg, tx);
         Query(sql, used, w, doneToken, k0, TSql.NamesOf(t));
+        // Explicit ids: the identity goes on past them at once, as in SQL Server.
+        if (k0 == "INSERT" && identityInsert != null) Pg("SELECT mssql_identity_sync('" + identityInsert + "')");
     }
 
     public string TableVar(string name, bool declare)

@@ -43,6 +43,18 @@ CREATE OR REPLACE FUNCTION public.month(timestamp) RETURNS integer LANGUAGE sql 
 CREATE OR REPLACE FUNCTION public.day(timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS 'select extract(day from $1)::int';
 CREATE OR REPLACE FUNCTION public.len(text) RETURNS integer LANGUAGE sql IMMUTABLE AS 'select length(rtrim($1))';
 CREATE OR REPLACE FUNCTION public.replicate(text, integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'select repeat($1, $2)';
+-- str(x [, length [, decimals]]): right-aligned in length (10), rounded to decimals (0), fewer
+-- decimals when it does not fit, all '*' when the whole part does not fit
+CREATE OR REPLACE FUNCTION public.str(double precision, integer DEFAULT 10, integer DEFAULT 0) RETURNS text LANGUAGE plpgsql IMMUTABLE STRICT AS $$
+DECLARE d integer := least(greatest($3, 0), 16); s text;
+BEGIN
+  LOOP
+    s := round($1::numeric, d)::text;
+    EXIT WHEN length(s) <= $2 OR d = 0;
+    d := d - 1;
+  END LOOP;
+  RETURN CASE WHEN length(s) > $2 THEN repeat('*', $2) ELSE lpad(s, $2) END;
+END $$;
 CREATE OR REPLACE FUNCTION public.space(integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'select repeat('' '', $1)';
 CREATE OR REPLACE FUNCTION public.charindex(text, text) RETURNS integer LANGUAGE sql IMMUTABLE AS 'select strpos(lower($2), lower($1))';
 CREATE OR REPLACE FUNCTION public.isnumeric(text) RETURNS integer LANGUAGE sql IMMUTABLE AS
