@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
 using GENERAL;
@@ -14,17 +15,20 @@ namespace Tests
 {
     /// <summary>
     /// The services that the entry screens load and save documents through, against the SQL
-    /// Server stand-in on 127.0.0.1:1433, in a company database of their own.
+    /// Server stand-in on 127.0.0.1 (port SQLSERVER_PORT, 1433 by default), in a company database of
+    /// their own.
     /// </summary>
     public class DataLayerTests
     {
         private static readonly Lazy<string> CompanyDb = new Lazy<string>(CreateCompanyDb);
 
         // A company database of this run's own, made as frmCompMst makes one: Create Database, then
-        // frmUpdateTables "C" (the tables the models map); the server from GENERAL.exe.config.
+        // frmUpdateTables "C" (the tables the models map); the server from GENERAL.exe.config, on
+        // the stand-in's port of this run.
         private static string CreateCompanyDb()
         {
             Program.ReadSettings(ConfigurationManager.OpenExeConfiguration(typeof(frmMDI).Assembly.Location));
+            GlobalVars.connectionString = new SqlConnectionStringBuilder(GlobalVars.connectionString) { DataSource = "127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433") }.ConnectionString;
             GlobalVars.gCurDatabase = "DataLayer" + DateTime.Now.ToString("MMddHHmmssfff");
             Assert.True(BaseClass.ExecuteSQL("Create Database " + GlobalVars.gCurDatabase));
             using (frmUpdateTables frm = new frmUpdateTables("C"))
