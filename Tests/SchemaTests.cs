@@ -121,6 +121,8 @@ namespace Tests
 
             Assert.Equal(0, Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cComDb + ".dbo.CompMst")));
             Assert.Equal(1, Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cComDb + ".dbo.UserMst Where UserName = 'Admin'")));
+            // The currencies frmCompMst offers, from the common database.
+            Assert.Equal(1, Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cComDb + ".dbo.CurrencyMst Where CurrencyName = 'INR'")));
             // The sample accounts, of each type the screens' lookups pick, once each after two loads.
             foreach (string cType in new[] { "SALES BOOK", "PURCHASE BOOK", "SALE RTN BOOK", "PUR RET BOOK", "CASH", "BANK", "SALES", "PURCHASE", "COMMON", "AGENT" })
                 Assert.True(Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cCurDb + ".dbo.AccMst Where AccType = '" + cType + "'")) > 0, cType);
