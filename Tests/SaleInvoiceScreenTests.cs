@@ -131,6 +131,11 @@ namespace Tests
             {
                 foreach (Form f in new ArrayList(Application.OpenForms))
                 {
+                    if (f is frmPrintOption && f.Visible)
+                    {
+                        ((Button)f.Controls["btnPrint"]).PerformClick();
+                        continue;
+                    }
                     if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
                         continue;
                     FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -228,9 +233,11 @@ namespace Tests
         {
             OpenTestCompany();
             StartEInvoiceStandIn();
-            int nSale = StoredInvoice(7101, "27AAACX9999Q1Z2");
+            // A number of this run's own: the service keeps the documents it has registered.
+            int nInvNo = 10000 + (int)(DateTime.Now.Ticks / TimeSpan.TicksPerSecond % 80000);
+            int nSale = StoredInvoice(nInvNo, "27AAACX9999Q1Z2");
 
-            using (var frm = new frmeInvoiceBillStatus(7101, 7101, "", 0, "", "SaleId", "DRCT", "SALE"))
+            using (var frm = new frmeInvoiceBillStatus(nInvNo, nInvNo, "", 0, "", "SaleId", "DRCT", "SALE"))
             {
                 frm.FillDocs();
                 Assert.Equal(1, frm.TblDocs.Rows.Count);
@@ -239,18 +246,18 @@ namespace Tests
             }
             DataTable dt = new DataTable();
             BaseClass.FillTable(dt, "Select eInvoiceIrn, eInvoiceAckNo, eInvoiceAckDt From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = " + nSale);
-            Assert.Equal(Sha256(CompGstin + "2025-26" + "INV" + "7101"), Extension.Tostring(dt.Rows[0]["eInvoiceIrn"]));
+            Assert.Equal(Sha256(CompGstin + "2025-26" + "INV" + nInvNo), Extension.Tostring(dt.Rows[0]["eInvoiceIrn"]));
             Assert.Equal(15, Extension.Tostring(dt.Rows[0]["eInvoiceAckNo"]).Length);
             Assert.Equal(DateTime.Today, Extension.ToDateTime(dt.Rows[0]["eInvoiceAckDt"]).Date);
 
-            using (var frm = new frmeInvoiceBillStatus(7101, 7101, "", 0, "", "SaleId", "DRCT", "SALE"))
+            using (var frm = new frmeInvoiceBillStatus(nInvNo, nInvNo, "", 0, "", "SaleId", "DRCT", "SALE"))
             {
                 frm.FillDocs();
                 frm.GenerateAll();
                 Assert.Equal("Already generated", Extension.Tostring(frm.TblDocs.Rows[0]["Result"]));
             }
 
-            using (var frm = new frmeWayBillStatus(7101, 7101, "", 0, "", "SaleId", "DRCT", "SALE"))
+            using (var frm = new frmeWayBillStatus(nInvNo, nInvNo, "", 0, "", "SaleId", "DRCT", "SALE"))
             {
                 frm.FillDocs();
                 frm.GenerateAll();
@@ -332,6 +339,246 @@ namespace Tests
                 Click(frm, "btnDelete");
                 Pump(500);
                 Assert.Equal(0, Rows("Select SaleId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = " + nSaleId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        // An item at 9% SGST + 9% CGST (18% IGST) from 2017 on.
+        static int NewItem(string cName, double nRate)
+        {
+            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.ItemMst where ItemName = '" + cName + "'");
+            int nGst = Extension.ToInt32(Scalar("Select min(GstId) from " + GlobalVars.gCurDatabase + ".dbo.GstMst where GstName = 'GST 18'"));
+            if (nGst == 0)
+                nGst = Insert("GstMst", "GstId", "GstName,SGSTPer,CGSTPer,IGSTPer,FDate,TDate", "'GST 18',9,9,18,'20170701','20991231'");
+            return Insert("ItemMst", "ItemId", "ItemName,ItemCode,HsnCode,GstId,SaleRate,IsActive", "'" + cName + "','" + cName + "','5208'," + nGst + "," + nRate + ",'Y'");
+        }
+
+        // Types a value into a grid cell as the user does: the cell becomes current, is edited, and
+        // the edit ends, which validates it (the screen works the line out in CellValidated).
+        static void TypeCell(DataGridView grd, int nRow, string cCol, object value)
+        {
+            grd.Focus();
+            grd.CurrentCell = grd.Rows[nRow].Cells[cCol];
+            grd.BeginEdit(true);
+            grd.EditingControl.Text = Convert.ToString(value);
+            grd.NotifyCurrentCellDirty(true);
+            // Under Mono the typed text reaches the cell only through CommitEdit; EndEdit then
+            // raises CellValidated while the cell is still in edit mode, as leaving it does.
+            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            grd.EndEdit();
+            Pump(50);
+        }
+
+        // One line: the item is picked in its cell (as the item lookup leaves it), then pieces and
+        // rate are typed, so the screen fills the line from the item master and works it out.
+        static void GridLine(Form frm, int nRow, int nItemId, double nPcs, double nRate)
+        {
+            DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+            // Lines are added through the binding, not the grid's new row: under Mono a bound grid
+            // takes the screen's first (blank) line for its new row and throws on entering it.
+            BindingSource det = (BindingSource)grd.DataSource;
+            if (grd.AllowUserToAddRows)
+            {
+                grd.AllowUserToAddRows = false;
+                det.ResetBindings(false);
+            }
+            if (nRow >= det.Count)
+            {
+                det.AddNew();
+                det.ResetBindings(false);
+                Pump(50);
+            }
+            grd.Focus();
+            grd.Columns["ColItemId"].ReadOnly = true;
+            grd.CurrentCell = grd.Rows[nRow].Cells["ColItemId"];
+            grd.CurrentCell.Value = nItemId;
+            // Mono's grid does not validate a cell that was not edited when the current cell
+            // moves on, as .NET's does; the grid raises CellValidated here as leaving it would.
+            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.CurrentCell.ColumnIndex, nRow) });
+            Pump(50);
+            TypeCell(grd, nRow, "ColPcs", nPcs);
+            TypeCell(grd, nRow, "ColRate", nRate);
+        }
+
+        /// <summary>
+        /// Sale invoice (SALE) from the menu: an invoice of two lines is saved with its number, its
+        /// lines and its journal (customer against the sales book), printed through its print file
+        /// (the printer gets the filled template), and deleted with them.
+        /// </summary>
+        [Fact]
+        public void SaleInvoiceWithTwoLinesIsSavedAndDeleted()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SALE BOOK T", "SALES BOOK");
+            int nParty = NewAccount("SALE CUSTOMER T", "SALES", "24AAACT1111A1Z5");
+            int nItem1 = NewItem("SALE ITEM A", 100), nItem2 = NewItem("SALE ITEM B", 50);
+            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where Code = 'SALE'");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "15/06/2025";
+                GridLine(frm, 0, nItem1, 10, 100);
+                GridLine(frm, 1, nItem2, 4, 50);
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+
+                DataTable sale = Rows("Select SaleId,InvNo,Entry,BookId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where Code = 'SALE' and AccId = " + nParty);
+                Assert.Equal(1, sale.Rows.Count);
+                int nSaleId = Extension.ToInt32(sale.Rows[0]["SaleId"]);
+                Assert.Equal(1, Extension.ToInt32(sale.Rows[0]["InvNo"]));
+                Assert.Equal("SALE", Extension.Tostring(sale.Rows[0]["Entry"]));
+                Assert.Equal(nBook, Extension.ToInt32(sale.Rows[0]["BookId"]));
+                DataTable lines = Rows("Select ItemId,Pcs,Rate from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId + " order by SrNo, SaleDetId");
+                Assert.Equal(new[] { nItem1, nItem2 }, lines.AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])).ToArray());
+                Assert.Equal(new[] { 10d, 4d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])).ToArray());
+                Assert.Equal(new[] { 100d, 50d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Rate"])).ToArray());
+                DataTable journal = Rows("Select DrAcId,CrAcId from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'SALE' and RecordId = " + nSaleId);
+                Assert.Equal(1, journal.Rows.Count);
+                Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
+                Assert.Equal(nBook, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
+
+                // Printed through its print file: the invoice number on top, a row a line.
+                string cTemplate = PrintExcelFile.TemplatePath("SaleInvTest.xlsx");
+                Directory.CreateDirectory(Path.GetDirectoryName(cTemplate));
+                using (var pkg = new OfficeOpenXml.ExcelPackage())
+                {
+                    var ws = pkg.Workbook.Worksheets.Add("Invoice");
+                    ws.Cells[1, 1].Value = "#InvNo#";
+                    ws.Cells[2, 1].Value = "#SrNo#";
+                    ws.Cells[2, 2].Value = "#ItemName#";
+                    ws.Cells[2, 3].Value = "#Pcs#";
+                    pkg.SaveAs(new FileInfo(cTemplate));
+                }
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmSaleMst'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmSaleMst','mnuSaleInvoice','SaleInvTest.xlsx','SaleTestPrinter',1)");
+                string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "SaleTestPrinter");
+                if (Directory.Exists(cPrinterDir))
+                    Directory.Delete(cPrinterDir, true);
+                Click(frm, "btnPrint");
+                Pump(1000);
+                string cPrinted = Directory.GetFiles(cPrinterDir).Single();
+                using (var pkg = new OfficeOpenXml.ExcelPackage(new FileInfo(cPrinted)))
+                {
+                    var ws = pkg.Workbook.Worksheets.First();
+                    Assert.Equal(1, Extension.ToInt32(ws.Cells[1, 1].Value));
+                    Assert.Equal(new[] { "SALE ITEM A", "SALE ITEM B" }, new[] { Extension.Tostring(ws.Cells[2, 2].Value), Extension.Tostring(ws.Cells[3, 2].Value) });
+                    Assert.Equal(new[] { 10d, 4d }, new[] { Extension.ToDouble(ws.Cells[2, 3].Value), Extension.ToDouble(ws.Cells[3, 3].Value) });
+                }
+
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select SaleId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = " + nSaleId).Rows.Count);
+                Assert.Equal(0, Rows("Select SaleDetId from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Sale return (SRTN) from the menu: a return of two lines is saved with its serial
+        /// number, its lines and its journal (sales book against the customer, the mirror of a
+        /// sale), and deleted with them.
+        /// </summary>
+        [Fact]
+        public void SaleReturnWithTwoLinesIsSavedWithItsJournalAndDeleted()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SRTN BOOK T", "SALES BOOK");
+            int nParty = NewAccount("SRTN CUSTOMER T", "SALES", "24AAACR2222B1Z5");
+            int nItem1 = NewItem("SRTN ITEM A", 100), nItem2 = NewItem("SRTN ITEM B", 50);
+            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where AccId = " + nParty);
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleRtnMst>(mdi, "Transaction.frmSaleRtnMst", "SRTN", "mnuSaleReturn");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
+                GridLine(frm, 0, nItem1, 2, 100);
+                GridLine(frm, 1, nItem2, 1, 50);
+                // The bills grid as the screen leaves it once it has listed the customer's bills
+                // (none here): no new row.
+                Ctl<DataGridView>(frm, "grdAdjBill").AllowUserToAddRows = false;
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+
+                DataTable rtn = Rows("Select SaleRtnId,SerialNo,BookId,FinalAmt from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where AccId = " + nParty);
+                Assert.Equal(1, rtn.Rows.Count);
+                int nRtnId = Extension.ToInt32(rtn.Rows[0]["SaleRtnId"]);
+                Assert.True(Extension.ToInt32(rtn.Rows[0]["SerialNo"]) > 0);
+                DataTable lines = Rows("Select ItemId,Pcs,Rate from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnDet where SaleRtnId = " + nRtnId + " order by SrNo, SaleRtnDetId");
+                Assert.Equal(new[] { nItem1, nItem2 }, lines.AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])).ToArray());
+                DataTable journal = Rows("Select DrAcId,CrAcId from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'SRTN' and RecordId = " + nRtnId);
+                Assert.Equal(1, journal.Rows.Count);
+                Assert.Equal(nBook, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
+                Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
+
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select SaleRtnId from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where SaleRtnId = " + nRtnId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Barcode invoice (mnuSaleInvBarcode): scanning a purchased piece's barcode (its purchase
+        /// sub-line id) adds a one-piece line of that item at the purchase line's sale rate; a
+        /// second scan of the same piece is refused; the invoice is saved with the barcode on
+        /// its line.
+        /// </summary>
+        [Fact]
+        public void BarcodeInvoiceScanAddsTheLineAndSaves()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("BRCD BOOK T", "SALES BOOK");
+            int nParty = NewAccount("BRCD CUSTOMER T", "SALES", "24AAACB3333C1Z5");
+            int nItem = NewItem("BRCD ITEM", 80);
+            int nPurcDet = Insert("PurcDet", "PurcDetId", "PurcId,SrNo,ItemId,Pcs,Rate,SaleRate,Mrp", "0,1," + nItem + ",1,60,75,90");
+            int nBarcode = Insert("PurcSubDet", "PurcSubDetId", "PurcDetId,SrNo,ProdNo", nPurcDet + ",1,'P-1'");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleBrcdMst>(mdi, "Transaction.frmSaleBrcdMst", "SALE", "mnuSaleInvBarcode");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "16/06/2025";
+                Ctl<ComboBox>(frm, "cboMode").Text = "Credit";
+                Ctl<DataGridView>(frm, "grdPurc").AllowUserToAddRows = false;
+                TextBox txtBarcode = Ctl<TextBox>(frm, "TextPurcSubDetId");
+                MethodInfo onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (int n in new[] { 1, 2 })
+                {
+                    txtBarcode.Text = nBarcode.ToString();
+                    onKeyDown.Invoke(txtBarcode, new object[] { new KeyEventArgs(Keys.Return) });
+                    Pump(100);
+                }
+                Assert.Contains(Messages, m => m.Contains("is already in this invoice"));
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                Assert.Equal(1, grd.Rows.Count);
+                Assert.Equal(nItem, Extension.ToInt32(grd.Rows[0].Cells["ColItemId"].Value));
+                Assert.Equal(1d, Extension.ToDouble(grd.Rows[0].Cells["ColPcs"].Value));
+                Assert.Equal(75d, Extension.ToDouble(grd.Rows[0].Cells["ColRate"].Value));
+                Click(frm, "btnSave");
+                Pump(500);
+                DataTable line = Rows("Select SaleDet.ItemId, SaleDet.PurcSubDetId From " + GlobalVars.gCurDatabase + ".dbo.SaleDet join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = SaleDet.SaleId Where SaleDet.PurcSubDetId = " + nBarcode);
+                Assert.Equal(1, line.Rows.Count);
+                Assert.Equal(nItem, Extension.ToInt32(line.Rows[0]["ItemId"]));
                 frm.Close();
             }
             answering.Stop();
