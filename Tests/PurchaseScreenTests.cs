@@ -29,6 +29,9 @@ namespace Tests
         // Message boxes the screens showed (caption and text), answered by Answer.
         readonly List<string> Messages = new List<string>();
         Func<string, DialogResult> Answer = text => DialogResult.No;
+        // The key column and value of the document to pick in a selection list (View).
+        string cPickKey = "";
+        int nPickId;
 
         public PurchaseScreenTests()
         {
@@ -112,6 +115,17 @@ namespace Tests
                     if (f is frmPrintOption && f.Visible)
                     {
                         ((Button)f.Controls["btnPrint"]).PerformClick();
+                        continue;
+                    }
+                    if (f is frmSelectionList && f.Visible)
+                    {
+                        // The user double-clicks the document's row.
+                        DataGridView grdList = f.Controls.OfType<DataGridView>().First();
+                        DataGridViewRow row = grdList.Rows.Cast<DataGridViewRow>().First(r => Extension.ToInt32(((DataRowView)r.DataBoundItem)[cPickKey]) == nPickId);
+                        DataGridViewCell cell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        grdList.CurrentCell = cell;
+                        typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(grdList, new object[] { new DataGridViewCellEventArgs(cell.ColumnIndex, row.Index) });
                         continue;
                     }
                     if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
@@ -218,10 +232,44 @@ namespace Tests
             Pump(50);
         }
 
+        // A print file for a screen and menu: a header cell and a line row of serial and item,
+        // printed to its own printer folder, which is emptied.
+        static string NewPrintFile(string cForm, string cMenu, string cHeaderField)
+        {
+            string cFile = cForm + "Test.xlsx";
+            string cTemplate = PrintExcelFile.TemplatePath(cFile);
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(cTemplate));
+            using (var pkg = new OfficeOpenXml.ExcelPackage())
+            {
+                var ws = pkg.Workbook.Worksheets.Add("Doc");
+                ws.Cells[1, 1].Value = "#" + cHeaderField + "#";
+                ws.Cells[2, 1].Value = "#SrNo#";
+                ws.Cells[2, 2].Value = "#ItemName#";
+                pkg.SaveAs(new System.IO.FileInfo(cTemplate));
+            }
+            string cPrinter = cForm + "Printer";
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = '" + cForm + "'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('" + cForm + "','" + cMenu + "','" + cFile + "','" + cPrinter + "',1)");
+            string cPrinterDir = System.IO.Path.Combine(PrintExcelFile.PrinterFolder, cPrinter);
+            if (System.IO.Directory.Exists(cPrinterDir))
+                System.IO.Directory.Delete(cPrinterDir, true);
+            return cPrinterDir;
+        }
+
+        // The header cell and the item names of the one workbook the printer got.
+        static Tuple<int, string[]> Printed(string cPrinterDir)
+        {
+            using (var pkg = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(System.IO.Directory.GetFiles(cPrinterDir).Single())))
+            {
+                var ws = pkg.Workbook.Worksheets.First();
+                return Tuple.Create(Extension.ToInt32(ws.Cells[1, 1].Value), new[] { Extension.Tostring(ws.Cells[2, 2].Value), Extension.Tostring(ws.Cells[3, 2].Value) });
+            }
+        }
+
         /// <summary>
         /// Purchase order from the menu: an order with two lines is saved with its number,
-        /// changed, printed through its print file (the printer gets the filled template) and
-        /// deleted.
+        /// changed, found again through View, printed through its print file (the printer gets
+        /// the filled template) and deleted.
         /// </summary>
         [Fact]
         public void PurchaseOrderAddEditDelete()
@@ -257,31 +305,22 @@ namespace Tests
                 Click(frm, "btnSave");
                 Assert.Equal("URGENT", Extension.Tostring(BaseClass.ExecScalar("Select Remarks from " + cDb + "PurcOrdMst where PurcOrdId = " + nOrdId)).Trim());
 
-                // The print file: the order number on top, a line row of serial and item.
-                string cTemplate = PrintExcelFile.TemplatePath("PurcOrdTest.xlsx");
-                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(cTemplate));
-                using (var pkg = new OfficeOpenXml.ExcelPackage())
-                {
-                    var ws = pkg.Workbook.Worksheets.Add("Order");
-                    ws.Cells[1, 1].Value = "#OrdNo#";
-                    ws.Cells[2, 1].Value = "#SrNo#";
-                    ws.Cells[2, 2].Value = "#ItemName#";
-                    pkg.SaveAs(new System.IO.FileInfo(cTemplate));
-                }
-                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmPurcOrdMst'");
-                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmPurcOrdMst','mnuPurchaseOrder','PurcOrdTest.xlsx','PurcTestPrinter',1)");
-                string cPrinterDir = System.IO.Path.Combine(PrintExcelFile.PrinterFolder, "PurcTestPrinter");
-                if (System.IO.Directory.Exists(cPrinterDir))
-                    System.IO.Directory.Delete(cPrinterDir, true);
+                // Found again: View lists the orders and the picked one comes back on the screen.
+                cPickKey = "PurcOrdId";
+                nPickId = nOrdId;
+                Click(frm, "btnView");
+                Pump(500);
+                Assert.Equal(Extension.ToInt32(ord.Rows[0]["OrdNo"]), Extension.ToInt32(Ctl<TextBox>(frm, "txtOrdNo").Text));
+                Assert.Equal(nSupplier, Extension.ToInt32(Ctl<ComboBox>(frm, "cboAccId").SelectedValue));
+                Assert.Equal(2, grd.Rows.Count);
+
+                // Printed through its print file: the order number on top, a row a line.
+                string cPrinterDir = NewPrintFile("frmPurcOrdMst", "mnuPurchaseOrder", "OrdNo");
                 Click(frm, "btnPrint");
                 Pump(1000);
-                string cPrinted = System.IO.Directory.GetFiles(cPrinterDir).Single();
-                using (var pkg = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(cPrinted)))
-                {
-                    var ws = pkg.Workbook.Worksheets.First();
-                    Assert.Equal(Extension.ToInt32(ord.Rows[0]["OrdNo"]), Extension.ToInt32(ws.Cells[1, 1].Value));
-                    Assert.Equal(new[] { "PURC PEN", "PURC BOOK" }, new[] { Extension.Tostring(ws.Cells[2, 2].Value), Extension.Tostring(ws.Cells[3, 2].Value) });
-                }
+                var printed = Printed(cPrinterDir);
+                Assert.Equal(Extension.ToInt32(ord.Rows[0]["OrdNo"]), printed.Item1);
+                Assert.Equal(new[] { "PURC PEN", "PURC BOOK" }, printed.Item2);
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");
@@ -379,8 +418,8 @@ namespace Tests
 
         /// <summary>
         /// Purchase invoice from the menu: an invoice with two lines is saved with its serial
-        /// number, its lines and its journal (the supplier credited with the bill amount), and is
-        /// deleted with them.
+        /// number, its lines and its journal (the supplier credited with the bill amount), a line
+        /// is changed, the invoice is printed, and it is deleted with them.
         /// </summary>
         [Fact]
         public void PurchaseInvoiceAddDeleteWithJournal()
@@ -411,8 +450,23 @@ namespace Tests
                 int nPurcId = Extension.ToInt32(purc.Rows[0]["PurcId"]);
                 Assert.True(Extension.ToInt32(purc.Rows[0]["SerialNo"]) > 0);
                 Assert.Equal(new[] { nItem1, nItem2 }, Rows("Select ItemId from " + cDb + "PurcDet where PurcId = " + nPurcId + " and isnull(ItemId,0) > 0 order by SrNo").AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])));
-                DataTable journal = Rows("Select DrAcId,CrAcId,Amount from " + cDb + "JournalMst where Entry = 'PURC' and RecordId = " + nPurcId);
-                Assert.Contains(journal.AsEnumerable(), r => Extension.ToInt32(r["CrAcId"]) == nSupplier);
+                string cJournal = "Select DrAcId,CrAcId,Amount from " + cDb + "JournalMst where Entry = 'PURC' and RecordId = " + nPurcId;
+                Assert.Contains(Rows(cJournal).AsEnumerable(), r => Extension.ToInt32(r["CrAcId"]) == nSupplier);
+
+                // A changed line is saved and the journal is posted again, not added to.
+                int nJournalRows = Rows(cJournal).Rows.Count;
+                Click(frm, "btnEdit");
+                Type(grd, 1, "ColPcs", 3);
+                Click(frm, "btnSave");
+                Assert.Equal(new[] { 10d, 3d }, Rows("Select Pcs from " + cDb + "PurcDet where PurcId = " + nPurcId + " and isnull(ItemId,0) > 0 order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
+                Assert.Equal(nJournalRows, Rows(cJournal).Rows.Count);
+
+                string cPrinterDir = NewPrintFile("frmPurcMst", "mnuPurchaseInvoice", "SerialNo");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                var printed = Printed(cPrinterDir);
+                Assert.Equal(Extension.ToInt32(purc.Rows[0]["SerialNo"]), printed.Item1);
+                Assert.Equal(new[] { "PURC PEN", "PURC BOOK" }, printed.Item2);
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");
@@ -457,6 +511,38 @@ namespace Tests
                     Click(frm, "btnCancel");
                 }
                 frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// frmMDI's purchase menus open the purchase screens with their entry codes (the opening
+        /// menus with OPEN).
+        /// </summary>
+        [Fact]
+        public void MdiMenusOpenThePurchaseScreens()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new GENERAL.frmMDI())
+            {
+                mdi.Show();
+                Pump();
+                var aMenus = new[] { Tuple.Create("mnuPurcOrd", "frmPurcOrdMst", "PORD"), Tuple.Create("mnuPurcChln", "frmPurcChlnMst", "PCHL"),
+                    Tuple.Create("mnuPurchaseInvoice", "frmPurcMst", "PURC"), Tuple.Create("mnuPurcInquiry", "frmPurcInquiryMst", "PINQ"),
+                    Tuple.Create("mnuPurcOrdOpn", "frmPurcOrdMst", "OPEN"), Tuple.Create("mnuPurcChlnOpn", "frmPurcChlnMst", "OPEN"),
+                    Tuple.Create("toolStripMenuItem1", "frmPurcRtnMst", "PRTN"), Tuple.Create("mnuPurcReturnOp", "frmPurcRtnMst", "OPEN") };
+                foreach (var menu in aMenus)
+                {
+                    var item = (ToolStripMenuItem)typeof(GENERAL.frmMDI).GetField(menu.Item1, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mdi);
+                    item.PerformClick();
+                    Pump();
+                    frmNavigation frm = mdi.MdiChildren.OfType<frmNavigation>().Last();
+                    Assert.Equal(menu.Item2, frm.GetType().Name);
+                    Assert.Equal(menu.Item3, frm.Param_NewInstance);
+                    frm.Close();
+                }
+                mdi.Tag = "Y";
             }
             answering.Stop();
         }
