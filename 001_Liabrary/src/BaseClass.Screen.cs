@@ -197,7 +197,7 @@ namespace Liabrary
     
         #region Settings and print files
         // Rows of a SELECT with parameters, through the core's connection.
-        private static DataTable FillTable(string cSQL, params SqlParameter[] aParams)
+        public static DataTable FillTable(string cSQL, params SqlParameter[] aParams)
         {
             var tbl = new DataTable();
             using (SqlConnection cn = NewConnection())

@@ -131,7 +131,7 @@ namespace Liabrary
                             "Where isnull(BankMst.Entry,'') = @Entry And isnull(BankMst.Mode,'') = @Mode " +
                             "And (@BranchId = 0 or isnull(BankMst.BranchId,0) = @BranchId) " +
                             "Order By BankMst.Date,isnull(BankMst.Voucher,0)";
-            TblBankMst = LiabScreenSql.Fill(strSql, new SqlParameter("@Entry", cEntry), new SqlParameter("@Mode", cMode), new SqlParameter("@BranchId", GlobalVars.gnBranchId));
+            TblBankMst = BaseClass.FillTable(strSql, new SqlParameter("@Entry", cEntry), new SqlParameter("@Mode", cMode), new SqlParameter("@BranchId", GlobalVars.gnBranchId));
             int nRow = TblBankMst.Rows.Count - 1;
             if (nRow > -1)
             {
@@ -178,7 +178,7 @@ namespace Liabrary
                             "isnull(AM.DrLimit,0) DrLimit,isnull(AM.CrLimit,0) CrLimit, AM.AccId BookId " +
                             "from " + GlobalVars.gCurDatabase + ".dbo.AccMst AM " +
                             "where AM.AccType = @AccType order by AM.AccName";
-            DataTable tbl = LiabScreenSql.Fill(strSql, new SqlParameter("@AccType", cEntry));
+            DataTable tbl = BaseClass.FillTable(strSql, new SqlParameter("@AccType", cEntry));
             object oldValue = cboBookId.SelectedValue;
             cboBookId.DataSource = tbl;
             cboBookId.DisplayMember = "BookName";

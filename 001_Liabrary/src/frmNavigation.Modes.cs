@@ -76,6 +76,15 @@ namespace Liabrary
         }
     }
 
+    // Fill: the browse value, while a screen fills its rows rather than editing them.
+    public enum EnumTransMode { Fill = 0 }
+
+    // No state comes before Add other than browsing: BeforeAdd_mode is the browse value.
+    public static class enmFormMode
+    {
+        public const int Browse_mode = 0, BeforeAdd_mode = 0, Add_mode = 1, Edit_mode = 2;
+    }
+
     // Save is no mode of the screen: nAddEditMode never equals it.
     public static class EnumNavigation
     {

@@ -141,8 +141,6 @@ namespace Transaction
         {
             if (!DesignMode)
             {
-                // a lookup picked in the grid is read back through its list, as on .NET (SaleOrder.Pending.cs)
-                Liabrary.LookupComboCell.Hook(grdPurc);
                 cboBookId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", bindingSource, "BookId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
                 txtChlDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "ChlDt", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "", "dd/MM/yyyy"));
                 txtChlNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", bindingSource, "ChlNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));

@@ -474,8 +474,6 @@ namespace Transaction
                 this.ColRemarks});
             // the detail source follows the line the grid adds, as on .NET (Transport.Pending.cs)
             AddNewFollowsItem.Follow(this.bindingSourceDet, this.grdPurc);
-            // a lookup picked in the grid is read back through its list, as on .NET (SaleOrder.Pending.cs)
-            LookupComboCell.Hook(this.grdPurc);
             // ColSrNo
             this.ColSrNo.Name = "ColSrNo";
             this.ColSrNo.DataPropertyName = "SrNo";

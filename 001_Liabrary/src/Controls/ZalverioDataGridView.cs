@@ -143,6 +143,11 @@ namespace Liabrary
 
     public class ZalverioComboColumn : DataGridViewComboBoxColumn
     {
+        public ZalverioComboColumn()
+        {
+            CellTemplate = new ZalverioComboCell();
+        }
+
         public List<string> SQLQuery { get; set; } = new List<string>();
         public enumDatabase Database { get; set; }
         public string DispMember { get; set; } = "";
@@ -163,6 +168,32 @@ namespace Liabrary
             DisplayMember = DispMember;
             ValueMember = ValMember;
             DataSource = string.IsNullOrWhiteSpace(Filter) ? (object)tbl : new System.Data.DataView(tbl, Filter, "", System.Data.DataViewRowState.CurrentRows);
+        }
+    }
+
+    // The cell of ZalverioComboColumn. .NET's combo cell turns the text picked in its drop-down
+    // back into the value through DisplayMember/ValueMember; Mono's converts the text itself to the
+    // value's type ("COTTON SHIRT is not a valid value for Int32") and raises no CellParsing first,
+    // so the pick would be refused and the cell could not be left. This cell looks the text up in
+    // the list, as on .NET.
+    public class ZalverioComboCell : DataGridViewComboBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            var col = OwningColumn as DataGridViewComboBoxColumn;
+            string cDisplay = DisplayMember != "" ? DisplayMember : col?.DisplayMember ?? "";
+            string cValue = ValueMember != "" ? ValueMember : col?.ValueMember ?? "";
+            object oSource = DataSource ?? col?.DataSource;
+            System.Collections.IEnumerable aItems = oSource is System.Data.DataTable tbl ? tbl.DefaultView : oSource as System.Collections.IEnumerable;
+            if (formattedValue is string cText && aItems != null && cDisplay != "")
+            {
+                foreach (object oItem in aItems)
+                {
+                    if (oItem is System.Data.DataRowView drv && string.Equals(Extension.Tostring(drv[cDisplay]), cText, System.StringComparison.OrdinalIgnoreCase))
+                        return cValue != "" ? drv[cValue] : drv[cDisplay];
+                }
+            }
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 
