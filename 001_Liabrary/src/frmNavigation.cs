@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Liabrary
@@ -106,6 +107,9 @@ namespace Liabrary
         public int nSearchId;
         // The entry controls that follow the mode (FillControlCenterArray).
         private readonly List<Control> aControlCenter = new List<Control>();
+        // The grids the designer left editable: a find locks them (the screens' View handlers set
+        // ReadOnly), Add and Edit open them again before their After events.
+        private readonly List<DataGridView> aEntryGrids = new List<DataGridView>();
 
         public frmNavigation()
         {
@@ -119,6 +123,7 @@ namespace Liabrary
         {
             if (!DesignMode)
             {
+                FindEntryGrids(Controls);
                 OnLoadNav?.Invoke(e);
                 btnDetail.Visible = Detail_Click != null;
                 SetMode(0);
@@ -139,11 +144,26 @@ namespace Liabrary
             SetControls();
         }
 
+        private void FindEntryGrids(Control.ControlCollection controls)
+        {
+            foreach (Control ctrl in controls)
+            {
+                if (ctrl is DataGridView grd && !grd.ReadOnly)
+                    aEntryGrids.Add(grd);
+                FindEntryGrids(ctrl.Controls);
+            }
+        }
+
         private void SetMode(int nMode)
         {
             nAddEditMode = nMode;
             SetControls();
             SetButtons();
+            if (nMode != 0)
+            {
+                foreach (DataGridView grd in aEntryGrids)
+                    grd.ReadOnly = false;
+            }
         }
 
         private void SetControls()
@@ -380,6 +400,52 @@ namespace Liabrary
         private void btnExit_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        // Windows Forms validates, when a form closes, only the control that has the focus (and
+        // the form stays open when that control refuses its value). Mono's Form asks
+        // ValidateChildren on WM_CLOSE, which validates every control, disabled ones too, so the
+        // screens' Validated handlers would run for fields nobody left, on a document that may be
+        // gone (after a delete). While the form closes only the focused control is validated, when
+        // it takes entry.
+        private bool lClosing;
+
+        protected override void WndProc(ref Message m)
+        {
+            const int WM_CLOSE = 0x0010;
+            if (m.Msg != WM_CLOSE)
+            {
+                base.WndProc(ref m);
+                return;
+            }
+            lClosing = true;
+            try
+            {
+                base.WndProc(ref m);
+            }
+            finally
+            {
+                lClosing = false;
+            }
+        }
+
+        public override bool ValidateChildren()
+        {
+            if (!lClosing)
+                return base.ValidateChildren();
+            lClosing = false;
+            Control ctrl = ActiveControl;
+            while (ctrl is ContainerControl cc && cc.ActiveControl != null)
+                ctrl = cc.ActiveControl;
+            if (ctrl == null || !ctrl.Enabled || !ctrl.CausesValidation)
+                return true;
+            // Mono raises a control's Validating and Validated through these (as on leaving it).
+            var e = new CancelEventArgs();
+            typeof(Control).GetMethod("FireValidating", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(ctrl, new object[] { e });
+            if (e.Cancel)
+                return false;
+            typeof(Control).GetMethod("FireValidated", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(ctrl, null);
+            return true;
         }
     }
 }

@@ -14,8 +14,6 @@ namespace Transaction
         protected override void OnLoad(EventArgs e)
         {
             OnLoadNav += BindHeader;
-            // Lines added with bindingSourceDet.AddNew are filled through Current, as on .NET.
-            Liabrary.AddNewFollowsItem.Follow(bindingSourceDet, grdPurc);
             base.OnLoad(e);
         }
 

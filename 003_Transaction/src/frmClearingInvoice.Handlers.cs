@@ -11,13 +11,6 @@ namespace Transaction
 {
     public partial class frmClearingInvoice
     {
-        protected override void OnLoad(System.EventArgs e)
-        {
-            // FillGrid adds lines with bindingSourceDet.AddNew and fills them through Current, as on .NET.
-            AddNewFollowsItem.Follow(bindingSourceDet, grdPurc);
-            base.OnLoad(e);
-        }
-
         private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
         {
             string cClickButton = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();

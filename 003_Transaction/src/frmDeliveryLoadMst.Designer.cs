@@ -783,7 +783,6 @@ namespace Transaction
 			ScreenBinding.Bind(this.cboTransportId, "SelectedValue", this.bindingSource, "TransportId");
 			ScreenBinding.Bind(this.cboVehicleId, "SelectedValue", this.bindingSource, "VehicleId");
 			ScreenBinding.Bind(this.cboDriverId, "SelectedValue", this.bindingSource, "DriverId");
-			AddNewFollowsItem.Follow(this.bindingSourceDet, this.grdPurc);
 			this.Controls.SetChildIndex(this.zalverioLabel1, 0);
 			this.Controls.SetChildIndex(this.zalverioLabel3, 0);
 			this.Controls.SetChildIndex(this.txtRemarks, 0);

@@ -291,7 +291,6 @@ namespace Transaction
             this.grdPurc.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.grdPurc_RowsAdded);
             this.grdPurc.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.grdPurc_UserDeletingRow);
             this.bindingSourceDet.AddingNew += new System.ComponentModel.AddingNewEventHandler(this.bindingSourceDet_AddingNew);
-            AddNewFollowsItem.Follow(this.bindingSourceDet, this.grdPurc);
             this.colSrNo.HeaderText = "Sr";
             this.colSrNo.Name = "colSrNo";
             this.colSrNo.Width = 40;

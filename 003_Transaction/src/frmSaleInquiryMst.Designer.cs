@@ -468,8 +468,6 @@ namespace Transaction
                 this.ColRatePerUnit,
                 this.ColDispDate,
                 this.ColRemarks});
-            // the detail source follows the line the grid adds, as on .NET (Transport.Pending.cs)
-            AddNewFollowsItem.Follow(this.bindingSourceDet, this.grdPurc);
             // ColSrNo
             this.ColSrNo.Name = "ColSrNo";
             this.ColSrNo.DataPropertyName = "SrNo";

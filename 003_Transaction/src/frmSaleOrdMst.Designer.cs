@@ -472,8 +472,6 @@ namespace Transaction
                 this.ColDispDate,
                 this.ColStatus,
                 this.ColRemarks});
-            // the detail source follows the line the grid adds, as on .NET (Transport.Pending.cs)
-            AddNewFollowsItem.Follow(this.bindingSourceDet, this.grdPurc);
             // ColSrNo
             this.ColSrNo.Name = "ColSrNo";
             this.ColSrNo.DataPropertyName = "SrNo";

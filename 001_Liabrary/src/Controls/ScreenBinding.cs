@@ -31,6 +31,9 @@ namespace Liabrary
                 : base(cProperty, dataSource, cField, true, DataSourceUpdateMode.Never, cProperty == "Text" ? (object)"" : null, cFormat)
             {
                 DataSourceNullValue = null;
+                // Mono's constructor leaves formatting off whatever it is given (the format was not
+                // applied, and no BindingComplete told when the field was shown).
+                FormattingEnabled = true;
                 EventDescriptor changed = TypeDescriptor.GetEvents(ctrl)[cProperty + "Changed"];
                 lTracked = changed != null && changed.EventType == typeof(EventHandler);
                 if (lTracked)

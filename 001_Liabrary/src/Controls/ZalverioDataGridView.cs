@@ -39,6 +39,50 @@ namespace Liabrary
             }
         }
 
+        // .NET's BindingSource.AddNew makes the new item current, and the bound grid's current row
+        // follows it; Mono's leaves the current item where it was once the list has one, so code
+        // that fills bindingSourceDet.Current or the grid's CurrentRow after AddNew would write
+        // into another line. A grid bound to a BindingSource makes the item that AddNew adds
+        // current, as on .NET (the grid has its row by then: it took the source before this).
+        private BindingSource bsSource;
+        private bool lAddingNew;
+
+        protected override void OnDataSourceChanged(System.EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            if (bsSource != null)
+            {
+                bsSource.AddingNew -= Source_AddingNew;
+                bsSource.ListChanged -= Source_ListChanged;
+            }
+            bsSource = DataSource as BindingSource;
+            if (bsSource != null)
+            {
+                bsSource.AddingNew += Source_AddingNew;
+                bsSource.ListChanged += Source_ListChanged;
+            }
+        }
+
+        private void Source_AddingNew(object sender, AddingNewEventArgs e)
+        {
+            lAddingNew = true;
+        }
+
+        private void Source_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemAdded || !lAddingNew)
+                return;
+            lAddingNew = false;
+            if (bsSource.Position != e.NewIndex)
+                bsSource.Position = e.NewIndex;
+            if (e.NewIndex < Rows.Count && (CurrentCell == null || CurrentCell.RowIndex != e.NewIndex))
+            {
+                DataGridViewCell cell = Rows[e.NewIndex].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+                if (cell != null)
+                    CurrentCell = cell;
+            }
+        }
+
         // Enter moves to the next cell that takes entry (TabOnEnterKey), as Tab does.
         protected override bool ProcessDialogKey(Keys keyData)
         {
