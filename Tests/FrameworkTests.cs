@@ -44,6 +44,7 @@ namespace Tests
             public bool Checked(string cButton) => ((ToolStripButton)bindingNavigator.Items[cButton]).Checked;
             public void Click(string cButton) => bindingNavigator.Items[cButton].PerformClick();
             public ToolStripItem Button(string cButton) => bindingNavigator.Items[cButton];
+            public BindingSource Source => bindingSource;
         }
 
         // Runs an action that shows message boxes, closing each one as it opens; gives their captions.
@@ -79,6 +80,8 @@ namespace Tests
         {
             public int TestId { get; set; }
             public string Name { get; set; }
+            public string City { get; set; }
+            public string Remarks { get; set; }
         }
 
         [Fact]
@@ -136,6 +139,77 @@ namespace Tests
                 Assert.Equal(1, frm.nAddEditMode);
                 Assert.True(frm.Controls["txtName"].Enabled);
                 Assert.False(frm.Checked("btnSave"));
+            }
+        }
+
+        // A field the code filled stays as the code wrote it when the user passes through its
+        // control without changing it; what the user typed is written.
+        [Fact]
+        public void ScreenBinding_WritesOnlyWhatTheUserChanged()
+        {
+            using (var frm = new TestScreen())
+            {
+                var txtCity = new ZalverioTextBox { Name = "txtCity", Top = 30 };
+                var txtRemarks = new ZalverioTextBox { Name = "txtRemarks", Top = 60 };
+                frm.Controls.Add(txtCity);
+                frm.Controls.Add(txtRemarks);
+                ScreenBinding.Bind(txtCity, "Text", frm.Source, "City");
+                ScreenBinding.Bind(txtRemarks, "Text", frm.Source, "Remarks");
+                frm.Show();
+                frm.Click("btnAdd");
+                var doc = (TestMst)frm.Source.Current;
+                doc.City = "SURAT";
+
+                txtRemarks.Focus();
+                Application.DoEvents();
+                txtRemarks.Text = "FRAGILE";
+                txtCity.Focus();
+                Application.DoEvents();
+                frm.Click("btnSave");
+
+                Assert.Equal("SURAT", doc.City);
+                Assert.Equal("FRAGILE", doc.Remarks);
+            }
+        }
+
+        // A find locks the line grid (the screens' View handlers set it read-only); Add opens it.
+        [Fact]
+        public void Add_AfterAFind_OpensTheLineGrid()
+        {
+            using (var frm = new TestScreen())
+            {
+                var grd = new ZalverioDataGridView { Name = "grdPurc", Top = 30 };
+                frm.Controls.Add(grd);
+                frm.View_Click += (s, e) => grd.ReadOnly = true;
+                frm.Show();
+                frm.Click("btnView");
+                Assert.True(grd.ReadOnly);
+
+                frm.Click("btnAdd");
+
+                Assert.False(grd.ReadOnly);
+            }
+        }
+
+        // Closing validates only the field that has the focus, as Windows Forms does; a field
+        // nobody entered runs no Validated handler.
+        [Fact]
+        public void Close_ValidatesOnlyTheFocusedField()
+        {
+            var aValidated = new List<string>();
+            using (var frm = new TestScreen())
+            {
+                var txtCity = new ZalverioTextBox { Name = "txtCity", Top = 30 };
+                frm.Controls.Add(txtCity);
+                txtCity.Validated += (s, e) => aValidated.Add("txtCity");
+                frm.Controls["txtName"].Validated += (s, e) => aValidated.Add("txtName");
+                frm.Show();
+                frm.Click("btnAdd");
+                Application.DoEvents();
+
+                frm.Close();
+
+                Assert.Equal(new[] { "txtName" }, aValidated);
             }
         }
 
