@@ -579,50 +579,50 @@ namespace Transaction
             this.ColGAmt.ReadOnly = true;
             this.ColGAmt.Width = 110;
             this.zalverioLabel26.Name = "zalverioLabel26";
-            this.zalverioLabel26.Text = "Total :";
+            this.zalverioLabel26.Text = "Net Amt :";
             this.zalverioLabel26.Location = new System.Drawing.Point(10, 584);
             this.zalverioLabel26.Size = new System.Drawing.Size(80, 17);
-            // txtTGAmt
-            this.txtTGAmt.Name = "txtTGAmt";
-            this.txtTGAmt.Location = new System.Drawing.Point(95, 580);
-            this.txtTGAmt.Size = new System.Drawing.Size(150, 23);
-            this.txtTGAmt.ReadOnly = true;
+            // txtNetAmt
+            this.txtNetAmt.Name = "txtNetAmt";
+            this.txtNetAmt.Location = new System.Drawing.Point(95, 580);
+            this.txtNetAmt.Size = new System.Drawing.Size(150, 23);
+            this.txtNetAmt.ReadOnly = true;
             this.zalverioLabel36.Name = "zalverioLabel36";
-            this.zalverioLabel36.Text = "SGST :";
+            this.zalverioLabel36.Text = "Total :";
             this.zalverioLabel36.Location = new System.Drawing.Point(255, 584);
             this.zalverioLabel36.Size = new System.Drawing.Size(80, 17);
-            // txtTSGstAmt
-            this.txtTSGstAmt.Name = "txtTSGstAmt";
-            this.txtTSGstAmt.Location = new System.Drawing.Point(340, 580);
-            this.txtTSGstAmt.Size = new System.Drawing.Size(150, 23);
-            this.txtTSGstAmt.ReadOnly = true;
+            // txtTGAmt
+            this.txtTGAmt.Name = "txtTGAmt";
+            this.txtTGAmt.Location = new System.Drawing.Point(340, 580);
+            this.txtTGAmt.Size = new System.Drawing.Size(150, 23);
+            this.txtTGAmt.ReadOnly = true;
             this.zalverioLabel4.Name = "zalverioLabel4";
-            this.zalverioLabel4.Text = "CGST :";
+            this.zalverioLabel4.Text = "SGST :";
             this.zalverioLabel4.Location = new System.Drawing.Point(500, 584);
             this.zalverioLabel4.Size = new System.Drawing.Size(80, 17);
-            // txtTCGstAmt
-            this.txtTCGstAmt.Name = "txtTCGstAmt";
-            this.txtTCGstAmt.Location = new System.Drawing.Point(585, 580);
-            this.txtTCGstAmt.Size = new System.Drawing.Size(150, 23);
-            this.txtTCGstAmt.ReadOnly = true;
+            // txtTSGstAmt
+            this.txtTSGstAmt.Name = "txtTSGstAmt";
+            this.txtTSGstAmt.Location = new System.Drawing.Point(585, 580);
+            this.txtTSGstAmt.Size = new System.Drawing.Size(150, 23);
+            this.txtTSGstAmt.ReadOnly = true;
             this.zalverioLabel27.Name = "zalverioLabel27";
-            this.zalverioLabel27.Text = "IGST :";
+            this.zalverioLabel27.Text = "CGST :";
             this.zalverioLabel27.Location = new System.Drawing.Point(745, 584);
             this.zalverioLabel27.Size = new System.Drawing.Size(80, 17);
-            // txtTIGstAmt
-            this.txtTIGstAmt.Name = "txtTIGstAmt";
-            this.txtTIGstAmt.Location = new System.Drawing.Point(830, 580);
-            this.txtTIGstAmt.Size = new System.Drawing.Size(150, 23);
-            this.txtTIGstAmt.ReadOnly = true;
+            // txtTCGstAmt
+            this.txtTCGstAmt.Name = "txtTCGstAmt";
+            this.txtTCGstAmt.Location = new System.Drawing.Point(830, 580);
+            this.txtTCGstAmt.Size = new System.Drawing.Size(150, 23);
+            this.txtTCGstAmt.ReadOnly = true;
             this.zalverioLabel25.Name = "zalverioLabel25";
-            this.zalverioLabel25.Text = "Cess :";
+            this.zalverioLabel25.Text = "IGST :";
             this.zalverioLabel25.Location = new System.Drawing.Point(10, 612);
             this.zalverioLabel25.Size = new System.Drawing.Size(80, 17);
-            // txtTCessAmt
-            this.txtTCessAmt.Name = "txtTCessAmt";
-            this.txtTCessAmt.Location = new System.Drawing.Point(95, 608);
-            this.txtTCessAmt.Size = new System.Drawing.Size(150, 23);
-            this.txtTCessAmt.ReadOnly = true;
+            // txtTIGstAmt
+            this.txtTIGstAmt.Name = "txtTIGstAmt";
+            this.txtTIGstAmt.Location = new System.Drawing.Point(95, 608);
+            this.txtTIGstAmt.Size = new System.Drawing.Size(150, 23);
+            this.txtTIGstAmt.ReadOnly = true;
             this.zalverioLabel1.Name = "zalverioLabel1";
             this.zalverioLabel1.Text = "Round Off :";
             this.zalverioLabel1.Location = new System.Drawing.Point(255, 612);
@@ -632,11 +632,11 @@ namespace Transaction
             this.txtRndOff.Location = new System.Drawing.Point(340, 608);
             this.txtRndOff.Size = new System.Drawing.Size(150, 23);
             this.txtRndOff.ReadOnly = true;
-            // txtNetAmt
-            this.txtNetAmt.Name = "txtNetAmt";
-            this.txtNetAmt.Location = new System.Drawing.Point(585, 608);
-            this.txtNetAmt.Size = new System.Drawing.Size(150, 23);
-            this.txtNetAmt.ReadOnly = true;
+            // txtTCessAmt
+            this.txtTCessAmt.Name = "txtTCessAmt";
+            this.txtTCessAmt.Location = new System.Drawing.Point(585, 608);
+            this.txtTCessAmt.Size = new System.Drawing.Size(150, 23);
+            this.txtTCessAmt.ReadOnly = true;
             // header bound to the SaleMst in bindingSource, lines to bindingSourceDet
             this.cboAccId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AccId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtChlDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ChlDt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, "", "dd/MM/yyyy"));
