@@ -8,7 +8,7 @@ namespace Liabrary
     public partial class frmCompMst : frmNavigation
     {
         /// <summary>
-        /// Fills the country, state and city lists from the common masters, before the
+        /// Fills the country, state, city and currency lists from the common masters, before the
         /// company is bound (so the bound ids find their names).
         /// </summary>
         private void frmCompMst_FillMasters(EventArgs e)
@@ -17,6 +17,7 @@ namespace Liabrary
             FillMaster(cboStateId, "StateMst", "StateName", "StateId");
             FillMaster(cboToStateId, "StateMst", "StateName", "StateId");
             FillMaster(cboCityId, "CityMst", "CityName", "CityId");
+            FillMaster(cboCurrId, "CurrencyMst", "CurrencyName", "CurrencyId");
         }
 
         /// <summary>
