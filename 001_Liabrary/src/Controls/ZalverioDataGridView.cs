@@ -39,6 +39,11 @@ namespace Liabrary
             }
         }
 
+        // Under Mono a value typed into the blank new row of a grid bound to a BindingSource
+        // cannot be committed: the grid throws inside its own row handling (OnUserAddedRow ->
+        // OnCellEnter, index out of range), over a List<T> and a BindingList<T> alike. Lines are
+        // added through the source (bindingSourceDet.AddNew), which the grid follows below.
+        //
         // .NET's BindingSource.AddNew makes the new item current, and the bound grid's current row
         // follows it; Mono's leaves the current item where it was once the list has one, so code
         // that fills bindingSourceDet.Current or the grid's CurrentRow after AddNew would write
