@@ -150,6 +150,7 @@ namespace Transaction
                         nAmt = Math.Round(dr["BalPcs"].ToDouble() * dr["Rate"].ToDouble(), 0, MidpointRounding.AwayFromZero);
                     }
                     (bindingSourceDet.Current as SaleDet).Amt = nAmt;
+                    grdPurc_CellValidated(null, null);
 
                     i++;
                 }

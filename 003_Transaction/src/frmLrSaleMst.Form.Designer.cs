@@ -508,9 +508,11 @@ namespace Transaction
             this.grdPurc.TabOnEnterKey = true;
             this.grdPurc.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdPurc_CellValidated);
             this.Controls.Add(this.grdPurc);
+            AddNewFollowsItem.Follow(this.bindingSourceDet, this.grdPurc);
             this.txtInvNo.Validating += new System.ComponentModel.CancelEventHandler(this.txtInvNo_Validating);
             this.cboMode.Validated += new System.EventHandler(this.cboCashCredit_Validated);
             this.cboFromOrdChl.Enter += new System.EventHandler(this.cboFromOrdChl_Enter);
+            this.cboFromOrdChl.Leave += new System.EventHandler(this.cboFromOrdChl_Leave);
             this.txtAddAmt.Validated += new System.EventHandler(this.txtAddAmt_Validated);
             this.txtLessAmt.Validated += new System.EventHandler(this.txtLessAmt_Validated);
             this.ClientSize = new System.Drawing.Size(1010, 640);

@@ -6,6 +6,9 @@
  * invoice to the cash account) and to its bill in AdjBillMst; DeleteBefore refuses an invoice that
  * other documents use; DeleteAfter removes it with its journal and bill rows. AdLsTableToGrid
  * shows the stored add/less fields in the add/less grid; CalcCurrAmt keeps the currency amount.
+ * Leaving the source box on "Order" fills the lines from the customer's open order lines
+ * (ListFromOrder), as the sale invoice's source box does: the add step leaves the line grid
+ * disabled, so the order list is where this screen's lines come from.
  */
 using System;
 using System.ComponentModel;
@@ -61,6 +64,18 @@ namespace Transaction
                 AdLsTableToGrid();
             }
             CallFooterTotal();
+        }
+
+        private void cboFromOrdChl_Leave(object sender, EventArgs e)
+        {
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
+            if (nAddEditMode == 0) return;
+            if (cboAccId.SelectedValue.ToInt32() == 0) { cboAccId.Focus(); return; }
+            if (cboFromOrdChl.Text.Trim().ToUpper() == "ORDER")
+            {
+                ((SaleMst)bindingSource.Current).FromOrdChl = "ORDER";
+                ListFromOrder();
+            }
         }
 
         private void AdLsTableToGrid()
