@@ -144,7 +144,10 @@ namespace Tests
                 Assert.Equal(1, sale.Rows.Count);
                 int nSaleId = Extension.ToInt32(sale.Rows[0]["SaleId"]);
                 Assert.Equal(1, Extension.ToInt32(sale.Rows[0]["InvNo"]));
+                Assert.Equal("1", frm.Controls.Find("txtInvNo", true)[0].Text);
                 Assert.Equal(1200d, Extension.ToDouble(sale.Rows[0]["NetAmt"]));
+                Assert.Equal(nParty, Extension.ToInt32(sale.Rows[0]["AccId"]));
+                Assert.Equal(nBook, Extension.ToInt32(sale.Rows[0]["BookId"]));
                 Assert.Equal(new[] { 1000d, 200d }, Rows("Select Amt from " + Db + ".dbo.SaleDet where SaleId = " + nSaleId + " order by Amt desc").AsEnumerable().Select(r => Extension.ToDouble(r["Amt"])));
                 DataTable journal = Rows("Select DrAcId,CrAcId,Amount from " + Db + ".dbo.JournalMst where Code = 'LSAL' and RecordId = " + nSaleId);
                 Assert.Equal(1, journal.Rows.Count);

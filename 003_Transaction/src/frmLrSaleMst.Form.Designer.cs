@@ -1,7 +1,8 @@
 // Designer for frmLrSaleMst, written for this build (the screen's pieces hold none): every control
 // and grid column the pieces use, placed plainly, the header bound to the SaleMst document and the
 // grid to its SaleDet lines as the code reads them back, and the handlers of the pieces wired to
-// their events. The item column's lookup and the grid's settings come from frmLrSaleMst.resx.
+// their events (the lookups' chosen value written as it changes, as frmSaleMst binds them). The
+// item column's lookup and the grid's settings come from frmLrSaleMst.resx.
 using System.Windows.Forms;
 using Liabrary;
 
@@ -542,9 +543,9 @@ namespace Transaction
             ScreenBinding.Bind(this.txtAddAmt, "Text", this.bindingSource, "AddAmt", "0.00");
             ScreenBinding.Bind(this.txtLessAmt, "Text", this.bindingSource, "LessAmt", "0.00");
             ScreenBinding.Bind(this.txtNetAmt, "Text", this.bindingSource, "NetAmt", "0.00");
-            ScreenBinding.Bind(this.cboBookId, "SelectedValue", this.bindingSource, "BookId");
-            ScreenBinding.Bind(this.cboAccId, "SelectedValue", this.bindingSource, "AccId");
-            ScreenBinding.Bind(this.cboHasteId, "SelectedValue", this.bindingSource, "HasteId");
+            this.cboBookId.DataBindings.Add(new Binding("SelectedValue", this.bindingSource, "BookId", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.cboAccId.DataBindings.Add(new Binding("SelectedValue", this.bindingSource, "AccId", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.cboHasteId.DataBindings.Add(new Binding("SelectedValue", this.bindingSource, "HasteId", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             ScreenBinding.Bind(this.cboMode, "Text", this.bindingSource, "Mode");
             ScreenBinding.Bind(this.cboStatus, "Text", this.bindingSource, "Status");
             ScreenBinding.Bind(this.cboFromOrdChl, "Text", this.bindingSource, "FromOrdChl");

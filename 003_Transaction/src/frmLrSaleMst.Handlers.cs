@@ -152,6 +152,8 @@ namespace Transaction
                 nPartyAccId, mst.BookId.ToInt32(), mst.NetAmt.ToDouble(), txtRemarks.Text.Trim(), cboStatus.Text.Trim(), "", "", "Transaction.frmLrSaleMst", "",
                 0, 0, 0, 0, 0, 0, 0, mst.TAmt.ToDouble());
             FillViewTable();
+            // The controls show the document again, with the number and totals the save gave it.
+            bindingSource.ResetBindings(false);
         }
 
         private void frmLrSaleMst_DeleteBefore_Click(object sender, CancelEventArgs e)
