@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Liabrary
@@ -81,6 +82,9 @@ namespace Liabrary
         public bool lSummarised;
         public bool lPcsDefault1;
         public bool lLumSum;
+        public bool lPackRevCal;
+        public bool lBarcodeProdSr;
+        public bool lActiveRateListMst;
         public bool msgInsertNotify = true;
         public bool msgUpdateAlert = true;
         public bool msgUpdateNotify = true;
@@ -103,6 +107,9 @@ namespace Liabrary
         public int nSearchId;
         // The entry controls that follow the mode (FillControlCenterArray).
         private readonly List<Control> aControlCenter = new List<Control>();
+        // The grids the designer left editable: a find locks them (the screens' View handlers set
+        // ReadOnly), Add and Edit open them again before their After events.
+        private readonly List<DataGridView> aEntryGrids = new List<DataGridView>();
 
         public frmNavigation()
         {
@@ -116,6 +123,7 @@ namespace Liabrary
         {
             if (!DesignMode)
             {
+                FindEntryGrids(Controls);
                 OnLoadNav?.Invoke(e);
                 btnDetail.Visible = Detail_Click != null;
                 SetMode(0);
@@ -136,11 +144,26 @@ namespace Liabrary
             SetControls();
         }
 
+        private void FindEntryGrids(Control.ControlCollection controls)
+        {
+            foreach (Control ctrl in controls)
+            {
+                if (ctrl is DataGridView grd && !grd.ReadOnly)
+                    aEntryGrids.Add(grd);
+                FindEntryGrids(ctrl.Controls);
+            }
+        }
+
         private void SetMode(int nMode)
         {
             nAddEditMode = nMode;
             SetControls();
             SetButtons();
+            if (nMode != 0)
+            {
+                foreach (DataGridView grd in aEntryGrids)
+                    grd.ReadOnly = false;
+            }
         }
 
         private void SetControls()
@@ -186,6 +209,12 @@ namespace Liabrary
                 return;
             SetMode(ModeAddNew);
             RaiseAfter(InsertAfter_Click, sender);
+        }
+
+        // Starts a new document as the Add button does (a screen that starts one from code).
+        protected void RaiseInsert_Click()
+        {
+            btnAdd_Click(btnAdd, EventArgs.Empty);
         }
 
         // Edit: EditBefore (cancels when the document may not change), change mode, EditAfter.
@@ -237,7 +266,8 @@ namespace Liabrary
         }
 
         // The toolbar takes no focus, so the control being typed in is still active: its grid
-        // edit is ended and its bindings are written, as leaving it would.
+        // edit is ended and its bindings are written, as leaving it would (a ScreenBinding field
+        // only when its control's value changed).
         private void WriteActiveControl()
         {
             Control ctrl = ActiveControl;
@@ -248,7 +278,12 @@ namespace Liabrary
                 if (ctrl is DataGridView grd)
                     grd.EndEdit();
                 foreach (Binding b in ctrl.DataBindings)
-                    b.WriteValue();
+                {
+                    if (b is ScreenBinding.Field field)
+                        field.WriteChanged();
+                    else
+                        b.WriteValue();
+                }
             }
         }
 
@@ -365,6 +400,52 @@ namespace Liabrary
         private void btnExit_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        // Windows Forms validates, when a form closes, only the control that has the focus (and
+        // the form stays open when that control refuses its value). Mono's Form asks
+        // ValidateChildren on WM_CLOSE, which validates every control, disabled ones too, so the
+        // screens' Validated handlers would run for fields nobody left, on a document that may be
+        // gone (after a delete). While the form closes only the focused control is validated, when
+        // it takes entry.
+        private bool lClosing;
+
+        protected override void WndProc(ref Message m)
+        {
+            const int WM_CLOSE = 0x0010;
+            if (m.Msg != WM_CLOSE)
+            {
+                base.WndProc(ref m);
+                return;
+            }
+            lClosing = true;
+            try
+            {
+                base.WndProc(ref m);
+            }
+            finally
+            {
+                lClosing = false;
+            }
+        }
+
+        public override bool ValidateChildren()
+        {
+            if (!lClosing)
+                return base.ValidateChildren();
+            lClosing = false;
+            Control ctrl = ActiveControl;
+            while (ctrl is ContainerControl cc && cc.ActiveControl != null)
+                ctrl = cc.ActiveControl;
+            if (ctrl == null || !ctrl.Enabled || !ctrl.CausesValidation)
+                return true;
+            // Mono raises a control's Validating and Validated through these (as on leaving it).
+            var e = new CancelEventArgs();
+            typeof(Control).GetMethod("FireValidating", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(ctrl, new object[] { e });
+            if (e.Cancel)
+                return false;
+            typeof(Control).GetMethod("FireValidated", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(ctrl, null);
+            return true;
         }
     }
 }

@@ -509,7 +509,6 @@ namespace Transaction
             this.grdPurc.TabOnEnterKey = true;
             this.grdPurc.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdPurc_CellValidated);
             this.Controls.Add(this.grdPurc);
-            AddNewFollowsItem.Follow(this.bindingSourceDet, this.grdPurc);
             this.txtInvNo.Validating += new System.ComponentModel.CancelEventHandler(this.txtInvNo_Validating);
             this.cboMode.Validated += new System.EventHandler(this.cboCashCredit_Validated);
             this.cboFromOrdChl.Enter += new System.EventHandler(this.cboFromOrdChl_Enter);

@@ -39,6 +39,50 @@ namespace Liabrary
             }
         }
 
+        // .NET's BindingSource.AddNew makes the new item current, and the bound grid's current row
+        // follows it; Mono's leaves the current item where it was once the list has one, so code
+        // that fills bindingSourceDet.Current or the grid's CurrentRow after AddNew would write
+        // into another line. A grid bound to a BindingSource makes the item that AddNew adds
+        // current, as on .NET (the grid has its row by then: it took the source before this).
+        private BindingSource bsSource;
+        private bool lAddingNew;
+
+        protected override void OnDataSourceChanged(System.EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            if (bsSource != null)
+            {
+                bsSource.AddingNew -= Source_AddingNew;
+                bsSource.ListChanged -= Source_ListChanged;
+            }
+            bsSource = DataSource as BindingSource;
+            if (bsSource != null)
+            {
+                bsSource.AddingNew += Source_AddingNew;
+                bsSource.ListChanged += Source_ListChanged;
+            }
+        }
+
+        private void Source_AddingNew(object sender, AddingNewEventArgs e)
+        {
+            lAddingNew = true;
+        }
+
+        private void Source_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemAdded || !lAddingNew)
+                return;
+            lAddingNew = false;
+            if (bsSource.Position != e.NewIndex)
+                bsSource.Position = e.NewIndex;
+            if (e.NewIndex < Rows.Count && (CurrentCell == null || CurrentCell.RowIndex != e.NewIndex))
+            {
+                DataGridViewCell cell = Rows[e.NewIndex].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+                if (cell != null)
+                    CurrentCell = cell;
+            }
+        }
+
         // Enter moves to the next cell that takes entry (TabOnEnterKey), as Tab does.
         protected override bool ProcessDialogKey(Keys keyData)
         {
@@ -143,6 +187,11 @@ namespace Liabrary
 
     public class ZalverioComboColumn : DataGridViewComboBoxColumn
     {
+        public ZalverioComboColumn()
+        {
+            CellTemplate = new ZalverioComboCell();
+        }
+
         public List<string> SQLQuery { get; set; } = new List<string>();
         public enumDatabase Database { get; set; }
         public string DispMember { get; set; } = "";
@@ -163,6 +212,32 @@ namespace Liabrary
             DisplayMember = DispMember;
             ValueMember = ValMember;
             DataSource = string.IsNullOrWhiteSpace(Filter) ? (object)tbl : new System.Data.DataView(tbl, Filter, "", System.Data.DataViewRowState.CurrentRows);
+        }
+    }
+
+    // The cell of ZalverioComboColumn. .NET's combo cell turns the text picked in its drop-down
+    // back into the value through DisplayMember/ValueMember; Mono's converts the text itself to the
+    // value's type ("COTTON SHIRT is not a valid value for Int32") and raises no CellParsing first,
+    // so the pick would be refused and the cell could not be left. This cell looks the text up in
+    // the list, as on .NET.
+    public class ZalverioComboCell : DataGridViewComboBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            var col = OwningColumn as DataGridViewComboBoxColumn;
+            string cDisplay = DisplayMember != "" ? DisplayMember : col?.DisplayMember ?? "";
+            string cValue = ValueMember != "" ? ValueMember : col?.ValueMember ?? "";
+            object oSource = DataSource ?? col?.DataSource;
+            System.Collections.IEnumerable aItems = oSource is System.Data.DataTable tbl ? tbl.DefaultView : oSource as System.Collections.IEnumerable;
+            if (formattedValue is string cText && aItems != null && cDisplay != "")
+            {
+                foreach (object oItem in aItems)
+                {
+                    if (oItem is System.Data.DataRowView drv && string.Equals(Extension.Tostring(drv[cDisplay]), cText, System.StringComparison.OrdinalIgnoreCase))
+                        return cValue != "" ? drv[cValue] : drv[cDisplay];
+                }
+            }
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 
