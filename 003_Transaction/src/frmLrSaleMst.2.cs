@@ -36,7 +36,7 @@ namespace Transaction
             List<string> objList = new List<string>();
             objList.Add("OrdNo, 70, Ord.No");
             objList.Add("OrdChr, 50, Chr");
-            objList.Add("OrdDt, 60, Ord.Date");
+            objList.Add("OrdDate, 60, Ord.Date");
             objList.Add("ItemName, 120, Item");
             objList.Add("BalPCase, 50, BalCase");
             objList.Add("BalBox, 60, BalBox");
