@@ -22,14 +22,11 @@ using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 GENERAL.Program.ReadSettings(ConfigurationManager.OpenExeConfiguration("$bin/GENERAL.exe"));
+GENERAL.Program.CreateCommonTables();
 var aDatabases = new System.Collections.Generic.List<string> { Liabrary.GlobalVars.gComDatabase };
-try
-{
-    DataTable tbl = new DataTable();
-    Liabrary.BaseClass.FillTable(tbl, "Select DbName from " + Liabrary.GlobalVars.gComDatabase + ".dbo.CompMst");
-    foreach (DataRow row in tbl.Rows) aDatabases.Add(row["DbName"].ToString());
-}
-catch (SqlException) { aDatabases.Clear(); }
+DataTable tbl = new DataTable();
+Liabrary.BaseClass.FillTable(tbl, "Select DbName from " + Liabrary.GlobalVars.gComDatabase + ".dbo.CompMst");
+foreach (DataRow row in tbl.Rows) aDatabases.Add(row["DbName"].ToString());
 foreach (string cDatabase in aDatabases)
 {
     var csb = new SqlConnectionStringBuilder(Liabrary.GlobalVars.connectionString) { InitialCatalog = cDatabase };
@@ -42,6 +39,7 @@ foreach (string cDatabase in aDatabases)
     System.Console.WriteLine("Sample masters in " + cDatabase);
 }
 CS
-csharp -r:System.Data -r:System.Configuration -r:System.Windows.Forms -r:$bin/Liabrary.dll -r:$bin/GENERAL.exe "$run/sample.cs" 2>&1 | grep -v "warning CS"
+x() { if [ -n "$DISPLAY" ]; then "$@"; else xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; fi; }
+x csharp -r:System.Data -r:System.Configuration -r:System.Windows.Forms -r:$bin/Liabrary.dll -r:$bin/GENERAL.exe "$run/sample.cs" 2>&1 | { grep -v "warning CS" || true; }
 cd "$bin"
-if [ -n "$DISPLAY" ]; then exec mono GENERAL.exe; else exec xvfb-run -a -s "-screen 0 1280x1024x24" mono GENERAL.exe; fi
+x mono GENERAL.exe

@@ -1927,7 +1927,7 @@ namespace Liabrary
             // 
             // frmCompMst
             // 
-            this.ClientSize = new System.Drawing.Size(1024, 680);
+            this.ClientSize = new System.Drawing.Size(1024, 700);
             this.Controls.Add(this.tabControl1);
             this.EntityName = "CompMst";
             this.Name = "frmCompMst";
