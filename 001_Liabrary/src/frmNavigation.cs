@@ -131,17 +131,27 @@ namespace Liabrary
             base.OnLoad(e);
         }
 
-        // Takes the screen's entry controls (all but the toolbar, and but those the designer
-        // left disabled) into the set that is enabled while adding or changing and disabled
-        // while browsing.
+        // Takes the screen's entry controls (all but the toolbar, inside group boxes, panels and
+        // tabs too, whatever the designer left them: it saved them disabled, as in browse mode)
+        // into the set that is enabled while adding or changing and disabled while browsing; the
+        // screens disable their own read-only fields after Add/Edit.
         public void FillControlCenterArray()
         {
-            foreach (Control ctrl in Controls)
-            {
-                if (ctrl != bindingNavigator && ctrl.Enabled && !aControlCenter.Contains(ctrl))
-                    aControlCenter.Add(ctrl);
-            }
+            FillControlCenterArray(Controls);
             SetControls();
+        }
+
+        private void FillControlCenterArray(Control.ControlCollection controls)
+        {
+            foreach (Control ctrl in controls)
+            {
+                if (ctrl == bindingNavigator)
+                    continue;
+                if (!aControlCenter.Contains(ctrl))
+                    aControlCenter.Add(ctrl);
+                if (ctrl is GroupBox || ctrl is Panel || ctrl is TabControl)
+                    FillControlCenterArray(ctrl.Controls);
+            }
         }
 
         private void FindEntryGrids(Control.ControlCollection controls)
