@@ -139,6 +139,25 @@ namespace Tests
             }
         }
 
+        // Save runs the focused box's leaving checks first (Validate(), which Mono lacks): a
+        // Validating that cancels keeps the entry going and nothing is saved.
+        [Fact]
+        public void Save_RunsTheActiveControlsValidating_CancelStopsTheSave()
+        {
+            using (var frm = new TestScreen())
+            {
+                frm.Show();
+                frm.Click("btnAdd");
+                frm.Controls["txtName"].Validating += (s, e) => { frm.Log.Add("Validating"); e.Cancel = true; };
+                frm.Log.Clear();
+
+                frm.Click("btnSave");
+
+                Assert.Equal(new[] { "Validating" }, frm.Log);
+                Assert.Equal(1, frm.nAddEditMode);
+            }
+        }
+
         [Fact]
         public void Footer_TotalsTheNamedColumnsUnderTheirColumns()
         {

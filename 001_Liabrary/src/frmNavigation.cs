@@ -261,7 +261,8 @@ namespace Liabrary
             btnSave.Checked = true;
             try
             {
-                this.Validate();
+                if (!ValidateActiveControl())
+                    return;
                 WriteActiveControl();
                 if (!RaiseBefore(SaveBefore_Click, sender))
                     return;
@@ -273,6 +274,22 @@ namespace Liabrary
             {
                 btnSave.Checked = false;
             }
+        }
+
+        // What Validate() does (Mono's is not implemented): the active control's Validating,
+        // which may cancel, then its Validated, as leaving it would.
+        private bool ValidateActiveControl()
+        {
+            Control ctrl = ActiveControl;
+            while (ctrl is ContainerControl cc && cc.ActiveControl != null)
+                ctrl = cc.ActiveControl;
+            if (ctrl == null || !ctrl.CausesValidation)
+                return true;
+            CancelEventArgs e = new CancelEventArgs();
+            typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctrl, new object[] { e });
+            if (!e.Cancel)
+                typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctrl, new object[] { EventArgs.Empty });
+            return !e.Cancel;
         }
 
         // The toolbar takes no focus, so the control being typed in is still active: its grid
