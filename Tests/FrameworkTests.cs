@@ -331,7 +331,7 @@ namespace Tests
             NewTable("UserFormXml", "UserFormXmlId int NOT NULL PRIMARY KEY, UserId int NULL, FormName nvarchar(100) NULL, CtrlName nvarchar(100) NULL, XmlData nvarchar(max) NULL",
                      "(1, 0, 'TestScreen', '', '<Form><Field Name=\"lPrintAlert\" Value=\"N\"/><Field Name=\"BookWise_InvNo\" Value=\"Y\"/></Form>'), " +
                      "(2, 7, 'TestScreen', '', '<Form><Field Name=\"lPrintAlert\" Value=\"Y\"/></Form>'), " +
-                     "(3, 0, 'TestScreen', 'grdPurc', '<Grid DefRateAppName=\"ColRate\"><Column Name=\"ColPcs\" Visible=\"N\"/><Column Name=\"ColRate\" Width=\"123\" HeaderText=\"Rate/Kg\"/></Grid>'), " +
+                     "(3, 0, 'TestScreen', 'grdPurc', '<Grid DefRateAppName=\"ColRate\"><Column Name=\"ColPcs\" Visible=\"N\"/><Column Name=\"ColRate\" Width=\"123\" HeaderText=\"Rate/Kg\" Formula=\"#ColPcs#*2\"/></Grid>'), " +
                      "(4, 0, 'TestScreen', 'grdAddLessGrid', '<AddLess><Row Caption=\"Freight\" Perc=\"2.5\" Sign=\"+\" AccId=\"12\"/><Row Caption=\"Discount\" Sign=\"-\"/></AddLess>')");
             GlobalVars.gComDatabase = "FwTestDb";
             GlobalVars.gnUserID = 7;
@@ -353,6 +353,7 @@ namespace Tests
                 Assert.False(grd.Columns["ColPcs"].Visible);
                 Assert.Equal(123, grd.Columns["ColRate"].Width);
                 Assert.Equal("Rate/Kg", grd.Columns["ColRate"].HeaderText);
+                Assert.Equal("#ColPcs#*2", grd.Columns["ColRate"].Tag);
                 Assert.Equal("ColRate", grd.m_DefRateAppName);
                 Assert.Equal(2, grdAdLs.Rows.Count);
                 Assert.Equal("Freight", grdAdLs.Rows[0].Cells["ColCaption"].Value);

@@ -253,8 +253,10 @@ namespace Liabrary
             }
         }
 
-        // The user's layout of a grid: each <Column Name=.../> may set Visible, Width, HeaderText
-        // and DisplayIndex; DefRateAppName names the grid's default rate column.
+        // The user's layout of a grid: each <Column Name=.../> may set Visible, Width, HeaderText,
+        // DisplayIndex and Formula (into the column's Tag, where the screens read their line
+        // formulas, e.g. "#colAmt#*#ColIGstPer#/100"); DefRateAppName names the grid's default
+        // rate column.
         public static void SetGridFromXML(string cFormName, string cGridName, DataGridView grd)
         {
             XElement xml = ReadUserXml(cFormName, cGridName);
@@ -276,6 +278,8 @@ namespace Liabrary
                     col.HeaderText = (string)c.Attribute("HeaderText");
                 if (c.Attribute("DisplayIndex") != null && (int)c.Attribute("DisplayIndex") < grd.Columns.Count)
                     col.DisplayIndex = (int)c.Attribute("DisplayIndex");
+                if (c.Attribute("Formula") != null)
+                    col.Tag = (string)c.Attribute("Formula");
             }
         }
 
