@@ -158,6 +158,31 @@ namespace Tests
             }
         }
 
+        // A lookup column shows the name of the id its cell holds and takes a picked name back as
+        // the id (Mono's combo cell shows and parses the id itself).
+        [Fact]
+        public void ComboColumn_ShowsTheNameOfTheId_AndTakesTheNameBackAsTheId()
+        {
+            using (var frm = new Form())
+            {
+                var tbl = new DataTable();
+                tbl.Columns.Add("ItemId", typeof(int));
+                tbl.Columns.Add("ItemName", typeof(string));
+                tbl.Rows.Add(4, "COTTON SHIRT");
+                tbl.Rows.Add(5, "SILK SAREE");
+                var grd = new ZalverioDataGridView { AllowUserToAddRows = false };
+                grd.Columns.Add(new ZalverioComboColumn { Name = "ColItemId", DataSource = tbl, DisplayMember = "ItemName", ValueMember = "ItemId" });
+                frm.Controls.Add(grd);
+                frm.Show();
+                grd.Rows.Add();
+                grd.Rows[0].Cells[0].Value = 5;
+
+                DataGridViewCell cell = grd.Rows[0].Cells[0];
+                Assert.Equal("SILK SAREE", cell.FormattedValue);
+                Assert.Equal(4, cell.ParseFormattedValue("cotton shirt", cell.InheritedStyle, null, null));
+            }
+        }
+
         [Fact]
         public void Footer_TotalsTheNamedColumnsUnderTheirColumns()
         {

@@ -216,28 +216,50 @@ namespace Liabrary
     }
 
     // The cell of ZalverioComboColumn. .NET's combo cell turns the text picked in its drop-down
-    // back into the value through DisplayMember/ValueMember; Mono's converts the text itself to the
-    // value's type ("COTTON SHIRT is not a valid value for Int32") and raises no CellParsing first,
-    // so the pick would be refused and the cell could not be left. This cell looks the text up in
-    // the list, as on .NET.
+    // back into the value through DisplayMember/ValueMember, and shows a value as its display
+    // text; Mono's converts the text itself to the value's type ("COTTON SHIRT is not a valid
+    // value for Int32", raising no CellParsing first, so the pick would be refused and the cell
+    // could not be left) and shows the value itself (the id). This cell looks both up in the
+    // list, as on .NET.
     public class ZalverioComboCell : DataGridViewComboBoxCell
     {
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
+            if (formattedValue is string && FindInList(formattedValue, true, out object oValue))
+                return oValue;
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            if (value != null && FindInList(value, false, out object oText))
+                return Extension.Tostring(oText);
+            return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+        }
+
+        // The list item whose display text (lByDisplay) or value equals oKey (as text, case
+        // ignored) gives its value or display text.
+        private bool FindInList(object oKey, bool lByDisplay, out object oFound)
+        {
+            oFound = null;
             var col = OwningColumn as DataGridViewComboBoxColumn;
             string cDisplay = DisplayMember != "" ? DisplayMember : col?.DisplayMember ?? "";
             string cValue = ValueMember != "" ? ValueMember : col?.ValueMember ?? "";
+            if (cValue == "")
+                cValue = cDisplay;
             object oSource = DataSource ?? col?.DataSource;
             System.Collections.IEnumerable aItems = oSource is System.Data.DataTable tbl ? tbl.DefaultView : oSource as System.Collections.IEnumerable;
-            if (formattedValue is string cText && aItems != null && cDisplay != "")
+            if (aItems == null || cDisplay == "")
+                return false;
+            foreach (object oItem in aItems)
             {
-                foreach (object oItem in aItems)
+                if (oItem is System.Data.DataRowView drv && string.Equals(Extension.Tostring(drv[lByDisplay ? cDisplay : cValue]), Extension.Tostring(oKey), System.StringComparison.OrdinalIgnoreCase))
                 {
-                    if (oItem is System.Data.DataRowView drv && string.Equals(Extension.Tostring(drv[cDisplay]), cText, System.StringComparison.OrdinalIgnoreCase))
-                        return cValue != "" ? drv[cValue] : drv[cDisplay];
+                    oFound = drv[lByDisplay ? cValue : cDisplay];
+                    return true;
                 }
             }
-            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            return false;
         }
     }
 
