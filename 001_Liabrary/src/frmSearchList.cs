@@ -1,4 +1,3 @@
-// LrSale.Pending.cs: what frmLrSaleMst calls and no area's file holds yet. For the lead to fold in.
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -6,9 +5,9 @@ using System.Windows.Forms;
 
 namespace Liabrary
 {
-    // PENDING (framework, beside frmSelectionList): the search list that frmLrSaleMst.ListFromOrder
-    // opens: the rows of SQLQuery, the DisplayFields ("field, width, caption") shown, one row or
-    // (MultiSelect) several picked with Enter or a double click; Result holds them (null when none).
+    // The search list (frmLrSaleMst.ListFromOrder opens it): the rows of SQLQuery, the
+    // DisplayFields ("field, width, caption") shown, one row or (MultiSelect) several picked with
+    // Enter or a double click; Result holds them (null when none).
     public class frmSearchList : Form
     {
         public List<DataRowView> Result;
