@@ -183,6 +183,29 @@ namespace Tests
             }
         }
 
+        // The screens skip their leaving checks while btnCancel is Checked: Cancel leaves the box
+        // it disables then, as on Windows, so the next Add (focusing its first box) runs no
+        // leaving checks of the box focused before the Cancel (Mono showed "... should not be
+        // blank" then).
+        [Fact]
+        public void Cancel_LeavesTheFocusedBox_NextAddRunsNoLeavingChecks()
+        {
+            using (var frm = new TestScreen())
+            {
+                frm.Controls.Add(new ZalverioTextBox { Name = "txtOther" });
+                frm.Show();
+                frm.Click("btnAdd");
+                frm.Controls["txtOther"].Focus();
+                frm.Controls["txtOther"].Validating += (s, e) => frm.Log.Add("Validating:" + frm.Checked("btnCancel"));
+                frm.Click("btnCancel");
+                frm.Log.Clear();
+
+                frm.Click("btnAdd");
+
+                Assert.DoesNotContain("Validating:False", frm.Log);
+            }
+        }
+
         [Fact]
         public void Footer_TotalsTheNamedColumnsUnderTheirColumns()
         {

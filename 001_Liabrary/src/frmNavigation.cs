@@ -327,6 +327,16 @@ namespace Liabrary
                     return;
                 bindingSource.CancelEdit();
                 SetMode(0);
+                // Windows moves the focus out of the box just disabled, and its leaving checks
+                // run now, while Cancel is Checked; Mono left it there, and the next Add, focusing
+                // another box, ran them on the new document. (The toolbar causes validation for
+                // the move, else Mono puts the checks off to the next move.)
+                if (ActiveControl != null && !ActiveControl.Enabled)
+                {
+                    bindingNavigator.CausesValidation = true;
+                    ActiveControl = bindingNavigator;
+                    bindingNavigator.CausesValidation = false;
+                }
                 ReloadCurrent();
                 RaiseAfter(CancelAfter_Click, sender);
             }
