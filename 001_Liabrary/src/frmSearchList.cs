@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Liabrary
 {
-    // The search list (frmLrSaleMst.ListFromOrder opens it): the rows of SQLQuery, the
+    // The search list that frmLrSaleMst.ListFromOrder opens: the rows of SQLQuery, the
     // DisplayFields ("field, width, caption") shown, one row or (MultiSelect) several picked with
     // Enter or a double click; Result holds them (null when none).
     public class frmSearchList : Form
