@@ -142,6 +142,73 @@ namespace Tests
             }
         }
 
+        // Save runs the focused box's leaving checks first (Validate(), which Mono lacks): a
+        // Validating that cancels keeps the entry going and nothing is saved.
+        [Fact]
+        public void Save_RunsTheActiveControlsValidating_CancelStopsTheSave()
+        {
+            using (var frm = new TestScreen())
+            {
+                frm.Show();
+                frm.Click("btnAdd");
+                frm.Controls["txtName"].Validating += (s, e) => { frm.Log.Add("Validating"); e.Cancel = true; };
+                frm.Log.Clear();
+
+                frm.Click("btnSave");
+
+                Assert.Equal(new[] { "Validating" }, frm.Log);
+                Assert.Equal(1, frm.nAddEditMode);
+            }
+        }
+
+        // A lookup column shows the name of the id its cell holds and takes a picked name back as
+        // the id (Mono's combo cell shows and parses the id itself).
+        [Fact]
+        public void ComboColumn_ShowsTheNameOfTheId_AndTakesTheNameBackAsTheId()
+        {
+            using (var frm = new Form())
+            {
+                var tbl = new DataTable();
+                tbl.Columns.Add("ItemId", typeof(int));
+                tbl.Columns.Add("ItemName", typeof(string));
+                tbl.Rows.Add(4, "COTTON SHIRT");
+                tbl.Rows.Add(5, "SILK SAREE");
+                var grd = new ZalverioDataGridView { AllowUserToAddRows = false };
+                grd.Columns.Add(new ZalverioComboColumn { Name = "ColItemId", DataSource = tbl, DisplayMember = "ItemName", ValueMember = "ItemId" });
+                frm.Controls.Add(grd);
+                frm.Show();
+                grd.Rows.Add();
+                grd.Rows[0].Cells[0].Value = 5;
+
+                DataGridViewCell cell = grd.Rows[0].Cells[0];
+                Assert.Equal("SILK SAREE", cell.FormattedValue);
+                Assert.Equal(4, cell.ParseFormattedValue("cotton shirt", cell.InheritedStyle, null, null));
+            }
+        }
+
+        // The screens skip their leaving checks while btnCancel is Checked: Cancel leaves the box
+        // it disables then, as on Windows, so the next Add (focusing its first box) runs no
+        // leaving checks of the box focused before the Cancel (Mono showed "... should not be
+        // blank" then).
+        [Fact]
+        public void Cancel_LeavesTheFocusedBox_NextAddRunsNoLeavingChecks()
+        {
+            using (var frm = new TestScreen())
+            {
+                frm.Controls.Add(new ZalverioTextBox { Name = "txtOther" });
+                frm.Show();
+                frm.Click("btnAdd");
+                frm.Controls["txtOther"].Focus();
+                frm.Controls["txtOther"].Validating += (s, e) => frm.Log.Add("Validating:" + frm.Checked("btnCancel"));
+                frm.Click("btnCancel");
+                frm.Log.Clear();
+
+                frm.Click("btnAdd");
+
+                Assert.DoesNotContain("Validating:False", frm.Log);
+            }
+        }
+
         // A field the code filled stays as the code wrote it when the user passes through its
         // control without changing it; what the user typed is written.
         [Fact]
@@ -386,7 +453,7 @@ namespace Tests
             NewTable("UserFormXml", "UserFormXmlId int NOT NULL PRIMARY KEY, UserId int NULL, FormName nvarchar(100) NULL, CtrlName nvarchar(100) NULL, XmlData nvarchar(max) NULL",
                      "(1, 0, 'TestScreen', '', '<Form><Field Name=\"lPrintAlert\" Value=\"N\"/><Field Name=\"BookWise_InvNo\" Value=\"Y\"/></Form>'), " +
                      "(2, 7, 'TestScreen', '', '<Form><Field Name=\"lPrintAlert\" Value=\"Y\"/></Form>'), " +
-                     "(3, 0, 'TestScreen', 'grdPurc', '<Grid DefRateAppName=\"ColRate\"><Column Name=\"ColPcs\" Visible=\"N\"/><Column Name=\"ColRate\" Width=\"123\" HeaderText=\"Rate/Kg\"/></Grid>'), " +
+                     "(3, 0, 'TestScreen', 'grdPurc', '<Grid DefRateAppName=\"ColRate\"><Column Name=\"ColPcs\" Visible=\"N\"/><Column Name=\"ColRate\" Width=\"123\" HeaderText=\"Rate/Kg\" Formula=\"#ColPcs#*2\"/></Grid>'), " +
                      "(4, 0, 'TestScreen', 'grdAddLessGrid', '<AddLess><Row Caption=\"Freight\" Perc=\"2.5\" Sign=\"+\" AccId=\"12\"/><Row Caption=\"Discount\" Sign=\"-\"/></AddLess>')");
             GlobalVars.gComDatabase = "FwTestDb";
             GlobalVars.gnUserID = 7;
@@ -408,6 +475,7 @@ namespace Tests
                 Assert.False(grd.Columns["ColPcs"].Visible);
                 Assert.Equal(123, grd.Columns["ColRate"].Width);
                 Assert.Equal("Rate/Kg", grd.Columns["ColRate"].HeaderText);
+                Assert.Equal("#ColPcs#*2", grd.Columns["ColRate"].Tag);
                 Assert.Equal("ColRate", grd.m_DefRateAppName);
                 Assert.Equal(2, grdAdLs.Rows.Count);
                 Assert.Equal("Freight", grdAdLs.Rows[0].Cells["ColCaption"].Value);

@@ -131,17 +131,27 @@ namespace Liabrary
             base.OnLoad(e);
         }
 
-        // Takes the screen's entry controls (all but the toolbar, and but those the designer
-        // left disabled) into the set that is enabled while adding or changing and disabled
-        // while browsing.
+        // Takes the screen's entry controls (all but the toolbar, inside group boxes, panels and
+        // tabs too, whatever the designer left them: it saved them disabled, as in browse mode)
+        // into the set that is enabled while adding or changing and disabled while browsing; the
+        // screens disable their own read-only fields after Add/Edit.
         public void FillControlCenterArray()
         {
-            foreach (Control ctrl in Controls)
-            {
-                if (ctrl != bindingNavigator && ctrl.Enabled && !aControlCenter.Contains(ctrl))
-                    aControlCenter.Add(ctrl);
-            }
+            FillControlCenterArray(Controls);
             SetControls();
+        }
+
+        private void FillControlCenterArray(Control.ControlCollection controls)
+        {
+            foreach (Control ctrl in controls)
+            {
+                if (ctrl == bindingNavigator)
+                    continue;
+                if (!aControlCenter.Contains(ctrl))
+                    aControlCenter.Add(ctrl);
+                if (ctrl is GroupBox || ctrl is Panel || ctrl is TabControl)
+                    FillControlCenterArray(ctrl.Controls);
+            }
         }
 
         private void FindEntryGrids(Control.ControlCollection controls)
@@ -251,7 +261,8 @@ namespace Liabrary
             btnSave.Checked = true;
             try
             {
-                this.Validate();
+                if (!ValidateActiveControl())
+                    return;
                 WriteActiveControl();
                 if (!RaiseBefore(SaveBefore_Click, sender))
                     return;
@@ -263,6 +274,22 @@ namespace Liabrary
             {
                 btnSave.Checked = false;
             }
+        }
+
+        // What Validate() does (Mono's is not implemented): the active control's Validating,
+        // which may cancel, then its Validated, as leaving it would.
+        private bool ValidateActiveControl()
+        {
+            Control ctrl = ActiveControl;
+            while (ctrl is ContainerControl cc && cc.ActiveControl != null)
+                ctrl = cc.ActiveControl;
+            if (ctrl == null || !ctrl.CausesValidation)
+                return true;
+            CancelEventArgs e = new CancelEventArgs();
+            typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctrl, new object[] { e });
+            if (!e.Cancel)
+                typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctrl, new object[] { EventArgs.Empty });
+            return !e.Cancel;
         }
 
         // The toolbar takes no focus, so the control being typed in is still active: its grid
@@ -300,6 +327,16 @@ namespace Liabrary
                     return;
                 bindingSource.CancelEdit();
                 SetMode(0);
+                // Windows moves the focus out of the box just disabled, and its leaving checks
+                // run now, while Cancel is Checked; Mono left it there, and the next Add, focusing
+                // another box, ran them on the new document. (The toolbar causes validation for
+                // the move, else Mono puts the checks off to the next move.)
+                if (ActiveControl != null && !ActiveControl.Enabled)
+                {
+                    bindingNavigator.CausesValidation = true;
+                    ActiveControl = bindingNavigator;
+                    bindingNavigator.CausesValidation = false;
+                }
                 ReloadCurrent();
                 RaiseAfter(CancelAfter_Click, sender);
             }
