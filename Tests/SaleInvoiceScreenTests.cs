@@ -415,6 +415,9 @@ namespace Tests
             int nParty = NewAccount("SALE CUSTOMER T", "SALES", "24AAACT1111A1Z5");
             int nItem1 = NewItem("SALE ITEM A", 100), nItem2 = NewItem("SALE ITEM B", 50);
             BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where Code = 'SALE'");
+            // The users' grid setting that gives a new line its rate basis ("Per"): the pieces.
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmSaleMst' and CtrlName = 'grdPurc'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmSaleMst','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
             Timer answering = StartAnswering();
             using (var mdi = new Form { IsMdiContainer = true })
             {
@@ -426,20 +429,26 @@ namespace Tests
                 Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "15/06/2025";
                 GridLine(frm, 0, nItem1, 10, 100);
                 GridLine(frm, 1, nItem2, 4, 50);
+                // 10 x 100 and 4 x 50 at 9% SGST + 9% CGST (party in the company's state).
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                Assert.Equal(new[] { 1000d, 200d }, new[] { Extension.ToDouble(grd.Rows[0].Cells["colAmt"].Value), Extension.ToDouble(grd.Rows[1].Cells["colAmt"].Value) });
+                Assert.Equal(1416d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
                 Click(frm, "btnSave");
                 Pump(500);
                 Assert.Empty(Messages.Where(m => m.Contains("xception")));
 
-                DataTable sale = Rows("Select SaleId,InvNo,Entry,BookId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where Code = 'SALE' and AccId = " + nParty);
+                DataTable sale = Rows("Select SaleId,InvNo,Entry,BookId,NetAmt from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where Code = 'SALE' and AccId = " + nParty);
                 Assert.Equal(1, sale.Rows.Count);
                 int nSaleId = Extension.ToInt32(sale.Rows[0]["SaleId"]);
                 Assert.Equal(1, Extension.ToInt32(sale.Rows[0]["InvNo"]));
                 Assert.Equal("SALE", Extension.Tostring(sale.Rows[0]["Entry"]));
                 Assert.Equal(nBook, Extension.ToInt32(sale.Rows[0]["BookId"]));
-                DataTable lines = Rows("Select ItemId,Pcs,Rate from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId + " order by SrNo, SaleDetId");
+                Assert.Equal(1416d, Extension.ToDouble(sale.Rows[0]["NetAmt"]));
+                DataTable lines = Rows("Select ItemId,Pcs,Rate,Amt from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId + " order by SrNo, SaleDetId");
                 Assert.Equal(new[] { nItem1, nItem2 }, lines.AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])).ToArray());
                 Assert.Equal(new[] { 10d, 4d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])).ToArray());
                 Assert.Equal(new[] { 100d, 50d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Rate"])).ToArray());
+                Assert.Equal(new[] { 1000d, 200d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Amt"])).ToArray());
                 DataTable journal = Rows("Select DrAcId,CrAcId from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'SALE' and RecordId = " + nSaleId);
                 Assert.Equal(1, journal.Rows.Count);
                 Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
