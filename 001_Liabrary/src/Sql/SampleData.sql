@@ -656,3 +656,12 @@ INSERT INTO InstallMst (CompName, CompMobNo, InstallBy, InstallerMobNo, CompeMai
 SELECT 'Sample Installer', '0000000000', 'Sample Installer', '0000000000', 'support@installer.example'
 
 GO
+
+-- The users' default grid setting of the sale invoice: a new line takes its rate basis (Per) from
+-- DefRateAppName, as a settings screen not in this source would have stored it.
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmSaleMst' AND CtrlName = 'grdPurc')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmSaleMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
+
+GO
