@@ -272,5 +272,31 @@ namespace Tests
             answering.Stop();
         }
 
+        /// <summary>
+        /// Sale challan from the menu: Add, after the screen has bound its first note, gives a blank
+        /// line and the first book.
+        /// </summary>
+        [Fact]
+        public void SaleChallanAdd()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChallan");
+                Pump();
+                Form frm = mdi.MdiChildren.Last();
+                Assert.Equal("frmSaleChlnMst", frm.Name);
+                Click(frm, "btnAdd");
+                Assert.Empty(Messages);
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                Assert.True(grd.Rows.Count > 0 && !grd.Rows[0].IsNewRow);
+                Assert.Equal(0, Ctl<ComboBox>(frm, "cboBookId").SelectedIndex);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
     }
 }

@@ -286,7 +286,9 @@ namespace Transaction
                 return;
             }
 
-            // Positions are reset before the data sources are replaced.
+            // Positions are reset before the data sources are replaced; the serial lines are let go
+            // of the item lines first, and bound again below once the item lines are on the new note.
+            bindingSourceSubDet.DataSource = null;
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
 
