@@ -274,10 +274,11 @@ namespace Tests
 
         /// <summary>
         /// Sale challan from the menu: Add, after the screen has bound its first note, gives a blank
-        /// line and the first book.
+        /// line and the first book; a challan of two lines is saved with its number, found again
+        /// through View and deleted with its lines.
         /// </summary>
         [Fact]
-        public void SaleChallanAdd()
+        public void SaleChallanAddSaveFindDelete()
         {
             OpenTestCompany();
             Timer answering = StartAnswering();
@@ -293,6 +294,45 @@ namespace Tests
                 var grd = Ctl<DataGridView>(frm, "grdPurc");
                 Assert.True(grd.Rows.Count > 0 && !grd.Rows[0].IsNewRow);
                 Assert.Equal(0, Ctl<ComboBox>(frm, "cboBookId").SelectedIndex);
+
+                // A challan of two lines is saved, found again through View and deleted.
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = Id("Select AccId from Cur.AccMst where AccName = 'RAMESH TRADERS'");
+                var txtChlDt = Ctl<MaskedTextBox>(frm, "txtChlDt");
+                txtChlDt.Text = "16/06/2025";
+                txtChlDt.DataBindings["Text"].WriteValue();
+                foreach (var (i, cItem, nPcs) in new[] { (0, "COTTON SHIRT", 10d), (1, "COTTON SHIRT", 4d) })
+                {
+                    var det = (BindingSource)grd.DataSource;
+                    if (i >= det.Count)
+                    {
+                        det.AddNew();
+                        det.ResetBindings(false);
+                        Pump(50);
+                    }
+                    SetCell(grd, i, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = '" + cItem + "'"));
+                    SetCell(grd, i, "ColRateApp", "Pcs");
+                    SetCell(grd, i, "ColPcs", nPcs);
+                    SetCell(grd, i, "ColRate", 450d);
+                }
+                Click(frm, "btnSave");
+                Pump(1000);
+                int nSaleChlnId = Id("Select max(SaleChlnId) from Cur.SaleChlnMst where Code = 'SCHL'");
+                Assert.True(nSaleChlnId > 0, string.Join(" | ", Messages));
+                string cDet = "Select Pcs from Cur.SaleChlnDet where isnull(ItemId,0) > 0 and SaleChlnId = " + nSaleChlnId + " order by SrNo";
+                Assert.Equal(new[] { 10d, 4d }, Rows(cDet).Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Pcs"])));
+
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                ToolStrip nav = Ctl<ToolStrip>(frm, "bindingNavigator");
+                nav.Items["btnView"].Tag = " And isnull(SaleChlnMst.SaleChlnId,0) = " + nSaleChlnId;
+                Click(frm, "btnView");
+                nav.Items["btnView"].Tag = null;
+                Assert.Equal(Id("Select ChlNo from Cur.SaleChlnMst where SaleChlnId = " + nSaleChlnId).ToString(), Ctl<TextBox>(frm, "txtChlNo").Text.Trim());
+
+                Click(frm, "btnDelete");
+                Pump(1000);
+                Assert.Equal(0, Rows("Select SaleChlnId from Cur.SaleChlnMst where SaleChlnId = " + nSaleChlnId).Rows.Count);
+                Assert.Equal(0, Rows("Select SaleChlnDetId from Cur.SaleChlnDet where SaleChlnId = " + nSaleChlnId).Rows.Count);
                 frm.Close();
             }
             answering.Stop();

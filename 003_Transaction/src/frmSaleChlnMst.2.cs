@@ -454,7 +454,7 @@ namespace Transaction
             {
                 // New numbers are always counted within the same Entry and Code. Tax type and book
                 // narrow the count further when their switches are on.
-                string sCondt = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
+                string sCondt = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 
                 // A blank TaxWise_InvNo counts as "Y", so tax-wise numbering is on unless it is
                 // explicitly set otherwise.
