@@ -286,7 +286,9 @@ namespace Transaction
                 return;
             }
 
-            // Positions are reset before the data sources are replaced.
+            // Positions are reset before the data sources are replaced; the serial lines are let go
+            // of the item lines first, and bound again below once the item lines are on the new note.
+            bindingSourceSubDet.DataSource = null;
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
 
@@ -452,7 +454,7 @@ namespace Transaction
             {
                 // New numbers are always counted within the same Entry and Code. Tax type and book
                 // narrow the count further when their switches are on.
-                string sCondt = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
+                string sCondt = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 
                 // A blank TaxWise_InvNo counts as "Y", so tax-wise numbering is on unless it is
                 // explicitly set otherwise.
