@@ -267,9 +267,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// Purchase order from the menu: an order with two lines is saved with its number,
-        /// changed, found again through View, printed through its print file (the printer gets
-        /// the filled template) and deleted.
+        /// Purchase order from the menu: an order with two lines is saved with its number, found
+        /// again through View, a line changed and saved, printed through its print file (the
+        /// printer gets the filled template) and deleted.
         /// </summary>
         [Fact]
         public void PurchaseOrderAddEditDelete()
@@ -300,11 +300,6 @@ namespace Tests
                 Assert.Equal(new[] { nItem1, nItem2 }, det.AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])));
                 Assert.Equal(new[] { 10d, 4d }, det.AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
 
-                Click(frm, "btnEdit");
-                Ctl<TextBox>(frm, "txtRemarks").Text = "URGENT";
-                Click(frm, "btnSave");
-                Assert.Equal("URGENT", Extension.Tostring(BaseClass.ExecScalar("Select Remarks from " + cDb + "PurcOrdMst where PurcOrdId = " + nOrdId)).Trim());
-
                 // Found again: View lists the orders and the picked one comes back on the screen.
                 cPickKey = "PurcOrdId";
                 nPickId = nOrdId;
@@ -313,6 +308,14 @@ namespace Tests
                 Assert.Equal(Extension.ToInt32(ord.Rows[0]["OrdNo"]), Extension.ToInt32(Ctl<TextBox>(frm, "txtOrdNo").Text));
                 Assert.Equal(nSupplier, Extension.ToInt32(Ctl<ComboBox>(frm, "cboAccId").SelectedValue));
                 Assert.Equal(2, grd.Rows.Count);
+
+                // The order found again is changed: a line's pieces and the remarks are saved.
+                Click(frm, "btnEdit");
+                Type(grd, 1, "ColPcs", 6);
+                Ctl<TextBox>(frm, "txtRemarks").Text = "URGENT";
+                Click(frm, "btnSave");
+                Assert.Equal("URGENT", Extension.Tostring(BaseClass.ExecScalar("Select Remarks from " + cDb + "PurcOrdMst where PurcOrdId = " + nOrdId)).Trim());
+                Assert.Equal(new[] { 10d, 6d }, Rows("Select Pcs from " + cDb + "PurcOrdDet where PurcOrdId = " + nOrdId + " order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
 
                 // Printed through its print file: the order number on top, a row a line.
                 string cPrinterDir = NewPrintFile("frmPurcOrdMst", "mnuPurchaseOrder", "OrdNo");
@@ -498,7 +501,6 @@ namespace Tests
                     Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
                     Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nAcc;
                     Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "19/06/2025";
-                    Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "19/06/2025";
                     PickItem(grd, 0, nItem1);
                     grd.Rows[0].Cells["ColRateApp"].Value = "Pcs";
                     Type(grd, 0, "ColPcs", 10);

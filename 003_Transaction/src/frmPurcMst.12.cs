@@ -381,7 +381,7 @@ namespace Transaction
 
                 // The rate has three sources, and the last one that applies wins: the item's
                 // PurchRate, then the last rate from earlier purchases when lLastRate is set and
-                // that rate is above 0, then a positive party rate for the invoice date. In the
+                // that rate is above 0, then a positive party rate for the serial date. In the
                 // last-rate list, index 0 is the rate, 1 the MRP and 2 the discount.
                 List<double> myList = BaseClass.GetLastRate("PurcMst", (dtRow["ItemId"]).ToInt32(), cboAccId.SelectedValue.ToInt32());
                 if (myList.Count > 0 && (myList[0]).ToDouble() > 0 && lLastRate)
@@ -391,7 +391,7 @@ namespace Transaction
                     ((PurcDet)(bindingSourceDet.Current)).DiscPer = (myList[2]).ToDouble();
                 }
 
-                double nPartyRate = BaseClass.GetPartyItemRate((dtRow["ItemId"]).ToInt32(), cboAccId.SelectedValue.ToInt32(), (txtInvDt.Text).ToDateTime());
+                double nPartyRate = BaseClass.GetPartyItemRate((dtRow["ItemId"]).ToInt32(), cboAccId.SelectedValue.ToInt32(), (txtSerialDt.Text).ToDateTime());
                 if (nPartyRate > 0)
                 {
                     ((PurcDet)(bindingSourceDet.Current)).Rate = nPartyRate;
