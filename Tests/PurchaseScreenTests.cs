@@ -170,7 +170,8 @@ namespace Tests
         }
 
         // Types a value into a grid cell as the user does: the cell becomes current, is edited, and
-        // the edit ends, which validates it (the screen works the line out in CellValidated).
+        // the edit ends as leaving the cell ends it, which validates it once (the screen works the
+        // line out in CellValidated, from the value typed).
         static void Type(DataGridView grd, int nRow, string cCol, object value)
         {
             grd.Focus();
@@ -178,9 +179,6 @@ namespace Tests
             grd.BeginEdit(true);
             grd.EditingControl.Text = Convert.ToString(value);
             grd.NotifyCurrentCellDirty(true);
-            // Under Mono the typed text reaches the cell only through CommitEdit; EndEdit then
-            // raises CellValidated while the cell is still in edit mode, as leaving it does.
-            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
             grd.EndEdit();
             Pump(50);
         }
