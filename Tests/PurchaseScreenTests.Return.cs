@@ -43,6 +43,40 @@ namespace Tests
                 DataTable journal = Rows("Select DrAcId,CrAcId,Amount from " + cDb + "JournalMst where Entry = 'PRTN' and RecordId = " + nRtnId);
                 Assert.Contains(journal.AsEnumerable(), r => Extension.ToInt32(r["DrAcId"]) == nSupplier);
 
+                cPickKey = "PurcRtnId";
+                nPickId = nRtnId;
+                Click(frm, "btnView");
+                Pump(500);
+                Assert.Equal(2, grd.Rows.Count);
+                Click(frm, "btnEdit");
+                Type(grd, 1, "ColPcs", 2);
+                Click(frm, "btnSave");
+                Assert.Equal(new[] { 2d, 2d }, Rows("Select Pcs from " + cDb + "PurcRtnDet where PurcRtnId = " + nRtnId + " and isnull(ItemId,0) > 0 order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
+
+                string cPrinterDir = NewPrintFile("frmPurcRtnMst", "mnuPurcReturn", "SerialNo");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                var printed = Printed(cPrinterDir);
+                Assert.Equal(Extension.ToInt32(rtn.Rows[0]["SerialNo"]), printed.Item1);
+                Assert.Equal(new[] { "PURC PEN", "PURC BOOK" }, printed.Item2);
+
+                // Another return given the same serial number: leaving the box gives its message,
+                // and the return is dropped with nothing saved.
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                var txtSerialNo = Ctl<TextBox>(frm, "txtSerialNo");
+                txtSerialNo.Focus();
+                Pump(50);
+                txtSerialNo.Text = Extension.Tostring(rtn.Rows[0]["SerialNo"]);
+                Ctl<ComboBox>(frm, "cboAccId").Focus();
+                Pump(100);
+                Assert.Contains(Messages, m => m.Contains("This number alreay Exists"));
+                Click(frm, "btnCancel");
+                Assert.Equal(1, Rows("Select PurcRtnId from " + cDb + "PurcRtnMst where AccId = " + nSupplier).Rows.Count);
+
+                Click(frm, "btnView");
+                Pump(500);
+
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");
                 Pump(1000);

@@ -230,6 +230,17 @@ namespace Tests
             Pump(50);
         }
 
+        // A harmless mistake typed into a box and Save pressed while the box has the focus: the
+        // box's check gives its message and the save is refused.
+        void SaveRefused(Form frm, Control box, string cText, string cMessage)
+        {
+            box.Text = cText;
+            box.Focus();
+            Pump(50);
+            Click(frm, "btnSave");
+            Assert.Contains(Messages, m => m.Contains(cMessage));
+        }
+
         // A print file for a screen and menu: a header cell and a line row of serial and item,
         // printed to its own printer folder, which is emptied.
         static string NewPrintFile(string cForm, string cMenu, string cHeaderField)
@@ -283,6 +294,9 @@ namespace Tests
                 Click(frm, "btnAdd");
                 Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
                 Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                // A date past the financial year: its message, and no order saved.
+                SaveRefused(frm, Ctl<MaskedTextBox>(frm, "txtOrdDt"), "15/06/2030", "Date must be within financial year");
+                Assert.Equal(0, Rows("Select PurcOrdId from " + cDb + "PurcOrdMst where AccId = " + nSupplier).Rows.Count);
                 Ctl<MaskedTextBox>(frm, "txtOrdDt").Text = "15/06/2025";
                 var grd = Ctl<DataGridView>(frm, "grdPurc");
                 Line(grd, 0, nItem1, 10, 10);
@@ -350,6 +364,8 @@ namespace Tests
                 Click(frm, "btnAdd");
                 Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
                 Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                SaveRefused(frm, Ctl<MaskedTextBox>(frm, "txtOrdDt"), "16/06/2030", "Date must be within financial year");
+                Assert.Equal(0, Rows("Select PurcInqId from " + cDb + "PurcInqMst where AccId = " + nSupplier).Rows.Count);
                 Ctl<MaskedTextBox>(frm, "txtOrdDt").Text = "16/06/2025";
                 var grd = Ctl<DataGridView>(frm, "grdPurc");
                 Line(grd, 0, nItem1, 3, 10);
@@ -361,6 +377,23 @@ namespace Tests
                 int nInqId = Extension.ToInt32(inq.Rows[0]["PurcInqId"]);
                 Assert.True(Extension.ToInt32(inq.Rows[0]["OrdNo"]) > 0);
                 Assert.Equal(new[] { 3d, 5d }, Rows("Select Pcs from " + cDb + "PurcInqDet where PurcInqId = " + nInqId + " order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
+
+                cPickKey = "PurcInqId";
+                nPickId = nInqId;
+                Click(frm, "btnView");
+                Pump(500);
+                Assert.Equal(2, grd.Rows.Count);
+                Click(frm, "btnEdit");
+                Type(grd, 1, "ColPcs", 6);
+                Click(frm, "btnSave");
+                Assert.Equal(new[] { 3d, 6d }, Rows("Select Pcs from " + cDb + "PurcInqDet where PurcInqId = " + nInqId + " order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
+
+                string cPrinterDir = NewPrintFile("frmPurcInquiryMst", "mnuPurcInquiry", "OrdNo");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                var printed = Printed(cPrinterDir);
+                Assert.Equal(Extension.ToInt32(inq.Rows[0]["OrdNo"]), printed.Item1);
+                Assert.Equal(new[] { "PURC PEN", "PURC BOOK" }, printed.Item2);
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");
@@ -393,6 +426,9 @@ namespace Tests
                 // Entering the serial number box numbers the new challan.
                 Ctl<TextBox>(frm, "txtSerialNo").Focus();
                 Pump(100);
+                // The supplier's challan dated before the financial year: its message, no challan.
+                SaveRefused(frm, Ctl<MaskedTextBox>(frm, "txtChlDt"), "17/06/2024", "Date must be in financial year");
+                Assert.Equal(0, Rows("Select PurcChlnId from " + cDb + "PurcChlnMst where AccId = " + nSupplier).Rows.Count);
                 Ctl<MaskedTextBox>(frm, "txtChlDt").Text = "17/06/2025";
                 Ctl<TextBox>(frm, "txtChlNo").Text = "501";
                 var grd = Ctl<DataGridView>(frm, "grdPurc");
@@ -407,6 +443,23 @@ namespace Tests
                 DataTable det = Rows("Select ItemId,Pcs,SGstPer,CGstPer,IGstPer from " + cDb + "PurcChlnDet where PurcChlnId = " + nChlId + " order by SrNo");
                 Assert.Equal(new[] { nItem1, nItem2 }, det.AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])));
                 Assert.Equal(new[] { 10d, 2d }, det.AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
+
+                cPickKey = "PurcChlnId";
+                nPickId = nChlId;
+                Click(frm, "btnView");
+                Pump(500);
+                Assert.Equal(2, grd.Rows.Count);
+                Click(frm, "btnEdit");
+                Type(grd, 1, "ColPcs", 3);
+                Click(frm, "btnSave");
+                Assert.Equal(new[] { 10d, 3d }, Rows("Select Pcs from " + cDb + "PurcChlnDet where PurcChlnId = " + nChlId + " order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
+
+                string cPrinterDir = NewPrintFile("frmPurcChlnMst", "mnuPurchaseChallan", "ChlNo");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                var printed = Printed(cPrinterDir);
+                Assert.Equal(501, printed.Item1);
+                Assert.Equal(new[] { "PURC PEN", "PURC BOOK" }, printed.Item2);
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");
@@ -435,6 +488,11 @@ namespace Tests
                 var frm = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
                 Click(frm, "btnAdd");
                 Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                // No supplier: its message, and no invoice saved.
+                int nInvoices = Rows("Select PurcId from " + cDb + "PurcMst").Rows.Count;
+                Click(frm, "btnSave");
+                    Assert.Contains(Messages, m => m.Contains("Supplier or Book Must be enter"));
+                Assert.Equal(nInvoices, Rows("Select PurcId from " + cDb + "PurcMst").Rows.Count);
                 Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
                 Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "18/06/2025";
                 Ctl<TextBox>(frm, "txtSerialNo").Focus();
@@ -453,6 +511,12 @@ namespace Tests
                 Assert.Equal(new[] { nItem1, nItem2 }, Rows("Select ItemId from " + cDb + "PurcDet where PurcId = " + nPurcId + " and isnull(ItemId,0) > 0 order by SrNo").AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])));
                 string cJournal = "Select DrAcId,CrAcId,Amount from " + cDb + "JournalMst where Entry = 'PURC' and RecordId = " + nPurcId;
                 Assert.Contains(Rows(cJournal).AsEnumerable(), r => Extension.ToInt32(r["CrAcId"]) == nSupplier);
+
+                cPickKey = "PurcId";
+                nPickId = nPurcId;
+                Click(frm, "btnView");
+                Pump(500);
+                Assert.Equal(nSupplier, Extension.ToInt32(Ctl<ComboBox>(frm, "cboAccId").SelectedValue));
 
                 // A changed line is saved and the journal is posted again, not added to.
                 int nJournalRows = Rows(cJournal).Rows.Count;
