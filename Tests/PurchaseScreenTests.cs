@@ -13,9 +13,10 @@ namespace Tests
 {
     /// <summary>
     /// The purchase screens as frmMDI opens them: order (PORD), challan (PCHL), invoice (PURC),
-    /// return (PRTN) and inquiry, against the SQL Server stand-in. Each job adds a document with
-    /// two lines through the screen's navigator and grid, saves it, checks what landed in the
-    /// company database and deletes it; the order is also changed and printed.
+    /// return (PRTN) and inquiry, against the SQL Server stand-in. Each job refuses a harmless
+    /// mistake with its message, adds a document with two lines through the screen's navigator
+    /// and grid, saves it, checks what landed in the company database, finds it again, changes
+    /// a line, prints it through its print file and deletes it.
     /// </summary>
     [Collection("Purchase screens")]
     public partial class PurchaseScreenTests
@@ -574,6 +575,42 @@ namespace Tests
                     Assert.Equal(118d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
                     Click(frm, "btnCancel");
                 }
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// A purchase invoice line's discount comes off before GST, and the bill is rounded to
+        /// whole rupees when the user's screen setting rounds the net amount: 10 pieces at 10.55
+        /// less 10% (10.55) leave 94.95, SGST and CGST 9% of that are 8.55 each, the net amount is
+        /// 112.05 and the final amount 112.
+        /// </summary>
+        [Fact]
+        public void PurchaseInvoiceDiscountBeforeGstAndRoundOff()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                frm.lNetAmtRndOff = true;
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "21/06/2025";
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                PickItem(grd, 0, nItem1);
+                grd.Rows[0].Cells["ColRateApp"].Value = "Pcs";
+                Type(grd, 0, "ColPcs", 10);
+                Type(grd, 0, "ColRate", 10.55);
+                Type(grd, 0, "ColDiscPer", 10);
+                var line = grd.Rows[0];
+                Assert.Equal(new[] { 10.55d, 8.55d, 8.55d }, new[] { "ColDiscAmt", "ColSGstAmt", "ColCGstAmt" }.Select(c => Extension.ToDouble(line.Cells[c].Value)));
+                Assert.Equal(112.05d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
+                Assert.Equal(112d, Extension.ToDouble(Ctl<TextBox>(frm, "txtFinalAmt").Text));
+                Click(frm, "btnCancel");
                 frm.Close();
             }
             answering.Stop();
