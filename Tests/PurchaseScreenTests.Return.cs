@@ -11,7 +11,9 @@ namespace Tests
     {
         /// <summary>
         /// Purchase return from the menu: goods going back to the supplier are saved with their
-        /// serial number, lines and journal (the supplier debited), and deleted with them.
+        /// serial number, lines and journal (the supplier debited), found again, a line changed,
+        /// printed; a second return under the same number is refused; the return is deleted with
+        /// its lines and journal.
         /// </summary>
         [Fact]
         public void PurchaseReturnAddDeleteWithJournal()

@@ -348,8 +348,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// Purchase inquiry from the menu: an inquiry with two lines is saved with its number and
-        /// the supplier, and deleted.
+        /// Purchase inquiry from the menu: an inquiry dated past the year is refused; one with two
+        /// lines is saved with its number and the supplier, found again, a line changed, printed
+        /// and deleted.
         /// </summary>
         [Fact]
         public void PurchaseInquiryAddDelete()
@@ -406,8 +407,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// Purchase challan from the menu: a challan with two lines is saved with its serial
-        /// number and deleted.
+        /// Purchase challan from the menu: a challan dated before the year is refused; one with
+        /// two lines is saved with its serial number, found again, a line changed, printed, its
+        /// print template written by F8, and deleted.
         /// </summary>
         [Fact]
         public void PurchaseChallanAddDelete()
@@ -462,6 +464,21 @@ namespace Tests
                 Assert.Equal(501, printed.Item1);
                 Assert.Equal(new[] { "PURC PEN", "PURC BOOK" }, printed.Item2);
 
+                // F8 on the toolbar writes a new print template: a "#field#" cell for each field
+                // of the print table, in a workbook the desktop would open (here: its path told).
+                Answer = text => text.Contains("Generate new excel file") ? DialogResult.Yes : DialogResult.No;
+                ToolStrip nav = Ctl<ToolStrip>(frm, "bindingNavigator");
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nav, new object[] { new KeyEventArgs(Keys.F8) });
+                Pump(500);
+                string cWritten = Messages.Last(m => m.Contains("Excel file written : ")).Split(new[] { "Excel file written : " }, StringSplitOptions.None)[1].Trim();
+                using (var pkg = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(cWritten)))
+                {
+                    var ws = pkg.Workbook.Worksheets.First();
+                    var aFields = Enumerable.Range(1, ws.Dimension.End.Row).Select(r => Extension.Tostring(ws.Cells[r, 1].Value)).ToList();
+                    Assert.Contains("#ChlNo#", aFields);
+                    Assert.Contains("#ItemName#", aFields);
+                }
+
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");
                 Pump(1000);
@@ -472,9 +489,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// Purchase invoice from the menu: an invoice with two lines is saved with its serial
-        /// number, its lines and its journal (the supplier credited with the bill amount), a line
-        /// is changed, the invoice is printed, and it is deleted with them.
+        /// Purchase invoice from the menu: without a supplier it is refused; an invoice with two
+        /// lines is saved with its serial number, its lines and its journal (the supplier credited
+        /// with the bill amount), found again, a line is changed, the invoice is printed, and it
+        /// is deleted with them.
         /// </summary>
         [Fact]
         public void PurchaseInvoiceAddDeleteWithJournal()
