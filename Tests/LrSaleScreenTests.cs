@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
+using static Tests.ScreenTestHelpers;
 
 namespace Tests
 {
@@ -24,79 +25,14 @@ namespace Tests
 
         static string Db => GlobalVars.gCurDatabase;
 
-        static int Insert(string cTable, string cFields, string cValues)
-        {
-            BaseClass.ExecuteSQL("Insert into " + Db + ".dbo." + cTable + " (" + cFields + ") Values (" + cValues + ")");
-            string cKey = cTable.Substring(0, cTable.Length - 3) + "Id";
-            return Extension.ToInt32(BaseClass.ExecScalar("Select max(" + cKey + ") from " + Db + ".dbo." + cTable));
-        }
-
-        static DataTable Rows(string cSql)
-        {
-            DataTable tbl = new DataTable();
-            BaseClass.FillTable(tbl, cSql);
-            return tbl;
-        }
-
-        static void Pump(int ms = 300)
-        {
-            var sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
-        static void Click(Form frm, string cButton)
-        {
-            ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items[cButton].PerformClick();
-            Pump();
-        }
-
-        // Sets a field as a user does: focus, value, and leaving it (its handlers run, its binding writes).
-        static void Enter(Form frm, string cName, Action<Control> set)
-        {
-            Control ctl = frm.Controls.Find(cName, true)[0];
-            ctl.Focus();
-            Pump(50);
-            set(ctl);
-            frm.SelectNextControl(ctl, true, true, true, true);
-            Pump(200);
-        }
-
-        // Answers message boxes with Yes and picks every row of a search list.
-        static Timer StartAnswering()
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in new ArrayList(Application.OpenForms))
-                {
-                    if (f is frmSearchList && f.Visible)
-                    {
-                        DataGridView grd = (DataGridView)f.Controls["grdList"];
-                        grd.SelectAll();
-                        typeof(frmSearchList).GetMethod("Pick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
-                    }
-                    else if (f.GetType().Name == "MessageBoxForm" && f.Visible)
-                    {
-                        FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        Messages.Add(f.Text + ": " + (fText?.GetValue(f) as string ?? ""));
-                        f.DialogResult = DialogResult.Yes;
-                    }
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
         /// <summary>
-        /// LR invoice (LSAL) from the menu: its two lines taken from the customer's open order, saved
-        /// with the party's journal entry and bill, found again by its number and deleted with them.
+        /// LR invoice (LSAL) from the menu: refused without a customer; its two lines taken from the
+        /// customer's open order, saved with the party's journal entry and bill, found again by its
+        /// number, its lines taken again from the order's new balance with the journal entry and
+        /// bill following, printed, and deleted with them.
         /// </summary>
         [Fact]
-        public void LrInvoiceFromOrderSavedFoundAndDeleted()
+        public void LrInvoiceFromOrderSavedFoundEditedPrintedDeleted()
         {
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-GB");
             GlobalVars.connectionString = "Data Source=127.0.0.1," + SqlPort + ";Initial Catalog=master;User ID=sa;Password=General#2026;Encrypt=False";
@@ -123,20 +59,23 @@ namespace Tests
             Insert("SaleOrdDet", "SaleOrdId,ItemId,Pcs,Rate,RateApp", nOrd + "," + nItem + ",10,100,'Pcs'");
             Insert("SaleOrdDet", "SaleOrdId,ItemId,Pcs,Rate,RateApp", nOrd + "," + nItem + ",5,40,'Pcs'");
 
-            Timer answering = StartAnswering();
+            Timer answering = StartAnswering(Messages, t => DialogResult.Yes, () => -1);
             using (var mdi = new Form { IsMdiContainer = true })
             {
                 mdi.Show();
-                BaseClass.OpenChildForm(mdi, "Transaction.frmLrSaleMst", "LSAL", null, "mnuLRInvoice");
-                Pump();
-                Form frm = mdi.MdiChildren.Last();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmLrSaleMst", "LSAL", "mnuLRInvoice");
                 Assert.Equal("frmLrSaleMst", frm.Name);
 
+                // Without a customer the invoice is refused and nothing is saved.
                 Click(frm, "btnAdd");
-                Enter(frm, "cboBookId", c => ((ComboBox)c).SelectedValue = nBook);
-                Enter(frm, "txtInvDt", c => c.Text = "15/06/2025");
-                Enter(frm, "cboAccId", c => ((ComboBox)c).SelectedValue = nParty);
-                Enter(frm, "cboFromOrdChl", c => c.Text = "Order");
+                Pick(frm, "cboBookId", nBook);
+                Click(frm, "btnSave");
+                Assert.Contains(Messages, m => m.Contains("Customer or Book Must be enter"));
+                Assert.Equal(0, Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + Db + ".dbo.SaleMst")));
+
+                Type(frm, "txtInvDt", "15/06/2025");
+                Pick(frm, "cboAccId", nParty);
+                Type(frm, "cboFromOrdChl", "Order");
                 Click(frm, "btnSave");
                 Assert.DoesNotContain(Messages, m => m.Contains("xception"));
 
@@ -144,28 +83,51 @@ namespace Tests
                 Assert.Equal(1, sale.Rows.Count);
                 int nSaleId = Extension.ToInt32(sale.Rows[0]["SaleId"]);
                 Assert.Equal(1, Extension.ToInt32(sale.Rows[0]["InvNo"]));
-                Assert.Equal("1", frm.Controls.Find("txtInvNo", true)[0].Text);
+                Assert.Equal("1", Ctl<Control>(frm, "txtInvNo").Text);
                 Assert.Equal(1200d, Extension.ToDouble(sale.Rows[0]["NetAmt"]));
                 Assert.Equal(nParty, Extension.ToInt32(sale.Rows[0]["AccId"]));
                 Assert.Equal(nBook, Extension.ToInt32(sale.Rows[0]["BookId"]));
                 Assert.Equal(new[] { 1000d, 200d }, Rows("Select Amt from " + Db + ".dbo.SaleDet where SaleId = " + nSaleId + " order by Amt desc").AsEnumerable().Select(r => Extension.ToDouble(r["Amt"])));
-                DataTable journal = Rows("Select DrAcId,CrAcId,Amount from " + Db + ".dbo.JournalMst where Code = 'LSAL' and RecordId = " + nSaleId);
+                string cJournal = "Select DrAcId,CrAcId,Amount from " + Db + ".dbo.JournalMst where Code = 'LSAL' and RecordId = " + nSaleId;
+                string cBill = "Select Amount from " + Db + ".dbo.AdjBillMst where Code = 'LSAL' and RecordId = " + nSaleId;
+                DataTable journal = Rows(cJournal);
                 Assert.Equal(1, journal.Rows.Count);
                 Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
                 Assert.Equal(nBook, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
                 Assert.Equal(1200d, Extension.ToDouble(journal.Rows[0]["Amount"]));
-                Assert.Equal(1200d, Extension.ToDouble(BaseClass.ExecScalar("Select Amount from " + Db + ".dbo.AdjBillMst where Code = 'LSAL' and RecordId = " + nSaleId)));
+                Assert.Equal(1200d, Extension.ToDouble(BaseClass.ExecScalar(cBill)));
 
-                // Found again by its number, then deleted with its journal entry and bill.
-                ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleMst.InvNo,0) = 1";
+                // Found again by its number.
+                ((ToolStrip)Ctl<Control>(frm, "bindingNavigator")).Items["btnView"].Tag = " And isnull(SaleMst.InvNo,0) = 1";
                 Click(frm, "btnView");
-                Assert.Equal(2, ((DataGridView)frm.Controls.Find("grdPurc", true)[0]).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
-                Assert.Equal("1200.00", Extension.ToDouble(frm.Controls.Find("txtNetAmt", true)[0].Text).ToString("0.00"));
+                Assert.Equal(2, Ctl<DataGridView>(frm, "grdPurc").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal("1200.00", Extension.ToDouble(Ctl<Control>(frm, "txtNetAmt").Text).ToString("0.00"));
+
+                // Edited: the customer ordered 2 more of the first line; the lines are taken from
+                // the order again (the open balance only), and the journal entry and bill follow.
+                BaseClass.ExecuteSQL("Update " + Db + ".dbo.SaleOrdDet set Pcs = 12 where SaleOrdId = " + nOrd + " and Rate = 100");
+                Click(frm, "btnEdit");
+                Type(frm, "cboFromOrdChl", "Order");
+                Click(frm, "btnSave");
+                DataTable lines = Rows("Select Pcs,Amt from " + Db + ".dbo.SaleDet where SaleId = " + nSaleId);
+                Assert.Equal(1, lines.Rows.Count);
+                Assert.Equal(2d, Extension.ToDouble(lines.Rows[0]["Pcs"]));
+                Assert.Equal(200d, Extension.ToDouble(lines.Rows[0]["Amt"]));
+                Assert.Equal(200d, Extension.ToDouble(BaseClass.ExecScalar("Select NetAmt from " + Db + ".dbo.SaleMst where SaleId = " + nSaleId)));
+                Assert.Equal(new[] { 200d }, Rows(cJournal).AsEnumerable().Select(r => Extension.ToDouble(r["Amount"])));
+                Assert.Equal(200d, Extension.ToDouble(BaseClass.ExecScalar(cBill)));
+
+                string cPrinter = SetPrintTemplate("frmLrSaleMst", "mnuLRInvoice", "SaleId", "InvNo", "AccName", "ItemName", "Pcs", "NetAmt");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                Assert.Equal("1|LR CUSTOMER|FREIGHT|2|200", PrintedText(cPrinter, "frmLrSaleMst"));
+
+                // Deleted with its journal entry and bill.
                 Click(frm, "btnDelete");
                 Assert.Equal(0, Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + Db + ".dbo.SaleMst where Code = 'LSAL'")));
                 Assert.Equal(0, Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + Db + ".dbo.SaleDet where SaleId = " + nSaleId)));
-                Assert.Equal(0, Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + Db + ".dbo.JournalMst where RecordId = " + nSaleId + " and Code = 'LSAL'")));
-                Assert.Equal(0, Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + Db + ".dbo.AdjBillMst where RecordId = " + nSaleId + " and Code = 'LSAL'")));
+                Assert.Equal(0, Rows(cJournal).Rows.Count);
+                Assert.Equal(0, Rows(cBill).Rows.Count);
                 frm.Close();
             }
             answering.Stop();

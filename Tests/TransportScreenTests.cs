@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
+using static Tests.ScreenTestHelpers;
 
 namespace Tests
 {
@@ -78,138 +79,9 @@ namespace Tests
             }
         }
 
-        static int Insert(string cTable, string cFields, string cValues)
-        {
-            BaseClass.ExecuteSQL("Insert into " + Db + ".dbo." + cTable + " (" + cFields + ") Values (" + cValues + ")");
-            string cKey = cTable.Substring(0, cTable.Length - 3) + "Id";
-            return Extension.ToInt32(BaseClass.ExecScalar("Select max(" + cKey + ") from " + Db + ".dbo." + cTable));
-        }
-
-        static DataTable Rows(string cSql)
-        {
-            DataTable tbl = new DataTable();
-            BaseClass.FillTable(tbl, cSql);
-            return tbl;
-        }
-
-        // Answers every message box the code under test shows, and keeps its text.
-        Timer StartAnswering()
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in new ArrayList(Application.OpenForms))
-                {
-                    if (f is frmSelectionList fList && f.Visible)
-                    {
-                        DataGridView grd = (DataGridView)f.Controls["grdList"];
-                        grd.ClearSelection();
-                        foreach (DataGridViewRow row in grd.Rows)
-                            row.Selected = nPickRows < 0 || row.Index < nPickRows;
-                        if (nPickRows == 0)
-                            f.Close();
-                        else
-                            typeof(frmSelectionList).GetMethod("Pick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
-                        continue;
-                    }
-                    if (f is frmPrintOption && f.Visible)
-                    {
-                        ((Button)f.Controls["btnPrint"]).PerformClick();
-                        continue;
-                    }
-                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
-                        continue;
-                    FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    string text = f.Text + ": " + (fText?.GetValue(f) as string ?? "");
-                    Messages.Add(text);
-                    f.DialogResult = Answer(text);
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        static void Pump(int ms = 300)
-        {
-            var sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
-        static Form OpenFromMenu(Form mdi, string cForm, string cParam, string cMenu)
-        {
-            BaseClass.OpenChildForm(mdi, cForm, cParam, null, cMenu);
-            Pump();
-            return mdi.MdiChildren.Last();
-        }
-
-        static void Click(Form frm, string cButton)
-        {
-            ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
-            nav.Items[cButton].PerformClick();
-            Pump();
-        }
-
-        static T Ctl<T>(Form frm, string cName) where T : Control
-        {
-            return (T)frm.Controls.Find(cName, true)[0];
-        }
-
-        // Types into a field as a user does: focus, text, and leaving it (its Validating and
-        // Validated handlers run, and its binding writes).
-        static void Type(Form frm, string cName, string cText)
-        {
-            Control ctl = Ctl<Control>(frm, cName);
-            ctl.Focus();
-            Pump(50);
-            ctl.Text = cText;
-            frm.SelectNextControl(ctl, true, true, true, true);
-            Pump(100);
-        }
-
-        // A print template (the #Column# cells the F8 generator writes) set for the screen and
-        // menu in FormExcel; returns the folder the "printer" writes to.
-        static string SetPrintTemplate(string cForm, string cMenu, string cIdField, params string[] aFields)
-        {
-            string cFile = Path.Combine(Path.GetTempPath(), cForm + "Test.xlsx");
-            using (var pck = new OfficeOpenXml.ExcelPackage())
-            {
-                var ws = pck.Workbook.Worksheets.Add("Print");
-                for (int i = 0; i < aFields.Length; i++)
-                    ws.Cells[1, i + 1].Value = "#" + aFields[i] + "#";
-                pck.SaveAs(new FileInfo(cFile));
-            }
-            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = '" + cForm + "'");
-            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefCopy) Values ('" + cForm + "','" + cMenu + "','" + cFile + "',1)");
-            string cDir = Path.Combine(PrintExcelFile.PrinterFolder, "Default");
-            if (Directory.Exists(cDir))
-                foreach (string f in Directory.GetFiles(cDir, cForm + "Test_*"))
-                    File.Delete(f);
-            return cDir;
-        }
-
-        static string PrintedText(string cDir, string cForm)
-        {
-            string cOut = Directory.GetFiles(cDir, cForm + "Test_*").Single();
-            using (var pck = new OfficeOpenXml.ExcelPackage(new FileInfo(cOut)))
-            {
-                var ws = pck.Workbook.Worksheets[1];
-                return string.Join("|", Enumerable.Range(1, ws.Dimension.End.Column).Select(c => Extension.Tostring(ws.Cells[1, c].Value)));
-            }
-        }
-
-        static void Pick(Form frm, string cName, int nValue)
-        {
-            ComboBox cbo = Ctl<ComboBox>(frm, cName);
-            cbo.Focus();
-            Pump(50);
-            cbo.SelectedValue = nValue;
-            frm.SelectNextControl(cbo, true, true, true, true);
-            Pump(100);
-        }
+        // Answers every dialog the code under test shows (message boxes by Answer, their text kept
+        // in Messages; selection lists by nPickRows).
+        Timer StartAnswering() => ScreenTestHelpers.StartAnswering(Messages, t => Answer(t), () => nPickRows);
 
         /// <summary>
         /// LR entry (LRCH) from the menu: an LR is added and saved with its number, freight worked
