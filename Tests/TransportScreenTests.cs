@@ -25,7 +25,7 @@ namespace Tests
         static readonly string SqlPort = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
         static readonly object SetupLock = new object();
         static bool lCompanyReady;
-        static int nBranch, nOrigin, nDest, nConsignor, nConsignee, nItem, nUnit, nVehicle, nDriver;
+        static int nBranch, nOrigin, nDest, nConsignor, nConsignee, nItem, nUnit, nVehicle, nDriver, nBook;
 
         // Message boxes the screens showed (caption and text), answered by Answer.
         readonly List<string> Messages = new List<string>();
@@ -67,6 +67,7 @@ namespace Tests
                     nConsignor = Insert("AccMst", "AccName,AccType,IsActive,CityId,BlockNo,Street,MobNo", "'TR CONSIGNOR','SALES','Y'," + nCity + ",'12 MILL','RING ROAD','9800000001'");
                     nConsignee = Insert("AccMst", "AccName,AccType,IsActive,CityId,BlockNo", "'TR CONSIGNEE','SALES','Y'," + nDCity + ",'4 DOCK'");
                     nItem = Insert("ItemMst", "ItemName", "'YARN'");
+                    nBook = Insert("AccMst", "AccName,AccType,IsActive", "'TRANSPORT BOOK','SALES BOOK','Y'");
                     nUnit = Insert("UnitMst", "UnitName", "'BALE'");
                     nDriver = Insert("DriverMst", "DriverName,LicNo", "'RAMESH','GJ05-123'");
                     nVehicle = Insert("VehicleMst", "VehicleNumber,Owner,DriverId", "'GJ05AB1234','SHREE ROADLINES'," + nDriver);
@@ -154,7 +155,8 @@ namespace Tests
 
         /// <summary>
         /// LR load (LOAD) from the menu: a load of two LRs picked from the challan list is saved
-        /// with its lines, found again, changed to one LR, printed and deleted with its lines.
+        /// with its lines, book and TDS, found again, changed to one LR, printed and deleted with
+        /// its lines; a load dated outside the year gets its message and is not saved.
         /// </summary>
         [Fact]
         public void LrLoadTwoLrsAddFindEditDelete()
@@ -176,6 +178,9 @@ namespace Tests
                 Pick(frm, "cboTHasteId", nDest);
                 Type(frm, "txtChlDt", "11/06/2025");
                 Pick(frm, "cboVehicleId", nVehicle);
+                Pick(frm, "cboBookId", nBook);
+                Type(frm, "txtNetAmt", "10025");
+                Type(frm, "txtTDSPer", "2");
                 nPickRows = -1;
                 ComboBox cboFrom = Ctl<ComboBox>(frm, "cboFromOrdChl");
                 cboFrom.Focus();
@@ -185,12 +190,15 @@ namespace Tests
                 Assert.Equal(2, Ctl<DataGridView>(frm, "grdPurc").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Click(frm, "btnSave");
 
-                DataTable load = Rows("Select LRLoadId,ChlNo,Entry,Code,HasteId,THasteId,VehicleId from " + Db + ".dbo.LRLoadMst");
+                DataTable load = Rows("Select LRLoadId,ChlNo,Entry,Code,HasteId,THasteId,VehicleId,BookId,TDSPer,TDSAmt from " + Db + ".dbo.LRLoadMst");
                 Assert.Equal(1, load.Rows.Count);
                 int nId = Extension.ToInt32(load.Rows[0]["LRLoadId"]);
                 Assert.Equal(1, Extension.ToInt32(load.Rows[0]["ChlNo"]));
                 Assert.Equal("LOAD", Extension.Tostring(load.Rows[0]["Code"]));
                 Assert.Equal(nVehicle, Extension.ToInt32(load.Rows[0]["VehicleId"]));
+                Assert.Equal(nBook, Extension.ToInt32(load.Rows[0]["BookId"]));
+                Assert.Equal(2d, Extension.ToDouble(load.Rows[0]["TDSPer"]));
+                Assert.Equal(201d, Extension.ToDouble(load.Rows[0]["TDSAmt"]));
                 string cLines = "Select SaleChlnId,SrNo from " + Db + ".dbo.LRLoadDet where LRLoadId = " + nId + " order by SrNo";
                 Assert.Equal(new[] { nLr1, nLr2 }, Rows(cLines).AsEnumerable().Select(r => Extension.ToInt32(r["SaleChlnId"])).ToArray());
 
@@ -199,6 +207,8 @@ namespace Tests
                 Click(frm, "btnCancel");
                 Click(frm, "btnView");
                 Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
+                Assert.Equal(nBook, Extension.ToInt32(Ctl<ComboBox>(frm, "cboBookId").SelectedValue));
+                Assert.Equal("2.00", Ctl<TextBox>(frm, "txtTDSPer").Text);
 
                 // Changed: the challan list picked again, now only the first LR.
                 Click(frm, "btnEdit");
@@ -219,6 +229,13 @@ namespace Tests
                 Pump(500);
                 Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
                 Assert.Equal(0, Rows("Select LRLoadDetId from " + Db + ".dbo.LRLoadDet").Rows.Count);
+
+                // A load dated before the financial year gets its message; cancelling saves nothing.
+                Click(frm, "btnAdd");
+                Type(frm, "txtChlDt", "10/03/2025");
+                Assert.Contains(Messages, m => m.Contains("Serial Date must be within financical date range"));
+                Click(frm, "btnCancel");
+                Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
                 frm.Close();
             }
             answering.Stop();

@@ -504,6 +504,8 @@ namespace Transaction
             ScreenBinding.Bind(this.txtHireAmt, "Text", this.bindingSource, "HireAmt", "0.00");
             ScreenBinding.Bind(this.txtNetAmt, "Text", this.bindingSource, "NetAmt", "0.00");
             ScreenBinding.Bind(this.txtTDSAmt, "Text", this.bindingSource, "TDSAmt", "0.00");
+            ScreenBinding.Bind(this.txtTDSPer, "Text", this.bindingSource, "TDSPer", "0.00");
+            ScreenBinding.Bind(this.cboBookId, "SelectedValue", this.bindingSource, "BookId");
             ScreenBinding.Bind(this.txtPaybleAmt, "Text", this.bindingSource, "PaybleAmt", "0.00");
             ScreenBinding.Bind(this.cboHasteId, "SelectedValue", this.bindingSource, "HasteId");
             ScreenBinding.Bind(this.cboTHasteId, "SelectedValue", this.bindingSource, "THasteId");

@@ -103,6 +103,8 @@ namespace Transaction.Models.LRLoadMst
         public string PolicyNo { get; set; }
         public double? TDSAmt { get; set; }
         public int? TransportId { get; set; }
+        public int? BookId { get; set; }
+        public double? TDSPer { get; set; }
 
         public virtual ICollection<LRLoadDet> LRLoadDet { get; set; }
     }
