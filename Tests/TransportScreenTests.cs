@@ -272,7 +272,7 @@ namespace Tests
 
         /// <summary>
         /// LR unload (ULOD) from the menu: an LR typed twice is refused; two LRs typed by number are
-        /// unloaded and saved with their lines, found again, changed, printed and deleted.
+        /// unloaded and saved with their lines, found again, a line changed, printed and deleted.
         /// </summary>
         [Fact]
         public void LrUnloadTwoLrsAddFindEditDelete()
@@ -280,7 +280,7 @@ namespace Tests
             OpenTestCompany();
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRUnLoadDet");
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRUnLoadMst");
-            int nLr1 = NewLr(201, 1250), nLr2 = NewLr(202, 800);
+            int nLr1 = NewLr(201, 1250), nLr2 = NewLr(202, 800), nLr3 = NewLr(203, 640);
             Timer answering = StartAnswering();
             using (var mdi = new Form { IsMdiContainer = true })
             {
@@ -322,12 +322,13 @@ namespace Tests
                 Click(frm, "btnView");
                 Assert.Equal(Extension.ToInt32(unload.Rows[0]["ChlNo"]), Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
 
-                // Changed: unloaded at another branch; the lines stay.
+                // Changed: unloaded at another branch, and the second line is another LR.
                 Click(frm, "btnEdit");
                 Pick(frm, "cboTHasteId", nOrigin);
+                GridType(frm, 1, "ColChlNo", "203");
                 Click(frm, "btnSave");
                 Assert.Equal(nOrigin, Extension.ToInt32(BaseClass.ExecScalar("Select THasteId from " + Db + ".dbo.LRUnLoadMst where LRUnLoadId = " + nId)));
-                Assert.Equal(new[] { nLr1, nLr2 }, Lines(cLines));
+                Assert.Equal(new[] { nLr1, nLr3 }, Lines(cLines));
 
                 string cPrinter = SetPrintTemplate("frmLRUnLoadMst", "mnuLRUnLoad", "LRUnLoadId", "SerialNo", "LrNo");
                 Click(frm, "btnPrint");
