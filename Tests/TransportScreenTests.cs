@@ -346,16 +346,19 @@ namespace Tests
 
         /// <summary>
         /// Delivery load (DLOD) from the menu: two LRs picked from the challan list are loaded for
-        /// delivery with their amounts, found again, sent to the sale register to print, deleted.
+        /// delivery with their amounts, found again, changed to an LR invoice (stamped with the
+        /// load), sent to the sale register to print, deleted; an out-of-year date gets its message.
         /// </summary>
         [Fact]
-        public void DeliveryLoadTwoLrsAddFindDelete()
+        public void DeliveryLoadTwoLrsAddFindEditDelete()
         {
             OpenTestCompany();
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRLoadDet");
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRLoadMst");
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst");
             int nLr1 = NewLr(301, 1250), nLr2 = NewLr(302, 800);
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleMst");
+            int nSale = Insert("SaleMst", "Entry,Code,InvNo,InvChr,InvDt,AccId,NetAmt", "'SALE','LSAL',7,'','20250612'," + nConsignee + ",1500");
             Timer answering = StartAnswering();
             using (var mdi = new Form { IsMdiContainer = true })
             {
@@ -387,6 +390,18 @@ namespace Tests
                 Click(frm, "btnView");
                 Assert.Equal(Extension.ToInt32(load.Rows[0]["ChlNo"]), Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
 
+                // Changed: loaded from the LR invoices instead; the invoice is stamped with the load.
+                Click(frm, "btnEdit");
+                cboFrom.Focus();
+                cboFrom.Text = "Invoice";
+                frm.SelectNextControl(cboFrom, true, true, true, true);
+                Pump(500);
+                Click(frm, "btnSave");
+                lines = Rows("Select SaleId,Amt from " + Db + ".dbo.LRLoadDet where LRLoadId = " + nId);
+                Assert.Equal(new[] { nSale }, lines.AsEnumerable().Select(r => Extension.ToInt32(r["SaleId"])).ToArray());
+                Assert.Equal(1500d, Extension.ToDouble(lines.Rows[0]["Amt"]));
+                Assert.Equal(Extension.ToInt32(load.Rows[0]["ChlNo"]), Extension.ToInt32(BaseClass.ExecScalar("Select DelvLoadNo from " + Db + ".dbo.SaleMst where SaleId = " + nSale)));
+
                 // Its print path sends the user to the sale register (a report not in this source).
                 SetPrintTemplate("frmDeliveryLoadMst", "mnuDeliveryLoad", "LRLoadId", "SerialNo");
                 Click(frm, "btnPrint");
@@ -396,6 +411,13 @@ namespace Tests
                 Pump(500);
                 Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
                 Assert.Equal(0, Rows("Select LRLoadDetId from " + Db + ".dbo.LRLoadDet").Rows.Count);
+
+                // A sheet dated before the financial year gets its message; cancelling saves nothing.
+                Click(frm, "btnAdd");
+                Type(frm, "txtChlDt", "10/03/2025");
+                Assert.Contains(Messages, m => m.Contains("Serial Date must be within financical date range"));
+                Click(frm, "btnCancel");
+                Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
                 frm.Close();
             }
             answering.Stop();
