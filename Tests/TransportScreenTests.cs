@@ -86,7 +86,8 @@ namespace Tests
 
         /// <summary>
         /// LR entry (LRCH) from the menu: an LR is added and saved with its number, freight worked
-        /// out from the rate list (by weight), found again, changed, printed and deleted.
+        /// out from the rate list (by weight), found again, its charged weight changed (hire follows),
+        /// printed and deleted; an LR dated before the year gets its message and is not saved.
         /// </summary>
         [Fact]
         public void LrEntryAddFindEditDelete()
@@ -122,10 +123,21 @@ namespace Tests
                 Assert.Equal(2.5, Extension.ToDouble(lr.Rows[0]["CurrencyRate"]));
                 Assert.Equal(1750d, Extension.ToDouble(lr.Rows[0]["HireAmt"]));
 
+                // Found again through View's list.
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                Click(frm, "btnView");
+                Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
+                Assert.Equal(nConsignor, Extension.ToInt32(Ctl<ComboBox>(frm, "cboAccId").SelectedValue));
+
                 Click(frm, "btnEdit");
+                Type(frm, "txtQty", "1200");
                 Type(frm, "txtRemarks", "FRAGILE");
                 Click(frm, "btnSave");
-                Assert.Equal("FRAGILE", Extension.Tostring(BaseClass.ExecScalar("Select Remarks from " + Db + ".dbo.SaleChlnMst where SaleChlnId = " + nId)));
+                DataTable edited = Rows("Select Remarks,Qty,HireAmt from " + Db + ".dbo.SaleChlnMst where SaleChlnId = " + nId);
+                Assert.Equal("FRAGILE", Extension.Tostring(edited.Rows[0]["Remarks"]));
+                Assert.Equal(1200d, Extension.ToDouble(edited.Rows[0]["Qty"]));
+                Assert.Equal(2100d, Extension.ToDouble(edited.Rows[0]["HireAmt"]));
 
                 string cPrinter = SetPrintTemplate("frmLrMst", "mnuLrEntry", "SaleChlnId", "LrNo", "AccName", "Origin", "Destination", "NetAmt");
                 Click(frm, "btnPrint");
