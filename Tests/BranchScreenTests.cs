@@ -520,15 +520,5 @@ namespace Tests
             answering.Stop();
             Assert.Equal(nBefore, Rows("Select * from " + Db + ".dbo." + cTable).Rows.Count);
         }
-
-        static IEnumerable<ToolStripMenuItem> MenuItems(ToolStripItemCollection items)
-        {
-            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
-            {
-                yield return item;
-                foreach (ToolStripMenuItem sub in MenuItems(item.DropDownItems))
-                    yield return sub;
-            }
-        }
     }
 }

@@ -60,11 +60,13 @@ namespace Tests
             Insert("SaleOrdDet", "SaleOrdId,ItemId,Pcs,Rate,RateApp", nOrd + "," + nItem + ",5,40,'Pcs'");
 
             Timer answering = StartAnswering(Messages, t => DialogResult.Yes, () => -1);
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
             {
                 mdi.Show();
-                Form frm = OpenFromMenu(mdi, "Transaction.frmLrSaleMst", "LSAL", "mnuLRInvoice");
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuLRInvoice");
                 Assert.Equal("frmLrSaleMst", frm.Name);
+                Assert.Equal("LSAL", ((frmNavigation)frm).Param_NewInstance);
 
                 // Without a customer the invoice is refused and nothing is saved.
                 Click(frm, "btnAdd");

@@ -91,6 +91,24 @@ namespace Tests
             return mdi.MdiChildren.Last();
         }
 
+        // Opens a screen as the user does: its item in frmMDI's menu clicked.
+        public static Form OpenFromMdiMenu(Form mdi, string cMenu)
+        {
+            MenuItems(mdi.MainMenuStrip.Items).Single(i => i.Name == cMenu).PerformClick();
+            Pump();
+            return mdi.MdiChildren.Last();
+        }
+
+        public static IEnumerable<ToolStripMenuItem> MenuItems(ToolStripItemCollection items)
+        {
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
+            {
+                yield return item;
+                foreach (ToolStripMenuItem sub in MenuItems(item.DropDownItems))
+                    yield return sub;
+            }
+        }
+
         public static void Click(Form frm, string cButton)
         {
             ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];

@@ -94,11 +94,13 @@ namespace Tests
         {
             OpenTestCompany();
             Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
             {
                 mdi.Show();
-                Form frm = OpenFromMenu(mdi, "Transaction.frmLrMst", "LRCH", "mnuLrEntry");
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuLrEntry");
                 Assert.Equal("frmLrMst", frm.Name);
+                Assert.Equal("LRCH", ((frmNavigation)frm).Param_NewInstance);
 
                 Click(frm, "btnAdd");
                 Pick(frm, "cboHasteId", nBranch);
@@ -179,11 +181,13 @@ namespace Tests
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst");
             int nLr1 = NewLr(101, 1250), nLr2 = NewLr(102, 800);
             Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
             {
                 mdi.Show();
-                Form frm = OpenFromMenu(mdi, "Transaction.frmLRLoadMst", "LOAD", "mnuLRLoad");
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuLRLoad");
                 Assert.Equal("frmLRLoadMst", frm.Name);
+                Assert.Equal("LOAD", ((frmNavigation)frm).Param_NewInstance);
 
                 Click(frm, "btnAdd");
                 Pick(frm, "cboHasteId", nOrigin);
@@ -294,11 +298,13 @@ namespace Tests
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRUnLoadMst");
             int nLr1 = NewLr(201, 1250), nLr2 = NewLr(202, 800), nLr3 = NewLr(203, 640);
             Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
             {
                 mdi.Show();
-                Form frm = OpenFromMenu(mdi, "Transaction.frmLRUnLoadMst", "ULOD", "mnuLRUnLoad");
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuLRUnLoad");
                 Assert.Equal("frmLRUnLoadMst", frm.Name);
+                Assert.Equal("ULOD", ((frmNavigation)frm).Param_NewInstance);
 
                 // The same LR typed on a second line is refused; cancelling saves nothing.
                 Click(frm, "btnAdd");
@@ -312,7 +318,7 @@ namespace Tests
                 // read-only; the screen is opened again for the next one.)
                 frm.Close();
                 Pump();
-                frm = OpenFromMenu(mdi, "Transaction.frmLRUnLoadMst", "ULOD", "mnuLRUnLoad");
+                frm = OpenFromMdiMenu(mdi, "mnuLRUnLoad");
 
                 Click(frm, "btnAdd");
                 Pick(frm, "cboHasteId", nBranch);
@@ -372,11 +378,13 @@ namespace Tests
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleMst");
             int nSale = Insert("SaleMst", "Entry,Code,InvNo,InvChr,InvDt,AccId,NetAmt", "'SALE','LSAL',7,'','20250612'," + nConsignee + ",1500");
             Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
             {
                 mdi.Show();
-                Form frm = OpenFromMenu(mdi, "Transaction.frmDeliveryLoadMst", "DLOD", "mnuDeliveryLoad");
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuDeliveryLoad");
                 Assert.Equal("frmDeliveryLoadMst", frm.Name);
+                Assert.Equal("DLOD", ((frmNavigation)frm).Param_NewInstance);
 
                 Click(frm, "btnAdd");
                 Type(frm, "txtChlDt", "13/06/2025");
