@@ -27,6 +27,7 @@ namespace Tests
         private static string ReadStartSettings()
         {
             Program.ReadSettings(ConfigurationManager.OpenExeConfiguration(typeof(frmMDI).Assembly.Location));
+            GlobalVars.connectionString = new System.Data.SqlClient.SqlConnectionStringBuilder(GlobalVars.connectionString) { DataSource = "127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433") }.ConnectionString;
             GlobalVars.gComDatabase = "StartTest" + DateTime.Now.ToString("MMddHHmmssfff");
             return GlobalVars.gComDatabase;
         }

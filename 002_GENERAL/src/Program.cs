@@ -3,7 +3,6 @@ using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
-using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
 
@@ -79,12 +78,10 @@ namespace GENERAL
             return tbl.Rows.Count > 0 ? tbl.Rows[0] : null;
         }
 
-        // The first of the columns that the row has, as text (a date as dd/MM/yyyy); "" when it
-        // has none of them.
-        private static string Col(DataRow row, params string[] aColumns)
+        // A column of the row as text (a date as dd/MM/yyyy); "" when there is no row.
+        private static string Col(DataRow row, string cColumn)
         {
-            string cColumn = row == null ? null : aColumns.FirstOrDefault(c => row.Table.Columns.Contains(c));
-            if (cColumn == null)
+            if (row == null)
                 return "";
             return row[cColumn] is DateTime ? ((DateTime)row[cColumn]).ToString("dd/MM/yyyy") : Extension.Tostring(row[cColumn]).Trim();
         }
@@ -93,15 +90,6 @@ namespace GENERAL
         private static string MasterName(string cTable, string cIdColumn, string cNameColumn, object oId)
         {
             return Col(FirstRow("Select * from " + GlobalVars.gComDatabase + ".dbo." + cTable + " Where " + cIdColumn + " = @Id", "@Id", Extension.ToInt32(oId)), cNameColumn);
-        }
-
-        // The company's text: its own column (CompState) or, when CompMst holds an id instead
-        // (StateId), the master's name.
-        private static string CompText(DataRow row, string cColumn, string cTable, string cIdColumn, string cNameColumn)
-        {
-            if (row.Table.Columns.Contains(cColumn) || !row.Table.Columns.Contains(cIdColumn) || Extension.ToInt32(row[cIdColumn]) == 0)
-                return Col(row, cColumn);
-            return MasterName(cTable, cIdColumn, cNameColumn, row[cIdColumn]);
         }
 
         // Opens the configured company (the first one when none is configured) and fills the
@@ -139,34 +127,34 @@ namespace GENERAL
             GlobalVars.gnCompId = Extension.ToInt32(comp["CompId"]);
             GlobalVars.gCurDatabase = Col(comp, "DbName");
             GlobalVars.gCurDatabaseWithPath = GlobalVars.gComDatabaseWithPath.Substring(0, GlobalVars.gComDatabaseWithPath.Length - GlobalVars.gComDatabase.Length) + GlobalVars.gCurDatabase;
-            GlobalVars.gcCompCode = Col(comp, "CompCode", "CompSymbol");
+            GlobalVars.gcCompCode = Col(comp, "CompSymbol");
             GlobalVars.gcCompName = Col(comp, "CompName");
             GlobalVars.gcCompCaption = Col(comp, "CompCaption");
-            GlobalVars.gcCompAdd1 = Col(comp, "Address1", "CompAdd1");
-            GlobalVars.gcCompAdd2 = Col(comp, "Address2", "CompAdd2");
-            GlobalVars.gcCompAdd3 = Col(comp, "Address3", "CompAdd3");
-            GlobalVars.gcCompCity = CompText(comp, "CompCity", "CityMst", "CityId", "CityName");
-            GlobalVars.gcCompState = CompText(comp, "CompState", "StateMst", "StateId", "StateName");
-            GlobalVars.gcCompCountry = CompText(comp, "CompCountry", "CountryMst", "CountryId", "CountryName");
-            GlobalVars.gcCompPinCode = Col(comp, "PinCode", "CompPinCode");
-            GlobalVars.gcCompPhoneNo = Col(comp, "PhoneNo", "CompPhoneNo");
-            GlobalVars.gcCompMobNo = Col(comp, "MobileNo", "CompMobNo");
-            GlobalVars.gcCompEmail = Col(comp, "EmailId", "CompEmail");
-            GlobalVars.gcCompPAN = Col(comp, "PAN", "CompPAN");
-            GlobalVars.gcCompCstNo = Col(comp, "CstNo", "CompCstNo");
-            GlobalVars.gcCompCstDate = Col(comp, "CstDate", "CompCstDate");
-            GlobalVars.gcCompGstNo = Col(comp, "GstNo", "CompGstNo");
-            GlobalVars.gcCompGstDate = Col(comp, "GstDate", "CompGstDate");
-            GlobalVars.gcCompNewGstNo = Col(comp, "NewGstNo", "CompNewGstNo");
-            GlobalVars.gcCompNewGstDate = Col(comp, "NewGstDate", "CompNewGstDate");
-            GlobalVars.gcCompBankName = Col(comp, "BankName", "CompBankName");
-            GlobalVars.gcCompBankBranch = Col(comp, "BankBranch", "CompBankBranch");
-            GlobalVars.gcCompBankAcNo = Col(comp, "BankAcNo", "CompBankAcNo");
-            GlobalVars.gcCompBankIFSC = Col(comp, "BankIFSC", "CompBankIFSC");
-            GlobalVars.gcCompRemarks = Col(comp, "Remarks", "CompRemarks");
-            GlobalVars.gcCompExFileNo = Col(comp, "ExFileNo", "CompExFileNo");
-            GlobalVars.gcCompExIECNo = Col(comp, "ExIECNo", "CompExIECNo");
-            GlobalVars.gcCompExRCMCNo = Col(comp, "ExRCMCNo", "CompExRCMCNo");
+            GlobalVars.gcCompAdd1 = Col(comp, "Address1");
+            GlobalVars.gcCompAdd2 = Col(comp, "Address2");
+            GlobalVars.gcCompAdd3 = Col(comp, "Address3");
+            GlobalVars.gcCompCity = MasterName("CityMst", "CityId", "CityName", comp["CityId"]);
+            GlobalVars.gcCompState = MasterName("StateMst", "StateId", "StateName", comp["StateId"]);
+            GlobalVars.gcCompCountry = MasterName("CountryMst", "CountryId", "CountryName", comp["CountryId"]);
+            GlobalVars.gcCompPinCode = Col(comp, "PinCode");
+            GlobalVars.gcCompPhoneNo = Col(comp, "PhoneNo");
+            GlobalVars.gcCompMobNo = Col(comp, "MobileNo");
+            GlobalVars.gcCompEmail = Col(comp, "EmailId");
+            GlobalVars.gcCompPAN = Col(comp, "PAN");
+            GlobalVars.gcCompCstNo = Col(comp, "CstNo");
+            GlobalVars.gcCompCstDate = Col(comp, "CstDate");
+            GlobalVars.gcCompGstNo = Col(comp, "GstNo");
+            GlobalVars.gcCompGstDate = Col(comp, "GstDate");
+            GlobalVars.gcCompNewGstNo = Col(comp, "NewGstNo");
+            GlobalVars.gcCompNewGstDate = Col(comp, "NewGstDate");
+            GlobalVars.gcCompBankName = Col(comp, "BankName");
+            GlobalVars.gcCompBankBranch = Col(comp, "BankBranch");
+            GlobalVars.gcCompBankAcNo = Col(comp, "BankAcNo");
+            GlobalVars.gcCompBankIFSC = Col(comp, "BankIFSC");
+            GlobalVars.gcCompRemarks = Col(comp, "Remarks");
+            GlobalVars.gcCompExFileNo = Col(comp, "ExFileNo");
+            GlobalVars.gcCompExIECNo = Col(comp, "ExIECNo");
+            GlobalVars.gcCompExRCMCNo = Col(comp, "ExRCMCNo");
             GlobalVars.gcIsSisterConcern = Col(comp, "IsSisterConcern");
 
             GlobalVars.FyStartDate = Extension.ToDateTime(comp["FromDate"]);
@@ -182,8 +170,8 @@ namespace GENERAL
                 if (branch != null)
                 {
                     GlobalVars.gcBranchName = Col(branch, "BranchName");
-                    GlobalVars.gcBranchGSTIN = Col(branch, "GstNo", "GSTIN");
-                    GlobalVars.gcBranchStateName = CompText(branch, "StateName", "StateMst", "StateId", "StateName");
+                    GlobalVars.gcBranchGSTIN = Col(branch, "GstNo");
+                    GlobalVars.gcBranchStateName = MasterName("StateMst", "StateId", "StateName", branch["StateId"]);
                 }
             }
         }

@@ -30,7 +30,6 @@ CREATE TABLE CompMst (
     RowHeight int NULL,
     StateId int NULL,
     ToStateId int NULL,
-    CompCode nvarchar(100) NULL,
     CityId int NULL,
     CountryId int NULL,
     FirmType nvarchar(100) NULL,
