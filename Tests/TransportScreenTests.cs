@@ -93,6 +93,7 @@ namespace Tests
         public void LrEntryAddFindEditDelete()
         {
             OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst");
             Timer answering = StartAnswering();
             using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
             {
@@ -159,6 +160,59 @@ namespace Tests
                 frm.Close();
             }
             answering.Stop();
+        }
+
+        /// <summary>
+        /// LR entry from the consignor's order: F5 in the order box lists the open order lines; the
+        /// picked line gives the LR its packages, weight and invoice value and is saved against
+        /// it; with the order taken, F5 says no order is pending.
+        /// </summary>
+        [Fact]
+        public void LrEntryFromConsignorOrder()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst");
+            int nOrd = Insert("SaleOrdMst", "OrdNo,OrdDt,AccId", "5,'20250605'," + nConsignor);
+            int nOrdDet = Insert("SaleOrdDet", "SaleOrdId,ItemId,Pcs,Box,PCase", nOrd + "," + nItem + ",10,250,5000");
+            Timer answering = StartAnswering();
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
+            {
+                mdi.Show();
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuLrEntry");
+                Click(frm, "btnAdd");
+                Pick(frm, "cboHasteId", nBranch);
+                Type(frm, "txtChlDt", "10/06/2025");
+                Pick(frm, "cboOHasteId", nOrigin);
+                Pick(frm, "cboDHasteId", nDest);
+                Pick(frm, "cboAccId", nConsignor);
+                Pick(frm, "cboDAccId", nConsignee);
+                PressF5(frm, "txtOrderNo");
+                Click(frm, "btnSave");
+                DataTable lr = Rows("Select SaleOrdDetId,OrderNo,ItemId,Pcs,Wt,TAmt from " + Db + ".dbo.SaleChlnMst where Code = 'LRCH'");
+                Assert.Equal(1, lr.Rows.Count);
+                Assert.Equal(nOrdDet, Extension.ToInt32(lr.Rows[0]["SaleOrdDetId"]));
+                Assert.Equal("5", Extension.Tostring(lr.Rows[0]["OrderNo"]));
+                Assert.Equal(nItem, Extension.ToInt32(lr.Rows[0]["ItemId"]));
+                Assert.Equal(new[] { 10d, 250d, 5000d }, new[] { "Pcs", "Wt", "TAmt" }.Select(c => Extension.ToDouble(lr.Rows[0][c])));
+
+                Click(frm, "btnAdd");
+                Pick(frm, "cboAccId", nConsignor);
+                PressF5(frm, "txtOrderNo");
+                Assert.Contains(Messages, m => m.Contains("No Order pending for this Origin"));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        static void PressF5(Form frm, string cName)
+        {
+            Control ctl = Ctl<Control>(frm, cName);
+            ctl.Focus();
+            Pump(50);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, new object[] { new KeyEventArgs(Keys.F5) });
+            Pump(500);
         }
     
         static int NewLr(int nNo, double nNetAmt)
