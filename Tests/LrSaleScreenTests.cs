@@ -23,7 +23,52 @@ namespace Tests
         static readonly string SqlPort = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
         static readonly List<string> Messages = new List<string>();
 
+        static readonly object SetupLock = new object();
+        static bool lCompanyReady;
+        static int nBook, nParty, nItem;
+
         static string Db => GlobalVars.gCurDatabase;
+
+        // The common database and one company (CompId 1, year 2025-26) with its database made by
+        // frmUpdateTables "C", a sales book, a customer and an item.
+        static void OpenTestCompany()
+        {
+            lock (SetupLock)
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-GB");
+                GlobalVars.connectionString = "Data Source=127.0.0.1," + SqlPort + ";Initial Catalog=master;User ID=sa;Password=General#2026;Encrypt=False";
+                GlobalVars.gComDatabase = ComDb;
+                GlobalVars.gComDatabaseWithPath = "C:\\GeneralData\\" + ComDb;
+                GlobalVars.gCurrUserName = "Admin";
+                string cDbName = ComDb + "Yr2025Id1";
+                if (!lCompanyReady)
+                {
+                    BaseClass.ExecuteSQL("Drop Database " + cDbName);
+                    BaseClass.ExecuteSQL("Drop Database " + ComDb);
+                    GENERAL.Program.CreateCommonTables();
+                    BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst On");
+                    BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.CompMst (CompId,CompName,FromDate,ToDate,DbName) Values (1,'LR SALE TEST CO','20250401','20260331','" + cDbName + "')");
+                    BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst Off");
+                    BaseClass.ExecuteSQL("Create Database " + cDbName);
+                    GlobalVars.gCurDatabase = cDbName;
+                    new frmUpdateTables("C").UpdateTables();
+                    nBook = Insert("AccMst", "AccName,AccType,IsActive", "'LR SALE BOOK','SALES BOOK','Y'");
+                    nParty = Insert("AccMst", "AccName,AccType,IsActive", "'LR CUSTOMER','SALES','Y'");
+                    nItem = Insert("ItemMst", "ItemName", "'FREIGHT'");
+                    lCompanyReady = true;
+                }
+                GlobalVars.gCurDatabase = cDbName;
+                GlobalVars.gnCompId = 1;
+                GENERAL.Program.OpenCompany();
+            }
+        }
+
+        // No invoices, orders or their postings left by another test.
+        static void ClearInvoices()
+        {
+            foreach (string cTable in new[] { "SaleDet", "SaleMst", "SaleOrdDet", "SaleOrdMst", "JournalMst", "AdjBillMst" })
+                BaseClass.ExecuteSQL("Delete from " + Db + ".dbo." + cTable);
+        }
 
         /// <summary>
         /// LR invoice (LSAL) from the menu: refused without a customer; its two lines taken from the
@@ -34,27 +79,8 @@ namespace Tests
         [Fact]
         public void LrInvoiceFromOrderSavedFoundEditedPrintedDeleted()
         {
-            System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-GB");
-            GlobalVars.connectionString = "Data Source=127.0.0.1," + SqlPort + ";Initial Catalog=master;User ID=sa;Password=General#2026;Encrypt=False";
-            GlobalVars.gComDatabase = ComDb;
-            GlobalVars.gComDatabaseWithPath = "C:\\GeneralData\\" + ComDb;
-            GlobalVars.gCurrUserName = "Admin";
-            string cDbName = ComDb + "Yr2025Id1";
-            BaseClass.ExecuteSQL("Drop Database " + cDbName);
-            BaseClass.ExecuteSQL("Drop Database " + ComDb);
-            GENERAL.Program.CreateCommonTables();
-            BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst On");
-            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.CompMst (CompId,CompName,FromDate,ToDate,DbName) Values (1,'LR SALE TEST CO','20250401','20260331','" + cDbName + "')");
-            BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst Off");
-            BaseClass.ExecuteSQL("Create Database " + cDbName);
-            GlobalVars.gCurDatabase = cDbName;
-            new frmUpdateTables("C").UpdateTables();
-            GlobalVars.gnCompId = 1;
-            GENERAL.Program.OpenCompany();
-
-            int nBook = Insert("AccMst", "AccName,AccType,IsActive", "'LR SALE BOOK','SALES BOOK','Y'");
-            int nParty = Insert("AccMst", "AccName,AccType,IsActive", "'LR CUSTOMER','SALES','Y'");
-            int nItem = Insert("ItemMst", "ItemName", "'FREIGHT'");
+            OpenTestCompany();
+            ClearInvoices();
             int nOrd = Insert("SaleOrdMst", "OrdNo,OrdDt,AccId", "1,'20250601'," + nParty);
             Insert("SaleOrdDet", "SaleOrdId,ItemId,Pcs,Rate,RateApp", nOrd + "," + nItem + ",10,100,'Pcs'");
             Insert("SaleOrdDet", "SaleOrdId,ItemId,Pcs,Rate,RateApp", nOrd + "," + nItem + ",5,40,'Pcs'");
@@ -134,6 +160,48 @@ namespace Tests
             }
             answering.Stop();
             Assert.DoesNotContain(Messages, m => m.Contains("xception"));
+        }
+
+        /// <summary>
+        /// A cash LR invoice: the mode closes it (status C), and its journal entry and bill go to
+        /// the cash account instead of the customer.
+        /// </summary>
+        [Fact]
+        public void LrInvoiceInCashPostedToCashAccount()
+        {
+            OpenTestCompany();
+            ClearInvoices();
+            int nOrd = Insert("SaleOrdMst", "OrdNo,OrdDt,AccId", "2,'20250601'," + nParty);
+            Insert("SaleOrdDet", "SaleOrdId,ItemId,Pcs,Rate,RateApp", nOrd + "," + nItem + ",3,50,'Pcs'");
+
+            Timer answering = StartAnswering(Messages, t => DialogResult.Yes, () => -1);
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
+            {
+                mdi.Show();
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuLRInvoice");
+                Click(frm, "btnAdd");
+                Pick(frm, "cboBookId", nBook);
+                Type(frm, "txtInvDt", "16/06/2025");
+                Pick(frm, "cboAccId", nParty);
+                Type(frm, "cboMode", "Cash");
+                Type(frm, "cboFromOrdChl", "Order");
+                Click(frm, "btnSave");
+                frm.Close();
+            }
+            answering.Stop();
+
+            DataTable sale = Rows("Select SaleId,Status,NetAmt from " + Db + ".dbo.SaleMst where Code = 'LSAL'");
+            Assert.Equal(1, sale.Rows.Count);
+            int nSaleId = Extension.ToInt32(sale.Rows[0]["SaleId"]);
+            Assert.Equal("C", Extension.Tostring(sale.Rows[0]["Status"]));
+            Assert.Equal(150d, Extension.ToDouble(sale.Rows[0]["NetAmt"]));
+            int nCash = Extension.ToInt32(BaseClass.ExecScalar("Select AccId from " + Db + ".dbo.AccMst where AccName = 'CASH A/C'"));
+            Assert.NotEqual(0, nCash);
+            DataTable journal = Rows("Select DrAcId,CrAcId,Amount from " + Db + ".dbo.JournalMst where Code = 'LSAL' and RecordId = " + nSaleId);
+            Assert.Equal(new[] { nCash, nBook }, new[] { "DrAcId", "CrAcId" }.Select(c => Extension.ToInt32(journal.Rows[0][c])));
+            Assert.Equal(150d, Extension.ToDouble(journal.Rows[0]["Amount"]));
+            Assert.Equal(nCash, Extension.ToInt32(BaseClass.ExecScalar("Select DrAcId from " + Db + ".dbo.AdjBillMst where Code = 'LSAL' and RecordId = " + nSaleId)));
         }
     }
 }
