@@ -368,11 +368,6 @@ namespace Tests
                 Assert.Contains(Messages, m => m.Contains("This LR Already Found In Current Transaction"));
                 Click(frm, "btnCancel");
                 Assert.Equal(0, Rows("Select LRUnLoadId from " + Db + ".dbo.LRUnLoadMst").Rows.Count);
-                // (Cancel brings the saved unload back through View, which leaves the grid
-                // read-only; the screen is opened again for the next one.)
-                frm.Close();
-                Pump();
-                frm = OpenFromMdiMenu(mdi, "mnuLRUnLoad");
 
                 Click(frm, "btnAdd");
                 Pick(frm, "cboHasteId", nBranch);
