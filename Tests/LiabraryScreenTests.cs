@@ -23,7 +23,7 @@ namespace Tests
     {
         const string ComDb = "LiabScrTest";
         static readonly string SqlPort = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
-        const string MySqlConn = "Server=127.0.0.1;Port=3306;Database=mobileapp;Uid=mobileapp;Pwd=Mobile#2026;SslMode=None";
+        static readonly string MySqlConn = "Server=127.0.0.1;Port=" + (Environment.GetEnvironmentVariable("MYSQL_PORT") ?? "3306") + ";Database=mobileapp;Uid=mobileapp;Pwd=Mobile#2026;SslMode=None";
         static readonly object SetupLock = new object();
         // frmCompMst ends the program after it saves; its runs go in a child test process.
         const string CompMstChild = "LIAB_COMPMST_CHILD";
