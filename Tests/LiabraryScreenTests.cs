@@ -458,28 +458,65 @@ namespace Tests
         }
 
         /// <summary>
-        /// Data Transfer on Mobile: the sale register of the company goes to the mobile app's
-        /// saleregmst in MariaDB, replacing what was there, and its upload time is stamped.
+        /// Data Transfer on Mobile from the menu, on a company with the sample masters and a sale,
+        /// a purchase, their bills and journal rows and an inward challan partly sent out: each
+        /// transfer lands in the mobile app's tables in MariaDB for the company's entry e-mail
+        /// (sale register, ledger annexure, account users, items, sale and purchase outstanding,
+        /// inward/outward detail and summary), replacing what was there, with its upload time.
         /// </summary>
         [Fact]
-        public void SaleRegisterGoesToMobileApp()
+        public void TransferSendsTheCompanysDataToMobileApp()
         {
             Process.Start("bash", Path.Combine(RepoRoot(), "stubs", "mobileapp", "start.sh")).WaitForExit();
             OpenTestCompany();
-            int nParty = NewAccount("LIAB MOBILE PARTY", "CUSTOMER");
-            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleMst");
-            BaseClass.ExecuteSQL("Insert into " + GlobalVars.gCurDatabase + ".dbo.SaleMst (InvNo,InvChr,InvDt,AccId,TAmt,NetAmt,FinalAmt,Code,Entry) " +
-                "Values (7,'A','20250610'," + nParty + ",1000,1180,1180,'SALE','SALE')");
+            string D = GlobalVars.gCurDatabase + ".dbo.";
+            var csb = new System.Data.SqlClient.SqlConnectionStringBuilder(GlobalVars.connectionString) { InitialCatalog = GlobalVars.gCurDatabase };
+            using (var cn = new System.Data.SqlClient.SqlConnection(csb.ConnectionString))
+            {
+                cn.Open();
+                foreach (string cBatch in frmUpdateTables.SplitBatches(File.ReadAllText(Path.Combine(RepoRoot(), "001_Liabrary", "src", "Sql", "SampleData.sql"))))
+                    using (var cmd = new System.Data.SqlClient.SqlCommand(cBatch, cn)) cmd.ExecuteNonQuery();
+            }
+            Func<string, int> Id = cSql => Extension.ToInt32(BaseClass.ExecScalar(cSql));
+            int nCust = Id("Select AccId from " + D + "AccMst where AccName = 'RAMESH TRADERS'");
+            int nSupp = Id("Select AccId from " + D + "AccMst where AccName = 'SHREE SUPPLIERS'");
+            int nSaleBook = Id("Select AccId from " + D + "AccMst where AccName = 'SALES A/C'");
+            int nPurcBook = Id("Select AccId from " + D + "AccMst where AccName = 'PURCHASE A/C'");
+            int nItem = Id("Select min(ItemId) from " + D + "ItemMst where IsActive = 'Y'");
+            foreach (string cTable in new[] { "SaleDet", "SaleMst", "PurcDet", "PurcMst", "AdjBillMst", "JournalMst", "SaleChlnDet", "SaleChlnMst", "PurcChlnDet", "PurcChlnMst" })
+                BaseClass.ExecuteSQL("Delete from " + D + cTable);
+            BaseClass.ExecuteSQL("Insert into " + D + "SaleMst (InvNo,InvChr,InvDt,AccId,BookId,TAmt,TSGstAmt,TCGstAmt,NetAmt,FinalAmt,Code,Entry,DueDays) " +
+                "Values (7,'A','20250610'," + nCust + "," + nSaleBook + ",1000,90,90,1180,1180,'SALE','SALE',30)");
+            int nSale = Id("Select max(SaleId) from " + D + "SaleMst");
+            BaseClass.ExecuteSQL("Insert into " + D + "SaleDet (SaleId,ItemId,Pcs,Qty,Rate,Amt,GstGAmt) Values (" + nSale + "," + nItem + ",2,10,60,600,600),(" + nSale + "," + nItem + ",1,8,50,400,400)");
+            BaseClass.ExecuteSQL("Insert into " + D + "PurcMst (SerialNo,SerialChr,SerialDt,InvNo,InvDt,AccId,BookId,TAmt,NetAmt,FinalAmt,Code,Entry,DueDays) " +
+                "Values (3,'','20250605','P-21','20250605'," + nSupp + "," + nPurcBook + ",800,944,944,'PURC','PURC',30)");
+            int nPurc = Id("Select max(PurcId) from " + D + "PurcMst");
+            BaseClass.ExecuteSQL("Insert into " + D + "AdjBillMst (Entry,Code,Mode,BillNoChr,Date,Amount,DrAcId,CrAcId,RecordId,VouNo) Values " +
+                "('SALE','SALE','RCPT','7A','20250610',1180," + nCust + "," + nSaleBook + "," + nSale + ",7)," +
+                "('PURC','PURC','PMNT','P-21','20250605',944," + nPurcBook + "," + nSupp + "," + nPurc + ",3)");
+            BaseClass.ExecuteSQL("Insert into " + D + "JournalMst (RecordId,Entry,Code,VouNo,Date,DrAcId,CrAcId,Amount) Values " +
+                "(" + nSale + ",'SALE','SALE',7,'20250610'," + nCust + "," + nSaleBook + ",1180),(" + nPurc + ",'PURC','PURC',3,'20250605'," + nPurcBook + "," + nSupp + ",944)");
+            BaseClass.ExecuteSQL("Insert into " + D + "PurcChlnMst (SerialNo,SerialChr,SerialDt,ChlNo,ChlDt,AccId,BookId,Code,Entry,NetAmt) Values (5,'','20250601',11,'20250601'," + nSupp + "," + nPurcBook + ",'PCHL','PCHL',0)");
+            int nInw = Id("Select max(PurcChlnId) from " + D + "PurcChlnMst");
+            BaseClass.ExecuteSQL("Insert into " + D + "PurcChlnDet (PurcChlnId,ItemId,Pcs,Qty,Weight,Rate) Values (" + nInw + "," + nItem + ",20,20,100,0)");
+            int nInwDet = Id("Select max(PurcChlnDetId) from " + D + "PurcChlnDet");
+            BaseClass.ExecuteSQL("Insert into " + D + "SaleChlnMst (ChlNo,ChlDt,AccId,Code,Entry) Values (4,'20250620'," + nSupp + ",'SCHL','SCHL')");
+            int nOut = Id("Select max(SaleChlnId) from " + D + "SaleChlnMst");
+            BaseClass.ExecuteSQL("Insert into " + D + "SaleChlnDet (SaleChlnId,PurcChlnDetId,ItemId,Pcs,Qty,Weight) Values (" + nOut + "," + nInwDet + "," + nItem + ",5,5,25)");
 
+            const string Email = "liabtest@mobile";
+            string[] aTables = { "saleregmst", "purcregmst", "annexuremst", "itemmst", "saleosmst", "purcosmst", "coldmst", "coldstksummst" };
             int nRemoteComp;
             using (var cn = new MySqlConnection(MySqlConn))
             {
                 cn.Open();
-                new MySqlCommand("Delete from compmst where entryemail = 'liabtest@mobile'; Delete from saleregmst where entryemail = 'liabtest@mobile'; " +
-                    "Delete from entryupdatemst where entryemail = 'liabtest@mobile'; " +
-                    "Insert into compmst (entryemail,compname,compyeardbname,compmaindb) Values ('liabtest@mobile','LIAB TEST CO','" + GlobalVars.gCurDatabase + "','" + ComDb + "'); " +
-                    "Insert into saleregmst (EntryEmail,CompId,InvNo) Select 'liabtest@mobile', compid, 99 from compmst where entryemail = 'liabtest@mobile'", cn).ExecuteNonQuery();
-                nRemoteComp = Convert.ToInt32(new MySqlCommand("Select compid from compmst where entryemail = 'liabtest@mobile'", cn).ExecuteScalar());
+                string cClear = "Delete from compmst where entryemail = '" + Email + "'; Delete from entryupdatemst where entryemail = '" + Email + "'; Delete from users where entryemail = '" + Email + "'; ";
+                foreach (string cTable in aTables)
+                    cClear += "Delete from " + cTable + " where entryemail = '" + Email + "'; ";
+                new MySqlCommand(cClear + "Insert into compmst (entryemail,compname,compyeardbname,compmaindb) Values ('" + Email + "','LIAB TEST CO','" + GlobalVars.gCurDatabase + "','" + ComDb + "'); " +
+                    "Insert into saleregmst (EntryEmail,CompId,InvNo) Select '" + Email + "', compid, 99 from compmst where entryemail = '" + Email + "'", cn).ExecuteNonQuery();
+                nRemoteComp = Convert.ToInt32(new MySqlCommand("Select compid from compmst where entryemail = '" + Email + "'", cn).ExecuteScalar());
             }
 
             Timer answering = StartAnswering();
@@ -488,25 +525,49 @@ namespace Tests
                 var frm = OpenFromMenu<frmTransferMobileAppData>(mdi, "mnuDataTransferOnMobile");
                 Ctl<MaskedTextBox>(frm, "txtFDate").Text = "01/04/2025";
                 Ctl<MaskedTextBox>(frm, "txtTDate").Text = "31/03/2026";
-                Ctl<CheckBox>(frm, "chkSaleReg").Checked = true;
+                Ctl<MaskedTextBox>(frm, "txtAsOnDate").Text = "30/06/2025";
                 Ctl<Button>(frm, "btnTransfer").PerformClick();
                 Pump();
                 frm.Close();
             }
             answering.Stop();
 
-            Assert.Contains(Messages, m => m.Contains("Upload Sale Register Data Successfully"));
+            Assert.Contains(Messages, m => m.Contains("Upload Sale Register Data Successfully") && m.Contains("Upload InwOutSumm Data Successfully"));
             using (var cn = new MySqlConnection(MySqlConn))
             {
                 cn.Open();
-                var tbl = new DataTable();
-                new MySqlDataAdapter("Select CompId,InvNo,InvChr,AccName,BillAmt,CompName from saleregmst where entryemail = 'liabtest@mobile'", cn).Fill(tbl);
-                Assert.Equal(1, tbl.Rows.Count);
-                Assert.Equal(nRemoteComp, Convert.ToInt32(tbl.Rows[0]["CompId"]));
-                Assert.Equal(7, Convert.ToInt32(tbl.Rows[0]["InvNo"]));
-                Assert.Equal("LIAB MOBILE PARTY", tbl.Rows[0]["AccName"].ToString());
-                Assert.Equal(1180m, Convert.ToDecimal(tbl.Rows[0]["BillAmt"]));
-                Assert.Equal(1, Convert.ToInt32(new MySqlCommand("Select count(*) from entryupdatemst where entryemail = 'liabtest@mobile' and reportname = 'saleregmst'", cn).ExecuteScalar()));
+                Func<string, DataTable> Remote = cTable =>
+                {
+                    var tbl = new DataTable();
+                    new MySqlDataAdapter("Select * from " + cTable + " where entryemail = '" + Email + "'", cn).Fill(tbl);
+                    return tbl;
+                };
+                DataTable reg = Remote("saleregmst");
+                Assert.Equal(1, reg.Rows.Count);
+                Assert.Equal(nRemoteComp, Convert.ToInt32(reg.Rows[0]["CompId"]));
+                Assert.Equal(7, Convert.ToInt32(reg.Rows[0]["InvNo"]));
+                Assert.Equal("RAMESH TRADERS", reg.Rows[0]["AccName"].ToString());
+                Assert.Equal(1180m, Convert.ToDecimal(reg.Rows[0]["BillAmt"]));
+                Assert.Equal(18m, Convert.ToDecimal(reg.Rows[0]["Qty"]));
+                DataRow ledger = Remote("annexuremst").AsEnumerable().Single(r => r["AccName"].ToString() == "RAMESH TRADERS");
+                Assert.Equal(1180m, Convert.ToDecimal(ledger["DrAmt"]));
+                Assert.Equal("Dr", ledger["CrDr"].ToString());
+                DataTable users = Remote("users");
+                Assert.Equal("Client", users.AsEnumerable().Single(r => r["Accname"].ToString() == "RAMESH TRADERS")["Accrights"].ToString());
+                Assert.Equal("Agent", users.AsEnumerable().Single(r => r["Accname"].ToString() == "MAHESH BROKER")["Accrights"].ToString());
+                DataTable items = Remote("itemmst");
+                Assert.Equal(Id("Select count(*) from " + D + "ItemMst where IsActive = 'Y'"), items.Rows.Count);
+                Assert.All(items.AsEnumerable(), r => Assert.Equal("PCS", r["UnitName"].ToString()));
+                DataTable saleOs = Remote("saleosmst");
+                Assert.Equal("7A", saleOs.Rows.Cast<DataRow>().Single()["InvNoChr"].ToString());
+                Assert.Equal(1180m, Convert.ToDecimal(saleOs.Rows[0]["BalAmt"]));
+                DataTable purcOs = Remote("purcosmst");
+                Assert.Equal("P-21", purcOs.Rows.Cast<DataRow>().Single()["InvNoChr"].ToString());
+                Assert.Equal(944m, Convert.ToDecimal(purcOs.Rows[0]["BalAmt"]));
+                Assert.Equal(5m, Convert.ToDecimal(Remote("coldmst").Rows.Cast<DataRow>().Single()["OutQty"]));
+                Assert.Equal(15m, Convert.ToDecimal(Remote("coldstksummst").Rows.Cast<DataRow>().Single()["BalQty"]));
+                Assert.Equal(new[] { "annexuremst", "coldmst", "coldstksummst", "itemmst", "purcosmst", "saleosmst", "saleregmst", "users" },
+                    Remote("entryupdatemst").AsEnumerable().Select(r => r["reportname"].ToString()).OrderBy(n => n).ToArray());
             }
         }
     }

@@ -171,7 +171,7 @@ namespace Liabrary
                                             if (dr1["IGSTPer"].ToDouble() > 0) { v_IGSTPer = dr1["IGSTPer"].ToDouble(); } else { v_IGSTPer = 0; }
                                             if (dr1["Cut"].ToDouble() > 0) { v_Cut = dr1["Cut"].ToDouble(); } else { v_Cut = 0; }
 
-                                            if (dr1["UnitName"].ToString().Trim() != "") { v_Unit = ToMySqlLiteral(dr1["UnitName"].Tostring().Trim()); } else { v_Unit = ""; }
+                                            if (dr1["UnitName"].ToString().Trim() != "") { v_Unit = dr1["UnitName"].Tostring().Trim(); } else { v_Unit = ""; }
                                             string ItemGrpname = ToMySqlLiteral(dr1["ItemGrpname"].Tostring().Trim());
 
                                             // Each row ends with a comma. For example, two items
@@ -377,7 +377,7 @@ namespace Liabrary
                                             if (dr1["CGSTPer"].ToDouble() > 0) { v_CGSTPer = dr1["CGSTPer"].ToDouble(); } else { v_CGSTPer = 0; }
                                             if (dr1["IGSTPer"].ToDouble() > 0) { v_IGSTPer = dr1["IGSTPer"].ToDouble(); } else { v_IGSTPer = 0; }
 
-                                            if (dr1["UnitName"].ToString().Trim() != "") { v_Unit = ToMySqlLiteral(dr1["UnitName"].Tostring().Trim()); } else { v_Unit = ""; }
+                                            if (dr1["UnitName"].ToString().Trim() != "") { v_Unit = dr1["UnitName"].Tostring().Trim(); } else { v_Unit = ""; }
 
 
                                             USQry = USQry + "(" + ItemId.ToString() + "," + ItemName + "," + ItemGrpname + "," + ItemCode + "," + v_Mrp.ToString() + "," + v_PackPer.ToString() + "," + v_RatePerUnit.ToString() + "," + v_RSaleRate.ToString() + "," + v_WSaleRate.ToString()

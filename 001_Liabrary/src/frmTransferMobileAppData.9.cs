@@ -33,30 +33,23 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// Runs each ticked transfer in turn; General or Strong picks the register and product
-        /// transfers of that kind.
+        /// The caller the transfers name ("for the caller to show", "the caller still sees the
+        /// failure"): each transfer of this program's kind (General) in the order of the pieces,
+        /// then the collected SuccessMsg once. A transfer's failure is shown by the transfer and
+        /// stops the ones after it.
         /// </summary>
         private void btnTransfer_Click(object sender, EventArgs e)
         {
             SuccessMsg = "";
-            if (chkSaleReg.Checked)
-            {
-                if (optStrong.Checked) TranferStrongSaleReg(); else TranferGeneralSaleReg();
-            }
-            if (chkPurcReg.Checked)
-            {
-                if (optStrong.Checked) TranferStrongPurcReg(); else TranferGeneralPurcReg();
-            }
-            if (chkAnnexure.Checked) TransferAnnexuer();
-            if (chkAccMst.Checked) TransferAccountMasterData();
-            if (chkItemMst.Checked)
-            {
-                if (optStrong.Checked) TransferProductMasterData_Strong(); else TransferProductMasterData_General();
-            }
-            if (chkSaleOs.Checked) TransferSaleOutstanding();
-            if (chkPurcOs.Checked) TransferPurcOutstanding();
-            if (chkInwOutDet.Checked) TransferInwOutDet();
-            if (chkInwOutSumm.Checked) TransferInwOutSumm();
+            TranferGeneralSaleReg();
+            TranferGeneralPurcReg();
+            TransferAnnexuer();
+            TransferAccountMasterData();
+            TransferProductMasterData_General();
+            TransferSaleOutstanding();
+            TransferPurcOutstanding();
+            TransferInwOutDet();
+            TransferInwOutSumm();
             if (SuccessMsg.Trim() != "")
             {
                 MessageBox.Show(SuccessMsg, "Alert Message!");
