@@ -177,6 +177,17 @@ namespace Tests
             Pump(100);
         }
 
+        // One box left as the user tabs out of it: its Validating (the binding writes) and, unless
+        // cancelled, its Validated.
+        static void Leave(Control ctl)
+        {
+            var e = new System.ComponentModel.CancelEventArgs();
+            typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, new object[] { e });
+            if (!e.Cancel)
+                typeof(Control).GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, new object[] { EventArgs.Empty });
+            Pump(100);
+        }
+
         static void Click(Form frm, string cButton)
         {
             ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
@@ -302,10 +313,13 @@ namespace Tests
 
                 Click(frm, "btnAdd");
                 Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nCash;
+                Leave(Ctl<ComboBox>(frm, "cboBookId"));
                 Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Leave(Ctl<ComboBox>(frm, "cboAccId"));
                 Ctl<MaskedTextBox>(frm, "txtDate").Text = "15/06/2025";
+                Leave(Ctl<MaskedTextBox>(frm, "txtDate"));
                 Ctl<TextBox>(frm, "txtAmount").Text = "500";
-                Leave(frm);
+                Leave(Ctl<TextBox>(frm, "txtAmount"));
                 Click(frm, "btnSave");
 
                 DataTable bank = Rows("Select BankId,Voucher,Amount,AccId,BookId from " + GlobalVars.gCurDatabase + ".dbo.BankMst where Mode = 'CVP' and AccId = " + nParty);
@@ -343,7 +357,7 @@ namespace Tests
 
                 Click(frm, "btnEdit");
                 Ctl<TextBox>(frm, "txtAmount").Text = "750";
-                Leave(frm);
+                Leave(Ctl<TextBox>(frm, "txtAmount"));
                 Click(frm, "btnSave");
                 journal = Rows(cJournal);
                 Assert.Equal(1, journal.Rows.Count);
@@ -375,17 +389,21 @@ namespace Tests
 
                 Click(frm, "btnAdd");
                 Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBank;
+                Leave(Ctl<ComboBox>(frm, "cboBookId"));
                 Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Leave(Ctl<ComboBox>(frm, "cboAccId"));
                 Ctl<MaskedTextBox>(frm, "txtDate").Text = "20/07/2025";
+                Leave(Ctl<MaskedTextBox>(frm, "txtDate"));
                 Ctl<TextBox>(frm, "txtAmount").Text = "1200";
-                Leave(frm);
+                Leave(Ctl<TextBox>(frm, "txtAmount"));
                 Click(frm, "btnSave");
                 Assert.Contains(Messages, m => m.Contains("Cheque number or Date is missing"));
                 Assert.Equal(0, Rows("Select BankId from " + GlobalVars.gCurDatabase + ".dbo.BankMst where Mode = 'BVR' and AccId = " + nParty).Rows.Count);
 
                 Ctl<TextBox>(frm, "txtChqNo").Text = "123456";
+                Leave(Ctl<TextBox>(frm, "txtChqNo"));
                 Ctl<MaskedTextBox>(frm, "txtChqDate").Text = "20/07/2025";
-                Leave(frm);
+                Leave(Ctl<MaskedTextBox>(frm, "txtChqDate"));
                 Click(frm, "btnSave");
                 DataTable journal = Rows("Select JournalMst.DrAcId,JournalMst.CrAcId,JournalMst.Amount,JournalMst.Cheque from " + GlobalVars.gCurDatabase + ".dbo.JournalMst " +
                     "join " + GlobalVars.gCurDatabase + ".dbo.BankMst on BankMst.BankId = JournalMst.RecordId where JournalMst.Code = 'BVR' and BankMst.AccId = " + nParty);
@@ -401,8 +419,10 @@ namespace Tests
         // grdBankDet has no bill list yet (ZalverioDataGridView); the lines are put as that list
         // would.
         /// <summary>
-        /// Bank payment (BVP) adjusting two purchase bills: the lines keep their bills, the voucher
-        /// lists the bill numbers, and the journal row carries them.
+        /// Bank payment (BVP) adjusting two purchase bills: with no amount typed, leaving the amount
+        /// box makes the voucher amount the adjusted total and shows it, adjusted and unadjusted
+        /// in the header; the lines keep their bills, the voucher lists the bill numbers, and the
+        /// journal row carries them.
         /// </summary>
         [Fact]
         public void BankPaymentAdjustsTwoBills()
@@ -419,12 +439,15 @@ namespace Tests
                 var frm = OpenFromMenu<frmBankEntry>(mdi, "mnuBankPayment");
                 Click(frm, "btnAdd");
                 Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBank;
+                Leave(Ctl<ComboBox>(frm, "cboBookId"));
                 Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Leave(Ctl<ComboBox>(frm, "cboAccId"));
                 Ctl<MaskedTextBox>(frm, "txtDate").Text = "25/06/2025";
+                Leave(Ctl<MaskedTextBox>(frm, "txtDate"));
                 Ctl<TextBox>(frm, "txtChqNo").Text = "654321";
+                Leave(Ctl<TextBox>(frm, "txtChqNo"));
                 Ctl<MaskedTextBox>(frm, "txtChqDate").Text = "25/06/2025";
-                Ctl<TextBox>(frm, "txtAmount").Text = "700";
-                Leave(frm);
+                Leave(Ctl<MaskedTextBox>(frm, "txtChqDate"));
                 // The bills as the grid's bill list puts them on its lines.
                 var bsDet = (BindingSource)typeof(frmBankEntry).GetField("bindingSourceDet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
                 var voucher = (Liabrary.Models.BankMst.BankMst)((BindingSource)bsDet.DataSource).Current;
@@ -437,6 +460,10 @@ namespace Tests
                 Ctl<DataGridView>(frm, "grdBankDet").AllowUserToAddRows = false;
                 bsDet.ResetBindings(false);
                 Pump();
+                Leave(Ctl<TextBox>(frm, "txtAmount"));
+                Assert.Equal(700d, Extension.ToDouble(Ctl<TextBox>(frm, "txtAmount").Text));
+                Assert.Equal(700d, Extension.ToDouble(Ctl<TextBox>(frm, "txtAdjAmt").Text));
+                Assert.Equal(0d, Extension.ToDouble(Ctl<TextBox>(frm, "txtUnAdjAmt").Text));
                 Click(frm, "btnSave");
 
                 DataTable bank = Rows("Select BankId,AdjBills from " + GlobalVars.gCurDatabase + ".dbo.BankMst where Mode = 'BVP' and AccId = " + nParty);
@@ -570,5 +597,6 @@ namespace Tests
                     Remote("entryupdatemst").AsEnumerable().Select(r => r["reportname"].ToString()).OrderBy(n => n).ToArray());
             }
         }
+
     }
 }

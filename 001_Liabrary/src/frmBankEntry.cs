@@ -324,7 +324,7 @@ namespace Liabrary
                 ((Models.BankMst.BankMst)bindingSource.Current).UnAdjAmt = Extension.ToDouble(Extension.ToDouble(txtAmount.Text) - ((lAdjAmt) + (lAcEfctTotAdd)));
                 // Refreshes the bound header controls so they show the new Amount, AdjAmt and
                 // UnAdjAmt.
-                bindingSource.ResetCurrentItem();
+                bindingSource.ResetBindings(false);
             }
         }
 
