@@ -489,7 +489,8 @@ namespace Tests
         /// a purchase, their bills and journal rows and an inward challan partly sent out: each
         /// transfer lands in the mobile app's tables in MariaDB for the company's entry e-mail
         /// (sale register, ledger annexure, account users, items, sale and purchase outstanding,
-        /// inward/outward detail and summary), replacing what was there, with its upload time.
+        /// inward/outward detail and summary), replacing what was there, with its upload time; the
+        /// sale outstanding counts the receipts up to the as-on date only.
         /// </summary>
         [Fact]
         public void TransferSendsTheCompanysDataToMobileApp()
@@ -522,6 +523,13 @@ namespace Tests
             BaseClass.ExecuteSQL("Insert into " + D + "AdjBillMst (Entry,Code,Mode,BillNoChr,Date,Amount,DrAcId,CrAcId,RecordId,VouNo) Values " +
                 "('SALE','SALE','RCPT','7A','20250610',1180," + nCust + "," + nSaleBook + "," + nSale + ",7)," +
                 "('PURC','PURC','PMNT','P-21','20250605',944," + nPurcBook + "," + nSupp + "," + nPurc + ",3)");
+            // Receipts against the sale bill: one up to the as-on date, one after it.
+            int nSaleBill = Id("Select AdjBillId from " + D + "AdjBillMst where BillNoChr = '7A'");
+            foreach (string cDate in new[] { "20250620", "20250705" })
+            {
+                BaseClass.ExecuteSQL("Insert into " + D + "BankMst (Entry,Mode,Voucher,Date,AccId,Amount) Values ('CASH','CVR',1,'" + cDate + "'," + nCust + "," + (cDate == "20250620" ? 500 : 100) + ")");
+                BaseClass.ExecuteSQL("Insert into " + D + "BankDet (BankId,AdjBillId,AdjAmt) Values (" + Id("Select max(BankId) from " + D + "BankMst") + "," + nSaleBill + "," + (cDate == "20250620" ? 500 : 100) + ")");
+            }
             BaseClass.ExecuteSQL("Insert into " + D + "JournalMst (RecordId,Entry,Code,VouNo,Date,DrAcId,CrAcId,Amount) Values " +
                 "(" + nSale + ",'SALE','SALE',7,'20250610'," + nCust + "," + nSaleBook + ",1180),(" + nPurc + ",'PURC','PURC',3,'20250605'," + nPurcBook + "," + nSupp + ",944)");
             BaseClass.ExecuteSQL("Insert into " + D + "PurcChlnMst (SerialNo,SerialChr,SerialDt,ChlNo,ChlDt,AccId,BookId,Code,Entry,NetAmt) Values (5,'','20250601',11,'20250601'," + nSupp + "," + nPurcBook + ",'PCHL','PCHL',0)");
@@ -555,7 +563,9 @@ namespace Tests
                 Ctl<MaskedTextBox>(frm, "txtAsOnDate").Text = "30/06/2025";
                 Ctl<Button>(frm, "btnTransfer").PerformClick();
                 Pump();
-                frm.Close();
+                Ctl<Button>(frm, "btnClose").PerformClick();
+                Pump();
+                Assert.True(frm.IsDisposed);
             }
             answering.Stop();
 
@@ -587,7 +597,8 @@ namespace Tests
                 Assert.All(items.AsEnumerable(), r => Assert.Equal("PCS", r["UnitName"].ToString()));
                 DataTable saleOs = Remote("saleosmst");
                 Assert.Equal("7A", saleOs.Rows.Cast<DataRow>().Single()["InvNoChr"].ToString());
-                Assert.Equal(1180m, Convert.ToDecimal(saleOs.Rows[0]["BalAmt"]));
+                Assert.Equal(500m, Convert.ToDecimal(saleOs.Rows[0]["RecAmt"]));
+                Assert.Equal(680m, Convert.ToDecimal(saleOs.Rows[0]["BalAmt"]));
                 DataTable purcOs = Remote("purcosmst");
                 Assert.Equal("P-21", purcOs.Rows.Cast<DataRow>().Single()["InvNoChr"].ToString());
                 Assert.Equal(944m, Convert.ToDecimal(purcOs.Rows[0]["BalAmt"]));
