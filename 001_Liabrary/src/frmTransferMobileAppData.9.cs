@@ -6,7 +6,7 @@ namespace Liabrary
     /// <summary>
     /// The parts of frmTransferMobileAppData that its first-commit pieces call but do not hold:
     /// the constructor, the dates and messages shared by the transfers, the connection to the
-    /// mobile app's MySQL database and the button that runs the chosen transfers.
+    /// mobile app's MySQL database and the button that runs the transfers.
     /// </summary>
     public partial class frmTransferMobileAppData : BaseForm
     {
@@ -15,7 +15,7 @@ namespace Liabrary
         private DateTime TDate;
         private DateTime AsonDate;
 
-        // Each transfer appends its outcome; shown once all chosen transfers have run.
+        // Each transfer appends its outcome; shown once the transfers have run.
         private string SuccessMsg = "";
 
         // The mobile app's MySQL database, named by the setting read into GlobalVars.
