@@ -819,8 +819,14 @@ namespace Transaction
             this.cboLocalOgs.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "LocalOgs", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cboTransportId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "TransportId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtLrNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "LrNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtLrDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "LrDt", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "", "dd/MM/yyyy"));
+            this.cboStationId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "StationId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cboHasteId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "HasteId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtPtyRefNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "PtyRefNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cboCurrencyId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "CurrencyId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtCurrencyRate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "CurrencyRate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtCurrencyAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "CurrencyAmt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtRemarks.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Remarks", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.EntityName = "SaleInqMst";
             this.Name = "frmSaleInquiryMst";
             this.Text = "Sale Inquiry";

@@ -1575,7 +1575,13 @@ CREATE TABLE SaleInqMst (
     MdfBy int NULL,
     MdfDate datetime NULL,
     IsPrint nvarchar(10) NULL,
-    TransportId int NULL
+    TransportId int NULL,
+    CurrencyRate float NULL,
+    HasteId int NULL,
+    LrDt datetime NULL,
+    PtyRefNo nvarchar(50) NULL,
+    Remarks nvarchar(500) NULL,
+    StationId int NULL
 )
 
 GO
@@ -1629,6 +1635,7 @@ CREATE TABLE SaleOrdMst (
     Entry nvarchar(20) NULL,
     HasteId int NULL,
     LocalOgs nvarchar(20) NULL,
+    LrDt datetime NULL,
     LrNo nvarchar(50) NULL,
     OrdChr nvarchar(20) NULL,
     OrdDt datetime NULL,

@@ -25,6 +25,12 @@ namespace Transaction.Models.SaleInqMst
         public double? RatePerUnit { get; set; }
         public double? SGstAmt { get; set; }
         public double? SGstPer { get; set; }
+        public int? ItemId { get; set; }
+        public double? Box { get; set; }
+        public double? Mrp { get; set; }
+        public double? MstRate { get; set; }
+        public double? PCase { get; set; }
+        public double? Pcs { get; set; }
 
         public virtual SaleInqMst SaleInq { get; set; }
     }

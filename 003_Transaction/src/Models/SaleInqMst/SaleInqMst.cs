@@ -34,6 +34,12 @@ namespace Transaction.Models.SaleInqMst
         public double? TIGstAmt { get; set; }
         public double? TSGstAmt { get; set; }
         public int? TransportId { get; set; }
+        public double? CurrencyRate { get; set; }
+        public int? HasteId { get; set; }
+        public DateTime? LrDt { get; set; }
+        public string PtyRefNo { get; set; }
+        public string Remarks { get; set; }
+        public int? StationId { get; set; }
 
         public virtual ICollection<SaleInqDet> SaleInqDet { get; set; }
     }

@@ -23,6 +23,7 @@ namespace Transaction.Models.SaleOrdMst
         public string Entry { get; set; }
         public int? HasteId { get; set; }
         public string LocalOgs { get; set; }
+        public DateTime? LrDt { get; set; }
         public string LrNo { get; set; }
         public string OrdChr { get; set; }
         public DateTime? OrdDt { get; set; }
