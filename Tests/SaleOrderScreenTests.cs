@@ -159,6 +159,9 @@ namespace Tests
                 grd.BeginEdit(true);
                 grd.EditingControl.Text = Convert.ToString(oValue, CultureInfo.InvariantCulture);
                 grd.NotifyCurrentCellDirty(true);
+                // Under Mono the typed text reaches the cell only through CommitEdit; EndEdit then
+                // raises CellValidated while the cell is still in edit mode, as leaving it does.
+                grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 grd.EndEdit();
             }
             grd.CurrentCell = grd[grd.Columns["ColRemarks"].Index, nRow];
@@ -338,5 +341,111 @@ namespace Tests
             answering.Stop();
         }
 
+        /// <summary>
+        /// Sale inquiry from the menu: an inquiry of two lines is saved with its number text and
+        /// its lines, found again through View, a line changed, printed through its print file
+        /// and deleted with its lines.
+        /// </summary>
+        [Fact]
+        public void SaleInquiryAddFindEditPrintDelete()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                BaseClass.OpenChildForm(mdi, "Transaction.frmSaleInquiryMst", "SINQ", null, "mnuSaleInquiry");
+                Pump();
+                Form frm = mdi.MdiChildren.Last();
+                Assert.Equal("frmSaleInquiryMst", frm.Name);
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = Id("Select AccId from Cur.AccMst where AccName = 'RAMESH TRADERS'");
+                var txtOrdDt = Ctl<MaskedTextBox>(frm, "txtOrdDt");
+                txtOrdDt.Text = "17/06/2025";
+                txtOrdDt.DataBindings["Text"].WriteValue();
+                Ctl<TextBox>(frm, "txtRemarks").Text = "RATE ASKED";
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                foreach (var (i, nPcs) in new[] { (0, 10d), (1, 4d) })
+                {
+                    var det = (BindingSource)grd.DataSource;
+                    if (i >= det.Count)
+                    {
+                        det.AddNew();
+                        det.ResetBindings(false);
+                        Pump(50);
+                    }
+                    SetCell(grd, i, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"));
+                    SetCell(grd, i, "ColRateApp", "Pcs");
+                    SetCell(grd, i, "ColPcs", nPcs);
+                    SetCell(grd, i, "ColRate", 450d);
+                }
+                Click(frm, "btnSave");
+                Pump(1000);
+
+                DataTable mst = Rows("Select SaleInqId,OrdNo,OrdNoStr,AccId,Entry,Code,Remarks from Cur.SaleInqMst where Code = 'SINQ' order by SaleInqId desc");
+                Assert.True(mst.Rows.Count == 1, string.Join(" | ", Messages));
+                int nSaleInqId = Extension.ToInt32(mst.Rows[0]["SaleInqId"]);
+                Assert.Equal("SORD", Extension.Tostring(mst.Rows[0]["Entry"]));
+                Assert.Equal("RATE ASKED", Extension.Tostring(mst.Rows[0]["Remarks"]));
+                Assert.Equal("ST/Jun/00001/2025-2026", Extension.Tostring(mst.Rows[0]["OrdNoStr"]));
+                string cDet = "Select ItemId,Pcs,Amount from Cur.SaleInqDet where isnull(ItemId,0) > 0 and SaleInqId = " + nSaleInqId + " order by SrNo";
+                DataTable rows = Rows(cDet);
+                Assert.Equal(new[] { 10d, 4d }, rows.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Pcs"])));
+                Assert.Equal(new[] { 4500d, 1800d }, rows.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Amount"])));
+
+                // Found again through View with the record buttons' filter.
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                ToolStrip nav = Ctl<ToolStrip>(frm, "bindingNavigator");
+                nav.Items["btnView"].Tag = " And isnull(SaleInqMst.SaleInqId,0) = " + nSaleInqId;
+                Click(frm, "btnView");
+                nav.Items["btnView"].Tag = null;
+                Assert.Equal("1", Ctl<TextBox>(frm, "txtOrdNo").Text.Trim());
+                Assert.Equal("RATE ASKED", Ctl<TextBox>(frm, "txtRemarks").Text.Trim());
+
+                // The second line edited.
+                Click(frm, "btnEdit");
+                SetCell(Ctl<DataGridView>(frm, "grdPurc"), 1, "ColPcs", 6d);
+                Click(frm, "btnSave");
+                Pump(1000);
+                rows = Rows(cDet);
+                Assert.Equal(new[] { 10d, 6d }, rows.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Pcs"])));
+                Assert.Equal(2700d, Extension.ToDouble(rows.Rows[1]["Amount"]));
+
+                // Print: the inquiry's print file, with its number and its lines' items.
+                string cTemplate = PrintExcelFile.TemplatePath("SaleInqTest.xlsx");
+                Directory.CreateDirectory(Path.GetDirectoryName(cTemplate));
+                using (var pkg = new OfficeOpenXml.ExcelPackage())
+                {
+                    var ws = pkg.Workbook.Worksheets.Add("Inquiry");
+                    ws.Cells[1, 1].Value = "#OrdNo#";
+                    ws.Cells[2, 1].Value = "#SrNo#";
+                    ws.Cells[2, 2].Value = "#ItemName#";
+                    ws.Cells[2, 3].Value = "#Pcs#";
+                    pkg.SaveAs(new FileInfo(cTemplate));
+                }
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmSaleInquiryMst'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmSaleInquiryMst','mnuSaleInquiry','SaleInqTest.xlsx','SaleInqTestPrinter',1)");
+                string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "SaleInqTestPrinter");
+                if (Directory.Exists(cPrinterDir))
+                    Directory.Delete(cPrinterDir, true);
+                Click(frm, "btnPrint");
+                Pump(1000);
+                using (var pkg = new OfficeOpenXml.ExcelPackage(new FileInfo(Directory.GetFiles(cPrinterDir).Single())))
+                {
+                    var ws = pkg.Workbook.Worksheets.First();
+                    Assert.Equal("1", Extension.Tostring(ws.Cells[1, 1].Value));
+                    Assert.Equal("COTTON SHIRT", Extension.Tostring(ws.Cells[2, 2].Value));
+                    Assert.Equal("6", Extension.Tostring(ws.Cells[3, 3].Value));
+                }
+
+                Click(frm, "btnDelete");
+                Pump(1000);
+                Assert.Equal(0, Rows("Select SaleInqId from Cur.SaleInqMst where SaleInqId = " + nSaleInqId).Rows.Count);
+                Assert.Equal(0, Rows("Select SaleInqDetId from Cur.SaleInqDet where SaleInqId = " + nSaleInqId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }
