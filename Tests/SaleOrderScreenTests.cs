@@ -278,10 +278,10 @@ namespace Tests
         /// <summary>
         /// Sale challan from the menu: Add, after the screen has bound its first note, gives a blank
         /// line and the first book; a challan of two lines is saved with its number, found again
-        /// through View and deleted with its lines.
+        /// through View, a line edited, printed through its print file and deleted with its lines.
         /// </summary>
         [Fact]
-        public void SaleChallanAddSaveFindDelete()
+        public void SaleChallanAddFindEditPrintDelete()
         {
             OpenTestCompany();
             Timer answering = StartAnswering();
@@ -331,6 +331,40 @@ namespace Tests
                 Click(frm, "btnView");
                 nav.Items["btnView"].Tag = null;
                 Assert.Equal(Id("Select ChlNo from Cur.SaleChlnMst where SaleChlnId = " + nSaleChlnId).ToString(), Ctl<TextBox>(frm, "txtChlNo").Text.Trim());
+
+                // The second line edited.
+                Click(frm, "btnEdit");
+                SetCell(Ctl<DataGridView>(frm, "grdPurc"), 1, "ColPcs", 7d);
+                Click(frm, "btnSave");
+                Pump(1000);
+                Assert.Equal(new[] { 10d, 7d }, Rows(cDet).Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Pcs"])));
+
+                // Print: the challan's print file, with its number and its lines.
+                string cTemplate = PrintExcelFile.TemplatePath("SaleChlnTest.xlsx");
+                Directory.CreateDirectory(Path.GetDirectoryName(cTemplate));
+                using (var pkg = new OfficeOpenXml.ExcelPackage())
+                {
+                    var ws = pkg.Workbook.Worksheets.Add("Challan");
+                    ws.Cells[1, 1].Value = "#ChlNo#";
+                    ws.Cells[2, 1].Value = "#SrNo#";
+                    ws.Cells[2, 2].Value = "#ItemName#";
+                    ws.Cells[2, 3].Value = "#Pcs#";
+                    pkg.SaveAs(new FileInfo(cTemplate));
+                }
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmSaleChlnMst'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmSaleChlnMst','mnuSaleChallan','SaleChlnTest.xlsx','SaleChlnTestPrinter',1)");
+                string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "SaleChlnTestPrinter");
+                if (Directory.Exists(cPrinterDir))
+                    Directory.Delete(cPrinterDir, true);
+                Click(frm, "btnPrint");
+                Pump(1000);
+                using (var pkg = new OfficeOpenXml.ExcelPackage(new FileInfo(Directory.GetFiles(cPrinterDir).Single())))
+                {
+                    var ws = pkg.Workbook.Worksheets.First();
+                    Assert.Equal(Ctl<TextBox>(frm, "txtChlNo").Text.Trim(), Extension.Tostring(ws.Cells[1, 1].Value));
+                    Assert.Equal("COTTON SHIRT", Extension.Tostring(ws.Cells[2, 2].Value));
+                    Assert.Equal("7", Extension.Tostring(ws.Cells[3, 3].Value));
+                }
 
                 Click(frm, "btnDelete");
                 Pump(1000);
