@@ -481,5 +481,44 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        /// <summary>
+        /// Sale challan: a line given both SGST and IGST is refused at Save with the screen's
+        /// message, and nothing is saved.
+        /// </summary>
+        [Fact]
+        public void SaleChallanWithSGstAndIGstIsNotSaved()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChallan");
+                Pump();
+                Form frm = mdi.MdiChildren.Last();
+                int nBefore = Id("Select count(*) from Cur.SaleChlnMst");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = Id("Select AccId from Cur.AccMst where AccName = 'RAMESH TRADERS'");
+                var txtChlDt = Ctl<MaskedTextBox>(frm, "txtChlDt");
+                txtChlDt.Text = "16/06/2025";
+                txtChlDt.DataBindings["Text"].WriteValue();
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                SetCell(grd, 0, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"));
+                SetCell(grd, 0, "ColRateApp", "Pcs");
+                SetCell(grd, 0, "ColPcs", 10d);
+                SetCell(grd, 0, "ColRate", 450d);
+                SetCell(grd, 0, "ColSGstPer", 2.5d);
+                SetCell(grd, 0, "ColIGstPer", 5d);
+                Assert.Equal(225d, Extension.ToDouble(grd["ColIGstAmt", 0].Value));
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Contains(Messages, m => m.Contains("Invalid Gst Details"));
+                Assert.Equal(nBefore, Id("Select count(*) from Cur.SaleChlnMst"));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }
