@@ -104,6 +104,14 @@ namespace Tests
             {
                 foreach (Form f in new ArrayList(Application.OpenForms))
                 {
+                    if (f is frmSelectionList && f.Visible)
+                    {
+                        DataGridView grdList = (DataGridView)f.Controls["grdList"];
+                        foreach (DataGridViewRow row in grdList.Rows)
+                            row.Selected = true;
+                        typeof(frmSelectionList).GetMethod("Pick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                        continue;
+                    }
                     if (f is frmPrintOption && f.Visible)
                     {
                         ((Button)f.Controls["btnPrint"]).PerformClick();
@@ -519,6 +527,66 @@ namespace Tests
                 frm.Close();
             }
             answering.Stop();
+        }
+
+        /// <summary>
+        /// Sale challan from an order: with "Order" chosen as its source, the challan takes the
+        /// party's open order line picked from the list (item, balance pieces, rate, amount) and
+        /// saves it pointing to the order line.
+        /// </summary>
+        [Fact]
+        public void SaleChallanFromOrder()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            int nSaleOrdId = 0, nSaleChlnId = 0;
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    Form frmOrd = OpenOrder(mdi, "SORD", "mnuSaleOrder");
+                    NewOrder(frmOrd, "MUMBAI FASHIONS", "15/06/2025", ("COTTON SHIRT", 12, 400));
+                    Click(frmOrd, "btnSave");
+                    nSaleOrdId = Id("Select max(SaleOrdId) from Cur.SaleOrdMst where AccId = (Select AccId from Cur.AccMst where AccName = 'MUMBAI FASHIONS')");
+                    int nSaleOrdDetId = Id("Select max(SaleOrdDetId) from Cur.SaleOrdDet where SaleOrdId = " + nSaleOrdId);
+                    Assert.True(nSaleOrdDetId > 0);
+                    frmOrd.Close();
+
+                    BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChallan");
+                    Pump();
+                    Form frm = mdi.MdiChildren.Last();
+                    Click(frm, "btnAdd");
+                    Ctl<ComboBox>(frm, "cboAccId").SelectedValue = Id("Select AccId from Cur.AccMst where AccName = 'MUMBAI FASHIONS'");
+                    var txtChlDt = Ctl<MaskedTextBox>(frm, "txtChlDt");
+                    txtChlDt.Text = "16/06/2025";
+                    txtChlDt.DataBindings["Text"].WriteValue();
+                    var cboFromOrdChl = Ctl<ComboBox>(frm, "cboFromOrdChl");
+                    cboFromOrdChl.Focus();
+                    cboFromOrdChl.SelectedIndex = 1;
+                    Pump(100);
+                    Ctl<DataGridView>(frm, "grdPurc").Focus();
+                    Pump(1000);
+                    Click(frm, "btnSave");
+                    Pump(1000);
+                    nSaleChlnId = Id("Select max(SaleChlnId) from Cur.SaleChlnMst where AccId = (Select AccId from Cur.AccMst where AccName = 'MUMBAI FASHIONS')");
+                    Assert.True(nSaleChlnId > 0, string.Join(" | ", Messages));
+                    DataTable det = Rows("Select SaleOrdDetId,ItemId,Pcs,Rate,Amt from Cur.SaleChlnDet where isnull(ItemId,0) > 0 and SaleChlnId = " + nSaleChlnId);
+                    Assert.Equal(1, det.Rows.Count);
+                    Assert.Equal(nSaleOrdDetId, Extension.ToInt32(det.Rows[0]["SaleOrdDetId"]));
+                    Assert.Equal(12d, Extension.ToDouble(det.Rows[0]["Pcs"]));
+                    Assert.Equal(4800d, Extension.ToDouble(det.Rows[0]["Amt"]));
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleChlnDet where SaleChlnId = " + nSaleChlnId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleChlnMst where SaleChlnId = " + nSaleChlnId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdDet where SaleOrdId = " + nSaleOrdId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdMst where SaleOrdId = " + nSaleOrdId);
+            }
         }
     }
 }
