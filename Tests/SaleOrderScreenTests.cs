@@ -588,5 +588,46 @@ namespace Tests
                 BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdMst where SaleOrdId = " + nSaleOrdId);
             }
         }
+
+        /// <summary>
+        /// Sale order lines take the item's GST as the party's state asks: SGST and CGST for a
+        /// party of the company's state (Gujarat), IGST for one of another state; the line's
+        /// gross is its amount with the tax.
+        /// </summary>
+        [Fact]
+        public void SaleOrderLineGstFollowsPartyState()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenOrder(mdi, "SORD", "mnuSaleOrder");
+                foreach (var (cParty, nSGst, nCGst, nIGst) in new[] { ("RAMESH TRADERS", 112.5, 112.5, 0d), ("MUMBAI FASHIONS", 0d, 0d, 225d) })
+                {
+                    DataGridView grd = NewOrder(frm, cParty, "15/06/2025");
+                    // The item is picked in its lookup cell (read-only, as the lookup leaves it);
+                    // Mono's grid does not validate a cell that was not edited when the current
+                    // cell moves on, so the grid raises CellValidated here as leaving it would.
+                    grd.Focus();
+                    grd.Columns["ColItemId"].ReadOnly = true;
+                    grd.CurrentCell = grd["ColItemId", 0];
+                    grd.CurrentCell.Value = Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'");
+                    typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.CurrentCell.ColumnIndex, 0) });
+                    grd.Columns["ColItemId"].ReadOnly = false;
+                    SetCell(grd, 0, "ColRateApp", "Pcs");
+                    SetCell(grd, 0, "ColPcs", 10d);
+                    SetCell(grd, 0, "ColRate", 450d);
+                    Assert.Equal(nSGst, Extension.ToDouble(grd["ColSGstAmt", 0].Value));
+                    Assert.Equal(nCGst, Extension.ToDouble(grd["ColCGstAmt", 0].Value));
+                    Assert.Equal(nIGst, Extension.ToDouble(grd["ColIGstAmt", 0].Value));
+                    Assert.Equal(4725d, Extension.ToDouble(grd["ColGAmt", 0].Value));
+                    Click(frm, "btnCancel");
+                }
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }
