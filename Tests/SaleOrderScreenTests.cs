@@ -385,8 +385,8 @@ namespace Tests
 
         /// <summary>
         /// Sale inquiry from the menu: an inquiry of two lines is saved with its number text and
-        /// its lines, found again through View, a line changed, printed through its print file
-        /// and deleted with its lines.
+        /// its lines, found again through View, a line changed and another deleted, printed through
+        /// its print file, and deleted with its lines.
         /// </summary>
         [Fact]
         public void SaleInquiryAddFindEditPrintDelete()
@@ -445,14 +445,22 @@ namespace Tests
                 Assert.Equal("1", Ctl<TextBox>(frm, "txtOrdNo").Text.Trim());
                 Assert.Equal("RATE ASKED", Ctl<TextBox>(frm, "txtRemarks").Text.Trim());
 
-                // The second line edited.
+                // The second line edited, the first deleted with the Delete key (Mono's grid takes
+                // the line off the list without raising UserDeletingRow, so the screen's question
+                // is not asked; the save deletes the line).
                 Click(frm, "btnEdit");
-                SetCell(Ctl<DataGridView>(frm, "grdPurc"), 1, "ColPcs", 6d);
+                grd = Ctl<DataGridView>(frm, "grdPurc");
+                SetCell(grd, 1, "ColPcs", 6d);
+                grd.CurrentCell = grd["ColPcs", 0];
+                grd.ClearSelection();
+                grd.Rows[0].Selected = true;
+                typeof(DataGridView).GetMethod("ProcessDeleteKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grd, new object[] { Keys.Delete });
+                Pump(500);
                 Click(frm, "btnSave");
                 Pump(1000);
                 rows = Rows(cDet);
-                Assert.Equal(new[] { 10d, 6d }, rows.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Pcs"])));
-                Assert.Equal(2700d, Extension.ToDouble(rows.Rows[1]["Amount"]));
+                Assert.Equal(new[] { 6d }, rows.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Pcs"])));
+                Assert.Equal(2700d, Extension.ToDouble(rows.Rows[0]["Amount"]));
 
                 // Print: the inquiry's print file, with its number and its lines' items.
                 string cTemplate = PrintExcelFile.TemplatePath("SaleInqTest.xlsx");
@@ -478,7 +486,7 @@ namespace Tests
                     var ws = pkg.Workbook.Worksheets.First();
                     Assert.Equal("1", Extension.Tostring(ws.Cells[1, 1].Value));
                     Assert.Equal("COTTON SHIRT", Extension.Tostring(ws.Cells[2, 2].Value));
-                    Assert.Equal("6", Extension.Tostring(ws.Cells[3, 3].Value));
+                    Assert.Equal("6", Extension.Tostring(ws.Cells[2, 3].Value));
                 }
 
                 Click(frm, "btnDelete");
