@@ -188,6 +188,13 @@ namespace Tests
             var grd = Ctl<DataGridView>(frm, "grdPurc");
             for (int i = 0; i < aLines.Length; i++)
             {
+                var det = (BindingSource)grd.DataSource;
+                if (i >= det.Count)
+                {
+                    det.AddNew();
+                    det.ResetBindings(false);
+                    Pump(50);
+                }
                 SetCell(grd, i, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = '" + aLines[i].cItem + "'"));
                 SetCell(grd, i, "ColRateApp", "Pcs");
                 SetCell(grd, i, "ColPcs", aLines[i].nPcs);
@@ -205,8 +212,8 @@ namespace Tests
 
         /// <summary>
         /// Sale order from the menu: an order is saved with its header (number, the number text
-        /// made of company symbol, month, padded number and year) and its line, found again
-        /// through View, its line changed, and deleted with its lines.
+        /// made of company symbol, month, padded number and year) and its two lines, found again
+        /// through View, a line changed, printed, and deleted with its lines.
         /// </summary>
         [Fact]
         public void SaleOrderAddFindEditDelete()
@@ -218,7 +225,7 @@ namespace Tests
                 mdi.Show();
                 Form frm = OpenOrder(mdi, "SORD", "mnuSaleOrder");
                 Assert.Equal("frmSaleOrdMst", frm.Name);
-                NewOrder(frm, "RAMESH TRADERS", "15/06/2025", ("COTTON SHIRT", 10, 450));
+                NewOrder(frm, "RAMESH TRADERS", "15/06/2025", ("COTTON SHIRT", 10, 450), ("COTTON SHIRT", 3, 450));
                 Click(frm, "btnSave");
 
                 DataTable mst = Rows("Select SaleOrdId,OrdNo,OrdNoStr,AccId,Entry,Code from Cur.SaleOrdMst where Code = 'SORD' order by SaleOrdId desc");
@@ -229,9 +236,9 @@ namespace Tests
                 Assert.Equal("ST/Jun/00001/2025-2026", Extension.Tostring(mst.Rows[0]["OrdNoStr"]));
                 string cDet = "Select ItemId,Pcs,Rate from Cur.SaleOrdDet where isnull(ItemId,0) > 0 and SaleOrdId = " + nSaleOrdId + " order by SrNo";
                 DataTable det = Rows(cDet);
-                Assert.Equal(1, det.Rows.Count);
+                Assert.Equal(2, det.Rows.Count);
                 Assert.Equal(Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"), Extension.ToInt32(det.Rows[0]["ItemId"]));
-                Assert.Equal(10d, Extension.ToDouble(det.Rows[0]["Pcs"]));
+                Assert.Equal(new[] { 10d, 3d }, det.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Pcs"])));
 
                 // Found again: View with the record buttons' filter brings the order back.
                 Click(frm, "btnAdd");
@@ -246,8 +253,7 @@ namespace Tests
                 SetCell(Ctl<DataGridView>(frm, "grdPurc"), 0, "ColPcs", 6d);
                 Click(frm, "btnSave");
                 det = Rows(cDet);
-                Assert.Equal(1, det.Rows.Count);
-                Assert.Equal(6d, Extension.ToDouble(det.Rows[0]["Pcs"]));
+                Assert.Equal(new[] { 6d, 3d }, det.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Pcs"])));
 
                 // Print: the order's print file, with its number and its line's item.
                 string cTemplate = PrintExcelFile.TemplatePath("SaleOrdTest.xlsx");
