@@ -302,7 +302,7 @@ namespace Tests
             using (var mdi = new Form { IsMdiContainer = true })
             {
                 mdi.Show();
-                BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChallan");
+                BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChln");
                 Pump();
                 Form frm = mdi.MdiChildren.Last();
                 Assert.Equal("frmSaleChlnMst", frm.Name);
@@ -366,7 +366,7 @@ namespace Tests
                     pkg.SaveAs(new FileInfo(cTemplate));
                 }
                 BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmSaleChlnMst'");
-                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmSaleChlnMst','mnuSaleChallan','SaleChlnTest.xlsx','SaleChlnTestPrinter',1)");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmSaleChlnMst','mnuSaleChln','SaleChlnTest.xlsx','SaleChlnTestPrinter',1)");
                 string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "SaleChlnTestPrinter");
                 if (Directory.Exists(cPrinterDir))
                     Directory.Delete(cPrinterDir, true);
@@ -516,7 +516,7 @@ namespace Tests
             using (var mdi = new Form { IsMdiContainer = true })
             {
                 mdi.Show();
-                BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChallan");
+                BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChln");
                 Pump();
                 Form frm = mdi.MdiChildren.Last();
                 int nBefore = Id("Select count(*) from Cur.SaleChlnMst");
@@ -567,7 +567,7 @@ namespace Tests
                     Assert.True(nSaleOrdDetId > 0);
                     frmOrd.Close();
 
-                    BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChallan");
+                    BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChln");
                     Pump();
                     Form frm = mdi.MdiChildren.Last();
                     Click(frm, "btnAdd");
