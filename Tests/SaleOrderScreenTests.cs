@@ -643,5 +643,70 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        /// <summary>
+        /// Sale challan line and note totals: the second discount is taken on what the first
+        /// leaves, GST on what both leave, the line's gross is its amount less discounts plus GST,
+        /// and the note keeps the sums of its lines with its net amount at two places.
+        /// </summary>
+        [Fact]
+        public void SaleChallanDiscountsGstAndTotals()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            int nSaleChlnId = 0;
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChln");
+                    Pump();
+                    Form frm = mdi.MdiChildren.Last();
+                    Click(frm, "btnAdd");
+                    Ctl<ComboBox>(frm, "cboAccId").SelectedValue = Id("Select AccId from Cur.AccMst where AccName = 'RAMESH TRADERS'");
+                    var txtChlDt = Ctl<MaskedTextBox>(frm, "txtChlDt");
+                    txtChlDt.Text = "18/06/2025";
+                    txtChlDt.DataBindings["Text"].WriteValue();
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    foreach (var (i, nPcs, nDiscPer, nDisc1Per) in new[] { (0, 10d, 10d, 5d), (1, 3d, 0d, 0d) })
+                    {
+                        var det = (BindingSource)grd.DataSource;
+                        if (i >= det.Count)
+                        {
+                            det.AddNew();
+                            det.ResetBindings(false);
+                            Pump(50);
+                        }
+                        SetCell(grd, i, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"));
+                        SetCell(grd, i, "ColRateApp", "Pcs");
+                        SetCell(grd, i, "ColPcs", nPcs);
+                        SetCell(grd, i, "ColRate", 450d);
+                        SetCell(grd, i, "ColDiscPer", nDiscPer);
+                        SetCell(grd, i, "ColDisc1Per", nDisc1Per);
+                        SetCell(grd, i, "ColSGstPer", 2.5d);
+                        SetCell(grd, i, "ColCGstPer", 2.5d);
+                    }
+                    Click(frm, "btnSave");
+                    Pump(1000);
+                    nSaleChlnId = Id("Select max(SaleChlnId) from Cur.SaleChlnMst where ChlDt = '20250618'");
+                    Assert.True(nSaleChlnId > 0, string.Join(" | ", Messages));
+                    DataTable det1 = Rows("Select Amt,DiscAmt,Disc1Amt,SGstAmt,CGstAmt,GAmt from Cur.SaleChlnDet where isnull(ItemId,0) > 0 and SaleChlnId = " + nSaleChlnId + " order by SrNo");
+                    // 4500 less 10% (450) less 5% of 4050 (202.5) leaves 3847.5; SGST and CGST
+                    // at 2.5% of that, 96.19 each; gross 4039.88.
+                    Assert.Equal(new[] { 4500d, 450d, 202.5d, 96.19d, 96.19d, 4039.88d }, det1.Rows[0].ItemArray.Select(Extension.ToDouble));
+                    Assert.Equal(new[] { 1350d, 0d, 0d, 33.75d, 33.75d, 1417.5d }, det1.Rows[1].ItemArray.Select(Extension.ToDouble));
+                    DataTable mst = Rows("Select TAmt,TDiscAmt,TDisc1Amt,TSGstAmt,TCGstAmt,TIGstAmt,TGAmt,NetAmt from Cur.SaleChlnMst where SaleChlnId = " + nSaleChlnId);
+                    Assert.Equal(new[] { 5850d, 450d, 202.5d, 129.94d, 129.94d, 0d, 5457.38d, 5457.38d }, mst.Rows[0].ItemArray.Select(o => Math.Round(Extension.ToDouble(o), 2)));
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleChlnDet where SaleChlnId = " + nSaleChlnId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleChlnMst where SaleChlnId = " + nSaleChlnId);
+            }
+        }
     }
 }
