@@ -708,5 +708,53 @@ namespace Tests
                 BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleChlnMst where SaleChlnId = " + nSaleChlnId);
             }
         }
+
+        /// <summary>
+        /// Sale order opening (OPEN) from its menu: leaving the date box with a date inside the
+        /// financial year gives the screen's message, one before the year none; the order dated
+        /// before the year is saved as an opening order.
+        /// </summary>
+        [Fact]
+        public void SaleOrderOpeningDatedBeforeYear()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            int nSaleOrdId = 0;
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    Form frm = OpenOrder(mdi, "OPEN", "mnuSaleOrdOpen");
+                    Assert.Equal("Sale Order Opening", frm.Text);
+                    NewOrder(frm, "RAMESH TRADERS", "10/03/2025", ("COTTON SHIRT", 5, 400));
+                    var txtOrdDt = Ctl<MaskedTextBox>(frm, "txtOrdDt");
+                    var processTab = typeof(ContainerControl).GetMethod("ProcessTabKey", BindingFlags.NonPublic | BindingFlags.Instance);
+                    foreach (var (cDate, cMessage) in new[] { ("15/06/2025", "Date must be less than financial year"), ("10/03/2025", null) })
+                    {
+                        Messages.Clear();
+                        txtOrdDt.Focus();
+                        txtOrdDt.Text = cDate;
+                        processTab.Invoke(frm, new object[] { true });
+                        Pump(500);
+                        if (cMessage == null)
+                            Assert.Empty(Messages);
+                        else
+                            Assert.Contains(Messages, m => m.Contains(cMessage));
+                    }
+                    Click(frm, "btnSave");
+                    nSaleOrdId = Id("Select max(SaleOrdId) from Cur.SaleOrdMst where Code = 'OPEN'");
+                    Assert.True(nSaleOrdId > 0, string.Join(" | ", Messages));
+                    Assert.Equal(new DateTime(2025, 3, 10), Extension.ToDateTime(Rows("Select OrdDt from Cur.SaleOrdMst where SaleOrdId = " + nSaleOrdId).Rows[0][0]));
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdDet where SaleOrdId = " + nSaleOrdId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdMst where SaleOrdId = " + nSaleOrdId);
+            }
+        }
     }
 }
