@@ -104,6 +104,14 @@ namespace Tests
             {
                 foreach (Form f in new ArrayList(Application.OpenForms))
                 {
+                    if (f is frmSelectionList && f.Visible)
+                    {
+                        DataGridView grdList = (DataGridView)f.Controls["grdList"];
+                        foreach (DataGridViewRow row in grdList.Rows)
+                            row.Selected = true;
+                        typeof(frmSelectionList).GetMethod("Pick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                        continue;
+                    }
                     if (f is frmPrintOption && f.Visible)
                     {
                         ((Button)f.Controls["btnPrint"]).PerformClick();
@@ -159,6 +167,9 @@ namespace Tests
                 grd.BeginEdit(true);
                 grd.EditingControl.Text = Convert.ToString(oValue, CultureInfo.InvariantCulture);
                 grd.NotifyCurrentCellDirty(true);
+                // Under Mono the typed text reaches the cell only through CommitEdit; EndEdit then
+                // raises CellValidated while the cell is still in edit mode, as leaving it does.
+                grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 grd.EndEdit();
             }
             grd.CurrentCell = grd[grd.Columns["ColRemarks"].Index, nRow];
@@ -177,6 +188,13 @@ namespace Tests
             var grd = Ctl<DataGridView>(frm, "grdPurc");
             for (int i = 0; i < aLines.Length; i++)
             {
+                var det = (BindingSource)grd.DataSource;
+                if (i >= det.Count)
+                {
+                    det.AddNew();
+                    det.ResetBindings(false);
+                    Pump(50);
+                }
                 SetCell(grd, i, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = '" + aLines[i].cItem + "'"));
                 SetCell(grd, i, "ColRateApp", "Pcs");
                 SetCell(grd, i, "ColPcs", aLines[i].nPcs);
@@ -194,8 +212,8 @@ namespace Tests
 
         /// <summary>
         /// Sale order from the menu: an order is saved with its header (number, the number text
-        /// made of company symbol, month, padded number and year) and its line, found again
-        /// through View, its line changed, and deleted with its lines.
+        /// made of company symbol, month, padded number and year) and its two lines, found again
+        /// through View, a line changed, printed, and deleted with its lines.
         /// </summary>
         [Fact]
         public void SaleOrderAddFindEditDelete()
@@ -207,7 +225,7 @@ namespace Tests
                 mdi.Show();
                 Form frm = OpenOrder(mdi, "SORD", "mnuSaleOrder");
                 Assert.Equal("frmSaleOrdMst", frm.Name);
-                NewOrder(frm, "RAMESH TRADERS", "15/06/2025", ("COTTON SHIRT", 10, 450));
+                NewOrder(frm, "RAMESH TRADERS", "15/06/2025", ("COTTON SHIRT", 10, 450), ("COTTON SHIRT", 3, 450));
                 Click(frm, "btnSave");
 
                 DataTable mst = Rows("Select SaleOrdId,OrdNo,OrdNoStr,AccId,Entry,Code from Cur.SaleOrdMst where Code = 'SORD' order by SaleOrdId desc");
@@ -218,9 +236,9 @@ namespace Tests
                 Assert.Equal("ST/Jun/00001/2025-2026", Extension.Tostring(mst.Rows[0]["OrdNoStr"]));
                 string cDet = "Select ItemId,Pcs,Rate from Cur.SaleOrdDet where isnull(ItemId,0) > 0 and SaleOrdId = " + nSaleOrdId + " order by SrNo";
                 DataTable det = Rows(cDet);
-                Assert.Equal(1, det.Rows.Count);
+                Assert.Equal(2, det.Rows.Count);
                 Assert.Equal(Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"), Extension.ToInt32(det.Rows[0]["ItemId"]));
-                Assert.Equal(10d, Extension.ToDouble(det.Rows[0]["Pcs"]));
+                Assert.Equal(new[] { 10d, 3d }, det.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Pcs"])));
 
                 // Found again: View with the record buttons' filter brings the order back.
                 Click(frm, "btnAdd");
@@ -235,8 +253,7 @@ namespace Tests
                 SetCell(Ctl<DataGridView>(frm, "grdPurc"), 0, "ColPcs", 6d);
                 Click(frm, "btnSave");
                 det = Rows(cDet);
-                Assert.Equal(1, det.Rows.Count);
-                Assert.Equal(6d, Extension.ToDouble(det.Rows[0]["Pcs"]));
+                Assert.Equal(new[] { 6d, 3d }, det.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Pcs"])));
 
                 // Print: the order's print file, with its number and its line's item.
                 string cTemplate = PrintExcelFile.TemplatePath("SaleOrdTest.xlsx");
@@ -275,17 +292,17 @@ namespace Tests
         /// <summary>
         /// Sale challan from the menu: Add, after the screen has bound its first note, gives a blank
         /// line and the first book; a challan of two lines is saved with its number, found again
-        /// through View and deleted with its lines.
+        /// through View, a line edited, printed through its print file and deleted with its lines.
         /// </summary>
         [Fact]
-        public void SaleChallanAddSaveFindDelete()
+        public void SaleChallanAddFindEditPrintDelete()
         {
             OpenTestCompany();
             Timer answering = StartAnswering();
             using (var mdi = new Form { IsMdiContainer = true })
             {
                 mdi.Show();
-                BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChallan");
+                BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChln");
                 Pump();
                 Form frm = mdi.MdiChildren.Last();
                 Assert.Equal("frmSaleChlnMst", frm.Name);
@@ -329,6 +346,40 @@ namespace Tests
                 nav.Items["btnView"].Tag = null;
                 Assert.Equal(Id("Select ChlNo from Cur.SaleChlnMst where SaleChlnId = " + nSaleChlnId).ToString(), Ctl<TextBox>(frm, "txtChlNo").Text.Trim());
 
+                // The second line edited.
+                Click(frm, "btnEdit");
+                SetCell(Ctl<DataGridView>(frm, "grdPurc"), 1, "ColPcs", 7d);
+                Click(frm, "btnSave");
+                Pump(1000);
+                Assert.Equal(new[] { 10d, 7d }, Rows(cDet).Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Pcs"])));
+
+                // Print: the challan's print file, with its number and its lines.
+                string cTemplate = PrintExcelFile.TemplatePath("SaleChlnTest.xlsx");
+                Directory.CreateDirectory(Path.GetDirectoryName(cTemplate));
+                using (var pkg = new OfficeOpenXml.ExcelPackage())
+                {
+                    var ws = pkg.Workbook.Worksheets.Add("Challan");
+                    ws.Cells[1, 1].Value = "#ChlNo#";
+                    ws.Cells[2, 1].Value = "#SrNo#";
+                    ws.Cells[2, 2].Value = "#ItemName#";
+                    ws.Cells[2, 3].Value = "#Pcs#";
+                    pkg.SaveAs(new FileInfo(cTemplate));
+                }
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmSaleChlnMst'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmSaleChlnMst','mnuSaleChln','SaleChlnTest.xlsx','SaleChlnTestPrinter',1)");
+                string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "SaleChlnTestPrinter");
+                if (Directory.Exists(cPrinterDir))
+                    Directory.Delete(cPrinterDir, true);
+                Click(frm, "btnPrint");
+                Pump(1000);
+                using (var pkg = new OfficeOpenXml.ExcelPackage(new FileInfo(Directory.GetFiles(cPrinterDir).Single())))
+                {
+                    var ws = pkg.Workbook.Worksheets.First();
+                    Assert.Equal(Ctl<TextBox>(frm, "txtChlNo").Text.Trim(), Extension.Tostring(ws.Cells[1, 1].Value));
+                    Assert.Equal("COTTON SHIRT", Extension.Tostring(ws.Cells[2, 2].Value));
+                    Assert.Equal("7", Extension.Tostring(ws.Cells[3, 3].Value));
+                }
+
                 Click(frm, "btnDelete");
                 Pump(1000);
                 Assert.Equal(0, Rows("Select SaleChlnId from Cur.SaleChlnMst where SaleChlnId = " + nSaleChlnId).Rows.Count);
@@ -338,5 +389,372 @@ namespace Tests
             answering.Stop();
         }
 
+        /// <summary>
+        /// Sale inquiry from the menu: an inquiry of two lines is saved with its number text and
+        /// its lines, found again through View, a line changed and another deleted, printed through
+        /// its print file, and deleted with its lines.
+        /// </summary>
+        [Fact]
+        public void SaleInquiryAddFindEditPrintDelete()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                BaseClass.OpenChildForm(mdi, "Transaction.frmSaleInquiryMst", "SINQ", null, "mnuSaleInquiry");
+                Pump();
+                Form frm = mdi.MdiChildren.Last();
+                Assert.Equal("frmSaleInquiryMst", frm.Name);
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = Id("Select AccId from Cur.AccMst where AccName = 'RAMESH TRADERS'");
+                var txtOrdDt = Ctl<MaskedTextBox>(frm, "txtOrdDt");
+                txtOrdDt.Text = "17/06/2025";
+                txtOrdDt.DataBindings["Text"].WriteValue();
+                Ctl<TextBox>(frm, "txtRemarks").Text = "RATE ASKED";
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                foreach (var (i, nPcs) in new[] { (0, 10d), (1, 4d) })
+                {
+                    var det = (BindingSource)grd.DataSource;
+                    if (i >= det.Count)
+                    {
+                        det.AddNew();
+                        det.ResetBindings(false);
+                        Pump(50);
+                    }
+                    SetCell(grd, i, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"));
+                    SetCell(grd, i, "ColRateApp", "Pcs");
+                    SetCell(grd, i, "ColPcs", nPcs);
+                    SetCell(grd, i, "ColRate", 450d);
+                }
+                Click(frm, "btnSave");
+                Pump(1000);
+
+                DataTable mst = Rows("Select SaleInqId,OrdNo,OrdNoStr,AccId,Entry,Code,Remarks from Cur.SaleInqMst where Code = 'SINQ' order by SaleInqId desc");
+                Assert.True(mst.Rows.Count == 1, string.Join(" | ", Messages));
+                int nSaleInqId = Extension.ToInt32(mst.Rows[0]["SaleInqId"]);
+                Assert.Equal("SORD", Extension.Tostring(mst.Rows[0]["Entry"]));
+                Assert.Equal("RATE ASKED", Extension.Tostring(mst.Rows[0]["Remarks"]));
+                Assert.Equal("ST/Jun/00001/2025-2026", Extension.Tostring(mst.Rows[0]["OrdNoStr"]));
+                string cDet = "Select ItemId,Pcs,Amount from Cur.SaleInqDet where isnull(ItemId,0) > 0 and SaleInqId = " + nSaleInqId + " order by SrNo";
+                DataTable rows = Rows(cDet);
+                Assert.Equal(new[] { 10d, 4d }, rows.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Pcs"])));
+                Assert.Equal(new[] { 4500d, 1800d }, rows.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Amount"])));
+
+                // Found again through View with the record buttons' filter.
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                ToolStrip nav = Ctl<ToolStrip>(frm, "bindingNavigator");
+                nav.Items["btnView"].Tag = " And isnull(SaleInqMst.SaleInqId,0) = " + nSaleInqId;
+                Click(frm, "btnView");
+                nav.Items["btnView"].Tag = null;
+                Assert.Equal("1", Ctl<TextBox>(frm, "txtOrdNo").Text.Trim());
+                Assert.Equal("RATE ASKED", Ctl<TextBox>(frm, "txtRemarks").Text.Trim());
+
+                // The second line edited, the first deleted with the Delete key (Mono's grid takes
+                // the line off the list without raising UserDeletingRow, so the screen's question
+                // is not asked; the save deletes the line).
+                Click(frm, "btnEdit");
+                grd = Ctl<DataGridView>(frm, "grdPurc");
+                SetCell(grd, 1, "ColPcs", 6d);
+                grd.CurrentCell = grd["ColPcs", 0];
+                grd.ClearSelection();
+                grd.Rows[0].Selected = true;
+                typeof(DataGridView).GetMethod("ProcessDeleteKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grd, new object[] { Keys.Delete });
+                Pump(500);
+                Click(frm, "btnSave");
+                Pump(1000);
+                rows = Rows(cDet);
+                Assert.Equal(new[] { 6d }, rows.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Pcs"])));
+                Assert.Equal(2700d, Extension.ToDouble(rows.Rows[0]["Amount"]));
+
+                // Print: the inquiry's print file, with its number and its lines' items.
+                string cTemplate = PrintExcelFile.TemplatePath("SaleInqTest.xlsx");
+                Directory.CreateDirectory(Path.GetDirectoryName(cTemplate));
+                using (var pkg = new OfficeOpenXml.ExcelPackage())
+                {
+                    var ws = pkg.Workbook.Worksheets.Add("Inquiry");
+                    ws.Cells[1, 1].Value = "#OrdNo#";
+                    ws.Cells[2, 1].Value = "#SrNo#";
+                    ws.Cells[2, 2].Value = "#ItemName#";
+                    ws.Cells[2, 3].Value = "#Pcs#";
+                    pkg.SaveAs(new FileInfo(cTemplate));
+                }
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmSaleInquiryMst'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmSaleInquiryMst','mnuSaleInquiry','SaleInqTest.xlsx','SaleInqTestPrinter',1)");
+                string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "SaleInqTestPrinter");
+                if (Directory.Exists(cPrinterDir))
+                    Directory.Delete(cPrinterDir, true);
+                Click(frm, "btnPrint");
+                Pump(1000);
+                using (var pkg = new OfficeOpenXml.ExcelPackage(new FileInfo(Directory.GetFiles(cPrinterDir).Single())))
+                {
+                    var ws = pkg.Workbook.Worksheets.First();
+                    Assert.Equal("1", Extension.Tostring(ws.Cells[1, 1].Value));
+                    Assert.Equal("COTTON SHIRT", Extension.Tostring(ws.Cells[2, 2].Value));
+                    Assert.Equal("6", Extension.Tostring(ws.Cells[2, 3].Value));
+                }
+
+                Click(frm, "btnDelete");
+                Pump(1000);
+                Assert.Equal(0, Rows("Select SaleInqId from Cur.SaleInqMst where SaleInqId = " + nSaleInqId).Rows.Count);
+                Assert.Equal(0, Rows("Select SaleInqDetId from Cur.SaleInqDet where SaleInqId = " + nSaleInqId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Sale challan: a line given both SGST and IGST is refused at Save with the screen's
+        /// message, and nothing is saved.
+        /// </summary>
+        [Fact]
+        public void SaleChallanWithSGstAndIGstIsNotSaved()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChln");
+                Pump();
+                Form frm = mdi.MdiChildren.Last();
+                int nBefore = Id("Select count(*) from Cur.SaleChlnMst");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = Id("Select AccId from Cur.AccMst where AccName = 'RAMESH TRADERS'");
+                var txtChlDt = Ctl<MaskedTextBox>(frm, "txtChlDt");
+                txtChlDt.Text = "16/06/2025";
+                txtChlDt.DataBindings["Text"].WriteValue();
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                SetCell(grd, 0, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"));
+                SetCell(grd, 0, "ColRateApp", "Pcs");
+                SetCell(grd, 0, "ColPcs", 10d);
+                SetCell(grd, 0, "ColRate", 450d);
+                SetCell(grd, 0, "ColSGstPer", 2.5d);
+                SetCell(grd, 0, "ColIGstPer", 5d);
+                Assert.Equal(225d, Extension.ToDouble(grd["ColIGstAmt", 0].Value));
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Contains(Messages, m => m.Contains("Invalid Gst Details"));
+                Assert.Equal(nBefore, Id("Select count(*) from Cur.SaleChlnMst"));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Sale challan from an order: with "Order" chosen as its source, the challan takes the
+        /// party's open order line picked from the list (item, balance pieces, rate, amount) and
+        /// saves it pointing to the order line.
+        /// </summary>
+        [Fact]
+        public void SaleChallanFromOrder()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            int nSaleOrdId = 0, nSaleChlnId = 0;
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    Form frmOrd = OpenOrder(mdi, "SORD", "mnuSaleOrder");
+                    NewOrder(frmOrd, "MUMBAI FASHIONS", "15/06/2025", ("COTTON SHIRT", 12, 400));
+                    Click(frmOrd, "btnSave");
+                    nSaleOrdId = Id("Select max(SaleOrdId) from Cur.SaleOrdMst where AccId = (Select AccId from Cur.AccMst where AccName = 'MUMBAI FASHIONS')");
+                    int nSaleOrdDetId = Id("Select max(SaleOrdDetId) from Cur.SaleOrdDet where SaleOrdId = " + nSaleOrdId);
+                    Assert.True(nSaleOrdDetId > 0);
+                    frmOrd.Close();
+
+                    BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChln");
+                    Pump();
+                    Form frm = mdi.MdiChildren.Last();
+                    Click(frm, "btnAdd");
+                    Ctl<ComboBox>(frm, "cboAccId").SelectedValue = Id("Select AccId from Cur.AccMst where AccName = 'MUMBAI FASHIONS'");
+                    var txtChlDt = Ctl<MaskedTextBox>(frm, "txtChlDt");
+                    txtChlDt.Text = "16/06/2025";
+                    txtChlDt.DataBindings["Text"].WriteValue();
+                    var cboFromOrdChl = Ctl<ComboBox>(frm, "cboFromOrdChl");
+                    cboFromOrdChl.Focus();
+                    cboFromOrdChl.SelectedIndex = 1;
+                    Pump(100);
+                    Ctl<DataGridView>(frm, "grdPurc").Focus();
+                    Pump(1000);
+                    Click(frm, "btnSave");
+                    Pump(1000);
+                    nSaleChlnId = Id("Select max(SaleChlnId) from Cur.SaleChlnMst where AccId = (Select AccId from Cur.AccMst where AccName = 'MUMBAI FASHIONS')");
+                    Assert.True(nSaleChlnId > 0, string.Join(" | ", Messages));
+                    DataTable det = Rows("Select SaleOrdDetId,ItemId,Pcs,Rate,Amt from Cur.SaleChlnDet where isnull(ItemId,0) > 0 and SaleChlnId = " + nSaleChlnId);
+                    Assert.Equal(1, det.Rows.Count);
+                    Assert.Equal(nSaleOrdDetId, Extension.ToInt32(det.Rows[0]["SaleOrdDetId"]));
+                    Assert.Equal(12d, Extension.ToDouble(det.Rows[0]["Pcs"]));
+                    Assert.Equal(4800d, Extension.ToDouble(det.Rows[0]["Amt"]));
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleChlnDet where SaleChlnId = " + nSaleChlnId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleChlnMst where SaleChlnId = " + nSaleChlnId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdDet where SaleOrdId = " + nSaleOrdId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdMst where SaleOrdId = " + nSaleOrdId);
+            }
+        }
+
+        /// <summary>
+        /// Sale order lines take the item's GST as the party's state asks: SGST and CGST for a
+        /// party of the company's state (Gujarat), IGST for one of another state; the line's
+        /// gross is its amount with the tax.
+        /// </summary>
+        [Fact]
+        public void SaleOrderLineGstFollowsPartyState()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenOrder(mdi, "SORD", "mnuSaleOrder");
+                foreach (var (cParty, nSGst, nCGst, nIGst) in new[] { ("RAMESH TRADERS", 112.5, 112.5, 0d), ("MUMBAI FASHIONS", 0d, 0d, 225d) })
+                {
+                    DataGridView grd = NewOrder(frm, cParty, "15/06/2025");
+                    // The item is picked in its lookup cell (read-only, as the lookup leaves it);
+                    // Mono's grid does not validate a cell that was not edited when the current
+                    // cell moves on, so the grid raises CellValidated here as leaving it would.
+                    grd.Focus();
+                    grd.Columns["ColItemId"].ReadOnly = true;
+                    grd.CurrentCell = grd["ColItemId", 0];
+                    grd.CurrentCell.Value = Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'");
+                    typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.CurrentCell.ColumnIndex, 0) });
+                    grd.Columns["ColItemId"].ReadOnly = false;
+                    SetCell(grd, 0, "ColRateApp", "Pcs");
+                    SetCell(grd, 0, "ColPcs", 10d);
+                    SetCell(grd, 0, "ColRate", 450d);
+                    Assert.Equal(nSGst, Extension.ToDouble(grd["ColSGstAmt", 0].Value));
+                    Assert.Equal(nCGst, Extension.ToDouble(grd["ColCGstAmt", 0].Value));
+                    Assert.Equal(nIGst, Extension.ToDouble(grd["ColIGstAmt", 0].Value));
+                    Assert.Equal(4725d, Extension.ToDouble(grd["ColGAmt", 0].Value));
+                    Click(frm, "btnCancel");
+                }
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Sale challan line and note totals: the second discount is taken on what the first
+        /// leaves, GST on what both leave, the line's gross is its amount less discounts plus GST,
+        /// and the note keeps the sums of its lines with its net amount at two places.
+        /// </summary>
+        [Fact]
+        public void SaleChallanDiscountsGstAndTotals()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            int nSaleChlnId = 0;
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChln");
+                    Pump();
+                    Form frm = mdi.MdiChildren.Last();
+                    Click(frm, "btnAdd");
+                    Ctl<ComboBox>(frm, "cboAccId").SelectedValue = Id("Select AccId from Cur.AccMst where AccName = 'RAMESH TRADERS'");
+                    var txtChlDt = Ctl<MaskedTextBox>(frm, "txtChlDt");
+                    txtChlDt.Text = "18/06/2025";
+                    txtChlDt.DataBindings["Text"].WriteValue();
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    foreach (var (i, nPcs, nDiscPer, nDisc1Per) in new[] { (0, 10d, 10d, 5d), (1, 3d, 0d, 0d) })
+                    {
+                        var det = (BindingSource)grd.DataSource;
+                        if (i >= det.Count)
+                        {
+                            det.AddNew();
+                            det.ResetBindings(false);
+                            Pump(50);
+                        }
+                        SetCell(grd, i, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"));
+                        SetCell(grd, i, "ColRateApp", "Pcs");
+                        SetCell(grd, i, "ColPcs", nPcs);
+                        SetCell(grd, i, "ColRate", 450d);
+                        SetCell(grd, i, "ColDiscPer", nDiscPer);
+                        SetCell(grd, i, "ColDisc1Per", nDisc1Per);
+                        SetCell(grd, i, "ColSGstPer", 2.5d);
+                        SetCell(grd, i, "ColCGstPer", 2.5d);
+                    }
+                    Click(frm, "btnSave");
+                    Pump(1000);
+                    nSaleChlnId = Id("Select max(SaleChlnId) from Cur.SaleChlnMst where ChlDt = '20250618'");
+                    Assert.True(nSaleChlnId > 0, string.Join(" | ", Messages));
+                    DataTable det1 = Rows("Select Amt,DiscAmt,Disc1Amt,SGstAmt,CGstAmt,GAmt from Cur.SaleChlnDet where isnull(ItemId,0) > 0 and SaleChlnId = " + nSaleChlnId + " order by SrNo");
+                    // 4500 less 10% (450) less 5% of 4050 (202.5) leaves 3847.5; SGST and CGST
+                    // at 2.5% of that, 96.19 each; gross 4039.88.
+                    Assert.Equal(new[] { 4500d, 450d, 202.5d, 96.19d, 96.19d, 4039.88d }, det1.Rows[0].ItemArray.Select(Extension.ToDouble));
+                    Assert.Equal(new[] { 1350d, 0d, 0d, 33.75d, 33.75d, 1417.5d }, det1.Rows[1].ItemArray.Select(Extension.ToDouble));
+                    DataTable mst = Rows("Select TAmt,TDiscAmt,TDisc1Amt,TSGstAmt,TCGstAmt,TIGstAmt,TGAmt,NetAmt from Cur.SaleChlnMst where SaleChlnId = " + nSaleChlnId);
+                    Assert.Equal(new[] { 5850d, 450d, 202.5d, 129.94d, 129.94d, 0d, 5457.38d, 5457.38d }, mst.Rows[0].ItemArray.Select(o => Math.Round(Extension.ToDouble(o), 2)));
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleChlnDet where SaleChlnId = " + nSaleChlnId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleChlnMst where SaleChlnId = " + nSaleChlnId);
+            }
+        }
+
+        /// <summary>
+        /// Sale order opening (OPEN) from its menu: leaving the date box with a date inside the
+        /// financial year gives the screen's message, one before the year none; the order dated
+        /// before the year is saved as an opening order.
+        /// </summary>
+        [Fact]
+        public void SaleOrderOpeningDatedBeforeYear()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            int nSaleOrdId = 0;
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    Form frm = OpenOrder(mdi, "OPEN", "mnuSaleOrdOpen");
+                    Assert.Equal("Sale Order Opening", frm.Text);
+                    NewOrder(frm, "RAMESH TRADERS", "10/03/2025", ("COTTON SHIRT", 5, 400));
+                    var txtOrdDt = Ctl<MaskedTextBox>(frm, "txtOrdDt");
+                    var processTab = typeof(ContainerControl).GetMethod("ProcessTabKey", BindingFlags.NonPublic | BindingFlags.Instance);
+                    foreach (var (cDate, cMessage) in new[] { ("15/06/2025", "Date must be less than financial year"), ("10/03/2025", null) })
+                    {
+                        Messages.Clear();
+                        txtOrdDt.Focus();
+                        txtOrdDt.Text = cDate;
+                        processTab.Invoke(frm, new object[] { true });
+                        Pump(500);
+                        if (cMessage == null)
+                            Assert.Empty(Messages);
+                        else
+                            Assert.Contains(Messages, m => m.Contains(cMessage));
+                    }
+                    Click(frm, "btnSave");
+                    nSaleOrdId = Id("Select max(SaleOrdId) from Cur.SaleOrdMst where Code = 'OPEN'");
+                    Assert.True(nSaleOrdId > 0, string.Join(" | ", Messages));
+                    Assert.Equal(new DateTime(2025, 3, 10), Extension.ToDateTime(Rows("Select OrdDt from Cur.SaleOrdMst where SaleOrdId = " + nSaleOrdId).Rows[0][0]));
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdDet where SaleOrdId = " + nSaleOrdId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdMst where SaleOrdId = " + nSaleOrdId);
+            }
+        }
     }
 }
