@@ -116,6 +116,14 @@ namespace Liabrary
             InitializeComponent();
             bindingSource.CurrentChanged += (s, e) => SetButtons();
             bindingSource.DataSourceChanged += (s, e) => SetButtons();
+            // Mono leaves a source that is bound again after its list was emptied (a Delete) at
+            // position -1, where .NET moves to the first item; the lines' source, which follows
+            // the record, then threw 'list position' at the next Add.
+            bindingSource.CurrencyManager.MetaDataChanged += (s, e) =>
+            {
+                if (bindingSource.Position < 0 && bindingSource.Count > 0)
+                    bindingSource.Position = 0;
+            };
         }
 
         // OnLoadNav runs before the screen's own Load handlers.

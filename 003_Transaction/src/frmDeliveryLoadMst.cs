@@ -300,9 +300,6 @@ namespace Transaction
             // the detail collection name on LRLoadMst for the grid to follow the header.
             this.bindingSource.Position = -1;
             this.bindingSourceDet.Position = -1;
-            // Mono: after Delete emptied the list, rebinding the document while its lines' source
-            // still follows it threw 'list position'; the lines' source follows again below.
-            this.bindingSourceDet.DataSource = null;
             this.bindingSource.DataSource = LRLoadmst;
             this.bindingNavigator.BindingSource = bindingSource;
             this.bindingSourceDet.DataSource = this.bindingSource; // Set the parent table

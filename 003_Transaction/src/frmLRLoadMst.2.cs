@@ -211,9 +211,6 @@ namespace Transaction
             // below.
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
-            // Mono: after Delete emptied the list, rebinding the document while its lines' source
-            // still follows it threw 'list position'; the lines' source follows again below.
-            bindingSourceDet.DataSource = null;
             // The master must be bound first, because the detail source below is chained to it.
             bindingSource.DataSource = LRLoadmst;
             bindingNavigator.BindingSource = bindingSource;

@@ -282,9 +282,6 @@ namespace Transaction
             
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
-            // Mono: after Delete emptied the list, rebinding the document while its lines' source
-            // still follows it threw 'list position'; the lines' source follows again below.
-            bindingSourceDet.DataSource = null;
             bindingSource.DataSource = Salemst;
             bindingNavigator.BindingSource = bindingSource;
             bindingSourceDet.DataSource = bindingSource;
