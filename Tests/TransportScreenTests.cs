@@ -1,14 +1,12 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
+using static Tests.ScreenTestHelpers;
 
 namespace Tests
 {
@@ -24,7 +22,7 @@ namespace Tests
         static readonly string SqlPort = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
         static readonly object SetupLock = new object();
         static bool lCompanyReady;
-        static int nBranch, nOrigin, nDest, nConsignor, nConsignee, nItem, nUnit, nVehicle, nDriver;
+        static int nBranch, nOrigin, nDest, nConsignor, nConsignee, nItem, nUnit, nVehicle, nDriver, nBook;
 
         // Message boxes the screens showed (caption and text), answered by Answer.
         readonly List<string> Messages = new List<string>();
@@ -66,6 +64,7 @@ namespace Tests
                     nConsignor = Insert("AccMst", "AccName,AccType,IsActive,CityId,BlockNo,Street,MobNo", "'TR CONSIGNOR','SALES','Y'," + nCity + ",'12 MILL','RING ROAD','9800000001'");
                     nConsignee = Insert("AccMst", "AccName,AccType,IsActive,CityId,BlockNo", "'TR CONSIGNEE','SALES','Y'," + nDCity + ",'4 DOCK'");
                     nItem = Insert("ItemMst", "ItemName", "'YARN'");
+                    nBook = Insert("AccMst", "AccName,AccType,IsActive", "'TRANSPORT BOOK','SALES BOOK','Y'");
                     nUnit = Insert("UnitMst", "UnitName", "'BALE'");
                     nDriver = Insert("DriverMst", "DriverName,LicNo", "'RAMESH','GJ05-123'");
                     nVehicle = Insert("VehicleMst", "VehicleNumber,Owner,DriverId", "'GJ05AB1234','SHREE ROADLINES'," + nDriver);
@@ -78,153 +77,28 @@ namespace Tests
             }
         }
 
-        static int Insert(string cTable, string cFields, string cValues)
-        {
-            BaseClass.ExecuteSQL("Insert into " + Db + ".dbo." + cTable + " (" + cFields + ") Values (" + cValues + ")");
-            string cKey = cTable.Substring(0, cTable.Length - 3) + "Id";
-            return Extension.ToInt32(BaseClass.ExecScalar("Select max(" + cKey + ") from " + Db + ".dbo." + cTable));
-        }
-
-        static DataTable Rows(string cSql)
-        {
-            DataTable tbl = new DataTable();
-            BaseClass.FillTable(tbl, cSql);
-            return tbl;
-        }
-
-        // Answers every message box the code under test shows, and keeps its text.
-        Timer StartAnswering()
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in new ArrayList(Application.OpenForms))
-                {
-                    if (f is frmSelectionList fList && f.Visible)
-                    {
-                        DataGridView grd = (DataGridView)f.Controls["grdList"];
-                        grd.ClearSelection();
-                        foreach (DataGridViewRow row in grd.Rows)
-                            row.Selected = nPickRows < 0 || row.Index < nPickRows;
-                        if (nPickRows == 0)
-                            f.Close();
-                        else
-                            typeof(frmSelectionList).GetMethod("Pick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
-                        continue;
-                    }
-                    if (f is frmPrintOption && f.Visible)
-                    {
-                        ((Button)f.Controls["btnPrint"]).PerformClick();
-                        continue;
-                    }
-                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
-                        continue;
-                    FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    string text = f.Text + ": " + (fText?.GetValue(f) as string ?? "");
-                    Messages.Add(text);
-                    f.DialogResult = Answer(text);
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        static void Pump(int ms = 300)
-        {
-            var sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
-        static Form OpenFromMenu(Form mdi, string cForm, string cParam, string cMenu)
-        {
-            BaseClass.OpenChildForm(mdi, cForm, cParam, null, cMenu);
-            Pump();
-            return mdi.MdiChildren.Last();
-        }
-
-        static void Click(Form frm, string cButton)
-        {
-            ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
-            nav.Items[cButton].PerformClick();
-            Pump();
-        }
-
-        static T Ctl<T>(Form frm, string cName) where T : Control
-        {
-            return (T)frm.Controls.Find(cName, true)[0];
-        }
-
-        // Types into a field as a user does: focus, text, and leaving it (its Validating and
-        // Validated handlers run, and its binding writes).
-        static void Type(Form frm, string cName, string cText)
-        {
-            Control ctl = Ctl<Control>(frm, cName);
-            ctl.Focus();
-            Pump(50);
-            ctl.Text = cText;
-            frm.SelectNextControl(ctl, true, true, true, true);
-            Pump(100);
-        }
-
-        // A print template (the #Column# cells the F8 generator writes) set for the screen and
-        // menu in FormExcel; returns the folder the "printer" writes to.
-        static string SetPrintTemplate(string cForm, string cMenu, string cIdField, params string[] aFields)
-        {
-            string cFile = Path.Combine(Path.GetTempPath(), cForm + "Test.xlsx");
-            using (var pck = new OfficeOpenXml.ExcelPackage())
-            {
-                var ws = pck.Workbook.Worksheets.Add("Print");
-                for (int i = 0; i < aFields.Length; i++)
-                    ws.Cells[1, i + 1].Value = "#" + aFields[i] + "#";
-                pck.SaveAs(new FileInfo(cFile));
-            }
-            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = '" + cForm + "'");
-            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefCopy) Values ('" + cForm + "','" + cMenu + "','" + cFile + "',1)");
-            string cDir = Path.Combine(PrintExcelFile.PrinterFolder, "Default");
-            if (Directory.Exists(cDir))
-                foreach (string f in Directory.GetFiles(cDir, cForm + "Test_*"))
-                    File.Delete(f);
-            return cDir;
-        }
-
-        static string PrintedText(string cDir, string cForm)
-        {
-            string cOut = Directory.GetFiles(cDir, cForm + "Test_*").Single();
-            using (var pck = new OfficeOpenXml.ExcelPackage(new FileInfo(cOut)))
-            {
-                var ws = pck.Workbook.Worksheets[1];
-                return string.Join("|", Enumerable.Range(1, ws.Dimension.End.Column).Select(c => Extension.Tostring(ws.Cells[1, c].Value)));
-            }
-        }
-
-        static void Pick(Form frm, string cName, int nValue)
-        {
-            ComboBox cbo = Ctl<ComboBox>(frm, cName);
-            cbo.Focus();
-            Pump(50);
-            cbo.SelectedValue = nValue;
-            frm.SelectNextControl(cbo, true, true, true, true);
-            Pump(100);
-        }
+        // Answers every dialog the code under test shows (message boxes by Answer, their text kept
+        // in Messages; selection lists by nPickRows).
+        Timer StartAnswering() => ScreenTestHelpers.StartAnswering(Messages, t => Answer(t), () => nPickRows);
 
         /// <summary>
         /// LR entry (LRCH) from the menu: an LR is added and saved with its number, freight worked
-        /// out from the rate list (by weight), found again, changed, printed and deleted.
+        /// out from the rate list (by weight), found again, its charged weight changed (hire follows),
+        /// printed and deleted; an LR dated before the year gets its message and is not saved.
         /// </summary>
         [Fact]
         public void LrEntryAddFindEditDelete()
         {
             OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst");
             Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
             {
                 mdi.Show();
-                Form frm = OpenFromMenu(mdi, "Transaction.frmLrMst", "LRCH", "mnuLrEntry");
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuLrEntry");
                 Assert.Equal("frmLrMst", frm.Name);
+                Assert.Equal("LRCH", ((frmNavigation)frm).Param_NewInstance);
 
                 Click(frm, "btnAdd");
                 Pick(frm, "cboHasteId", nBranch);
@@ -249,10 +123,21 @@ namespace Tests
                 Assert.Equal(2.5, Extension.ToDouble(lr.Rows[0]["CurrencyRate"]));
                 Assert.Equal(1750d, Extension.ToDouble(lr.Rows[0]["HireAmt"]));
 
+                // Found again through View's list.
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                Click(frm, "btnView");
+                Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
+                Assert.Equal(nConsignor, Extension.ToInt32(Ctl<ComboBox>(frm, "cboAccId").SelectedValue));
+
                 Click(frm, "btnEdit");
+                Type(frm, "txtQty", "1200");
                 Type(frm, "txtRemarks", "FRAGILE");
                 Click(frm, "btnSave");
-                Assert.Equal("FRAGILE", Extension.Tostring(BaseClass.ExecScalar("Select Remarks from " + Db + ".dbo.SaleChlnMst where SaleChlnId = " + nId)));
+                DataTable edited = Rows("Select Remarks,Qty,HireAmt from " + Db + ".dbo.SaleChlnMst where SaleChlnId = " + nId);
+                Assert.Equal("FRAGILE", Extension.Tostring(edited.Rows[0]["Remarks"]));
+                Assert.Equal(1200d, Extension.ToDouble(edited.Rows[0]["Qty"]));
+                Assert.Equal(2100d, Extension.ToDouble(edited.Rows[0]["HireAmt"]));
 
                 string cPrinter = SetPrintTemplate("frmLrMst", "mnuLrEntry", "SaleChlnId", "LrNo", "AccName", "Origin", "Destination", "NetAmt");
                 Click(frm, "btnPrint");
@@ -273,6 +158,59 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        /// <summary>
+        /// LR entry from the consignor's order: F5 in the order box lists the open order lines; the
+        /// picked line gives the LR its packages, weight and invoice value and is saved against
+        /// it; with the order taken, F5 says no order is pending.
+        /// </summary>
+        [Fact]
+        public void LrEntryFromConsignorOrder()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst");
+            int nOrd = Insert("SaleOrdMst", "OrdNo,OrdDt,AccId", "5,'20250605'," + nConsignor);
+            int nOrdDet = Insert("SaleOrdDet", "SaleOrdId,ItemId,Pcs,Box,PCase", nOrd + "," + nItem + ",10,250,5000");
+            Timer answering = StartAnswering();
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
+            {
+                mdi.Show();
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuLrEntry");
+                Click(frm, "btnAdd");
+                Pick(frm, "cboHasteId", nBranch);
+                Type(frm, "txtChlDt", "10/06/2025");
+                Pick(frm, "cboOHasteId", nOrigin);
+                Pick(frm, "cboDHasteId", nDest);
+                Pick(frm, "cboAccId", nConsignor);
+                Pick(frm, "cboDAccId", nConsignee);
+                PressF5(frm, "txtOrderNo");
+                Click(frm, "btnSave");
+                DataTable lr = Rows("Select SaleOrdDetId,OrderNo,ItemId,Pcs,Wt,TAmt from " + Db + ".dbo.SaleChlnMst where Code = 'LRCH'");
+                Assert.Equal(1, lr.Rows.Count);
+                Assert.Equal(nOrdDet, Extension.ToInt32(lr.Rows[0]["SaleOrdDetId"]));
+                Assert.Equal("5", Extension.Tostring(lr.Rows[0]["OrderNo"]));
+                Assert.Equal(nItem, Extension.ToInt32(lr.Rows[0]["ItemId"]));
+                Assert.Equal(new[] { 10d, 250d, 5000d }, new[] { "Pcs", "Wt", "TAmt" }.Select(c => Extension.ToDouble(lr.Rows[0][c])));
+
+                Click(frm, "btnAdd");
+                Pick(frm, "cboAccId", nConsignor);
+                PressF5(frm, "txtOrderNo");
+                Assert.Contains(Messages, m => m.Contains("No Order pending for this Origin"));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        static void PressF5(Form frm, string cName)
+        {
+            Control ctl = Ctl<Control>(frm, cName);
+            ctl.Focus();
+            Pump(50);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, new object[] { new KeyEventArgs(Keys.F5) });
+            Pump(500);
+        }
     
         static int NewLr(int nNo, double nNetAmt)
         {
@@ -282,7 +220,8 @@ namespace Tests
 
         /// <summary>
         /// LR load (LOAD) from the menu: a load of two LRs picked from the challan list is saved
-        /// with its lines, found again, changed to one LR, printed and deleted with its lines.
+        /// with its lines, book and TDS, found again, changed to one LR, printed and deleted with
+        /// its lines; a load dated outside the year gets its message and is not saved.
         /// </summary>
         [Fact]
         public void LrLoadTwoLrsAddFindEditDelete()
@@ -293,17 +232,22 @@ namespace Tests
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst");
             int nLr1 = NewLr(101, 1250), nLr2 = NewLr(102, 800);
             Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
             {
                 mdi.Show();
-                Form frm = OpenFromMenu(mdi, "Transaction.frmLRLoadMst", "LOAD", "mnuLRLoad");
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuLRLoad");
                 Assert.Equal("frmLRLoadMst", frm.Name);
+                Assert.Equal("LOAD", ((frmNavigation)frm).Param_NewInstance);
 
                 Click(frm, "btnAdd");
                 Pick(frm, "cboHasteId", nOrigin);
                 Pick(frm, "cboTHasteId", nDest);
                 Type(frm, "txtChlDt", "11/06/2025");
                 Pick(frm, "cboVehicleId", nVehicle);
+                Pick(frm, "cboBookId", nBook);
+                Type(frm, "txtNetAmt", "10025");
+                Type(frm, "txtTDSPer", "2");
                 nPickRows = -1;
                 ComboBox cboFrom = Ctl<ComboBox>(frm, "cboFromOrdChl");
                 cboFrom.Focus();
@@ -313,12 +257,15 @@ namespace Tests
                 Assert.Equal(2, Ctl<DataGridView>(frm, "grdPurc").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Click(frm, "btnSave");
 
-                DataTable load = Rows("Select LRLoadId,ChlNo,Entry,Code,HasteId,THasteId,VehicleId from " + Db + ".dbo.LRLoadMst");
+                DataTable load = Rows("Select LRLoadId,ChlNo,Entry,Code,HasteId,THasteId,VehicleId,BookId,TDSPer,TDSAmt from " + Db + ".dbo.LRLoadMst");
                 Assert.Equal(1, load.Rows.Count);
                 int nId = Extension.ToInt32(load.Rows[0]["LRLoadId"]);
                 Assert.Equal(1, Extension.ToInt32(load.Rows[0]["ChlNo"]));
                 Assert.Equal("LOAD", Extension.Tostring(load.Rows[0]["Code"]));
                 Assert.Equal(nVehicle, Extension.ToInt32(load.Rows[0]["VehicleId"]));
+                Assert.Equal(nBook, Extension.ToInt32(load.Rows[0]["BookId"]));
+                Assert.Equal(2d, Extension.ToDouble(load.Rows[0]["TDSPer"]));
+                Assert.Equal(201d, Extension.ToDouble(load.Rows[0]["TDSAmt"]));
                 string cLines = "Select SaleChlnId,SrNo from " + Db + ".dbo.LRLoadDet where LRLoadId = " + nId + " order by SrNo";
                 Assert.Equal(new[] { nLr1, nLr2 }, Rows(cLines).AsEnumerable().Select(r => Extension.ToInt32(r["SaleChlnId"])).ToArray());
 
@@ -327,6 +274,8 @@ namespace Tests
                 Click(frm, "btnCancel");
                 Click(frm, "btnView");
                 Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
+                Assert.Equal(nBook, Extension.ToInt32(Ctl<ComboBox>(frm, "cboBookId").SelectedValue));
+                Assert.Equal("2.00", Ctl<TextBox>(frm, "txtTDSPer").Text);
 
                 // Changed: the challan list picked again, now only the first LR.
                 Click(frm, "btnEdit");
@@ -347,6 +296,13 @@ namespace Tests
                 Pump(500);
                 Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
                 Assert.Equal(0, Rows("Select LRLoadDetId from " + Db + ".dbo.LRLoadDet").Rows.Count);
+
+                // A load dated before the financial year gets its message; cancelling saves nothing.
+                Click(frm, "btnAdd");
+                Type(frm, "txtChlDt", "10/03/2025");
+                Assert.Contains(Messages, m => m.Contains("Serial Date must be within financical date range"));
+                Click(frm, "btnCancel");
+                Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
                 frm.Close();
             }
             answering.Stop();
@@ -383,7 +339,7 @@ namespace Tests
 
         /// <summary>
         /// LR unload (ULOD) from the menu: an LR typed twice is refused; two LRs typed by number are
-        /// unloaded and saved with their lines, found again, changed, printed and deleted.
+        /// unloaded and saved with their lines, found again, a line changed, printed and deleted.
         /// </summary>
         [Fact]
         public void LrUnloadTwoLrsAddFindEditDelete()
@@ -391,13 +347,15 @@ namespace Tests
             OpenTestCompany();
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRUnLoadDet");
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRUnLoadMst");
-            int nLr1 = NewLr(201, 1250), nLr2 = NewLr(202, 800);
+            int nLr1 = NewLr(201, 1250), nLr2 = NewLr(202, 800), nLr3 = NewLr(203, 640);
             Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
             {
                 mdi.Show();
-                Form frm = OpenFromMenu(mdi, "Transaction.frmLRUnLoadMst", "ULOD", "mnuLRUnLoad");
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuLRUnLoad");
                 Assert.Equal("frmLRUnLoadMst", frm.Name);
+                Assert.Equal("ULOD", ((frmNavigation)frm).Param_NewInstance);
 
                 // The same LR typed on a second line is refused; cancelling saves nothing.
                 Click(frm, "btnAdd");
@@ -407,11 +365,6 @@ namespace Tests
                 Assert.Contains(Messages, m => m.Contains("This LR Already Found In Current Transaction"));
                 Click(frm, "btnCancel");
                 Assert.Equal(0, Rows("Select LRUnLoadId from " + Db + ".dbo.LRUnLoadMst").Rows.Count);
-                // (Cancel brings the saved unload back through View, which leaves the grid
-                // read-only; the screen is opened again for the next one.)
-                frm.Close();
-                Pump();
-                frm = OpenFromMenu(mdi, "Transaction.frmLRUnLoadMst", "ULOD", "mnuLRUnLoad");
 
                 Click(frm, "btnAdd");
                 Pick(frm, "cboHasteId", nBranch);
@@ -433,12 +386,13 @@ namespace Tests
                 Click(frm, "btnView");
                 Assert.Equal(Extension.ToInt32(unload.Rows[0]["ChlNo"]), Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
 
-                // Changed: unloaded at another branch; the lines stay.
+                // Changed: unloaded at another branch, and the second line is another LR.
                 Click(frm, "btnEdit");
                 Pick(frm, "cboTHasteId", nOrigin);
+                GridType(frm, 1, "ColChlNo", "203");
                 Click(frm, "btnSave");
                 Assert.Equal(nOrigin, Extension.ToInt32(BaseClass.ExecScalar("Select THasteId from " + Db + ".dbo.LRUnLoadMst where LRUnLoadId = " + nId)));
-                Assert.Equal(new[] { nLr1, nLr2 }, Lines(cLines));
+                Assert.Equal(new[] { nLr1, nLr3 }, Lines(cLines));
 
                 string cPrinter = SetPrintTemplate("frmLRUnLoadMst", "mnuLRUnLoad", "LRUnLoadId", "SerialNo", "LrNo");
                 Click(frm, "btnPrint");
@@ -456,22 +410,27 @@ namespace Tests
 
         /// <summary>
         /// Delivery load (DLOD) from the menu: two LRs picked from the challan list are loaded for
-        /// delivery with their amounts, found again, sent to the sale register to print, deleted.
+        /// delivery with their amounts, found again, changed to an LR invoice (stamped with the
+        /// load), sent to the sale register to print, deleted; an out-of-year date gets its message.
         /// </summary>
         [Fact]
-        public void DeliveryLoadTwoLrsAddFindDelete()
+        public void DeliveryLoadTwoLrsAddFindEditDelete()
         {
             OpenTestCompany();
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRLoadDet");
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRLoadMst");
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst");
             int nLr1 = NewLr(301, 1250), nLr2 = NewLr(302, 800);
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleMst");
+            int nSale = Insert("SaleMst", "Entry,Code,InvNo,InvChr,InvDt,AccId,NetAmt", "'SALE','LSAL',7,'','20250612'," + nConsignee + ",1500");
             Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
             {
                 mdi.Show();
-                Form frm = OpenFromMenu(mdi, "Transaction.frmDeliveryLoadMst", "DLOD", "mnuDeliveryLoad");
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuDeliveryLoad");
                 Assert.Equal("frmDeliveryLoadMst", frm.Name);
+                Assert.Equal("DLOD", ((frmNavigation)frm).Param_NewInstance);
 
                 Click(frm, "btnAdd");
                 Type(frm, "txtChlDt", "13/06/2025");
@@ -497,6 +456,18 @@ namespace Tests
                 Click(frm, "btnView");
                 Assert.Equal(Extension.ToInt32(load.Rows[0]["ChlNo"]), Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
 
+                // Changed: loaded from the LR invoices instead; the invoice is stamped with the load.
+                Click(frm, "btnEdit");
+                cboFrom.Focus();
+                cboFrom.Text = "Invoice";
+                frm.SelectNextControl(cboFrom, true, true, true, true);
+                Pump(500);
+                Click(frm, "btnSave");
+                lines = Rows("Select SaleId,Amt from " + Db + ".dbo.LRLoadDet where LRLoadId = " + nId);
+                Assert.Equal(new[] { nSale }, lines.AsEnumerable().Select(r => Extension.ToInt32(r["SaleId"])).ToArray());
+                Assert.Equal(1500d, Extension.ToDouble(lines.Rows[0]["Amt"]));
+                Assert.Equal(Extension.ToInt32(load.Rows[0]["ChlNo"]), Extension.ToInt32(BaseClass.ExecScalar("Select DelvLoadNo from " + Db + ".dbo.SaleMst where SaleId = " + nSale)));
+
                 // Its print path sends the user to the sale register (a report not in this source).
                 SetPrintTemplate("frmDeliveryLoadMst", "mnuDeliveryLoad", "LRLoadId", "SerialNo");
                 Click(frm, "btnPrint");
@@ -506,6 +477,13 @@ namespace Tests
                 Pump(500);
                 Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
                 Assert.Equal(0, Rows("Select LRLoadDetId from " + Db + ".dbo.LRLoadDet").Rows.Count);
+
+                // A sheet dated before the financial year gets its message; cancelling saves nothing.
+                Click(frm, "btnAdd");
+                Type(frm, "txtChlDt", "10/03/2025");
+                Assert.Contains(Messages, m => m.Contains("Serial Date must be within financical date range"));
+                Click(frm, "btnCancel");
+                Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
                 frm.Close();
             }
             answering.Stop();
