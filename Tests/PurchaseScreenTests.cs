@@ -2,12 +2,12 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
+using static Tests.ScreenTestHelpers;
 
 namespace Tests
 {
@@ -98,13 +98,6 @@ namespace Tests
             return Extension.ToInt32(BaseClass.ExecScalar("Select max(ItemId) from " + cDb + "ItemMst where ItemName = '" + cName + "'"));
         }
 
-        static DataTable Rows(string cSql)
-        {
-            DataTable tbl = new DataTable();
-            BaseClass.FillTable(tbl, cSql);
-            return tbl;
-        }
-
         // Answers every message box the code under test shows, and keeps its text.
         Timer StartAnswering()
         {
@@ -139,35 +132,6 @@ namespace Tests
             };
             timer.Start();
             return timer;
-        }
-
-        static void Pump(int ms = 300)
-        {
-            var sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
-        static frmNavigation OpenFromMenu(Form mdi, string cForm, string cParam, string cMenu)
-        {
-            BaseClass.OpenChildForm(mdi, cForm, cParam, null, cMenu);
-            Pump();
-            return mdi.MdiChildren.OfType<frmNavigation>().Last();
-        }
-
-        static void Click(Form frm, string cButton)
-        {
-            ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
-            nav.Items[cButton].PerformClick();
-            Pump();
-        }
-
-        static T Ctl<T>(Form frm, string cName) where T : Control
-        {
-            return (T)frm.Controls.Find(cName, true)[0];
         }
 
         // Types a value into a grid cell as the user does: the cell becomes current, is edited, and
@@ -612,7 +576,7 @@ namespace Tests
             using (var mdi = new Form { IsMdiContainer = true })
             {
                 mdi.Show();
-                var frm = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                var frm = (frmNavigation)OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
                 frm.lNetAmtRndOff = true;
                 Click(frm, "btnAdd");
                 Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
