@@ -17,7 +17,7 @@ namespace Tests
     /// against the SQL Server stand-in, on a company database made by this build's DDL.
     /// </summary>
     [Collection("Branch screens")]
-    public class BranchScreenTests : IClassFixture<BranchScreenTests.DropDatabases>
+    public partial class BranchScreenTests : IClassFixture<BranchScreenTests.DropDatabases>
     {
         // Drops this class's databases when its tests are done.
         public class DropDatabases : IDisposable
@@ -277,59 +277,6 @@ namespace Tests
                 Pump(500);
                 Assert.Equal(0, Rows("Select IssueId from " + Db + ".dbo.IssueMst").Rows.Count);
                 Assert.Equal(0, Rows("Select IssueDetId from " + Db + ".dbo.IssueDet").Rows.Count);
-                frm.Close();
-            }
-            answering.Stop();
-        }
-
-        /// <summary>
-        /// Branch receipt (RCVD) from the menu takes in what a branch issue sent: the issue's
-        /// lines are picked from its list (From: ISSUE) and saved with the issue line each came
-        /// from, after which the issue is no longer offered; a receipt left without its book
-        /// gives the book message and nothing is saved.
-        /// </summary>
-        [Fact]
-        public void BranchReceiptTakesInIssue()
-        {
-            OpenTestCompany();
-            foreach (string cTable in new[] { "RcvdDet", "RcvdMst", "IssueDet", "IssueMst" })
-                BaseClass.ExecuteSQL("Delete from " + Db + ".dbo." + cTable);
-            var issue = new Transaction.Models.IssueMst.IssueMst { Entry = "ISSU", Code = "ISSU", SerialNo = 1, SerialDt = new DateTime(2025, 6, 10), ChlDt = new DateTime(2025, 6, 10), BookId = nBook, AccId = nParty, ToBranchId = nBranch, BranchId = GlobalVars.gnBranchId };
-            issue.IssueDet.Add(IssueLine(1, nItem, 10, 100, 0, 5));
-            issue.IssueDet.Add(IssueLine(2, nItem2, 4, 50, 20, 5));
-            new Transaction.Models.Services.IssueMstService().Create(issue);
-            Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
-            {
-                mdi.Show();
-                Form frm = OpenFromMenu(mdi, "Transaction.frmBranchRec", "RCVD", "mnuBranchRec");
-
-                Click(frm, "btnAdd");
-                Type(frm, "cboBookId", "");
-                Assert.Contains(Messages, m => m.Contains("Sales Book should not be blank"));
-                Click(frm, "btnCancel");
-                Assert.Equal(0, Rows("Select RcvdId from " + Db + ".dbo.RcvdMst").Rows.Count);
-
-                Click(frm, "btnAdd");
-                Type(frm, "txtSerialDt", "11/06/2025");
-                Pick(frm, "cboBookId", nBook);
-                Pick(frm, "cboAccId", nParty);
-                nPickRows = -1;
-                ComboBox cboFrom = Ctl<ComboBox>(frm, "cboFromOrdChl");
-                cboFrom.Focus();
-                cboFrom.Text = "ISSUE";
-                frm.SelectNextControl(cboFrom, true, true, true, true);
-                Pump(500);
-                Assert.Equal(2, Ctl<DataGridView>(frm, "grdPurc").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
-                Click(frm, "btnSave");
-
-                DataTable rcvd = Rows("Select RcvdId,Entry,Code,AccId,NetAmt from " + Db + ".dbo.RcvdMst");
-                Assert.Equal(1, rcvd.Rows.Count);
-                Assert.Equal("RCVD", Extension.Tostring(rcvd.Rows[0]["Entry"]));
-                Assert.Equal(nParty, Extension.ToInt32(rcvd.Rows[0]["AccId"]));
-                int nId = Extension.ToInt32(rcvd.Rows[0]["RcvdId"]);
-                Assert.Equal(issue.IssueDet.Select(d => d.IssueDetId).OrderBy(n => n).ToArray(),
-                    Rows("Select IssueDetId from " + Db + ".dbo.RcvdDet where RcvdId = " + nId + " order by IssueDetId").AsEnumerable().Select(r => Extension.ToInt32(r["IssueDetId"])).ToArray());
                 frm.Close();
             }
             answering.Stop();

@@ -19,6 +19,10 @@ namespace Transaction
 
         private void BindHeader(EventArgs e)
         {
+            // The item columns' lists: OnLoadNav gives them their query after the grid was made
+            // (when the columns read the query their designer gave, here none), so they are read now.
+            ColItemId.FillList();
+            ColItemCode.FillList();
             cboAccId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "AccId", true, DataSourceUpdateMode.OnPropertyChanged));
             txtRemarks.DataBindings.Add(new Binding("Text", bindingSource, "Remarks", true, DataSourceUpdateMode.OnPropertyChanged));
             txtChlDt.DataBindings.Add(new Binding("Text", bindingSource, "ChlDt", true, DataSourceUpdateMode.OnPropertyChanged, "", "dd/MM/yyyy"));

@@ -1,0 +1,168 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    public partial class BranchScreenTests
+    {
+        // A line's item picked in its item cell, as the item lookup leaves it, and the cell left
+        // (the screen fills the line from the item in CellValidated). A second line comes through
+        // the lines' source, not the grid's new row: under Mono a bound grid throws on entering
+        // its new row (README).
+        static void GridItem(DataGridView grd, int nRow, int nItemId)
+        {
+            BindingSource det = (BindingSource)grd.DataSource;
+            if (grd.AllowUserToAddRows)
+            {
+                grd.AllowUserToAddRows = false;
+                det.ResetBindings(false);
+            }
+            if (nRow >= det.Count)
+                det.AddNew();
+            grd.Focus();
+            grd.Columns["ColItemId"].ReadOnly = true;
+            grd.CurrentCell = grd.Rows[nRow].Cells["ColItemId"];
+            grd.CurrentCell.Value = nItemId;
+            // Mono's grid does not validate a cell that was not edited when the current cell
+            // moves on, as .NET's does; the grid raises CellValidated here as leaving it would.
+            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.CurrentCell.ColumnIndex, nRow) });
+            Pump(50);
+        }
+
+        // A value typed into a grid cell: the cell is edited and the edit ends, which validates it.
+        static void GridType(DataGridView grd, int nRow, string cCol, object value)
+        {
+            grd.Focus();
+            grd.CurrentCell = grd.Rows[nRow].Cells[cCol];
+            grd.BeginEdit(true);
+            grd.EditingControl.Text = Convert.ToString(value);
+            grd.NotifyCurrentCellDirty(true);
+            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            grd.EndEdit();
+            Pump(50);
+        }
+
+        static string[] LineText(string cSql)
+        {
+            return Rows(cSql).AsEnumerable().Select(r => string.Join(":", r.ItemArray.Select(o => Extension.ToDouble(o)))).ToArray();
+        }
+
+        /// <summary>
+        /// Branch issue (ISSU) entered on the screen: two lines entered in its grid take the
+        /// item's rate and GST (SGST and CGST for a party in the company's state) and work out
+        /// amount, tax and gross; saved with its number and header totals, a line's pieces
+        /// changed and saved again. Branch receipt (RCVD) then takes in what the issue sent:
+        /// the issue's lines, picked from its list (From: ISSUE), are saved with their quantity,
+        /// rate, tax and the issue line each came from; the receipt is found again, printed and
+        /// deleted. A receipt left without its book gives the book message and saves nothing.
+        /// </summary>
+        [Fact]
+        public void BranchIssueEnteredThenReceived()
+        {
+            OpenTestCompany();
+            foreach (string cTable in new[] { "RcvdDet", "RcvdMst", "IssueDet", "IssueMst" })
+                BaseClass.ExecuteSQL("Delete from " + Db + ".dbo." + cTable);
+            string cCompState = GlobalVars.gcCompState;
+            GlobalVars.gcCompState = "GUJARAT";
+            Timer answering = StartAnswering();
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    Form frm = OpenFromMenu(mdi, "Transaction.frmBranchIssue", "ISSU", "mnuBranchIssue");
+                    Click(frm, "btnAdd");
+                    Type(frm, "txtSerialDt", "10/06/2025");
+                    Type(frm, "txtChlDt", "10/06/2025");
+                    Pick(frm, "cboBookId", nBook);
+                    Pick(frm, "cboAccId", nParty);
+                    Pick(frm, "cboToBranchId", nBranch);
+                    DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                    GridItem(grd, 0, nItem);
+                    GridType(grd, 0, "ColRateApp", "Pcs");
+                    GridType(grd, 0, "ColPcs", 10);
+                    GridItem(grd, 1, nItem2);
+                    GridType(grd, 1, "ColRateApp", "Pcs");
+                    GridType(grd, 1, "ColPcs", 4);
+                    Click(frm, "btnSave");
+
+                    DataTable mst = Rows("Select IssueId,SerialNo,Entry,Code,AccId,ToBranchId,TAmt,TGAmt,NetAmt from " + Db + ".dbo.IssueMst");
+                    Assert.Equal(1, mst.Rows.Count);
+                    int nIssueId = Extension.ToInt32(mst.Rows[0]["IssueId"]);
+                    Assert.Equal(1, Extension.ToInt32(mst.Rows[0]["SerialNo"]));
+                    Assert.Equal("ISSU", Extension.Tostring(mst.Rows[0]["Entry"]));
+                    Assert.Equal(nParty, Extension.ToInt32(mst.Rows[0]["AccId"]));
+                    Assert.Equal(nBranch, Extension.ToInt32(mst.Rows[0]["ToBranchId"]));
+                    Assert.Equal(1200d, Extension.ToDouble(mst.Rows[0]["TAmt"]));
+                    Assert.Equal(1416d, Extension.ToDouble(mst.Rows[0]["NetAmt"]));
+                    string cIssueLines = "Select ItemId,Pcs,Rate,Amt,SGstAmt,CGstAmt,IGstAmt,GAmt from " + Db + ".dbo.IssueDet where IssueId = " + nIssueId + " order by SrNo";
+                    Assert.Equal(new[] { nItem + ":10:100:1000:90:90:0:1180", nItem2 + ":4:50:200:18:18:0:236" }, LineText(cIssueLines));
+
+                    Click(frm, "btnEdit");
+                    GridType(grd, 1, "ColPcs", 6);
+                    Click(frm, "btnSave");
+                    Assert.Equal(new[] { nItem + ":10:100:1000:90:90:0:1180", nItem2 + ":6:50:300:27:27:0:354" }, LineText(cIssueLines));
+                    Assert.Equal(1534d, Extension.ToDouble(BaseClass.ExecScalar("Select NetAmt from " + Db + ".dbo.IssueMst where IssueId = " + nIssueId)));
+                    frm.Close();
+
+                    frm = OpenFromMenu(mdi, "Transaction.frmBranchRec", "RCVD", "mnuBranchRec");
+                    Click(frm, "btnAdd");
+                    Type(frm, "cboBookId", "");
+                    Assert.Contains(Messages, m => m.Contains("Sales Book should not be blank"));
+                    Click(frm, "btnCancel");
+                    Assert.Equal(0, Rows("Select RcvdId from " + Db + ".dbo.RcvdMst").Rows.Count);
+
+                    Click(frm, "btnAdd");
+                    Type(frm, "txtSerialDt", "11/06/2025");
+                    Pick(frm, "cboBookId", nBook);
+                    Pick(frm, "cboAccId", nParty);
+                    nPickRows = -1;
+                    ComboBox cboFrom = Ctl<ComboBox>(frm, "cboFromOrdChl");
+                    cboFrom.Focus();
+                    cboFrom.Text = "ISSUE";
+                    frm.SelectNextControl(cboFrom, true, true, true, true);
+                    Pump(500);
+                    Click(frm, "btnSave");
+
+                    DataTable rcvd = Rows("Select RcvdId,Entry,Code,AccId,NetAmt from " + Db + ".dbo.RcvdMst");
+                    Assert.Equal(1, rcvd.Rows.Count);
+                    int nRcvdId = Extension.ToInt32(rcvd.Rows[0]["RcvdId"]);
+                    Assert.Equal("RCVD", Extension.Tostring(rcvd.Rows[0]["Entry"]));
+                    Assert.Equal(nParty, Extension.ToInt32(rcvd.Rows[0]["AccId"]));
+                    Assert.Equal(1534d, Extension.ToDouble(rcvd.Rows[0]["NetAmt"]));
+                    Assert.Equal(LineText(cIssueLines), LineText(cIssueLines.Replace("IssueDet where IssueId = " + nIssueId, "RcvdDet where RcvdId = " + nRcvdId)));
+                    Assert.Equal(Rows("Select IssueDetId from " + Db + ".dbo.IssueDet order by IssueDetId").AsEnumerable().Select(r => Extension.ToInt32(r["IssueDetId"])).ToArray(),
+                        Rows("Select IssueDetId from " + Db + ".dbo.RcvdDet where RcvdId = " + nRcvdId + " order by IssueDetId").AsEnumerable().Select(r => Extension.ToInt32(r["IssueDetId"])).ToArray());
+
+                    Click(frm, "btnAdd");
+                    Click(frm, "btnCancel");
+                    nPickRows = 1;
+                    Click(frm, "btnView");
+                    Pump(500);
+                    Assert.Equal(2, Ctl<DataGridView>(frm, "grdPurc").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                    string cPrinter = SetPrintTemplate("frmBranchRec", "mnuBranchRec", "RcvdId", "ItemName", "Pcs");
+                    Click(frm, "btnPrint");
+                    Pump(1000);
+                    Assert.Equal("COTTON YARN|10", PrintedText(cPrinter, "frmBranchRec"));
+
+                    Click(frm, "btnDelete");
+                    Pump(500);
+                    Assert.Equal(0, Rows("Select RcvdId from " + Db + ".dbo.RcvdMst").Rows.Count);
+                    Assert.Equal(0, Rows("Select RcvdDetId from " + Db + ".dbo.RcvdDet").Rows.Count);
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                GlobalVars.gcCompState = cCompState;
+            }
+        }
+    }
+}
