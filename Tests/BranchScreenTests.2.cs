@@ -54,13 +54,14 @@ namespace Tests
         }
 
         /// <summary>
-        /// Branch issue (ISSU) entered on the screen: two lines entered in its grid take the
-        /// item's rate and GST (SGST and CGST for a party in the company's state) and work out
-        /// amount, tax and gross; saved with its number and header totals, a line's pieces
-        /// changed and saved again. Branch receipt (RCVD) then takes in what the issue sent:
-        /// the issue's lines, picked from its list (From: ISSUE), are saved with their quantity,
-        /// rate, tax and the issue line each came from; the receipt is found again, printed and
-        /// deleted. A receipt left without its book gives the book message and saves nothing.
+        /// Branch issue (ISSU) entered on the screen: a blank party gives its message; two lines
+        /// entered in its grid take the item's rate and GST (SGST and CGST for a party in the
+        /// company's state) and work out amount, tax and gross; saved with its number and header
+        /// totals, a line's pieces changed and saved again. Branch receipt (RCVD) then takes in
+        /// what the issue sent: the issue's lines, picked from its list (From: ISSUE), are saved
+        /// with their quantity, rate, tax and the issue line each came from; the receipt is found
+        /// again, a line changed (amount and tax worked out again), printed and deleted. A
+        /// receipt left without its book gives the book message and saves nothing.
         /// </summary>
         [Fact]
         public void BranchIssueEnteredThenReceived()
@@ -78,6 +79,8 @@ namespace Tests
                     mdi.Show();
                     Form frm = OpenFromMenu(mdi, "Transaction.frmBranchIssue", "ISSU", "mnuBranchIssue");
                     Click(frm, "btnAdd");
+                    Type(frm, "cboAccId", "");
+                    Assert.Contains(Messages, m => m.Contains("Customer should not be blank"));
                     Type(frm, "txtSerialDt", "10/06/2025");
                     Type(frm, "txtChlDt", "10/06/2025");
                     Pick(frm, "cboBookId", nBook);
@@ -146,6 +149,12 @@ namespace Tests
                     Click(frm, "btnView");
                     Pump(500);
                     Assert.Equal(2, Ctl<DataGridView>(frm, "grdPurc").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                    Click(frm, "btnEdit");
+                    GridType(Ctl<DataGridView>(frm, "grdPurc"), 1, "ColPcs", 5);
+                    Click(frm, "btnSave");
+                    string cRcvdLines = cIssueLines.Replace("IssueDet where IssueId = " + nIssueId, "RcvdDet where RcvdId = " + nRcvdId);
+                    Assert.Equal(new[] { nItem + ":10:100:1000:90:90:0:1180", nItem2 + ":5:50:250:22.5:22.5:0:295" }, LineText(cRcvdLines));
+                    Assert.Equal(1475d, Extension.ToDouble(BaseClass.ExecScalar("Select NetAmt from " + Db + ".dbo.RcvdMst where RcvdId = " + nRcvdId)));
                     string cPrinter = SetPrintTemplate("frmBranchRec", "mnuBranchRec", "RcvdId", "ItemName", "Pcs");
                     Click(frm, "btnPrint");
                     Pump(1000);
