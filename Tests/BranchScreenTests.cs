@@ -415,8 +415,9 @@ namespace Tests
         /// Insurance entry (INSE) from the menu: picking the insurer fills the policy and its
         /// opening balance (the cover amount while no entry exists); the sale invoices of the
         /// period are taken in as lines, and the balance left is the opening balance less their
-        /// gross; saved, found again and deleted with its lines. Leaving the insurer blank gives
-        /// its message.
+        /// gross; saved, found again, its deduction percent changed (the deduction and the
+        /// balance rounded to the rupee), printed and deleted with its lines. Leaving the insurer
+        /// blank gives its message.
         /// </summary>
         [Fact]
         public void InsuranceEntryFromInvoices()
@@ -472,6 +473,21 @@ namespace Tests
                 nPickRows = 1;
                 Click(frm, "btnView");
                 Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
+                // The deduction: its percent of the gross, rounded to the rupee (17.169 -> 17),
+                // comes off the balance, which is rounded to the rupee (98266.1 -> 98266).
+                Click(frm, "btnEdit");
+                Type(frm, "txtLessPer", "1");
+                Click(frm, "btnSave");
+                ins = Rows("Select LessAmt,BalAmt from " + Db + ".dbo.LRLoadMst");
+                Assert.Equal(17d, Extension.ToDouble(ins.Rows[0]["LessAmt"]));
+                Assert.Equal(98266d, Extension.ToDouble(ins.Rows[0]["BalAmt"]));
+                Assert.Equal(2, Rows("Select LRLoadDetId from " + Db + ".dbo.LRLoadDet where LRLoadId = " + nId).Rows.Count);
+
+                string cPrinter = SetPrintTemplate("frmInsuranceEntry", "mnuInsuranceEntry", "LRLoadId", "SerialNo", "PolicyNo", "GrossAmt");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                Assert.Equal("1|p-9|1716.9", PrintedText(cPrinter, "frmInsuranceEntry"));
+
                 Click(frm, "btnDelete");
                 Pump(500);
                 Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
