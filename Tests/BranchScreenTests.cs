@@ -349,7 +349,10 @@ namespace Tests
         /// invoice from it and its lines from the branch's charge heads at the party's rate for
         /// the job's risk (B: the second rate); GST goes as SGST and CGST to a party in the
         /// branch's state and as IGST to one outside it; the net is rounded to the rupee with the
-        /// difference kept as round-off; saved, found again and deleted.
+        /// difference kept as round-off; saved, found again, a line's amount changed (its GST
+        /// worked out again, split the same way) and deleted. Once: an invoice without a job gives
+        /// the job message and saves nothing; the invoice prints; the job it was made from can no
+        /// longer be changed or deleted.
         /// </summary>
         [Theory]
         [InlineData(false, 90d, 0d, 1717d, 0.1)]
@@ -372,6 +375,15 @@ namespace Tests
             {
                 mdi.Show();
                 Form frm = OpenFromMenu(mdi, "Transaction.frmClearingInvoice", "JOBI", "mnuJobInvoice");
+                if (!lOtherState)
+                {
+                    Click(frm, "btnAdd");
+                    Type(frm, "txtInvDt", "12/06/2025");
+                    Click(frm, "btnSave");
+                    Assert.Contains(Messages, m => m.Contains("Job no cannot be Blank"));
+                    Click(frm, "btnCancel");
+                    Assert.Equal(0, Rows("Select SaleId from " + Db + ".dbo.SaleMst").Rows.Count);
+                }
                 Click(frm, "btnAdd");
                 Pick(frm, "cboSaleChlnId", nJob);
                 Pump(300);
@@ -402,6 +414,41 @@ namespace Tests
                 nPickRows = 1;
                 Click(frm, "btnView");
                 Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtInvNo").Text));
+                // A line's amount changed: its GST worked out again, split as before, and the net.
+                Click(frm, "btnEdit");
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                grd.Focus();
+                grd.CurrentCell = grd["colAmt", 0];
+                grd.BeginEdit(true);
+                grd.EditingControl.Text = "2000";
+                grd.NotifyCurrentCellDirty(true);
+                grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                grd.EndEdit();
+                Pump(50);
+                Click(frm, "btnSave");
+                lines = Rows("Select ItemId,Amt,SGstAmt,CGstAmt,IGstAmt,GAmt from " + Db + ".dbo.SaleDet where SaleId = " + nId + " order by SrNo");
+                Assert.Equal(2000d, Extension.ToDouble(lines.Rows[0]["Amt"]));
+                Assert.Equal(2 * nSGst1, Extension.ToDouble(lines.Rows[0]["CGstAmt"]));
+                Assert.Equal(2 * nIGst1, Extension.ToDouble(lines.Rows[0]["IGstAmt"]));
+                Assert.Equal(2897d, Extension.ToDouble(BaseClass.ExecScalar("Select NetAmt from " + Db + ".dbo.SaleMst where SaleId = " + nId)));
+
+                if (!lOtherState)
+                {
+                    string cPrinter = SetPrintTemplate("frmClearingInvoice", "mnuJobInvoice", "SaleId", "BillNo", "JobNo", "Amount");
+                    Click(frm, "btnPrint");
+                    Pump(1000);
+                    Assert.Equal("1|201|2000", PrintedText(cPrinter, "frmClearingInvoice"));
+
+                    // The job an invoice was made from may no longer be changed or deleted.
+                    Form job = OpenFromMenu(mdi, "Transaction.frmClearingJob", "JOBC", "mnuJobDetail");
+                    Click(job, "btnView");
+                    Click(job, "btnEdit");
+                    Click(job, "btnDelete");
+                    Assert.Contains(Messages, m => m.Contains("This job Linked with Invoice No.1\nModification  not possible"));
+                    Assert.Contains(Messages, m => m.Contains("This job Linked with Invoice No.1\nDeletion  not possible"));
+                    Assert.Equal(1, Rows("Select SaleChlnId from " + Db + ".dbo.SaleChlnMst where SaleChlnId = " + nJob).Rows.Count);
+                    job.Close();
+                }
                 Click(frm, "btnDelete");
                 Pump(500);
                 Assert.Equal(0, Rows("Select SaleId from " + Db + ".dbo.SaleMst").Rows.Count);
