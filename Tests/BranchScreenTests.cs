@@ -557,8 +557,9 @@ namespace Tests
 
         /// <summary>
         /// Production (PROD) from the menu: a production of two consumed items is added through
-        /// the grid, saved with its number and lines, found again, a line changed, printed (the
-        /// total consumed) and deleted with its lines.
+        /// the grid, saved with its number and lines; a second under the same number gives the
+        /// number message; the first found again, a line changed, printed (the total consumed)
+        /// and deleted with its lines.
         /// </summary>
         [Fact]
         public void ProductionAddFindEditPrintDelete()
@@ -599,9 +600,13 @@ namespace Tests
                 string cLines = "Select ItemId,Qty,ProdPer from " + Db + ".dbo.ProdDet where ProdId = " + nId + " order by ItemId";
                 Assert.Equal(new[] { nItem + ":10", nItem2 + ":15" }, Rows(cLines).AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"]) + ":" + Extension.ToDouble(r["Qty"])).ToArray());
 
-                // Found again through View's list, a line changed.
+                // A second production under the same number is refused (nothing saved), then the
+                // first found again through View's list, a line changed.
                 Click(frm, "btnAdd");
+                Type(frm, "txtSerialNo", "1");
+                Assert.Contains(Messages, m => m.Contains("Same Serial No alreay exists"));
                 Click(frm, "btnCancel");
+                Assert.Equal(1, Rows("Select ProdId from " + Db + ".dbo.ProdMst").Rows.Count);
                 nPickRows = 1;
                 Click(frm, "btnView");
                 Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtSerialNo").Text));
