@@ -35,7 +35,8 @@ namespace Tests
             Pump(50);
         }
 
-        // A value typed into a grid cell: the cell is edited and the edit ends, which validates it.
+        // A value typed into a grid cell: the cell is edited and the edit ends as leaving the cell
+        // ends it, which validates it once (the screen works the line out from the value typed).
         static void GridType(DataGridView grd, int nRow, string cCol, object value)
         {
             grd.Focus();
@@ -43,7 +44,6 @@ namespace Tests
             grd.BeginEdit(true);
             grd.EditingControl.Text = Convert.ToString(value);
             grd.NotifyCurrentCellDirty(true);
-            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
             grd.EndEdit();
             Pump(50);
         }

@@ -422,7 +422,6 @@ namespace Tests
                 grd.BeginEdit(true);
                 grd.EditingControl.Text = "2000";
                 grd.NotifyCurrentCellDirty(true);
-                grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 grd.EndEdit();
                 Pump(50);
                 Click(frm, "btnSave");
