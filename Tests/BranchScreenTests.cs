@@ -18,7 +18,7 @@ namespace Tests
     /// against the SQL Server stand-in, on a company database made by this build's DDL.
     /// </summary>
     [Collection("Branch screens")]
-    public class BranchScreenTests : IClassFixture<BranchScreenTests.DropDatabases>
+    public partial class BranchScreenTests : IClassFixture<BranchScreenTests.DropDatabases>
     {
         // Drops this class's databases when its tests are done.
         public class DropDatabases : IDisposable
@@ -155,59 +155,6 @@ namespace Tests
         }
 
         /// <summary>
-        /// Branch receipt (RCVD) from the menu takes in what a branch issue sent: the issue's
-        /// lines are picked from its list (From: ISSUE) and saved with the issue line each came
-        /// from, after which the issue is no longer offered; a receipt left without its book
-        /// gives the book message and nothing is saved.
-        /// </summary>
-        [Fact]
-        public void BranchReceiptTakesInIssue()
-        {
-            OpenTestCompany();
-            foreach (string cTable in new[] { "RcvdDet", "RcvdMst", "IssueDet", "IssueMst" })
-                BaseClass.ExecuteSQL("Delete from " + Db + ".dbo." + cTable);
-            var issue = new Transaction.Models.IssueMst.IssueMst { Entry = "ISSU", Code = "ISSU", SerialNo = 1, SerialDt = new DateTime(2025, 6, 10), ChlDt = new DateTime(2025, 6, 10), BookId = nBook, AccId = nParty, ToBranchId = nBranch, BranchId = GlobalVars.gnBranchId };
-            issue.IssueDet.Add(IssueLine(1, nItem, 10, 100, 0, 5));
-            issue.IssueDet.Add(IssueLine(2, nItem2, 4, 50, 20, 5));
-            new Transaction.Models.Services.IssueMstService().Create(issue);
-            Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
-            {
-                mdi.Show();
-                Form frm = OpenFromMenu(mdi, "Transaction.frmBranchRec", "RCVD", "mnuBranchRec");
-
-                Click(frm, "btnAdd");
-                Type(frm, "cboBookId", "");
-                Assert.Contains(Messages, m => m.Contains("Sales Book should not be blank"));
-                Click(frm, "btnCancel");
-                Assert.Equal(0, Rows("Select RcvdId from " + Db + ".dbo.RcvdMst").Rows.Count);
-
-                Click(frm, "btnAdd");
-                Type(frm, "txtSerialDt", "11/06/2025");
-                Pick(frm, "cboBookId", nBook);
-                Pick(frm, "cboAccId", nParty);
-                nPickRows = -1;
-                ComboBox cboFrom = Ctl<ComboBox>(frm, "cboFromOrdChl");
-                cboFrom.Focus();
-                cboFrom.Text = "ISSUE";
-                frm.SelectNextControl(cboFrom, true, true, true, true);
-                Pump(500);
-                Assert.Equal(2, Ctl<DataGridView>(frm, "grdPurc").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
-                Click(frm, "btnSave");
-
-                DataTable rcvd = Rows("Select RcvdId,Entry,Code,AccId,NetAmt from " + Db + ".dbo.RcvdMst");
-                Assert.Equal(1, rcvd.Rows.Count);
-                Assert.Equal("RCVD", Extension.Tostring(rcvd.Rows[0]["Entry"]));
-                Assert.Equal(nParty, Extension.ToInt32(rcvd.Rows[0]["AccId"]));
-                int nId = Extension.ToInt32(rcvd.Rows[0]["RcvdId"]);
-                Assert.Equal(issue.IssueDet.Select(d => d.IssueDetId).OrderBy(n => n).ToArray(),
-                    Rows("Select IssueDetId from " + Db + ".dbo.RcvdDet where RcvdId = " + nId + " order by IssueDetId").AsEnumerable().Select(r => Extension.ToInt32(r["IssueDetId"])).ToArray());
-                frm.Close();
-            }
-            answering.Stop();
-        }
-
-        /// <summary>
         /// Clearing job (JOBC) from the menu: a job is added and saved under its job number,
         /// found again, changed and printed; a second job under the same number gives the
         /// number message and is not saved.
@@ -274,7 +221,10 @@ namespace Tests
         /// invoice from it and its lines from the branch's charge heads at the party's rate for
         /// the job's risk (B: the second rate); GST goes as SGST and CGST to a party in the
         /// branch's state and as IGST to one outside it; the net is rounded to the rupee with the
-        /// difference kept as round-off; saved, found again and deleted.
+        /// difference kept as round-off; saved, found again, a line's amount changed (its GST
+        /// worked out again, split the same way) and deleted. Once: an invoice without a job gives
+        /// the job message and saves nothing; the invoice prints; the job it was made from can no
+        /// longer be changed or deleted.
         /// </summary>
         [Theory]
         [InlineData(false, 90d, 0d, 1717d, 0.1)]
@@ -297,6 +247,15 @@ namespace Tests
             {
                 mdi.Show();
                 Form frm = OpenFromMenu(mdi, "Transaction.frmClearingInvoice", "JOBI", "mnuJobInvoice");
+                if (!lOtherState)
+                {
+                    Click(frm, "btnAdd");
+                    Type(frm, "txtInvDt", "12/06/2025");
+                    Click(frm, "btnSave");
+                    Assert.Contains(Messages, m => m.Contains("Job no cannot be Blank"));
+                    Click(frm, "btnCancel");
+                    Assert.Equal(0, Rows("Select SaleId from " + Db + ".dbo.SaleMst").Rows.Count);
+                }
                 Click(frm, "btnAdd");
                 Pick(frm, "cboSaleChlnId", nJob);
                 Pump(300);
@@ -327,6 +286,40 @@ namespace Tests
                 nPickRows = 1;
                 Click(frm, "btnView");
                 Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtInvNo").Text));
+                // A line's amount changed: its GST worked out again, split as before, and the net.
+                Click(frm, "btnEdit");
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                grd.Focus();
+                grd.CurrentCell = grd["colAmt", 0];
+                grd.BeginEdit(true);
+                grd.EditingControl.Text = "2000";
+                grd.NotifyCurrentCellDirty(true);
+                grd.EndEdit();
+                Pump(50);
+                Click(frm, "btnSave");
+                lines = Rows("Select ItemId,Amt,SGstAmt,CGstAmt,IGstAmt,GAmt from " + Db + ".dbo.SaleDet where SaleId = " + nId + " order by SrNo");
+                Assert.Equal(2000d, Extension.ToDouble(lines.Rows[0]["Amt"]));
+                Assert.Equal(2 * nSGst1, Extension.ToDouble(lines.Rows[0]["CGstAmt"]));
+                Assert.Equal(2 * nIGst1, Extension.ToDouble(lines.Rows[0]["IGstAmt"]));
+                Assert.Equal(2897d, Extension.ToDouble(BaseClass.ExecScalar("Select NetAmt from " + Db + ".dbo.SaleMst where SaleId = " + nId)));
+
+                if (!lOtherState)
+                {
+                    string cPrinter = SetPrintTemplate("frmClearingInvoice", "mnuJobInvoice", "SaleId", "BillNo", "JobNo", "Amount");
+                    Click(frm, "btnPrint");
+                    Pump(1000);
+                    Assert.Equal("1|201|2000", PrintedText(cPrinter, "frmClearingInvoice"));
+
+                    // The job an invoice was made from may no longer be changed or deleted.
+                    Form job = OpenFromMenu(mdi, "Transaction.frmClearingJob", "JOBC", "mnuJobDetail");
+                    Click(job, "btnView");
+                    Click(job, "btnEdit");
+                    Click(job, "btnDelete");
+                    Assert.Contains(Messages, m => m.Contains("This job Linked with Invoice No.1\nModification  not possible"));
+                    Assert.Contains(Messages, m => m.Contains("This job Linked with Invoice No.1\nDeletion  not possible"));
+                    Assert.Equal(1, Rows("Select SaleChlnId from " + Db + ".dbo.SaleChlnMst where SaleChlnId = " + nJob).Rows.Count);
+                    job.Close();
+                }
                 Click(frm, "btnDelete");
                 Pump(500);
                 Assert.Equal(0, Rows("Select SaleId from " + Db + ".dbo.SaleMst").Rows.Count);
@@ -340,8 +333,9 @@ namespace Tests
         /// Insurance entry (INSE) from the menu: picking the insurer fills the policy and its
         /// opening balance (the cover amount while no entry exists); the sale invoices of the
         /// period are taken in as lines, and the balance left is the opening balance less their
-        /// gross; saved, found again and deleted with its lines. Leaving the insurer blank gives
-        /// its message.
+        /// gross; saved, found again, its deduction percent changed (the deduction and the
+        /// balance rounded to the rupee), printed and deleted with its lines. Leaving the insurer
+        /// blank gives its message.
         /// </summary>
         [Fact]
         public void InsuranceEntryFromInvoices()
@@ -397,6 +391,21 @@ namespace Tests
                 nPickRows = 1;
                 Click(frm, "btnView");
                 Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
+                // The deduction: its percent of the gross, rounded to the rupee (17.169 -> 17),
+                // comes off the balance, which is rounded to the rupee (98266.1 -> 98266).
+                Click(frm, "btnEdit");
+                Type(frm, "txtLessPer", "1");
+                Click(frm, "btnSave");
+                ins = Rows("Select LessAmt,BalAmt from " + Db + ".dbo.LRLoadMst");
+                Assert.Equal(17d, Extension.ToDouble(ins.Rows[0]["LessAmt"]));
+                Assert.Equal(98266d, Extension.ToDouble(ins.Rows[0]["BalAmt"]));
+                Assert.Equal(2, Rows("Select LRLoadDetId from " + Db + ".dbo.LRLoadDet where LRLoadId = " + nId).Rows.Count);
+
+                string cPrinter = SetPrintTemplate("frmInsuranceEntry", "mnuInsuranceEntry", "LRLoadId", "SerialNo", "PolicyNo", "GrossAmt");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                Assert.Equal("1|p-9|1716.9", PrintedText(cPrinter, "frmInsuranceEntry"));
+
                 Click(frm, "btnDelete");
                 Pump(500);
                 Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
@@ -419,8 +428,9 @@ namespace Tests
 
         /// <summary>
         /// Production (PROD) from the menu: a production of two consumed items is added through
-        /// the grid, saved with its number and lines, found again, a line changed, printed (the
-        /// total consumed) and deleted with its lines.
+        /// the grid, saved with its number and lines; a second under the same number gives the
+        /// number message; the first found again, a line changed, printed (the total consumed)
+        /// and deleted with its lines.
         /// </summary>
         [Fact]
         public void ProductionAddFindEditPrintDelete()
@@ -461,9 +471,13 @@ namespace Tests
                 string cLines = "Select ItemId,Qty,ProdPer from " + Db + ".dbo.ProdDet where ProdId = " + nId + " order by ItemId";
                 Assert.Equal(new[] { nItem + ":10", nItem2 + ":15" }, Rows(cLines).AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"]) + ":" + Extension.ToDouble(r["Qty"])).ToArray());
 
-                // Found again through View's list, a line changed.
+                // A second production under the same number is refused (nothing saved), then the
+                // first found again through View's list, a line changed.
                 Click(frm, "btnAdd");
+                Type(frm, "txtSerialNo", "1");
+                Assert.Contains(Messages, m => m.Contains("Same Serial No alreay exists"));
                 Click(frm, "btnCancel");
+                Assert.Equal(1, Rows("Select ProdId from " + Db + ".dbo.ProdMst").Rows.Count);
                 nPickRows = 1;
                 Click(frm, "btnView");
                 Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtSerialNo").Text));
