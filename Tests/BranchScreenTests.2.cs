@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
+using static Tests.ScreenTestHelpers;
 
 namespace Tests
 {
