@@ -157,10 +157,10 @@ namespace Tests
         /// <summary>
         /// Clearing job (JOBC) from the menu: a job is added and saved under its job number,
         /// found again, changed and printed; a second job under the same number gives the
-        /// number message and is not saved.
+        /// number message and is not saved; the job found again is deleted.
         /// </summary>
         [Fact]
-        public void ClearingJobAddFindEditPrint()
+        public void ClearingJobAddFindEditPrintDelete()
         {
             OpenTestCompany();
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'");
@@ -211,6 +211,11 @@ namespace Tests
                 Assert.Contains(Messages, m => m.Contains("This number alreay Exists"));
                 Click(frm, "btnCancel");
                 Assert.Equal(1, Rows("Select SaleChlnId from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'").Rows.Count);
+
+                Click(frm, "btnView");
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select SaleChlnId from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'").Rows.Count);
                 frm.Close();
             }
             answering.Stop();

@@ -980,6 +980,7 @@ namespace Transaction
             this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleChlnMst_EditBefore_Click);
             this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
             this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleChlnMst_DeleteBefore_Click);
+            this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleChlnMst_DeleteAfter_Click);
             this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
             this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveAfter_Click);
             this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleChlnMst_Print_Click);

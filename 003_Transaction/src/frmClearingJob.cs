@@ -952,6 +952,14 @@ namespace Transaction
             }
         }
 
+        // Delete, once DeleteBefore let it pass: the job goes through its service, as the sale
+        // challan it is stored as does.
+        private async void frmSaleChlnMst_DeleteAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            await Task.Run(() => { SaleChlnmstService.Delete(SaleChlnmst.SaleChlnId.ToInt32()); });
+            this.FillViewTable();
+        }
+
         /// <summary>
         /// When the customer combo loses focus in add or edit mode, copies the customer's NewGstNo
         /// into TextGstin and rebuilds the address. The address, area, city and state values come
