@@ -430,19 +430,21 @@ namespace Tests
             }
         }
 
-        // A document another one refers to may not change; its own journal rows (same Entry
-        // and Code) do not count.
+        // A document another one refers to, itself or through one of its lines, may not change;
+        // its own journal rows (same Entry and Code) do not count.
         [Fact]
         public void FindRelatedData_TrueOnlyWhenAnotherDocumentRefersToIt()
         {
-            NewTable("FwChlnMst", "FwChlnId int NOT NULL PRIMARY KEY, ChlNo int NULL", "(5, 1), (6, 2)");
-            NewTable("FwChlnDet", "FwChlnDetId int NOT NULL PRIMARY KEY, FwChlnId int NULL", "(1, 5), (2, 6)");
+            NewTable("FwChlnMst", "FwChlnId int NOT NULL PRIMARY KEY, ChlNo int NULL", "(5, 1), (6, 2), (7, 3)");
+            NewTable("FwChlnDet", "FwChlnDetId int NOT NULL PRIMARY KEY, FwChlnId int NULL", "(1, 5), (2, 6), (3, 7)");
             NewTable("FwJrnl", "FwJrnlId int NOT NULL PRIMARY KEY, FwChlnId int NULL, Entry varchar(10) NULL, Code varchar(10) NULL", "(1, 6, 'FWCH', 'OPEN')");
             NewTable("FwInvDet", "FwInvDetId int NOT NULL PRIMARY KEY, FwChlnId int NULL", "(1, 5)");
+            NewTable("FwRcvdDet", "FwRcvdDetId int NOT NULL PRIMARY KEY, FwChlnDetId int NULL", "(1, 3)");
 
             Assert.False(BaseClass.FindRelatedData(6, "FwChlnMst", "FWCH", "OPEN"));
             Assert.Equal(new[] { "Alert Message!" }, Answering(() => Assert.True(BaseClass.FindRelatedData(6, "FwChlnMst", "FWCH", "PCHL"))));
             Assert.Equal(new[] { "Alert Message!" }, Answering(() => Assert.True(BaseClass.FindRelatedData(5, "FWCHLNMST", "FWCH", "OPEN"))));
+            Assert.Equal(new[] { "Alert Message!" }, Answering(() => Assert.True(BaseClass.FindRelatedData(7, "FwChlnMst", "FWCH", "OPEN"))));
         }
 
         // Per-user settings (UserFormXml): the user's own row wins over the row for every user

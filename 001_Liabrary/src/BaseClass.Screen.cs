@@ -334,29 +334,33 @@ namespace Liabrary
         #region Related documents
         // True (with a message) when another document refers to this one: a table of the
         // company database, other than the document's own (<X>Mst, <X>Det, <X>SubDet), holding
-        // the key <X>Id = nId. Rows that carry this document's own Entry and Code (its journal
-        // and bill rows) do not count.
+        // the key <X>Id = nId, or the key <X>DetId of one of its lines. Rows that carry this
+        // document's own Entry and Code (its journal and bill rows) do not count.
         public static bool FindRelatedData(int nId, string cTable, string cEntry, string cCode)
         {
             string cPrefix = cTable.EndsWith("MST", StringComparison.OrdinalIgnoreCase) ? cTable.Substring(0, cTable.Length - 3) : cTable;
-            string cKey = cPrefix + "Id";
-            DataTable tblRef = FillTable("Select C.TABLE_NAME, " +
-                                         "(Select Count(*) From " + GlobalVars.gCurDatabase + ".INFORMATION_SCHEMA.COLUMNS E Where E.TABLE_NAME = C.TABLE_NAME And E.COLUMN_NAME In ('Entry','Code')) OwnCols " +
-                                         "From " + GlobalVars.gCurDatabase + ".INFORMATION_SCHEMA.COLUMNS C " +
-                                         "Join " + GlobalVars.gCurDatabase + ".INFORMATION_SCHEMA.TABLES T On T.TABLE_NAME = C.TABLE_NAME And T.TABLE_TYPE = 'BASE TABLE' " +
-                                         "Where C.COLUMN_NAME = @Key And C.TABLE_NAME Not In (@Mst, @Det, @SubDet)",
-                                         new SqlParameter("@Key", cKey), new SqlParameter("@Mst", cPrefix + "Mst"), new SqlParameter("@Det", cPrefix + "Det"), new SqlParameter("@SubDet", cPrefix + "SubDet"));
-            foreach (DataRow dr in tblRef.Rows)
+            foreach (string cKey in new[] { cPrefix + "Id", cPrefix + "DetId" })
             {
-                string cRefTable = Convert.ToString(dr["TABLE_NAME"]);
-                string cSql = "Select Count(*) From " + GlobalVars.gCurDatabase + ".dbo." + cRefTable + " Where " + cKey + " = @Id";
-                if (Convert.ToInt32(dr["OwnCols"]) == 2)
-                    cSql += " And Not (isnull(Entry,'') = @Entry And isnull(Code,'') = @Code)";
-                DataTable tblCnt = FillTable(cSql, new SqlParameter("@Id", nId), new SqlParameter("@Entry", cEntry ?? ""), new SqlParameter("@Code", cCode ?? ""));
-                if (Convert.ToInt32(tblCnt.Rows[0][0]) > 0)
+                // A line key counts for the lines of this document.
+                string cIds = cKey == cPrefix + "Id" ? "@Id" : "(Select " + cKey + " From " + GlobalVars.gCurDatabase + ".dbo." + cPrefix + "Det Where " + cPrefix + "Id = @Id)";
+                DataTable tblRef = FillTable("Select C.TABLE_NAME, " +
+                                             "(Select Count(*) From " + GlobalVars.gCurDatabase + ".INFORMATION_SCHEMA.COLUMNS E Where E.TABLE_NAME = C.TABLE_NAME And E.COLUMN_NAME In ('Entry','Code')) OwnCols " +
+                                             "From " + GlobalVars.gCurDatabase + ".INFORMATION_SCHEMA.COLUMNS C " +
+                                             "Join " + GlobalVars.gCurDatabase + ".INFORMATION_SCHEMA.TABLES T On T.TABLE_NAME = C.TABLE_NAME And T.TABLE_TYPE = 'BASE TABLE' " +
+                                             "Where C.COLUMN_NAME = @Key And C.TABLE_NAME Not In (@Mst, @Det, @SubDet)",
+                                             new SqlParameter("@Key", cKey), new SqlParameter("@Mst", cPrefix + "Mst"), new SqlParameter("@Det", cPrefix + "Det"), new SqlParameter("@SubDet", cPrefix + "SubDet"));
+                foreach (DataRow dr in tblRef.Rows)
                 {
-                    MessageBox.Show("This entry is used in " + cRefTable + "." + "\n" + "Change or deletion not possible", "Alert Message!");
-                    return true;
+                    string cRefTable = Convert.ToString(dr["TABLE_NAME"]);
+                    string cSql = "Select Count(*) From " + GlobalVars.gCurDatabase + ".dbo." + cRefTable + " Where " + cKey + " In (" + cIds + ")";
+                    if (Convert.ToInt32(dr["OwnCols"]) == 2)
+                        cSql += " And Not (isnull(Entry,'') = @Entry And isnull(Code,'') = @Code)";
+                    DataTable tblCnt = FillTable(cSql, new SqlParameter("@Id", nId), new SqlParameter("@Entry", cEntry ?? ""), new SqlParameter("@Code", cCode ?? ""));
+                    if (Convert.ToInt32(tblCnt.Rows[0][0]) > 0)
+                    {
+                        MessageBox.Show("This entry is used in " + cRefTable + "." + "\n" + "Change or deletion not possible", "Alert Message!");
+                        return true;
+                    }
                 }
             }
             return false;
