@@ -88,6 +88,48 @@ namespace Liabrary
             }
         }
 
+        // Mono raises CellValidated from CommitEdit before it writes the edited value into the
+        // cell; .NET writes it first and raises CellValidated while the cell is still in edit
+        // mode. The screens' CellValidated handlers work the line out from the cells, so the
+        // edited value goes into the cell first, as on .NET.
+        //
+        // A lookup cell (ZalverioComboColumn) whose edit chose another item of its list is
+        // validated as a pick: the screens take a read-only lookup cell in CellValidated as one
+        // whose item was picked from its list (the item cell then fills the line from the item
+        // master) and OpenList as the list being open (a picked lot is not looked up as typed
+        // text). The cell reads ReadOnly and the column OpenList while the handlers run.
+        internal DataGridViewCell oPickedCell;
+
+        protected override void OnCellValidated(DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell cell = CurrentCell;
+            if (cell == null || !IsCurrentCellInEditMode || cell.ColumnIndex != e.ColumnIndex || cell.RowIndex != e.RowIndex)
+            {
+                base.OnCellValidated(e);
+                return;
+            }
+            object oValue = cell.ParseFormattedValue(cell.EditedFormattedValue, cell.InheritedStyle, null, null);
+            bool lPicked = cell.OwningColumn is ZalverioComboColumn && Extension.Tostring(oValue) != Extension.Tostring(cell.Value);
+            cell.Value = oValue;
+            if (!lPicked)
+            {
+                base.OnCellValidated(e);
+                return;
+            }
+            var col = (ZalverioComboColumn)cell.OwningColumn;
+            oPickedCell = cell;
+            col.OpenList = true;
+            try
+            {
+                base.OnCellValidated(e);
+            }
+            finally
+            {
+                oPickedCell = null;
+                col.OpenList = false;
+            }
+        }
+
         // Enter moves to the next cell that takes entry (TabOnEnterKey), as Tab does.
         protected override bool ProcessDialogKey(Keys keyData)
         {
@@ -101,6 +143,14 @@ namespace Liabrary
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
+            // F4 or Alt+Down opens a lookup cell's list, as on .NET (Mono's grid only begins the edit).
+            if ((e.KeyCode == Keys.F4 && e.Modifiers == Keys.None || e.KeyCode == Keys.Down && e.Modifiers == Keys.Alt)
+                && CurrentCell?.OwningColumn is ZalverioComboColumn && !CurrentCell.ReadOnly && (IsCurrentCellInEditMode || BeginEdit(true))
+                && EditingControl is ComboBox cbo)
+            {
+                cbo.DroppedDown = true;
+                return true;
+            }
             if (TabOnEnterKey && e.KeyCode == Keys.Enter && e.Modifiers == Keys.None)
                 return MoveToNextEntryCell();
             return base.ProcessDataGridViewKey(e);
@@ -206,7 +256,7 @@ namespace Liabrary
         public string FormName_WithDll { get; set; } = "";
         public bool TabStop { get; set; } = true;
         public bool Mendatory { get; set; }
-        // True while the column's lookup list is open.
+        // True while the column's lookup list is open (while an item picked from it is validated).
         public bool OpenList { get; set; }
 
         // Reads the column's list (SQLQuery, as ZalverioMultiCombo does), Filter applied.
@@ -228,6 +278,13 @@ namespace Liabrary
     // list, as on .NET.
     public class ZalverioComboCell : DataGridViewComboBoxCell
     {
+        // Read-only while the item picked in it is validated (ZalverioDataGridView.OnCellValidated).
+        public override bool ReadOnly
+        {
+            get => base.ReadOnly || (DataGridView is ZalverioDataGridView grd && grd.oPickedCell == this);
+            set => base.ReadOnly = value;
+        }
+
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
             if (formattedValue is string && FindInList(formattedValue, true, out object oValue))
