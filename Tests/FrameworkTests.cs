@@ -186,6 +186,96 @@ namespace Tests
             }
         }
 
+        public class GridLine
+        {
+            public int? ItemId { get; set; }
+            public double Pcs { get; set; }
+            public double Rate { get; set; }
+            public double Amt { get; set; }
+        }
+
+        // A line grid as the entry screens have one: a lookup item column and number columns,
+        // bound to the screen's lines.
+        private static ZalverioDataGridView LineGrid(Form frm, BindingSource det)
+        {
+            var tbl = new DataTable();
+            tbl.Columns.Add("ItemId", typeof(int));
+            tbl.Columns.Add("ItemName", typeof(string));
+            tbl.Rows.Add(4, "COTTON SHIRT");
+            tbl.Rows.Add(5, "SILK SAREE");
+            var grd = new ZalverioDataGridView { AllowUserToAddRows = false, AutoGenerateColumns = false };
+            grd.Columns.Add(new ZalverioComboColumn { Name = "ColItemId", DataPropertyName = "ItemId", DataSource = tbl, DisplayMember = "ItemName", ValueMember = "ItemId", DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing });
+            grd.Columns.Add(new ZalverioTextBoxColumn { Name = "ColPcs", DataPropertyName = "Pcs" });
+            grd.Columns.Add(new ZalverioTextBoxColumn { Name = "ColRate", DataPropertyName = "Rate" });
+            grd.Columns.Add(new ZalverioTextBoxColumn { Name = "ColAmt", DataPropertyName = "Amt" });
+            grd.DataSource = det;
+            frm.Controls.Add(grd);
+            frm.Show();
+            Application.DoEvents();
+            grd.Focus();
+            return grd;
+        }
+
+        // The screens work a line out in CellValidated from its cells: the typed value is in its
+        // cell by then, as on .NET (Mono raised CellValidated before it wrote the value).
+        [Fact]
+        public void CellValidated_TheTypedValueIsInTheCell()
+        {
+            using (var frm = new Form())
+            {
+                var det = new BindingSource { DataSource = new BindingList<GridLine> { new GridLine { ItemId = 4, Rate = 2.5 } } };
+                ZalverioDataGridView grd = LineGrid(frm, det);
+                grd.CellValidated += (s, e) =>
+                {
+                    if (grd.IsCurrentCellInEditMode)
+                        grd.CurrentRow.Cells["ColAmt"].Value = Extension.ToDouble(grd.CurrentRow.Cells["ColPcs"].Value) * Extension.ToDouble(grd.CurrentRow.Cells["ColRate"].Value);
+                };
+
+                grd.CurrentCell = grd.Rows[0].Cells["ColPcs"];
+                grd.BeginEdit(true);
+                grd.EditingControl.Text = "4";
+                // Leaving the cell, as Tab does.
+                grd.CurrentCell = grd.Rows[0].Cells["ColRate"];
+
+                Assert.Equal(4d, ((GridLine)det[0]).Pcs);
+                Assert.Equal(10d, ((GridLine)det[0]).Amt);
+            }
+        }
+
+        // An item chosen from a lookup cell's list (opened with F4) is validated, on leaving the
+        // cell, as picked: the cell is read-only and the list open while CellValidated runs (the
+        // screens then fill the line from the item master); passing through the cell's edit
+        // without another choice is no pick.
+        [Fact]
+        public void LookupCell_AnItemChosenFromItsList_IsValidatedAsPicked()
+        {
+            using (var frm = new Form())
+            {
+                var det = new BindingSource { DataSource = new BindingList<GridLine> { new GridLine { ItemId = 4 } } };
+                ZalverioDataGridView grd = LineGrid(frm, det);
+                var col = (ZalverioComboColumn)grd.Columns["ColItemId"];
+                var aSeen = new List<string>();
+                grd.CellValidated += (s, e) => aSeen.Add(grd.CurrentCell.OwningColumn.Name + ":" + grd.CurrentCell.ReadOnly + ":" + col.OpenList + ":" + grd.CurrentCell.Value);
+                var onKeyDown = typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
+                grd.CurrentCell = grd.Rows[0].Cells["ColItemId"];
+                grd.BeginEdit(true);
+                grd.CurrentCell = grd.Rows[0].Cells["ColPcs"];
+                grd.CurrentCell = grd.Rows[0].Cells["ColItemId"];
+                onKeyDown.Invoke(grd, new object[] { new KeyEventArgs(Keys.F4) });
+                var cbo = (ComboBox)grd.EditingControl;
+                Assert.True(cbo.DroppedDown);
+                cbo.SelectedIndex = 1;
+                cbo.DroppedDown = false;
+                grd.CurrentCell = grd.Rows[0].Cells["ColPcs"];
+
+                Assert.Equal(new[] { "ColItemId:False:False:4", "ColItemId:True:True:5" }, aSeen);
+                Assert.Equal(5, ((GridLine)det[0]).ItemId);
+                Assert.False(grd.Rows[0].Cells["ColItemId"].ReadOnly);
+                Assert.False(col.OpenList);
+            }
+        }
+
         // The screens skip their leaving checks while btnCancel is Checked: Cancel leaves the box
         // it disables then, as on Windows, so the next Add (focusing its first box) runs no
         // leaving checks of the box focused before the Cancel (Mono showed "... should not be
