@@ -151,6 +151,10 @@ namespace Liabrary
                 cbo.DroppedDown = true;
                 return true;
             }
+            // The arrows move in the list of a lookup cell being edited, as on .NET (Mono's grid
+            // ends the edit and moves to the next row).
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && e.Modifiers == Keys.None && IsCurrentCellInEditMode && CurrentCell.OwningColumn is ZalverioComboColumn)
+                return false;
             if (TabOnEnterKey && e.KeyCode == Keys.Enter && e.Modifiers == Keys.None)
                 return MoveToNextEntryCell();
             return base.ProcessDataGridViewKey(e);
