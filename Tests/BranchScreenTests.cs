@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
+using static Tests.ScreenTestHelpers;
 
 namespace Tests
 {
@@ -17,7 +18,7 @@ namespace Tests
     /// against the SQL Server stand-in, on a company database made by this build's DDL.
     /// </summary>
     [Collection("Branch screens")]
-    public class BranchScreenTests : IClassFixture<BranchScreenTests.DropDatabases>
+    public partial class BranchScreenTests : IClassFixture<BranchScreenTests.DropDatabases>
     {
         // Drops this class's databases when its tests are done.
         public class DropDatabases : IDisposable
@@ -92,138 +93,9 @@ namespace Tests
             }
         }
 
-        static int Insert(string cTable, string cFields, string cValues)
-        {
-            BaseClass.ExecuteSQL("Insert into " + Db + ".dbo." + cTable + " (" + cFields + ") Values (" + cValues + ")");
-            string cKey = cTable.Substring(0, cTable.Length - 3) + "Id";
-            return Extension.ToInt32(BaseClass.ExecScalar("Select max(" + cKey + ") from " + Db + ".dbo." + cTable));
-        }
-
-        static DataTable Rows(string cSql)
-        {
-            DataTable tbl = new DataTable();
-            BaseClass.FillTable(tbl, cSql);
-            return tbl;
-        }
-
-        // Answers every message box the code under test shows, and keeps its text.
-        Timer StartAnswering()
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in new ArrayList(Application.OpenForms))
-                {
-                    if (f is frmSelectionList fList && f.Visible)
-                    {
-                        DataGridView grd = (DataGridView)f.Controls["grdList"];
-                        grd.ClearSelection();
-                        foreach (DataGridViewRow row in grd.Rows)
-                            row.Selected = nPickRows < 0 || row.Index < nPickRows;
-                        if (nPickRows == 0)
-                            f.Close();
-                        else
-                            typeof(frmSelectionList).GetMethod("Pick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
-                        continue;
-                    }
-                    if (f is frmPrintOption && f.Visible)
-                    {
-                        ((Button)f.Controls["btnPrint"]).PerformClick();
-                        continue;
-                    }
-                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
-                        continue;
-                    FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    string text = f.Text + ": " + (fText?.GetValue(f) as string ?? "");
-                    Messages.Add(text);
-                    f.DialogResult = Answer(text);
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        static void Pump(int ms = 300)
-        {
-            var sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
-        static Form OpenFromMenu(Form mdi, string cForm, string cParam, string cMenu)
-        {
-            BaseClass.OpenChildForm(mdi, cForm, cParam, null, cMenu);
-            Pump();
-            return mdi.MdiChildren.Last();
-        }
-
-        static void Click(Form frm, string cButton)
-        {
-            ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
-            nav.Items[cButton].PerformClick();
-            Pump();
-        }
-
-        static T Ctl<T>(Form frm, string cName) where T : Control
-        {
-            return (T)frm.Controls.Find(cName, true)[0];
-        }
-
-        // Types into a field as a user does: focus, text, and leaving it (its Validating and
-        // Validated handlers run, and its binding writes).
-        static void Type(Form frm, string cName, string cText)
-        {
-            Control ctl = Ctl<Control>(frm, cName);
-            ctl.Focus();
-            Pump(50);
-            ctl.Text = cText;
-            frm.SelectNextControl(ctl, true, true, true, true);
-            Pump(100);
-        }
-
-        // A print template (the #Column# cells the F8 generator writes) set for the screen and
-        // menu in FormExcel; returns the folder the "printer" writes to.
-        static string SetPrintTemplate(string cForm, string cMenu, string cIdField, params string[] aFields)
-        {
-            string cFile = Path.Combine(Path.GetTempPath(), cForm + "Test.xlsx");
-            using (var pck = new OfficeOpenXml.ExcelPackage())
-            {
-                var ws = pck.Workbook.Worksheets.Add("Print");
-                for (int i = 0; i < aFields.Length; i++)
-                    ws.Cells[1, i + 1].Value = "#" + aFields[i] + "#";
-                pck.SaveAs(new FileInfo(cFile));
-            }
-            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = '" + cForm + "'");
-            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefCopy) Values ('" + cForm + "','" + cMenu + "','" + cFile + "',1)");
-            string cDir = Path.Combine(PrintExcelFile.PrinterFolder, "Default");
-            if (Directory.Exists(cDir))
-                foreach (string f in Directory.GetFiles(cDir, cForm + "Test_*"))
-                    File.Delete(f);
-            return cDir;
-        }
-
-        static string PrintedText(string cDir, string cForm)
-        {
-            string cOut = Directory.GetFiles(cDir, cForm + "Test_*").Single();
-            using (var pck = new OfficeOpenXml.ExcelPackage(new FileInfo(cOut)))
-            {
-                var ws = pck.Workbook.Worksheets[1];
-                return string.Join("|", Enumerable.Range(1, ws.Dimension.End.Column).Select(c => Extension.Tostring(ws.Cells[1, c].Value)));
-            }
-        }
-
-        static void Pick(Form frm, string cName, int nValue)
-        {
-            ComboBox cbo = Ctl<ComboBox>(frm, cName);
-            cbo.Focus();
-            Pump(50);
-            cbo.SelectedValue = nValue;
-            frm.SelectNextControl(cbo, true, true, true, true);
-            Pump(100);
-        }
+        // Answers every dialog the code under test shows (message boxes by Answer, their text kept
+        // in Messages; selection lists by nPickRows).
+        Timer StartAnswering() => ScreenTestHelpers.StartAnswering(Messages, t => Answer(t), () => nPickRows);
 
 
         static Transaction.Models.IssueMst.IssueDet IssueLine(int nSrNo, int nItemId, double nPcs, double nRate, double nDiscAmt, double nGstPer)
@@ -283,65 +155,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// Branch receipt (RCVD) from the menu takes in what a branch issue sent: the issue's
-        /// lines are picked from its list (From: ISSUE) and saved with the issue line each came
-        /// from, after which the issue is no longer offered; a receipt left without its book
-        /// gives the book message and nothing is saved.
-        /// </summary>
-        [Fact]
-        public void BranchReceiptTakesInIssue()
-        {
-            OpenTestCompany();
-            foreach (string cTable in new[] { "RcvdDet", "RcvdMst", "IssueDet", "IssueMst" })
-                BaseClass.ExecuteSQL("Delete from " + Db + ".dbo." + cTable);
-            var issue = new Transaction.Models.IssueMst.IssueMst { Entry = "ISSU", Code = "ISSU", SerialNo = 1, SerialDt = new DateTime(2025, 6, 10), ChlDt = new DateTime(2025, 6, 10), BookId = nBook, AccId = nParty, ToBranchId = nBranch, BranchId = GlobalVars.gnBranchId };
-            issue.IssueDet.Add(IssueLine(1, nItem, 10, 100, 0, 5));
-            issue.IssueDet.Add(IssueLine(2, nItem2, 4, 50, 20, 5));
-            new Transaction.Models.Services.IssueMstService().Create(issue);
-            Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
-            {
-                mdi.Show();
-                Form frm = OpenFromMenu(mdi, "Transaction.frmBranchRec", "RCVD", "mnuBranchRec");
-
-                Click(frm, "btnAdd");
-                Type(frm, "cboBookId", "");
-                Assert.Contains(Messages, m => m.Contains("Sales Book should not be blank"));
-                Click(frm, "btnCancel");
-                Assert.Equal(0, Rows("Select RcvdId from " + Db + ".dbo.RcvdMst").Rows.Count);
-
-                Click(frm, "btnAdd");
-                Type(frm, "txtSerialDt", "11/06/2025");
-                Pick(frm, "cboBookId", nBook);
-                Pick(frm, "cboAccId", nParty);
-                nPickRows = -1;
-                ComboBox cboFrom = Ctl<ComboBox>(frm, "cboFromOrdChl");
-                cboFrom.Focus();
-                cboFrom.Text = "ISSUE";
-                frm.SelectNextControl(cboFrom, true, true, true, true);
-                Pump(500);
-                Assert.Equal(2, Ctl<DataGridView>(frm, "grdPurc").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
-                Click(frm, "btnSave");
-
-                DataTable rcvd = Rows("Select RcvdId,Entry,Code,AccId,NetAmt from " + Db + ".dbo.RcvdMst");
-                Assert.Equal(1, rcvd.Rows.Count);
-                Assert.Equal("RCVD", Extension.Tostring(rcvd.Rows[0]["Entry"]));
-                Assert.Equal(nParty, Extension.ToInt32(rcvd.Rows[0]["AccId"]));
-                int nId = Extension.ToInt32(rcvd.Rows[0]["RcvdId"]);
-                Assert.Equal(issue.IssueDet.Select(d => d.IssueDetId).OrderBy(n => n).ToArray(),
-                    Rows("Select IssueDetId from " + Db + ".dbo.RcvdDet where RcvdId = " + nId + " order by IssueDetId").AsEnumerable().Select(r => Extension.ToInt32(r["IssueDetId"])).ToArray());
-                frm.Close();
-            }
-            answering.Stop();
-        }
-
-        /// <summary>
         /// Clearing job (JOBC) from the menu: a job is added and saved under its job number,
         /// found again, changed and printed; a second job under the same number gives the
-        /// number message and is not saved.
+        /// number message and is not saved; the job found again is deleted.
         /// </summary>
         [Fact]
-        public void ClearingJobAddFindEditPrint()
+        public void ClearingJobAddFindEditPrintDelete()
         {
             OpenTestCompany();
             BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'");
@@ -392,6 +211,11 @@ namespace Tests
                 Assert.Contains(Messages, m => m.Contains("This number alreay Exists"));
                 Click(frm, "btnCancel");
                 Assert.Equal(1, Rows("Select SaleChlnId from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'").Rows.Count);
+
+                Click(frm, "btnView");
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select SaleChlnId from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'").Rows.Count);
                 frm.Close();
             }
             answering.Stop();
@@ -402,7 +226,10 @@ namespace Tests
         /// invoice from it and its lines from the branch's charge heads at the party's rate for
         /// the job's risk (B: the second rate); GST goes as SGST and CGST to a party in the
         /// branch's state and as IGST to one outside it; the net is rounded to the rupee with the
-        /// difference kept as round-off; saved, found again and deleted.
+        /// difference kept as round-off; saved, found again, a line's amount changed (its GST
+        /// worked out again, split the same way) and deleted. Once: an invoice without a job gives
+        /// the job message and saves nothing; the invoice prints; the job it was made from can no
+        /// longer be changed or deleted.
         /// </summary>
         [Theory]
         [InlineData(false, 90d, 0d, 1717d, 0.1)]
@@ -425,6 +252,15 @@ namespace Tests
             {
                 mdi.Show();
                 Form frm = OpenFromMenu(mdi, "Transaction.frmClearingInvoice", "JOBI", "mnuJobInvoice");
+                if (!lOtherState)
+                {
+                    Click(frm, "btnAdd");
+                    Type(frm, "txtInvDt", "12/06/2025");
+                    Click(frm, "btnSave");
+                    Assert.Contains(Messages, m => m.Contains("Job no cannot be Blank"));
+                    Click(frm, "btnCancel");
+                    Assert.Equal(0, Rows("Select SaleId from " + Db + ".dbo.SaleMst").Rows.Count);
+                }
                 Click(frm, "btnAdd");
                 Pick(frm, "cboSaleChlnId", nJob);
                 Pump(300);
@@ -455,6 +291,40 @@ namespace Tests
                 nPickRows = 1;
                 Click(frm, "btnView");
                 Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtInvNo").Text));
+                // A line's amount changed: its GST worked out again, split as before, and the net.
+                Click(frm, "btnEdit");
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                grd.Focus();
+                grd.CurrentCell = grd["colAmt", 0];
+                grd.BeginEdit(true);
+                grd.EditingControl.Text = "2000";
+                grd.NotifyCurrentCellDirty(true);
+                grd.EndEdit();
+                Pump(50);
+                Click(frm, "btnSave");
+                lines = Rows("Select ItemId,Amt,SGstAmt,CGstAmt,IGstAmt,GAmt from " + Db + ".dbo.SaleDet where SaleId = " + nId + " order by SrNo");
+                Assert.Equal(2000d, Extension.ToDouble(lines.Rows[0]["Amt"]));
+                Assert.Equal(2 * nSGst1, Extension.ToDouble(lines.Rows[0]["CGstAmt"]));
+                Assert.Equal(2 * nIGst1, Extension.ToDouble(lines.Rows[0]["IGstAmt"]));
+                Assert.Equal(2897d, Extension.ToDouble(BaseClass.ExecScalar("Select NetAmt from " + Db + ".dbo.SaleMst where SaleId = " + nId)));
+
+                if (!lOtherState)
+                {
+                    string cPrinter = SetPrintTemplate("frmClearingInvoice", "mnuJobInvoice", "SaleId", "BillNo", "JobNo", "Amount");
+                    Click(frm, "btnPrint");
+                    Pump(1000);
+                    Assert.Equal("1|201|2000", PrintedText(cPrinter, "frmClearingInvoice"));
+
+                    // The job an invoice was made from may no longer be changed or deleted.
+                    Form job = OpenFromMenu(mdi, "Transaction.frmClearingJob", "JOBC", "mnuJobDetail");
+                    Click(job, "btnView");
+                    Click(job, "btnEdit");
+                    Click(job, "btnDelete");
+                    Assert.Contains(Messages, m => m.Contains("This job Linked with Invoice No.1\nModification  not possible"));
+                    Assert.Contains(Messages, m => m.Contains("This job Linked with Invoice No.1\nDeletion  not possible"));
+                    Assert.Equal(1, Rows("Select SaleChlnId from " + Db + ".dbo.SaleChlnMst where SaleChlnId = " + nJob).Rows.Count);
+                    job.Close();
+                }
                 Click(frm, "btnDelete");
                 Pump(500);
                 Assert.Equal(0, Rows("Select SaleId from " + Db + ".dbo.SaleMst").Rows.Count);
@@ -468,8 +338,9 @@ namespace Tests
         /// Insurance entry (INSE) from the menu: picking the insurer fills the policy and its
         /// opening balance (the cover amount while no entry exists); the sale invoices of the
         /// period are taken in as lines, and the balance left is the opening balance less their
-        /// gross; saved, found again and deleted with its lines. Leaving the insurer blank gives
-        /// its message.
+        /// gross; saved, found again, its deduction percent changed (the deduction and the
+        /// balance rounded to the rupee), printed and deleted with its lines. Leaving the insurer
+        /// blank gives its message.
         /// </summary>
         [Fact]
         public void InsuranceEntryFromInvoices()
@@ -525,6 +396,21 @@ namespace Tests
                 nPickRows = 1;
                 Click(frm, "btnView");
                 Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
+                // The deduction: its percent of the gross, rounded to the rupee (17.169 -> 17),
+                // comes off the balance, which is rounded to the rupee (98266.1 -> 98266).
+                Click(frm, "btnEdit");
+                Type(frm, "txtLessPer", "1");
+                Click(frm, "btnSave");
+                ins = Rows("Select LessAmt,BalAmt from " + Db + ".dbo.LRLoadMst");
+                Assert.Equal(17d, Extension.ToDouble(ins.Rows[0]["LessAmt"]));
+                Assert.Equal(98266d, Extension.ToDouble(ins.Rows[0]["BalAmt"]));
+                Assert.Equal(2, Rows("Select LRLoadDetId from " + Db + ".dbo.LRLoadDet where LRLoadId = " + nId).Rows.Count);
+
+                string cPrinter = SetPrintTemplate("frmInsuranceEntry", "mnuInsuranceEntry", "LRLoadId", "SerialNo", "PolicyNo", "GrossAmt");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                Assert.Equal("1|p-9|1716.9", PrintedText(cPrinter, "frmInsuranceEntry"));
+
                 Click(frm, "btnDelete");
                 Pump(500);
                 Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
@@ -547,8 +433,9 @@ namespace Tests
 
         /// <summary>
         /// Production (PROD) from the menu: a production of two consumed items is added through
-        /// the grid, saved with its number and lines, found again, a line changed, printed (the
-        /// total consumed) and deleted with its lines.
+        /// the grid, saved with its number and lines; a second under the same number gives the
+        /// number message; the first found again, a line changed, printed (the total consumed)
+        /// and deleted with its lines.
         /// </summary>
         [Fact]
         public void ProductionAddFindEditPrintDelete()
@@ -589,9 +476,13 @@ namespace Tests
                 string cLines = "Select ItemId,Qty,ProdPer from " + Db + ".dbo.ProdDet where ProdId = " + nId + " order by ItemId";
                 Assert.Equal(new[] { nItem + ":10", nItem2 + ":15" }, Rows(cLines).AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"]) + ":" + Extension.ToDouble(r["Qty"])).ToArray());
 
-                // Found again through View's list, a line changed.
+                // A second production under the same number is refused (nothing saved), then the
+                // first found again through View's list, a line changed.
                 Click(frm, "btnAdd");
+                Type(frm, "txtSerialNo", "1");
+                Assert.Contains(Messages, m => m.Contains("Same Serial No alreay exists"));
                 Click(frm, "btnCancel");
+                Assert.Equal(1, Rows("Select ProdId from " + Db + ".dbo.ProdMst").Rows.Count);
                 nPickRows = 1;
                 Click(frm, "btnView");
                 Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtSerialNo").Text));
@@ -647,16 +538,6 @@ namespace Tests
             }
             answering.Stop();
             Assert.Equal(nBefore, Rows("Select * from " + Db + ".dbo." + cTable).Rows.Count);
-        }
-
-        static IEnumerable<ToolStripMenuItem> MenuItems(ToolStripItemCollection items)
-        {
-            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
-            {
-                yield return item;
-                foreach (ToolStripMenuItem sub in MenuItems(item.DropDownItems))
-                    yield return sub;
-            }
         }
     }
 }
