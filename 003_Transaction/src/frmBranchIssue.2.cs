@@ -34,9 +34,6 @@ namespace Transaction
             // 0) and a detail item is selected.
             if (this.bindingSourceDet.Current == null || nAddEditMode == 0) { return; }
             if (this.grdPurc.CurrentRow == null) { return; }
-            // Mono raises CellValidated before it writes the typed value into the cell (.NET writes it
-            // first), so the line would be worked out from the value the cell had.
-            if (this.grdPurc.IsCurrentCellInEditMode) this.grdPurc.CurrentCell.Value = this.grdPurc.CurrentCell.ParseFormattedValue(this.grdPurc.CurrentCell.EditedFormattedValue, this.grdPurc.CurrentCell.InheritedStyle, null, null);
             // Despite its name, RowIndex holds the current cell's column index. The duplicate-item
             // check below uses it that way.
             int RowIndex = grdPurc.CurrentCell.ColumnIndex;

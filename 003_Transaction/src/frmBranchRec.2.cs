@@ -30,9 +30,6 @@ namespace Transaction
             // mode the rows are being loaded, not edited, so the loaded values are left untouched.
             if (bindingSourceDet.Current == null || nAddEditMode == (int)EnumTransMode.Fill) return;
             if (grdPurc.CurrentRow == null) return;
-            // Mono raises CellValidated before it writes the typed value into the cell (.NET writes it
-            // first), so the line would be worked out from the value the cell had.
-            if (grdPurc.IsCurrentCellInEditMode) grdPurc.CurrentCell.Value = grdPurc.CurrentCell.ParseFormattedValue(grdPurc.CurrentCell.EditedFormattedValue, grdPurc.CurrentCell.InheritedStyle, null, null);
             var nCol = grdPurc.CurrentCell.ColumnIndex;
             // A read-only item id or item code cell cannot enter edit mode. Because of that,
             // cboGridItemUpdate(0) is called directly here whenever one of those cells is

@@ -379,9 +379,6 @@ namespace Transaction
             {
                 return;
             }
-            // Mono raises CellValidated before it writes the typed value into the cell (.NET writes it
-            // first), so the line would be worked out from the value the cell had.
-            if (grdPurc.IsCurrentCellInEditMode) grdPurc.CurrentCell.Value = grdPurc.CurrentCell.ParseFormattedValue(grdPurc.CurrentCell.EditedFormattedValue, grdPurc.CurrentCell.InheritedStyle, null, null);
             int ncol = grdPurc.CurrentCell.ColumnIndex;
             bool nUpdateItem = false;
             // An Escape press skips exactly one validation and then resets the flag.

@@ -447,9 +447,6 @@ namespace Transaction
             {
                 return;
             }
-            // Mono raises CellValidated before it writes the typed value into the cell (.NET writes it
-            // first), so the line would be worked out from the value the cell had.
-            if (grdPurcChln.IsCurrentCellInEditMode) grdPurcChln.CurrentCell.Value = grdPurcChln.CurrentCell.ParseFormattedValue(grdPurcChln.CurrentCell.EditedFormattedValue, grdPurcChln.CurrentCell.InheritedStyle, null, null);
             int cIndex = grdPurcChln.CurrentCell.ColumnIndex;     
             // Item lookup runs only for the item column when its current cell reports ReadOnly.
             if (grdPurcChln.CurrentCell.ReadOnly && grdPurcChln.Columns[cIndex].Name == colItemId.Name)

@@ -28,9 +28,6 @@ namespace Transaction
             {
                 return;
             }
-            // Mono raises CellValidated before it writes the typed value into the cell (.NET writes it
-            // first), so the line would be worked out from the value the cell had.
-            if (grdPurc.IsCurrentCellInEditMode) grdPurc.CurrentCell.Value = grdPurc.CurrentCell.ParseFormattedValue(grdPurc.CurrentCell.EditedFormattedValue, grdPurc.CurrentCell.InheritedStyle, null, null);
             if (bindingSourceDet.Count == PurcChlnmst.PurcChlnDet.Count)
             {
                 int b = bindingSourceDet.Count - 1;

@@ -97,9 +97,6 @@ namespace Transaction
             // View mode, or a grid with no bound detail line, also skips the whole calculation.
             if (bindingSourceDet.Current == null || nAddEditMode == ADDMODE.VIEW) return;
             if (((DataGridView)grdPurc).CurrentRow == null) return;
-            // Mono raises CellValidated before it writes the typed value into the cell (.NET writes it
-            // first), so the line would be worked out from the value the cell had.
-            if (grdPurc.IsCurrentCellInEditMode) grdPurc.CurrentCell.Value = grdPurc.CurrentCell.ParseFormattedValue(grdPurc.CurrentCell.EditedFormattedValue, grdPurc.CurrentCell.InheritedStyle, null, null);
             if (((DataGridView)grdPurc).CurrentCell.ReadOnly)
             {
                 // A read-only item id or item code cell calls cboGridItemUpdate before any

@@ -39,9 +39,6 @@ namespace Transaction
             // the handler stops here when either is missing or nAddEditMode is zero.
             if (bindingSourceDet.Current == null || nAddEditMode == 0) { return; }
             if (grdPurc.CurrentRow == null) { return; }
-            // Mono raises CellValidated before it writes the typed value into the cell (.NET writes it
-            // first), so the line would be worked out from the value the cell had.
-            if (grdPurc.IsCurrentCellInEditMode) grdPurc.CurrentCell.Value = grdPurc.CurrentCell.ParseFormattedValue(grdPurc.CurrentCell.EditedFormattedValue, grdPurc.CurrentCell.InheritedStyle, null, null);
 
             // When the binding list and Purcmst.PurcDet have the same count, and validation came
             // from a row above the last while the grid's last row is its uncommitted new row, the

@@ -39,9 +39,6 @@ namespace Transaction
             {
                 return;
             }
-            // Mono raises CellValidated before it writes the typed value into the cell (.NET writes it
-            // first), so the line would be worked out from the value the cell had.
-            if (grdPurc.IsCurrentCellInEditMode) grdPurc.CurrentCell.Value = grdPurc.CurrentCell.ParseFormattedValue(grdPurc.CurrentCell.EditedFormattedValue, grdPurc.CurrentCell.InheritedStyle, null, null);
             // A read-only item id or item code cell is passed to `cboGridItemUpdate` before any
             // amounts are worked out.
             if (((DataGridView)grdPurc).CurrentCell.ReadOnly && (((DataGridView)grdPurc).Columns[e.ColumnIndex].Name == ((DataGridViewColumn)ColItemId).Name || ((DataGridView)grdPurc).Columns[e.ColumnIndex].Name == ((DataGridViewColumn)ColItemCode).Name))

@@ -56,9 +56,6 @@ namespace Transaction
             {
                 return;
             }
-            // Mono raises CellValidated before it writes the typed value into the cell (.NET writes it
-            // first), so the line would be worked out from the value the cell had.
-            if (grdPurc.IsCurrentCellInEditMode) grdPurc.CurrentCell.Value = grdPurc.CurrentCell.ParseFormattedValue(grdPurc.CurrentCell.EditedFormattedValue, grdPurc.CurrentCell.InheritedStyle, null, null);
 
             // Runs only when the binding source and the PurcRtnDet list hold the same number of
             // items. If the user is on an earlier row while the grid's last row is still its
