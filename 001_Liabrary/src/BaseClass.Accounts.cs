@@ -123,11 +123,12 @@ namespace Liabrary
         // The bill of the document nRecordId of cEntry in AdjBillMst (cMode "RCPT" a bill to be
         // received, "PMNT" one to be paid; nDrAcId/nCrAcId as in the journal), added or, when it
         // is there, updated with its settled amounts kept. The optional quantities are the
-        // document's totals, in the order the screens pass them.
+        // document's totals, in the order the screens pass them; nTGAmt its gross amount (the
+        // bill's TGAmt that the bank voucher shows).
         public static void AddToAdjBillMst(int nRecordId, string cEntry, string cCode, string cMode, int nVouNo, string cVouChr, DateTime dDate,
             int nDrAcId, int nCrAcId, double nAmount, string cRemarks, string cStatus, string cTaxType, string cBillNoChr, string cFormName, string cNarration = "",
             int nItemId = 0, double nPcs = 0, double nBox = 0, double nPCase = 0, double nNetPcs = 0, double nFCase = 0, double nWt = 0,
-            double nTaxableAmt = 0, double nQty = 0, double nMtr = 0, double nCheese = 0)
+            double nTaxableAmt = 0, double nQty = 0, double nMtr = 0, double nCheese = 0, double nTGAmt = 0)
         {
             string cBillNo = Extension.Tostring(cBillNoChr).Trim();
             if (cBillNo == "")
@@ -145,15 +146,15 @@ namespace Liabrary
                 new SqlParameter("@TaxType", Extension.Tostring(cTaxType)), new SqlParameter("@FormName", Extension.Tostring(cFormName)),
                 new SqlParameter("@ItemId", nItemId), new SqlParameter("@Pcs", nPcs), new SqlParameter("@Box", nBox), new SqlParameter("@PCase", nPCase),
                 new SqlParameter("@NetPcs", nNetPcs), new SqlParameter("@FCase", nFCase), new SqlParameter("@Wt", nWt), new SqlParameter("@TaxableAmt", nTaxableAmt),
-                new SqlParameter("@Qty", nQty), new SqlParameter("@Mtr", nMtr), new SqlParameter("@Cheese", nCheese)
+                new SqlParameter("@Qty", nQty), new SqlParameter("@Mtr", nMtr), new SqlParameter("@Cheese", nCheese), new SqlParameter("@TGAmt", nTGAmt)
             };
             int nAdjBillId = Extension.ToInt32(ExecScalar("Select Top 1 AdjBillId from " + CurTable("AdjBillMst") + " Where RecordId = @RecordId And Entry = @Entry order by AdjBillId",
                 new SqlParameter("@RecordId", nRecordId), new SqlParameter("@Entry", Extension.Tostring(cEntry))));
             if (nAdjBillId == 0)
             {
                 ExecuteNonQuery("Insert into " + CurTable("AdjBillMst") + " (RecordId,Entry,Code,Mode,VouNo,VouChr,BillNoChr,Date,DrAcId,CrAcId,Amount,BalAmt,RecAmt,ReturnAmt,Remarks,Status,TaxType,FormName," +
-                    "ItemId,Pcs,Box,PCase,NetPcs,FCase,Wt,TaxableAmt,Qty,Mtr,Cheese) values (@RecordId,@Entry,@Code,@Mode,@VouNo,@VouChr,@BillNoChr,@Date,@DrAcId,@CrAcId,@Amount,@Amount,0,0," +
-                    "@Remarks,@Status,@TaxType,@FormName,@ItemId,@Pcs,@Box,@PCase,@NetPcs,@FCase,@Wt,@TaxableAmt,@Qty,@Mtr,@Cheese)", Values());
+                    "ItemId,Pcs,Box,PCase,NetPcs,FCase,Wt,TaxableAmt,Qty,Mtr,Cheese,TGAmt) values (@RecordId,@Entry,@Code,@Mode,@VouNo,@VouChr,@BillNoChr,@Date,@DrAcId,@CrAcId,@Amount,@Amount,0,0," +
+                    "@Remarks,@Status,@TaxType,@FormName,@ItemId,@Pcs,@Box,@PCase,@NetPcs,@FCase,@Wt,@TaxableAmt,@Qty,@Mtr,@Cheese,@TGAmt)", Values());
             }
             else
             {
@@ -161,7 +162,7 @@ namespace Liabrary
                     "DrAcId = @DrAcId, CrAcId = @CrAcId, Amount = @Amount, " +
                     "BalAmt = @Amount - (isnull(PrevRecAmt,0) + isnull(RecAmt,0) + isnull(PrevReturnAmt,0) + isnull(ReturnAmt,0)), " +
                     "Remarks = @Remarks, Status = @Status, TaxType = @TaxType, FormName = @FormName, ItemId = @ItemId, Pcs = @Pcs, Box = @Box, PCase = @PCase, " +
-                    "NetPcs = @NetPcs, FCase = @FCase, Wt = @Wt, TaxableAmt = @TaxableAmt, Qty = @Qty, Mtr = @Mtr, Cheese = @Cheese " +
+                    "NetPcs = @NetPcs, FCase = @FCase, Wt = @Wt, TaxableAmt = @TaxableAmt, Qty = @Qty, Mtr = @Mtr, Cheese = @Cheese, TGAmt = @TGAmt " +
                     "Where AdjBillId = @AdjBillId", Values().Concat(new[] { new SqlParameter("@AdjBillId", nAdjBillId) }).ToArray());
             }
         }
