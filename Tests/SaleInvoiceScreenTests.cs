@@ -404,8 +404,9 @@ namespace Tests
 
         /// <summary>
         /// Sale invoice (SALE) from the menu: an invoice of two lines is saved with its number, its
-        /// lines and its journal (customer against the sales book), printed through its print file
-        /// (the printer gets the filled template), and deleted with them.
+        /// lines, its journal (customer against the sales book) and its bill, found again, a line
+        /// changed (journal and bill follow), printed through its print file (the printer gets the
+        /// filled template), and deleted with them.
         /// </summary>
         [Fact]
         public void SaleInvoiceWithTwoLinesIsSavedAndDeleted()
@@ -454,6 +455,26 @@ namespace Tests
                 Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
                 Assert.Equal(nBook, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
 
+                // Found again by its number, the second line changed to 6 pieces: the line, the
+                // net (1300 + 18%), the journal and the bill follow.
+                ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleMst.InvNo,0) = 1";
+                Click(frm, "btnView");
+                Assert.Equal(1416d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
+                Click(frm, "btnEdit");
+                TypeCell(grd, 1, "ColPcs", 6);
+                Assert.Equal(300d, Extension.ToDouble(grd.Rows[1].Cells["colAmt"].Value));
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+                lines = Rows("Select Pcs,Amt from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId + " order by SrNo, SaleDetId");
+                Assert.Equal(new[] { 10d, 6d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])).ToArray());
+                Assert.Equal(new[] { 1000d, 300d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Amt"])).ToArray());
+                Assert.Equal(1534d, Extension.ToDouble(Scalar("Select NetAmt from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = " + nSaleId)));
+                journal = Rows("Select Amount from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'SALE' and RecordId = " + nSaleId + " and DrAcId = " + nParty);
+                Assert.Equal(1, journal.Rows.Count);
+                Assert.Equal(1534d, Extension.ToDouble(journal.Rows[0]["Amount"]));
+                Assert.Equal(1534d, Extension.ToDouble(Scalar("Select Amount from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where Code = 'SALE' and RecordId = " + nSaleId)));
+
                 // Printed through its print file: the invoice number on top, a row a line.
                 string cTemplate = PrintExcelFile.TemplatePath("SaleInvTest.xlsx");
                 Directory.CreateDirectory(Path.GetDirectoryName(cTemplate));
@@ -479,7 +500,7 @@ namespace Tests
                     var ws = pkg.Workbook.Worksheets.First();
                     Assert.Equal(1, Extension.ToInt32(ws.Cells[1, 1].Value));
                     Assert.Equal(new[] { "SALE ITEM A", "SALE ITEM B" }, new[] { Extension.Tostring(ws.Cells[2, 2].Value), Extension.Tostring(ws.Cells[3, 2].Value) });
-                    Assert.Equal(new[] { 10d, 4d }, new[] { Extension.ToDouble(ws.Cells[2, 3].Value), Extension.ToDouble(ws.Cells[3, 3].Value) });
+                    Assert.Equal(new[] { 10d, 6d }, new[] { Extension.ToDouble(ws.Cells[2, 3].Value), Extension.ToDouble(ws.Cells[3, 3].Value) });
                 }
 
                 Answer = text => DialogResult.Yes;
@@ -495,7 +516,7 @@ namespace Tests
         /// <summary>
         /// Sale return (SRTN) from the menu: a return of two lines is saved with its serial
         /// number, its lines and its journal (sales book against the customer, the mirror of a
-        /// sale), and deleted with them.
+        /// sale), found again, a line changed (the journal follows), and deleted with them.
         /// </summary>
         [Fact]
         public void SaleReturnWithTwoLinesIsSavedWithItsJournalAndDeleted()
@@ -505,6 +526,8 @@ namespace Tests
             int nParty = NewAccount("SRTN CUSTOMER T", "SALES", "24AAACR2222B1Z5");
             int nItem1 = NewItem("SRTN ITEM A", 100), nItem2 = NewItem("SRTN ITEM B", 50);
             BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where AccId = " + nParty);
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmSaleRtnMst' and CtrlName = 'grdPurc'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmSaleRtnMst','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
             Timer answering = StartAnswering();
             using (var mdi = new Form { IsMdiContainer = true })
             {
@@ -533,6 +556,23 @@ namespace Tests
                 Assert.Equal(1, journal.Rows.Count);
                 Assert.Equal(nBook, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
                 Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
+                Assert.Equal(295d, Extension.ToDouble(rtn.Rows[0]["FinalAmt"]));
+
+                // Found again by its number, the second line changed to 3 pieces: the line, the
+                // amount (350 + 18%) and the journal follow.
+                ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleRtnMst.SaleRtnId,0) = " + nRtnId;
+                Click(frm, "btnView");
+                Click(frm, "btnEdit");
+                TypeCell(Ctl<DataGridView>(frm, "grdPurc"), 1, "ColPcs", 3);
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+                lines = Rows("Select Pcs from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnDet where SaleRtnId = " + nRtnId + " order by SrNo, SaleRtnDetId");
+                Assert.Equal(new[] { 2d, 3d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])).ToArray());
+                Assert.Equal(413d, Extension.ToDouble(Scalar("Select FinalAmt from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where SaleRtnId = " + nRtnId)));
+                journal = Rows("Select Amount from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'SRTN' and RecordId = " + nRtnId);
+                Assert.Equal(1, journal.Rows.Count);
+                Assert.Equal(413d, Extension.ToDouble(journal.Rows[0]["Amount"]));
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");

@@ -665,3 +665,11 @@ INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
 SELECT 0, 'frmSaleMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
 
 GO
+
+-- The same for the sale return.
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmSaleRtnMst' AND CtrlName = 'grdPurc')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmSaleRtnMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
+
+GO
