@@ -52,6 +52,8 @@ namespace Tests
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-GB");
         }
         Func<string, DialogResult> Answer = text => DialogResult.No;
+        // The button the print option window is answered with.
+        string PrintOption = "btnPrint";
 
         static string RepoRoot()
         {
@@ -133,7 +135,17 @@ namespace Tests
                 {
                     if (f is frmPrintOption && f.Visible)
                     {
-                        ((Button)f.Controls["btnPrint"]).PerformClick();
+                        ((Button)f.Controls[PrintOption]).PerformClick();
+                        continue;
+                    }
+                    // The e-invoice / e-way bill status window: Generate, keep each document's
+                    // result, Close.
+                    if (f is frmeDocStatus && f.Visible)
+                    {
+                        ((Button)f.Controls["btnGenerate"]).PerformClick();
+                        foreach (DataRow dr in ((frmeDocStatus)f).TblDocs.Rows)
+                            Messages.Add("Result: " + Extension.Tostring(dr["Result"]));
+                        ((Button)f.Controls["btnClose"]).PerformClick();
                         continue;
                     }
                     if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
@@ -224,9 +236,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// e-invoice from the sale invoice's print option: the invoice gets the IRN the
-        /// registration service makes from the supplier GSTIN, year, type and number, with its
-        /// acknowledgement; a second run leaves it as it is; then its e-way bill number.
+        /// e-invoice from the sale invoice's print option (Print, then its eInvoice button, then
+        /// Generate in the status window): the invoice gets the IRN the registration service
+        /// makes from the supplier GSTIN, year, type and number, with its acknowledgement; a
+        /// second run leaves it as it is; then its e-way bill number (Print, eWayBill, Generate).
         /// </summary>
         [Fact]
         public void EInvoiceAndEWayBill_StoreTheServicesAnswersOnTheInvoice()
@@ -236,33 +249,38 @@ namespace Tests
             // A number of this run's own: the service keeps the documents it has registered.
             int nInvNo = 10000 + (int)(DateTime.Now.Ticks / TimeSpan.TicksPerSecond % 80000);
             int nSale = StoredInvoice(nInvNo, "27AAACX9999Q1Z2");
-
-            using (var frm = new frmeInvoiceBillStatus(nInvNo, nInvNo, "", 0, "", "SaleId", "DRCT", "SALE"))
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmSaleMst' and MenuName = 'mnuEstSaleMst'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefCopy) Values ('frmSaleMst','mnuEstSaleMst','EstInvTest.xlsx',1)");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
             {
-                frm.FillDocs();
-                Assert.Equal(1, frm.TblDocs.Rows.Count);
-                frm.GenerateAll();
-                Assert.StartsWith("IRN ", Extension.Tostring(frm.TblDocs.Rows[0]["Result"]));
-            }
-            DataTable dt = new DataTable();
-            BaseClass.FillTable(dt, "Select eInvoiceIrn, eInvoiceAckNo, eInvoiceAckDt From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = " + nSale);
-            Assert.Equal(Sha256(CompGstin + "2025-26" + "INV" + nInvNo), Extension.Tostring(dt.Rows[0]["eInvoiceIrn"]));
-            Assert.Equal(15, Extension.Tostring(dt.Rows[0]["eInvoiceAckNo"]).Length);
-            Assert.Equal(DateTime.Today, Extension.ToDateTime(dt.Rows[0]["eInvoiceAckDt"]).Date);
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "DRCT", "mnuEstSaleMst");
+                ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleMst.InvNo,0) = " + nInvNo;
+                Click(frm, "btnView");
+                Assert.Equal(nInvNo, Extension.ToInt32(Ctl<TextBox>(frm, "txtInvNo").Text));
+                PrintOption = "btneInvoice";
+                Click(frm, "btnPrint");
+                Pump(500);
+                Assert.Contains(Messages, m => m.StartsWith("Result: IRN "));
+                DataTable dt = new DataTable();
+                BaseClass.FillTable(dt, "Select eInvoiceIrn, eInvoiceAckNo, eInvoiceAckDt From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = " + nSale);
+                Assert.Equal(Sha256(CompGstin + "2025-26" + "INV" + nInvNo), Extension.Tostring(dt.Rows[0]["eInvoiceIrn"]));
+                Assert.Equal(15, Extension.Tostring(dt.Rows[0]["eInvoiceAckNo"]).Length);
+                Assert.Equal(DateTime.Today, Extension.ToDateTime(dt.Rows[0]["eInvoiceAckDt"]).Date);
 
-            using (var frm = new frmeInvoiceBillStatus(nInvNo, nInvNo, "", 0, "", "SaleId", "DRCT", "SALE"))
-            {
-                frm.FillDocs();
-                frm.GenerateAll();
-                Assert.Equal("Already generated", Extension.Tostring(frm.TblDocs.Rows[0]["Result"]));
-            }
+                Messages.Clear();
+                Click(frm, "btnPrint");
+                Pump(500);
+                Assert.Contains("Result: Already generated", Messages);
 
-            using (var frm = new frmeWayBillStatus(nInvNo, nInvNo, "", 0, "", "SaleId", "DRCT", "SALE"))
-            {
-                frm.FillDocs();
-                frm.GenerateAll();
-                Assert.Contains("valid up to", Extension.Tostring(frm.TblDocs.Rows[0]["Result"]));
+                PrintOption = "btneWayBill";
+                Click(frm, "btnPrint");
+                Pump(500);
+                Assert.Contains(Messages, m => m.StartsWith("Result: ") && m.Contains("valid up to"));
+                frm.Close();
             }
+            answering.Stop();
             string cEwb = Extension.Tostring(Scalar("Select eBillNo From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = " + nSale));
             Assert.Matches("^[1-9][0-9]{11}$", cEwb);
         }

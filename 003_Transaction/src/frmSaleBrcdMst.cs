@@ -552,7 +552,9 @@ namespace Transaction
             }
 
             // Same rebinding order as at navigation load: reset positions, point the master at the
-            // new object, then re-chain detail and sub-detail.
+            // new object, then re-chain detail and sub-detail; the serial lines are let go of the
+            // item lines first.
+            bindingSourceSubDet.DataSource = null;
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
             bindingSource.DataSource = Salemst;

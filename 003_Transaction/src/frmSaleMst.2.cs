@@ -258,7 +258,9 @@ namespace Transaction
             }
 
             // Positions are cleared before the data sources are swapped, so the grids start again
-            // on the new bill.
+            // on the new bill; the serial lines are let go of the item lines first, and bound again
+            // below once the item lines are on the new bill.
+            bindingSourceSubDet.DataSource = null;
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
             bindingSource.DataSource = Salemst;
