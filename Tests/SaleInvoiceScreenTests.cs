@@ -474,9 +474,13 @@ namespace Tests
                 Assert.Equal(nBook, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
 
                 // Found again by its number, the second line changed to 6 pieces: the line, the
-                // net (1300 + 18%), the journal and the bill follow.
+                // net (1300 + 18%), the journal and the bill follow. (Add and Cancel take the
+                // screen off the invoice first.)
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
                 ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleMst.InvNo,0) = 1";
                 Click(frm, "btnView");
+                Assert.Equal("1", Ctl<TextBox>(frm, "txtInvNo").Text);
                 Assert.Equal(1416d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
                 Click(frm, "btnEdit");
                 TypeCell(grd, 1, "ColPcs", 6);
@@ -578,8 +582,12 @@ namespace Tests
 
                 // Found again by its number, the second line changed to 3 pieces: the line, the
                 // amount (350 + 18%) and the journal follow.
+                // (Add and Cancel take the screen off the return first.)
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
                 ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleRtnMst.SaleRtnId,0) = " + nRtnId;
                 Click(frm, "btnView");
+                Assert.Equal(Extension.ToInt32(rtn.Rows[0]["SerialNo"]), Extension.ToInt32(Ctl<TextBox>(frm, "txtSerialNo").Text));
                 Click(frm, "btnEdit");
                 TypeCell(Ctl<DataGridView>(frm, "grdPurc"), 1, "ColPcs", 3);
                 Click(frm, "btnSave");
