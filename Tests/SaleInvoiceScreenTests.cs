@@ -612,18 +612,24 @@ namespace Tests
         /// <summary>
         /// Barcode invoice (mnuSaleInvBarcode): scanning a purchased piece's barcode (its purchase
         /// sub-line id) adds a one-piece line of that item at the purchase line's sale rate; a
-        /// second scan of the same piece is refused; the invoice is saved with the barcode on
-        /// its line.
+        /// second scan of the same piece is refused; an invoice of two scanned pieces is saved
+        /// with the barcodes on its lines, its journal and its bill, found again, a line's rate
+        /// changed (journal and bill follow), printed through its print file, and deleted.
         /// </summary>
         [Fact]
         public void BarcodeInvoiceScanAddsTheLineAndSaves()
         {
             OpenTestCompany();
             int nBook = NewAccount("BRCD BOOK T", "SALES BOOK");
-            int nParty = NewAccount("BRCD CUSTOMER T", "SALES", "24AAACB3333C1Z5");
-            int nItem = NewItem("BRCD ITEM", 80);
-            int nPurcDet = Insert("PurcDet", "PurcDetId", "PurcId,SrNo,ItemId,Pcs,Rate,SaleRate,Mrp", "0,1," + nItem + ",1,60,75,90");
-            int nBarcode = Insert("PurcSubDet", "PurcSubDetId", "PurcDetId,SrNo,ProdNo", nPurcDet + ",1,'P-1'");
+            // The screen's account list holds the bank accounts (its designer's query).
+            int nParty = NewAccount("BRCD BANK T", "BANK", "24AAACB3333C1Z5");
+            int nItem1 = NewItem("BRCD ITEM A", 80), nItem2 = NewItem("BRCD ITEM B", 40);
+            int nPurcDet1 = Insert("PurcDet", "PurcDetId", "PurcId,SrNo,ItemId,Pcs,Rate,SaleRate,Mrp", "0,1," + nItem1 + ",1,60,75,90");
+            int nPurcDet2 = Insert("PurcDet", "PurcDetId", "PurcId,SrNo,ItemId,Pcs,Rate,SaleRate,Mrp", "0,2," + nItem2 + ",1,30,25,30");
+            int nBarcode1 = Insert("PurcSubDet", "PurcSubDetId", "PurcDetId,SrNo,ProdNo", nPurcDet1 + ",1,'P-1'");
+            int nBarcode2 = Insert("PurcSubDet", "PurcSubDetId", "PurcDetId,SrNo,ProdNo", nPurcDet2 + ",1,'P-2'");
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmSaleBrcdMst' and CtrlName = 'grdPurc'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmSaleBrcdMst','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
             Timer answering = StartAnswering();
             using (var mdi = new Form { IsMdiContainer = true })
             {
@@ -637,7 +643,7 @@ namespace Tests
                 Ctl<DataGridView>(frm, "grdPurc").AllowUserToAddRows = false;
                 TextBox txtBarcode = Ctl<TextBox>(frm, "TextPurcSubDetId");
                 MethodInfo onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
-                foreach (int n in new[] { 1, 2 })
+                foreach (int nBarcode in new[] { nBarcode1, nBarcode1, nBarcode2 })
                 {
                     txtBarcode.Text = nBarcode.ToString();
                     onKeyDown.Invoke(txtBarcode, new object[] { new KeyEventArgs(Keys.Return) });
@@ -645,15 +651,79 @@ namespace Tests
                 }
                 Assert.Contains(Messages, m => m.Contains("is already in this invoice"));
                 DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
-                Assert.Equal(1, grd.Rows.Count);
-                Assert.Equal(nItem, Extension.ToInt32(grd.Rows[0].Cells["ColItemId"].Value));
-                Assert.Equal(1d, Extension.ToDouble(grd.Rows[0].Cells["ColPcs"].Value));
-                Assert.Equal(75d, Extension.ToDouble(grd.Rows[0].Cells["ColRate"].Value));
+                Assert.Equal(2, grd.Rows.Count);
+                Assert.Equal(new[] { nItem1, nItem2 }, new[] { Extension.ToInt32(grd.Rows[0].Cells["ColItemId"].Value), Extension.ToInt32(grd.Rows[1].Cells["ColItemId"].Value) });
+                Assert.Equal(new[] { 1d, 1d }, new[] { Extension.ToDouble(grd.Rows[0].Cells["ColPcs"].Value), Extension.ToDouble(grd.Rows[1].Cells["ColPcs"].Value) });
+                Assert.Equal(new[] { 75d, 25d }, new[] { Extension.ToDouble(grd.Rows[0].Cells["ColRate"].Value), Extension.ToDouble(grd.Rows[1].Cells["ColRate"].Value) });
                 Click(frm, "btnSave");
                 Pump(500);
-                DataTable line = Rows("Select SaleDet.ItemId, SaleDet.PurcSubDetId From " + GlobalVars.gCurDatabase + ".dbo.SaleDet join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = SaleDet.SaleId Where SaleDet.PurcSubDetId = " + nBarcode);
-                Assert.Equal(1, line.Rows.Count);
-                Assert.Equal(nItem, Extension.ToInt32(line.Rows[0]["ItemId"]));
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+
+                DataTable sale = Rows("Select SaleId,InvNo,NetAmt from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where AccId = " + nParty);
+                Assert.Equal(1, sale.Rows.Count);
+                int nSaleId = Extension.ToInt32(sale.Rows[0]["SaleId"]);
+                int nInvNo = Extension.ToInt32(sale.Rows[0]["InvNo"]);
+                // 75 + 25 at 18% GST.
+                Assert.Equal(118d, Extension.ToDouble(sale.Rows[0]["NetAmt"]));
+                DataTable lines = Rows("Select ItemId,PurcSubDetId,Rate,Amt from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId + " order by SrNo, SaleDetId");
+                Assert.Equal(new[] { nBarcode1, nBarcode2 }, lines.AsEnumerable().Select(r => Extension.ToInt32(r["PurcSubDetId"])).ToArray());
+                Assert.Equal(new[] { nItem1, nItem2 }, lines.AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])).ToArray());
+                Assert.Equal(new[] { 75d, 25d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Amt"])).ToArray());
+                string cJournal = "Select Amount from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'SALE' and RecordId = " + nSaleId + " and DrAcId = " + nParty + " and CrAcId = " + nBook;
+                string cBill = "Select Amount from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where Code = 'SALE' and RecordId = " + nSaleId;
+                Assert.Equal(new[] { 118d }, Rows(cJournal).AsEnumerable().Select(r => Extension.ToDouble(r["Amount"])).ToArray());
+                Assert.Equal(118d, Extension.ToDouble(Scalar(cBill)));
+
+                // Found again by its number, the second line's rate changed to 35.
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleMst.SaleId,0) = " + nSaleId;
+                Click(frm, "btnView");
+                Assert.Equal(nInvNo, Extension.ToInt32(Ctl<TextBox>(frm, "txtInvNo").Text));
+                Click(frm, "btnEdit");
+                TypeCell(grd, 1, "ColRate", 35);
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+                lines = Rows("Select Rate,Amt from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId + " order by SrNo, SaleDetId");
+                Assert.Equal(new[] { 75d, 35d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Amt"])).ToArray());
+                Assert.Equal(129.8, Extension.ToDouble(Scalar("Select NetAmt from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = " + nSaleId)), 2);
+                Assert.Equal(new[] { 129.8 }, Rows(cJournal).AsEnumerable().Select(r => Math.Round(Extension.ToDouble(r["Amount"]), 2)).ToArray());
+                Assert.Equal(129.8, Extension.ToDouble(Scalar(cBill)), 2);
+
+                // Printed through its print file: a row a line.
+                string cTemplate = PrintExcelFile.TemplatePath("SaleBrcdTest.xlsx");
+                Directory.CreateDirectory(Path.GetDirectoryName(cTemplate));
+                using (var pkg = new OfficeOpenXml.ExcelPackage())
+                {
+                    var ws = pkg.Workbook.Worksheets.Add("Invoice");
+                    ws.Cells[1, 1].Value = "#InvNo#";
+                    ws.Cells[2, 1].Value = "#ItemName#";
+                    ws.Cells[2, 2].Value = "#Rate#";
+                    ws.Cells[2, 3].Value = "#SrNo#";
+                    pkg.SaveAs(new FileInfo(cTemplate));
+                }
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmSaleBrcdMst'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmSaleBrcdMst','mnuSaleInvBarcode','SaleBrcdTest.xlsx','BrcdTestPrinter',1)");
+                string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "BrcdTestPrinter");
+                if (Directory.Exists(cPrinterDir))
+                    Directory.Delete(cPrinterDir, true);
+                Click(frm, "btnPrint");
+                Pump(1000);
+                string cPrinted = Directory.GetFiles(cPrinterDir).Single();
+                using (var pkg = new OfficeOpenXml.ExcelPackage(new FileInfo(cPrinted)))
+                {
+                    var ws = pkg.Workbook.Worksheets.First();
+                    Assert.Equal(nInvNo, Extension.ToInt32(ws.Cells[1, 1].Value));
+                    Assert.Equal(new[] { "BRCD ITEM A", "BRCD ITEM B" }, new[] { Extension.Tostring(ws.Cells[2, 1].Value), Extension.Tostring(ws.Cells[3, 1].Value) });
+                    Assert.Equal(new[] { 75d, 35d }, new[] { Extension.ToDouble(ws.Cells[2, 2].Value), Extension.ToDouble(ws.Cells[3, 2].Value) });
+                }
+
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select SaleId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = " + nSaleId).Rows.Count);
+                Assert.Equal(0, Rows("Select SaleDetId from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId).Rows.Count);
                 frm.Close();
             }
             answering.Stop();

@@ -666,10 +666,17 @@ SELECT 0, 'frmSaleMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
 
 GO
 
--- The same for the sale return.
+-- The same for the sale return and the barcode invoice.
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
 IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmSaleRtnMst' AND CtrlName = 'grdPurc')
 INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
 SELECT 0, 'frmSaleRtnMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmSaleBrcdMst' AND CtrlName = 'grdPurc')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmSaleBrcdMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
 
 GO
