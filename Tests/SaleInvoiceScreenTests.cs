@@ -536,6 +536,34 @@ namespace Tests
         }
 
         /// <summary>
+        /// A sale invoice saved without its customer gives the screen's message and saves
+        /// nothing; the screen stays in entry.
+        /// </summary>
+        [Fact]
+        public void SaleInvoiceWithoutCustomerIsNotSaved()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SALE BOOK NOPARTY", "SALES BOOK");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "15/06/2025";
+                Click(frm, "btnSave");
+                Pump(300);
+                Assert.Contains(Messages, m => m.Contains("Customer or Book Must be enter"));
+                Assert.Equal(0, Rows("Select SaleId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where BookId = " + nBook).Rows.Count);
+                Assert.True(((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnSave"].Enabled);
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
         /// Sale return (SRTN) from the menu: a return of two lines is saved with its serial
         /// number, its lines and its journal (sales book against the customer, the mirror of a
         /// sale), found again, a line changed (the journal follows), and deleted with them.
