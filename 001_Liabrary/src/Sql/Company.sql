@@ -1575,7 +1575,13 @@ CREATE TABLE SaleInqMst (
     MdfBy int NULL,
     MdfDate datetime NULL,
     IsPrint nvarchar(10) NULL,
-    TransportId int NULL
+    TransportId int NULL,
+    CurrencyRate float NULL,
+    HasteId int NULL,
+    LrDt datetime NULL,
+    PtyRefNo nvarchar(50) NULL,
+    Remarks nvarchar(500) NULL,
+    StationId int NULL
 )
 
 GO
@@ -1629,6 +1635,7 @@ CREATE TABLE SaleOrdMst (
     Entry nvarchar(20) NULL,
     HasteId int NULL,
     LocalOgs nvarchar(20) NULL,
+    LrDt datetime NULL,
     LrNo nvarchar(50) NULL,
     OrdChr nvarchar(20) NULL,
     OrdDt datetime NULL,
@@ -2939,6 +2946,16 @@ CREATE TABLE LRLoadMst (
     IsPrint nvarchar(10) NULL,
     FromChl nvarchar(100) NULL
 )
+
+GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'LRLoadMst' AND COLUMN_NAME = 'BookId')
+ALTER TABLE LRLoadMst ADD BookId int NULL
+
+GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'LRLoadMst' AND COLUMN_NAME = 'TDSPer')
+ALTER TABLE LRLoadMst ADD TDSPer float NULL
 
 GO
 
