@@ -566,7 +566,8 @@ namespace Tests
         /// <summary>
         /// Sale return (SRTN) from the menu: a return of two lines is saved with its serial
         /// number, its lines and its journal (sales book against the customer, the mirror of a
-        /// sale), found again, a line changed (the journal follows), and deleted with them.
+        /// sale), found again, a line changed (the journal follows), printed through its print
+        /// file, and deleted with them.
         /// </summary>
         [Fact]
         public void SaleReturnWithTwoLinesIsSavedWithItsJournalAndDeleted()
@@ -627,6 +628,33 @@ namespace Tests
                 journal = Rows("Select Amount from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'SRTN' and RecordId = " + nRtnId);
                 Assert.Equal(1, journal.Rows.Count);
                 Assert.Equal(413d, Extension.ToDouble(journal.Rows[0]["Amount"]));
+
+                // Printed through its print file: the serial number on top, a row a line.
+                string cTemplate = PrintExcelFile.TemplatePath("SaleRtnTest.xlsx");
+                Directory.CreateDirectory(Path.GetDirectoryName(cTemplate));
+                using (var pkg = new OfficeOpenXml.ExcelPackage())
+                {
+                    var ws = pkg.Workbook.Worksheets.Add("Return");
+                    ws.Cells[1, 1].Value = "#SerialNo#";
+                    ws.Cells[2, 1].Value = "#SrNo#";
+                    ws.Cells[2, 2].Value = "#ItemName#";
+                    ws.Cells[2, 3].Value = "#Pcs#";
+                    pkg.SaveAs(new FileInfo(cTemplate));
+                }
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmSaleRtnMst'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmSaleRtnMst','mnuSaleReturn','SaleRtnTest.xlsx','SrtnTestPrinter',1)");
+                string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "SrtnTestPrinter");
+                if (Directory.Exists(cPrinterDir))
+                    Directory.Delete(cPrinterDir, true);
+                Click(frm, "btnPrint");
+                Pump(1000);
+                using (var pkg = new OfficeOpenXml.ExcelPackage(new FileInfo(Directory.GetFiles(cPrinterDir).Single())))
+                {
+                    var ws = pkg.Workbook.Worksheets.First();
+                    Assert.Equal(Extension.ToInt32(rtn.Rows[0]["SerialNo"]), Extension.ToInt32(ws.Cells[1, 1].Value));
+                    Assert.Equal(new[] { "SRTN ITEM A", "SRTN ITEM B" }, new[] { Extension.Tostring(ws.Cells[2, 2].Value), Extension.Tostring(ws.Cells[3, 2].Value) });
+                    Assert.Equal(new[] { 2d, 3d }, new[] { Extension.ToDouble(ws.Cells[2, 3].Value), Extension.ToDouble(ws.Cells[3, 3].Value) });
+                }
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");
