@@ -307,7 +307,7 @@ namespace Tests
         /// <summary>
         /// General sale (GSAL) from the menu: an invoice of a gross amount is added for a
         /// customer, saved with its journal (customer debited, book credited) and its bill, found
-        /// again, changed (the journal follows) and deleted.
+        /// again, changed (the journal follows), its receipts asked for (Detail) and deleted.
         /// </summary>
         [Fact]
         public void GeneralSaleAddEditDeleteWithJournal()
@@ -352,6 +352,10 @@ namespace Tests
                 journal = Rows(cJournal);
                 Assert.Equal(1, journal.Rows.Count);
                 Assert.Equal(1500d, Extension.ToDouble(journal.Rows[0]["Amount"]));
+
+                // Detail lists the receipts against the invoice's bill: none yet.
+                Click(frm, "btnDetail");
+                Assert.Contains(Messages, m => m.Contains("No receipt against this bill."));
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");
