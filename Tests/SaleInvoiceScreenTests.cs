@@ -52,6 +52,8 @@ namespace Tests
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-GB");
         }
         Func<string, DialogResult> Answer = text => DialogResult.No;
+        // The button the print option window is answered with.
+        string PrintOption = "btnPrint";
 
         static string RepoRoot()
         {
@@ -133,7 +135,17 @@ namespace Tests
                 {
                     if (f is frmPrintOption && f.Visible)
                     {
-                        ((Button)f.Controls["btnPrint"]).PerformClick();
+                        ((Button)f.Controls[PrintOption]).PerformClick();
+                        continue;
+                    }
+                    // The e-invoice / e-way bill status window: Generate, keep each document's
+                    // result, Close.
+                    if (f is frmeDocStatus && f.Visible)
+                    {
+                        ((Button)f.Controls["btnGenerate"]).PerformClick();
+                        foreach (DataRow dr in ((frmeDocStatus)f).TblDocs.Rows)
+                            Messages.Add("Result: " + Extension.Tostring(dr["Result"]));
+                        ((Button)f.Controls["btnClose"]).PerformClick();
                         continue;
                     }
                     if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
@@ -224,9 +236,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// e-invoice from the sale invoice's print option: the invoice gets the IRN the
-        /// registration service makes from the supplier GSTIN, year, type and number, with its
-        /// acknowledgement; a second run leaves it as it is; then its e-way bill number.
+        /// e-invoice from the sale invoice's print option (Print, then its eInvoice button, then
+        /// Generate in the status window): the invoice gets the IRN the registration service
+        /// makes from the supplier GSTIN, year, type and number, with its acknowledgement; a
+        /// second run leaves it as it is; then its e-way bill number (Print, eWayBill, Generate).
         /// </summary>
         [Fact]
         public void EInvoiceAndEWayBill_StoreTheServicesAnswersOnTheInvoice()
@@ -236,33 +249,38 @@ namespace Tests
             // A number of this run's own: the service keeps the documents it has registered.
             int nInvNo = 10000 + (int)(DateTime.Now.Ticks / TimeSpan.TicksPerSecond % 80000);
             int nSale = StoredInvoice(nInvNo, "27AAACX9999Q1Z2");
-
-            using (var frm = new frmeInvoiceBillStatus(nInvNo, nInvNo, "", 0, "", "SaleId", "DRCT", "SALE"))
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmSaleMst' and MenuName = 'mnuEstSaleMst'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefCopy) Values ('frmSaleMst','mnuEstSaleMst','EstInvTest.xlsx',1)");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
             {
-                frm.FillDocs();
-                Assert.Equal(1, frm.TblDocs.Rows.Count);
-                frm.GenerateAll();
-                Assert.StartsWith("IRN ", Extension.Tostring(frm.TblDocs.Rows[0]["Result"]));
-            }
-            DataTable dt = new DataTable();
-            BaseClass.FillTable(dt, "Select eInvoiceIrn, eInvoiceAckNo, eInvoiceAckDt From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = " + nSale);
-            Assert.Equal(Sha256(CompGstin + "2025-26" + "INV" + nInvNo), Extension.Tostring(dt.Rows[0]["eInvoiceIrn"]));
-            Assert.Equal(15, Extension.Tostring(dt.Rows[0]["eInvoiceAckNo"]).Length);
-            Assert.Equal(DateTime.Today, Extension.ToDateTime(dt.Rows[0]["eInvoiceAckDt"]).Date);
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "DRCT", "mnuEstSaleMst");
+                ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleMst.InvNo,0) = " + nInvNo;
+                Click(frm, "btnView");
+                Assert.Equal(nInvNo, Extension.ToInt32(Ctl<TextBox>(frm, "txtInvNo").Text));
+                PrintOption = "btneInvoice";
+                Click(frm, "btnPrint");
+                Pump(500);
+                Assert.Contains(Messages, m => m.StartsWith("Result: IRN "));
+                DataTable dt = new DataTable();
+                BaseClass.FillTable(dt, "Select eInvoiceIrn, eInvoiceAckNo, eInvoiceAckDt From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = " + nSale);
+                Assert.Equal(Sha256(CompGstin + "2025-26" + "INV" + nInvNo), Extension.Tostring(dt.Rows[0]["eInvoiceIrn"]));
+                Assert.Equal(15, Extension.Tostring(dt.Rows[0]["eInvoiceAckNo"]).Length);
+                Assert.Equal(DateTime.Today, Extension.ToDateTime(dt.Rows[0]["eInvoiceAckDt"]).Date);
 
-            using (var frm = new frmeInvoiceBillStatus(nInvNo, nInvNo, "", 0, "", "SaleId", "DRCT", "SALE"))
-            {
-                frm.FillDocs();
-                frm.GenerateAll();
-                Assert.Equal("Already generated", Extension.Tostring(frm.TblDocs.Rows[0]["Result"]));
-            }
+                Messages.Clear();
+                Click(frm, "btnPrint");
+                Pump(500);
+                Assert.Contains("Result: Already generated", Messages);
 
-            using (var frm = new frmeWayBillStatus(nInvNo, nInvNo, "", 0, "", "SaleId", "DRCT", "SALE"))
-            {
-                frm.FillDocs();
-                frm.GenerateAll();
-                Assert.Contains("valid up to", Extension.Tostring(frm.TblDocs.Rows[0]["Result"]));
+                PrintOption = "btneWayBill";
+                Click(frm, "btnPrint");
+                Pump(500);
+                Assert.Contains(Messages, m => m.StartsWith("Result: ") && m.Contains("valid up to"));
+                frm.Close();
             }
+            answering.Stop();
             string cEwb = Extension.Tostring(Scalar("Select eBillNo From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = " + nSale));
             Assert.Matches("^[1-9][0-9]{11}$", cEwb);
         }
@@ -289,7 +307,7 @@ namespace Tests
         /// <summary>
         /// General sale (GSAL) from the menu: an invoice of a gross amount is added for a
         /// customer, saved with its journal (customer debited, book credited) and its bill, found
-        /// again, changed (the journal follows) and deleted.
+        /// again, changed (the journal follows), its receipts asked for (Detail) and deleted.
         /// </summary>
         [Fact]
         public void GeneralSaleAddEditDeleteWithJournal()
@@ -334,6 +352,10 @@ namespace Tests
                 journal = Rows(cJournal);
                 Assert.Equal(1, journal.Rows.Count);
                 Assert.Equal(1500d, Extension.ToDouble(journal.Rows[0]["Amount"]));
+
+                // Detail lists the receipts against the invoice's bill: none yet.
+                Click(frm, "btnDetail");
+                Assert.Contains(Messages, m => m.Contains("No receipt against this bill."));
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");
@@ -404,8 +426,9 @@ namespace Tests
 
         /// <summary>
         /// Sale invoice (SALE) from the menu: an invoice of two lines is saved with its number, its
-        /// lines and its journal (customer against the sales book), printed through its print file
-        /// (the printer gets the filled template), and deleted with them.
+        /// lines, its journal (customer against the sales book) and its bill, found again, a line
+        /// changed (journal and bill follow), printed through its print file (the printer gets the
+        /// filled template), and deleted with them.
         /// </summary>
         [Fact]
         public void SaleInvoiceWithTwoLinesIsSavedAndDeleted()
@@ -454,6 +477,30 @@ namespace Tests
                 Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
                 Assert.Equal(nBook, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
 
+                // Found again by its number, the second line changed to 6 pieces: the line, the
+                // net (1300 + 18%), the journal and the bill follow. (Add and Cancel take the
+                // screen off the invoice first.)
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleMst.InvNo,0) = 1";
+                Click(frm, "btnView");
+                Assert.Equal("1", Ctl<TextBox>(frm, "txtInvNo").Text);
+                Assert.Equal(1416d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
+                Click(frm, "btnEdit");
+                TypeCell(grd, 1, "ColPcs", 6);
+                Assert.Equal(300d, Extension.ToDouble(grd.Rows[1].Cells["colAmt"].Value));
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+                lines = Rows("Select Pcs,Amt from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId + " order by SrNo, SaleDetId");
+                Assert.Equal(new[] { 10d, 6d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])).ToArray());
+                Assert.Equal(new[] { 1000d, 300d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Amt"])).ToArray());
+                Assert.Equal(1534d, Extension.ToDouble(Scalar("Select NetAmt from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = " + nSaleId)));
+                journal = Rows("Select Amount from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'SALE' and RecordId = " + nSaleId + " and DrAcId = " + nParty);
+                Assert.Equal(1, journal.Rows.Count);
+                Assert.Equal(1534d, Extension.ToDouble(journal.Rows[0]["Amount"]));
+                Assert.Equal(1534d, Extension.ToDouble(Scalar("Select Amount from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where Code = 'SALE' and RecordId = " + nSaleId)));
+
                 // Printed through its print file: the invoice number on top, a row a line.
                 string cTemplate = PrintExcelFile.TemplatePath("SaleInvTest.xlsx");
                 Directory.CreateDirectory(Path.GetDirectoryName(cTemplate));
@@ -479,7 +526,7 @@ namespace Tests
                     var ws = pkg.Workbook.Worksheets.First();
                     Assert.Equal(1, Extension.ToInt32(ws.Cells[1, 1].Value));
                     Assert.Equal(new[] { "SALE ITEM A", "SALE ITEM B" }, new[] { Extension.Tostring(ws.Cells[2, 2].Value), Extension.Tostring(ws.Cells[3, 2].Value) });
-                    Assert.Equal(new[] { 10d, 4d }, new[] { Extension.ToDouble(ws.Cells[2, 3].Value), Extension.ToDouble(ws.Cells[3, 3].Value) });
+                    Assert.Equal(new[] { 10d, 6d }, new[] { Extension.ToDouble(ws.Cells[2, 3].Value), Extension.ToDouble(ws.Cells[3, 3].Value) });
                 }
 
                 Answer = text => DialogResult.Yes;
@@ -493,9 +540,38 @@ namespace Tests
         }
 
         /// <summary>
+        /// A sale invoice saved without its customer gives the screen's message and saves
+        /// nothing; the screen stays in entry.
+        /// </summary>
+        [Fact]
+        public void SaleInvoiceWithoutCustomerIsNotSaved()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SALE BOOK NOPARTY", "SALES BOOK");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "15/06/2025";
+                Click(frm, "btnSave");
+                Pump(300);
+                Assert.Contains(Messages, m => m.Contains("Customer or Book Must be enter"));
+                Assert.Equal(0, Rows("Select SaleId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where BookId = " + nBook).Rows.Count);
+                Assert.True(((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnSave"].Enabled);
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
         /// Sale return (SRTN) from the menu: a return of two lines is saved with its serial
         /// number, its lines and its journal (sales book against the customer, the mirror of a
-        /// sale), and deleted with them.
+        /// sale), found again, a line changed (the journal follows), printed through its print
+        /// file, and deleted with them.
         /// </summary>
         [Fact]
         public void SaleReturnWithTwoLinesIsSavedWithItsJournalAndDeleted()
@@ -505,6 +581,8 @@ namespace Tests
             int nParty = NewAccount("SRTN CUSTOMER T", "SALES", "24AAACR2222B1Z5");
             int nItem1 = NewItem("SRTN ITEM A", 100), nItem2 = NewItem("SRTN ITEM B", 50);
             BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where AccId = " + nParty);
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmSaleRtnMst' and CtrlName = 'grdPurc'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmSaleRtnMst','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
             Timer answering = StartAnswering();
             using (var mdi = new Form { IsMdiContainer = true })
             {
@@ -533,6 +611,54 @@ namespace Tests
                 Assert.Equal(1, journal.Rows.Count);
                 Assert.Equal(nBook, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
                 Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
+                Assert.Equal(295d, Extension.ToDouble(rtn.Rows[0]["FinalAmt"]));
+
+                // Found again by its number, the second line changed to 3 pieces: the line, the
+                // amount (350 + 18%) and the journal follow.
+                // (Add and Cancel take the screen off the return first.)
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleRtnMst.SaleRtnId,0) = " + nRtnId;
+                Click(frm, "btnView");
+                Assert.Equal(Extension.ToInt32(rtn.Rows[0]["SerialNo"]), Extension.ToInt32(Ctl<TextBox>(frm, "txtSerialNo").Text));
+                Click(frm, "btnEdit");
+                TypeCell(Ctl<DataGridView>(frm, "grdPurc"), 1, "ColPcs", 3);
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+                lines = Rows("Select Pcs from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnDet where SaleRtnId = " + nRtnId + " order by SrNo, SaleRtnDetId");
+                Assert.Equal(new[] { 2d, 3d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])).ToArray());
+                Assert.Equal(413d, Extension.ToDouble(Scalar("Select FinalAmt from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where SaleRtnId = " + nRtnId)));
+                journal = Rows("Select Amount from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'SRTN' and RecordId = " + nRtnId);
+                Assert.Equal(1, journal.Rows.Count);
+                Assert.Equal(413d, Extension.ToDouble(journal.Rows[0]["Amount"]));
+
+                // Printed through its print file: the serial number on top, a row a line.
+                string cTemplate = PrintExcelFile.TemplatePath("SaleRtnTest.xlsx");
+                Directory.CreateDirectory(Path.GetDirectoryName(cTemplate));
+                using (var pkg = new OfficeOpenXml.ExcelPackage())
+                {
+                    var ws = pkg.Workbook.Worksheets.Add("Return");
+                    ws.Cells[1, 1].Value = "#SerialNo#";
+                    ws.Cells[2, 1].Value = "#SrNo#";
+                    ws.Cells[2, 2].Value = "#ItemName#";
+                    ws.Cells[2, 3].Value = "#Pcs#";
+                    pkg.SaveAs(new FileInfo(cTemplate));
+                }
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmSaleRtnMst'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmSaleRtnMst','mnuSaleReturn','SaleRtnTest.xlsx','SrtnTestPrinter',1)");
+                string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "SrtnTestPrinter");
+                if (Directory.Exists(cPrinterDir))
+                    Directory.Delete(cPrinterDir, true);
+                Click(frm, "btnPrint");
+                Pump(1000);
+                using (var pkg = new OfficeOpenXml.ExcelPackage(new FileInfo(Directory.GetFiles(cPrinterDir).Single())))
+                {
+                    var ws = pkg.Workbook.Worksheets.First();
+                    Assert.Equal(Extension.ToInt32(rtn.Rows[0]["SerialNo"]), Extension.ToInt32(ws.Cells[1, 1].Value));
+                    Assert.Equal(new[] { "SRTN ITEM A", "SRTN ITEM B" }, new[] { Extension.Tostring(ws.Cells[2, 2].Value), Extension.Tostring(ws.Cells[3, 2].Value) });
+                    Assert.Equal(new[] { 2d, 3d }, new[] { Extension.ToDouble(ws.Cells[2, 3].Value), Extension.ToDouble(ws.Cells[3, 3].Value) });
+                }
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");
@@ -546,18 +672,24 @@ namespace Tests
         /// <summary>
         /// Barcode invoice (mnuSaleInvBarcode): scanning a purchased piece's barcode (its purchase
         /// sub-line id) adds a one-piece line of that item at the purchase line's sale rate; a
-        /// second scan of the same piece is refused; the invoice is saved with the barcode on
-        /// its line.
+        /// second scan of the same piece is refused; an invoice of two scanned pieces is saved
+        /// with the barcodes on its lines, its journal and its bill, found again, a line's rate
+        /// changed (journal and bill follow), printed through its print file, and deleted.
         /// </summary>
         [Fact]
         public void BarcodeInvoiceScanAddsTheLineAndSaves()
         {
             OpenTestCompany();
             int nBook = NewAccount("BRCD BOOK T", "SALES BOOK");
-            int nParty = NewAccount("BRCD CUSTOMER T", "SALES", "24AAACB3333C1Z5");
-            int nItem = NewItem("BRCD ITEM", 80);
-            int nPurcDet = Insert("PurcDet", "PurcDetId", "PurcId,SrNo,ItemId,Pcs,Rate,SaleRate,Mrp", "0,1," + nItem + ",1,60,75,90");
-            int nBarcode = Insert("PurcSubDet", "PurcSubDetId", "PurcDetId,SrNo,ProdNo", nPurcDet + ",1,'P-1'");
+            // The screen's account list holds the bank accounts (its designer's query).
+            int nParty = NewAccount("BRCD BANK T", "BANK", "24AAACB3333C1Z5");
+            int nItem1 = NewItem("BRCD ITEM A", 80), nItem2 = NewItem("BRCD ITEM B", 40);
+            int nPurcDet1 = Insert("PurcDet", "PurcDetId", "PurcId,SrNo,ItemId,Pcs,Rate,SaleRate,Mrp", "0,1," + nItem1 + ",1,60,75,90");
+            int nPurcDet2 = Insert("PurcDet", "PurcDetId", "PurcId,SrNo,ItemId,Pcs,Rate,SaleRate,Mrp", "0,2," + nItem2 + ",1,30,25,30");
+            int nBarcode1 = Insert("PurcSubDet", "PurcSubDetId", "PurcDetId,SrNo,ProdNo", nPurcDet1 + ",1,'P-1'");
+            int nBarcode2 = Insert("PurcSubDet", "PurcSubDetId", "PurcDetId,SrNo,ProdNo", nPurcDet2 + ",1,'P-2'");
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmSaleBrcdMst' and CtrlName = 'grdPurc'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmSaleBrcdMst','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
             Timer answering = StartAnswering();
             using (var mdi = new Form { IsMdiContainer = true })
             {
@@ -571,7 +703,7 @@ namespace Tests
                 Ctl<DataGridView>(frm, "grdPurc").AllowUserToAddRows = false;
                 TextBox txtBarcode = Ctl<TextBox>(frm, "TextPurcSubDetId");
                 MethodInfo onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
-                foreach (int n in new[] { 1, 2 })
+                foreach (int nBarcode in new[] { nBarcode1, nBarcode1, nBarcode2 })
                 {
                     txtBarcode.Text = nBarcode.ToString();
                     onKeyDown.Invoke(txtBarcode, new object[] { new KeyEventArgs(Keys.Return) });
@@ -579,15 +711,79 @@ namespace Tests
                 }
                 Assert.Contains(Messages, m => m.Contains("is already in this invoice"));
                 DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
-                Assert.Equal(1, grd.Rows.Count);
-                Assert.Equal(nItem, Extension.ToInt32(grd.Rows[0].Cells["ColItemId"].Value));
-                Assert.Equal(1d, Extension.ToDouble(grd.Rows[0].Cells["ColPcs"].Value));
-                Assert.Equal(75d, Extension.ToDouble(grd.Rows[0].Cells["ColRate"].Value));
+                Assert.Equal(2, grd.Rows.Count);
+                Assert.Equal(new[] { nItem1, nItem2 }, new[] { Extension.ToInt32(grd.Rows[0].Cells["ColItemId"].Value), Extension.ToInt32(grd.Rows[1].Cells["ColItemId"].Value) });
+                Assert.Equal(new[] { 1d, 1d }, new[] { Extension.ToDouble(grd.Rows[0].Cells["ColPcs"].Value), Extension.ToDouble(grd.Rows[1].Cells["ColPcs"].Value) });
+                Assert.Equal(new[] { 75d, 25d }, new[] { Extension.ToDouble(grd.Rows[0].Cells["ColRate"].Value), Extension.ToDouble(grd.Rows[1].Cells["ColRate"].Value) });
                 Click(frm, "btnSave");
                 Pump(500);
-                DataTable line = Rows("Select SaleDet.ItemId, SaleDet.PurcSubDetId From " + GlobalVars.gCurDatabase + ".dbo.SaleDet join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = SaleDet.SaleId Where SaleDet.PurcSubDetId = " + nBarcode);
-                Assert.Equal(1, line.Rows.Count);
-                Assert.Equal(nItem, Extension.ToInt32(line.Rows[0]["ItemId"]));
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+
+                DataTable sale = Rows("Select SaleId,InvNo,NetAmt from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where AccId = " + nParty);
+                Assert.Equal(1, sale.Rows.Count);
+                int nSaleId = Extension.ToInt32(sale.Rows[0]["SaleId"]);
+                int nInvNo = Extension.ToInt32(sale.Rows[0]["InvNo"]);
+                // 75 + 25 at 18% GST.
+                Assert.Equal(118d, Extension.ToDouble(sale.Rows[0]["NetAmt"]));
+                DataTable lines = Rows("Select ItemId,PurcSubDetId,Rate,Amt from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId + " order by SrNo, SaleDetId");
+                Assert.Equal(new[] { nBarcode1, nBarcode2 }, lines.AsEnumerable().Select(r => Extension.ToInt32(r["PurcSubDetId"])).ToArray());
+                Assert.Equal(new[] { nItem1, nItem2 }, lines.AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])).ToArray());
+                Assert.Equal(new[] { 75d, 25d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Amt"])).ToArray());
+                string cJournal = "Select Amount from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'SALE' and RecordId = " + nSaleId + " and DrAcId = " + nParty + " and CrAcId = " + nBook;
+                string cBill = "Select Amount from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where Code = 'SALE' and RecordId = " + nSaleId;
+                Assert.Equal(new[] { 118d }, Rows(cJournal).AsEnumerable().Select(r => Extension.ToDouble(r["Amount"])).ToArray());
+                Assert.Equal(118d, Extension.ToDouble(Scalar(cBill)));
+
+                // Found again by its number, the second line's rate changed to 35.
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleMst.SaleId,0) = " + nSaleId;
+                Click(frm, "btnView");
+                Assert.Equal(nInvNo, Extension.ToInt32(Ctl<TextBox>(frm, "txtInvNo").Text));
+                Click(frm, "btnEdit");
+                TypeCell(grd, 1, "ColRate", 35);
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+                lines = Rows("Select Rate,Amt from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId + " order by SrNo, SaleDetId");
+                Assert.Equal(new[] { 75d, 35d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Amt"])).ToArray());
+                Assert.Equal(129.8, Extension.ToDouble(Scalar("Select NetAmt from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = " + nSaleId)), 2);
+                Assert.Equal(new[] { 129.8 }, Rows(cJournal).AsEnumerable().Select(r => Math.Round(Extension.ToDouble(r["Amount"]), 2)).ToArray());
+                Assert.Equal(129.8, Extension.ToDouble(Scalar(cBill)), 2);
+
+                // Printed through its print file: a row a line.
+                string cTemplate = PrintExcelFile.TemplatePath("SaleBrcdTest.xlsx");
+                Directory.CreateDirectory(Path.GetDirectoryName(cTemplate));
+                using (var pkg = new OfficeOpenXml.ExcelPackage())
+                {
+                    var ws = pkg.Workbook.Worksheets.Add("Invoice");
+                    ws.Cells[1, 1].Value = "#InvNo#";
+                    ws.Cells[2, 1].Value = "#ItemName#";
+                    ws.Cells[2, 2].Value = "#Rate#";
+                    ws.Cells[2, 3].Value = "#SrNo#";
+                    pkg.SaveAs(new FileInfo(cTemplate));
+                }
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmSaleBrcdMst'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmSaleBrcdMst','mnuSaleInvBarcode','SaleBrcdTest.xlsx','BrcdTestPrinter',1)");
+                string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "BrcdTestPrinter");
+                if (Directory.Exists(cPrinterDir))
+                    Directory.Delete(cPrinterDir, true);
+                Click(frm, "btnPrint");
+                Pump(1000);
+                string cPrinted = Directory.GetFiles(cPrinterDir).Single();
+                using (var pkg = new OfficeOpenXml.ExcelPackage(new FileInfo(cPrinted)))
+                {
+                    var ws = pkg.Workbook.Worksheets.First();
+                    Assert.Equal(nInvNo, Extension.ToInt32(ws.Cells[1, 1].Value));
+                    Assert.Equal(new[] { "BRCD ITEM A", "BRCD ITEM B" }, new[] { Extension.Tostring(ws.Cells[2, 1].Value), Extension.Tostring(ws.Cells[3, 1].Value) });
+                    Assert.Equal(new[] { 75d, 35d }, new[] { Extension.ToDouble(ws.Cells[2, 2].Value), Extension.ToDouble(ws.Cells[3, 2].Value) });
+                }
+
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(0, Rows("Select SaleId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = " + nSaleId).Rows.Count);
+                Assert.Equal(0, Rows("Select SaleDetId from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId).Rows.Count);
                 frm.Close();
             }
             answering.Stop();
