@@ -534,6 +534,9 @@ namespace Tests
                 Pump(500);
                 Assert.Equal(0, Rows("Select SaleId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = " + nSaleId).Rows.Count);
                 Assert.Equal(0, Rows("Select SaleDetId from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId).Rows.Count);
+                // Its journal and bill go with it.
+                Assert.Equal(0, Rows("Select RecordId from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Entry = 'SALE' and RecordId = " + nSaleId).Rows.Count);
+                Assert.Equal(0, Rows("Select RecordId from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where Entry = 'SALE' and RecordId = " + nSaleId).Rows.Count);
                 frm.Close();
             }
             answering.Stop();

@@ -323,7 +323,6 @@ namespace Liabrary
 
             int nBankId = Extension.ToInt32(Bankmst.BankId);
             await Task.Run(() => { BankmstService.Delete(nBankId); });
-            BaseClass.DeleFromJournal(nBankId, cEntry);
             FillViewTable();
             nSearchId = 0;
             await FilterBankMst();

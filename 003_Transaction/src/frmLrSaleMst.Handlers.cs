@@ -13,7 +13,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using Liabrary;
@@ -168,17 +167,8 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             int nSaleId = Salemst.SaleId.ToInt32();
+            // The invoice goes with its journal and bill.
             SalemstService.Delete(nSaleId);
-            BaseClass.DeleFromJournal(nSaleId, Entry);
-            using (SqlConnection cn = new SqlConnection(GlobalVars.connectionString))
-            using (SqlCommand cmd = new SqlCommand("Delete from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Where RecordId = @RecordId And isnull(Entry,'') = @Entry And isnull(Code,'') = @Code", cn))
-            {
-                cmd.Parameters.AddWithValue("@RecordId", nSaleId);
-                cmd.Parameters.AddWithValue("@Entry", Entry);
-                cmd.Parameters.AddWithValue("@Code", Code);
-                cn.Open();
-                cmd.ExecuteNonQuery();
-            }
             FillViewTable();
         }
     }

@@ -81,7 +81,8 @@ namespace Liabrary.Models.Services
         }
 
         /// <summary>
-        /// Deletes the document with its lines and sub-lines. Id zero was never saved.
+        /// Deletes the document with its lines and sub-lines, and the journal and bill rows
+        /// that its save wrote under its id and entry. Id zero was never saved.
         /// </summary>
         public void Delete(int id)
         {
@@ -92,6 +93,12 @@ namespace Liabrary.Models.Services
             LoadLines(mst);
             db.Set<TMst>().Remove(mst);
             db.SaveChanges();
+            string cEntry = Extension.Tostring(typeof(TMst).GetProperty("Entry")?.GetValue(mst)).Trim();
+            if (cEntry != "")
+            {
+                BaseClass.DeleFromJournal(id, cEntry);
+                db.Database.ExecuteSqlRaw("Delete from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Where RecordId = {0} And Entry = {1}", id, cEntry);
+            }
         }
 
         /// <summary>
