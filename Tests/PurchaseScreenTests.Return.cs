@@ -52,7 +52,7 @@ namespace Tests
                 Pump(500);
                 Assert.Equal(2, grd.Rows.Count);
                 Click(frm, "btnEdit");
-                Type(grd, 1, "ColPcs", 2);
+                GridType(grd, 1, "ColPcs", 2);
                 Click(frm, "btnSave");
                 Assert.Equal(new[] { 2d, 2d }, Rows("Select Pcs from " + cDb + "PurcRtnDet where PurcRtnId = " + nRtnId + " and isnull(ItemId,0) > 0 order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
 

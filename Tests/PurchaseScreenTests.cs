@@ -134,20 +134,6 @@ namespace Tests
             return timer;
         }
 
-        // Types a value into a grid cell as the user does: the cell becomes current, is edited, and
-        // the edit ends as leaving the cell ends it, which validates it once (the screen works the
-        // line out in CellValidated, from the value typed).
-        static void Type(DataGridView grd, int nRow, string cCol, object value)
-        {
-            grd.Focus();
-            grd.CurrentCell = grd.Rows[nRow].Cells[cCol];
-            grd.BeginEdit(true);
-            grd.EditingControl.Text = Convert.ToString(value);
-            grd.NotifyCurrentCellDirty(true);
-            grd.EndEdit();
-            Pump(50);
-        }
-
         // One line: the item goes into the line the grid shows (as the item lookup leaves it),
         // pieces and rate are typed into their cells, so the screen works the line out.
         static void Line(DataGridView grd, int nRow, int nItemId, double nPcs, double nRate)
@@ -166,33 +152,8 @@ namespace Tests
             oLine.GetType().GetProperty("ItemId").SetValue(oLine, (int?)nItemId);
             det.ResetItem(nRow);
             Pump(50);
-            Type(grd, nRow, "ColPcs", nPcs);
-            Type(grd, nRow, "ColRate", nRate);
-        }
-
-        // Picks the item of a line in its item cell, as the item lookup leaves it, and moves on,
-        // which validates the cell (the screen then fills the line from the item master).
-        static void PickItem(DataGridView grd, int nRow, int nItemId)
-        {
-            BindingSource det = (BindingSource)grd.DataSource;
-            if (grd.AllowUserToAddRows)
-            {
-                grd.AllowUserToAddRows = false;
-                det.ResetBindings(false);
-            }
-            if (nRow >= det.Count)
-                det.AddNew();
-            grd.Focus();
-            // The item cell takes no typing: the lookup puts the item there (the screens handle
-            // a changed read-only item cell in CellValidated).
-            grd.Columns["ColItemId"].ReadOnly = true;
-            grd.CurrentCell = grd.Rows[nRow].Cells["ColItemId"];
-            grd.CurrentCell.Value = nItemId;
-            // Mono's grid does not validate a cell that was not edited when the current cell
-            // moves on, as .NET's does; the grid raises CellValidated here as leaving it would.
-            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.CurrentCell.ColumnIndex, nRow) });
-            Pump(50);
+            GridType(grd, nRow, "ColPcs", nPcs);
+            GridType(grd, nRow, "ColRate", nRate);
         }
 
         // A harmless mistake typed into a box and Save pressed while the box has the focus: the
@@ -288,7 +249,7 @@ namespace Tests
 
                 // The order found again is changed: a line's pieces and the remarks are saved.
                 Click(frm, "btnEdit");
-                Type(grd, 1, "ColPcs", 6);
+                GridType(grd, 1, "ColPcs", 6);
                 Ctl<TextBox>(frm, "txtRemarks").Text = "URGENT";
                 Click(frm, "btnSave");
                 Assert.Equal("URGENT", Extension.Tostring(BaseClass.ExecScalar("Select Remarks from " + cDb + "PurcOrdMst where PurcOrdId = " + nOrdId)).Trim());
@@ -350,7 +311,7 @@ namespace Tests
                 Pump(500);
                 Assert.Equal(2, grd.Rows.Count);
                 Click(frm, "btnEdit");
-                Type(grd, 1, "ColPcs", 6);
+                GridType(grd, 1, "ColPcs", 6);
                 Click(frm, "btnSave");
                 Assert.Equal(new[] { 3d, 6d }, Rows("Select Pcs from " + cDb + "PurcInqDet where PurcInqId = " + nInqId + " order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
 
@@ -417,7 +378,7 @@ namespace Tests
                 Pump(500);
                 Assert.Equal(2, grd.Rows.Count);
                 Click(frm, "btnEdit");
-                Type(grd, 1, "ColPcs", 3);
+                GridType(grd, 1, "ColPcs", 3);
                 Click(frm, "btnSave");
                 Assert.Equal(new[] { 10d, 3d }, Rows("Select Pcs from " + cDb + "PurcChlnDet where PurcChlnId = " + nChlId + " order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
 
@@ -504,7 +465,7 @@ namespace Tests
                 // A changed line is saved and the journal is posted again, not added to.
                 int nJournalRows = Rows(cJournal).Rows.Count;
                 Click(frm, "btnEdit");
-                Type(grd, 1, "ColPcs", 3);
+                GridType(grd, 1, "ColPcs", 3);
                 Click(frm, "btnSave");
                 Assert.Equal(new[] { 10d, 3d }, Rows("Select Pcs from " + cDb + "PurcDet where PurcId = " + nPurcId + " and isnull(ItemId,0) > 0 order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
                 Assert.Equal(nJournalRows, Rows(cJournal).Rows.Count);
@@ -548,7 +509,7 @@ namespace Tests
                     Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "19/06/2025";
                     PickItem(grd, 0, nItem1);
                     grd.Rows[0].Cells["ColRateApp"].Value = "Pcs";
-                    Type(grd, 0, "ColPcs", 10);
+                    GridType(grd, 0, "ColPcs", 10);
                     var line = grd.Rows[0];
                     string[] aGst = { "ColSGstPer", "ColCGstPer", "ColIGstPer", "ColSGstAmt", "ColCGstAmt", "ColIGstAmt" };
                     double[] aExpected = nAcc == nSupplier ? new[] { 9d, 9d, 0d, 9d, 9d, 0d } : new[] { 0d, 0d, 18d, 0d, 0d, 18d };
@@ -585,9 +546,9 @@ namespace Tests
                 var grd = Ctl<DataGridView>(frm, "grdPurc");
                 PickItem(grd, 0, nItem1);
                 grd.Rows[0].Cells["ColRateApp"].Value = "Pcs";
-                Type(grd, 0, "ColPcs", 10);
-                Type(grd, 0, "ColRate", 10.55);
-                Type(grd, 0, "ColDiscPer", 10);
+                GridType(grd, 0, "ColPcs", 10);
+                GridType(grd, 0, "ColRate", 10.55);
+                GridType(grd, 0, "ColDiscPer", 10);
                 var line = grd.Rows[0];
                 Assert.Equal(new[] { 10.55d, 8.55d, 8.55d }, new[] { "ColDiscAmt", "ColSGstAmt", "ColCGstAmt" }.Select(c => Extension.ToDouble(line.Cells[c].Value)));
                 Assert.Equal(112.05d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));

@@ -143,6 +143,70 @@ namespace Tests
             Pump(100);
         }
 
+        // Line nRow of a line grid, added through the lines' source when the grid has no such row
+        // yet, not through the grid's new row: under Mono a bound grid takes the screen's first
+        // (blank) line for its new row and throws on entering it (README).
+        static void GridRow(DataGridView grd, int nRow)
+        {
+            BindingSource det = (BindingSource)grd.DataSource;
+            if (grd.AllowUserToAddRows)
+            {
+                grd.AllowUserToAddRows = false;
+                det.ResetBindings(false);
+            }
+            if (nRow >= det.Count)
+            {
+                det.AddNew();
+                Pump(50);
+            }
+        }
+
+        // Leaves the current cell for the next one of its row, as Tab does (the previous one
+        // past the last): the grid ends the cell's edit and validates it.
+        static void LeaveCell(DataGridView grd)
+        {
+            DataGridViewCell cell = grd.CurrentCell;
+            var cols = grd.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            int i = cols.IndexOf(cell.OwningColumn);
+            DataGridViewColumn next = i + 1 < cols.Count ? cols[i + 1] : cols[i - 1];
+            grd.CurrentCell = grd[next.Index, cell.RowIndex];
+        }
+
+        // Types a value into a grid cell as the user does: the cell becomes current, its edit
+        // begins, the text goes into its editing box, and the cell is left once (the screen works
+        // the line out in CellValidated, from the value typed).
+        public static void GridType(DataGridView grd, int nRow, string cCol, object value)
+        {
+            GridRow(grd, nRow);
+            grd.Focus();
+            grd.CurrentCell = grd[cCol, nRow];
+            grd.BeginEdit(true);
+            grd.EditingControl.Text = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+            LeaveCell(grd);
+            Pump(50);
+        }
+
+        // Picks a value from a lookup cell's list as the user does: the cell becomes current, its
+        // edit begins, the value is chosen in its editing list, and the cell is left (the grid
+        // validates another item chosen from the list as picked).
+        public static void Pick(DataGridView grd, int nRow, string cCol, object value)
+        {
+            grd.Focus();
+            grd.CurrentCell = grd[cCol, nRow];
+            grd.BeginEdit(true);
+            ((ComboBox)grd.EditingControl).SelectedValue = value;
+            LeaveCell(grd);
+            Pump(50);
+        }
+
+        // Picks the item of line nRow in its item cell (the screen then fills the line from the
+        // item master: rate, unit, GST).
+        public static void PickItem(DataGridView grd, int nRow, int nItemId)
+        {
+            GridRow(grd, nRow);
+            Pick(grd, nRow, "ColItemId", nItemId);
+        }
+
         // A print template (the #Column# cells the F8 generator writes) set for the screen and
         // menu in the common database's FormExcel; returns the folder the "printer" writes to.
         public static string SetPrintTemplate(string cForm, string cMenu, string cIdField, params string[] aFields)
