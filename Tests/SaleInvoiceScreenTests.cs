@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using Liabrary;
 using Transaction;
 using Xunit;
+using static Tests.ScreenTestHelpers;
 
 namespace Tests
 {
@@ -376,52 +377,14 @@ namespace Tests
             return Insert("ItemMst", "ItemId", "ItemName,ItemCode,HsnCode,GstId,SaleRate,IsActive", "'" + cName + "','" + cName + "','5208'," + nGst + "," + nRate + ",'Y'");
         }
 
-        // Types a value into a grid cell as the user does: the cell becomes current, is edited, and
-        // the edit ends, which validates it (the screen works the line out in CellValidated).
-        static void TypeCell(DataGridView grd, int nRow, string cCol, object value)
-        {
-            grd.Focus();
-            grd.CurrentCell = grd.Rows[nRow].Cells[cCol];
-            grd.BeginEdit(true);
-            grd.EditingControl.Text = Convert.ToString(value);
-            grd.NotifyCurrentCellDirty(true);
-            // Under Mono the typed text reaches the cell only through CommitEdit; EndEdit then
-            // raises CellValidated while the cell is still in edit mode, as leaving it does.
-            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            grd.EndEdit();
-            Pump(50);
-        }
-
         // One line: the item is picked in its cell (as the item lookup leaves it), then pieces and
         // rate are typed, so the screen fills the line from the item master and works it out.
         static void GridLine(Form frm, int nRow, int nItemId, double nPcs, double nRate)
         {
             DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
-            // Lines are added through the binding, not the grid's new row: under Mono a bound grid
-            // takes the screen's first (blank) line for its new row and throws on entering it.
-            BindingSource det = (BindingSource)grd.DataSource;
-            if (grd.AllowUserToAddRows)
-            {
-                grd.AllowUserToAddRows = false;
-                det.ResetBindings(false);
-            }
-            if (nRow >= det.Count)
-            {
-                det.AddNew();
-                det.ResetBindings(false);
-                Pump(50);
-            }
-            grd.Focus();
-            grd.Columns["ColItemId"].ReadOnly = true;
-            grd.CurrentCell = grd.Rows[nRow].Cells["ColItemId"];
-            grd.CurrentCell.Value = nItemId;
-            // Mono's grid does not validate a cell that was not edited when the current cell
-            // moves on, as .NET's does; the grid raises CellValidated here as leaving it would.
-            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.CurrentCell.ColumnIndex, nRow) });
-            Pump(50);
-            TypeCell(grd, nRow, "ColPcs", nPcs);
-            TypeCell(grd, nRow, "ColRate", nRate);
+            PickItem(grd, nRow, nItemId);
+            GridType(grd, nRow, "ColPcs", nPcs);
+            GridType(grd, nRow, "ColRate", nRate);
         }
 
         /// <summary>
@@ -487,7 +450,7 @@ namespace Tests
                 Assert.Equal("1", Ctl<TextBox>(frm, "txtInvNo").Text);
                 Assert.Equal(1416d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
                 Click(frm, "btnEdit");
-                TypeCell(grd, 1, "ColPcs", 6);
+                GridType(grd, 1, "ColPcs", 6);
                 Assert.Equal(300d, Extension.ToDouble(grd.Rows[1].Cells["colAmt"].Value));
                 Click(frm, "btnSave");
                 Pump(500);
@@ -625,7 +588,7 @@ namespace Tests
                 Click(frm, "btnView");
                 Assert.Equal(Extension.ToInt32(rtn.Rows[0]["SerialNo"]), Extension.ToInt32(Ctl<TextBox>(frm, "txtSerialNo").Text));
                 Click(frm, "btnEdit");
-                TypeCell(Ctl<DataGridView>(frm, "grdPurc"), 1, "ColPcs", 3);
+                GridType(Ctl<DataGridView>(frm, "grdPurc"), 1, "ColPcs", 3);
                 Click(frm, "btnSave");
                 Pump(500);
                 Assert.Empty(Messages.Where(m => m.Contains("xception")));
@@ -744,7 +707,7 @@ namespace Tests
                 Click(frm, "btnView");
                 Assert.Equal(nInvNo, Extension.ToInt32(Ctl<TextBox>(frm, "txtInvNo").Text));
                 Click(frm, "btnEdit");
-                TypeCell(grd, 1, "ColRate", 35);
+                GridType(grd, 1, "ColRate", 35);
                 Click(frm, "btnSave");
                 Pump(500);
                 Assert.Empty(Messages.Where(m => m.Contains("xception")));
