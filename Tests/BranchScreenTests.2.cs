@@ -11,44 +11,6 @@ namespace Tests
 {
     public partial class BranchScreenTests
     {
-        // A line's item picked in its item cell, as the item lookup leaves it, and the cell left
-        // (the screen fills the line from the item in CellValidated). A second line comes through
-        // the lines' source, not the grid's new row: under Mono a bound grid throws on entering
-        // its new row (README).
-        static void GridItem(DataGridView grd, int nRow, int nItemId)
-        {
-            BindingSource det = (BindingSource)grd.DataSource;
-            if (grd.AllowUserToAddRows)
-            {
-                grd.AllowUserToAddRows = false;
-                det.ResetBindings(false);
-            }
-            if (nRow >= det.Count)
-                det.AddNew();
-            grd.Focus();
-            grd.Columns["ColItemId"].ReadOnly = true;
-            grd.CurrentCell = grd.Rows[nRow].Cells["ColItemId"];
-            grd.CurrentCell.Value = nItemId;
-            // Mono's grid does not validate a cell that was not edited when the current cell
-            // moves on, as .NET's does; the grid raises CellValidated here as leaving it would.
-            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.CurrentCell.ColumnIndex, nRow) });
-            Pump(50);
-        }
-
-        // A value typed into a grid cell: the cell is edited and the edit ends as leaving the cell
-        // ends it, which validates it once (the screen works the line out from the value typed).
-        static void GridType(DataGridView grd, int nRow, string cCol, object value)
-        {
-            grd.Focus();
-            grd.CurrentCell = grd.Rows[nRow].Cells[cCol];
-            grd.BeginEdit(true);
-            grd.EditingControl.Text = Convert.ToString(value);
-            grd.NotifyCurrentCellDirty(true);
-            grd.EndEdit();
-            Pump(50);
-        }
-
         static string[] LineText(string cSql)
         {
             return Rows(cSql).AsEnumerable().Select(r => string.Join(":", r.ItemArray.Select(o => Extension.ToDouble(o)))).ToArray();
@@ -88,10 +50,10 @@ namespace Tests
                     Pick(frm, "cboAccId", nParty);
                     Pick(frm, "cboToBranchId", nBranch);
                     DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
-                    GridItem(grd, 0, nItem);
+                    PickItem(grd, 0, nItem);
                     GridType(grd, 0, "ColRateApp", "Pcs");
                     GridType(grd, 0, "ColPcs", 10);
-                    GridItem(grd, 1, nItem2);
+                    PickItem(grd, 1, nItem2);
                     GridType(grd, 1, "ColRateApp", "Pcs");
                     GridType(grd, 1, "ColPcs", 4);
                     Click(frm, "btnSave");

@@ -294,13 +294,7 @@ namespace Tests
                 // A line's amount changed: its GST worked out again, split as before, and the net.
                 Click(frm, "btnEdit");
                 DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
-                grd.Focus();
-                grd.CurrentCell = grd["colAmt", 0];
-                grd.BeginEdit(true);
-                grd.EditingControl.Text = "2000";
-                grd.NotifyCurrentCellDirty(true);
-                grd.EndEdit();
-                Pump(50);
+                GridType(grd, 0, "colAmt", 2000);
                 Click(frm, "btnSave");
                 lines = Rows("Select ItemId,Amt,SGstAmt,CGstAmt,IGstAmt,GAmt from " + Db + ".dbo.SaleDet where SaleId = " + nId + " order by SrNo");
                 Assert.Equal(2000d, Extension.ToDouble(lines.Rows[0]["Amt"]));

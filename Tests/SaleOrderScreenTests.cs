@@ -11,6 +11,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
+using static Tests.ScreenTestHelpers;
 
 namespace Tests
 {
@@ -151,29 +152,14 @@ namespace Tests
             return (T)frm.Controls.Find(cName, true)[0];
         }
 
-        // Puts a value into a cell of the line grid as a user does: the cell becomes current,
-        // a text cell takes the value in edit mode (so CellValidated works the line out when it
-        // is left), a lookup cell takes the picked value as the lookup list gives it.
+        // Puts a value into a cell of the line grid as a user does: a lookup cell takes it picked
+        // from its list, a text cell typed; the cell is left (CellValidated works the line out).
         static void SetCell(DataGridView grd, int nRow, string cColumn, object oValue)
         {
-            grd.Focus();
-            grd.CurrentCell = grd[cColumn, nRow];
             if (grd.Columns[cColumn] is DataGridViewComboBoxColumn)
-            {
-                grd.CurrentCell.Value = oValue;
-            }
+                Pick(grd, nRow, cColumn, oValue);
             else
-            {
-                grd.BeginEdit(true);
-                grd.EditingControl.Text = Convert.ToString(oValue, CultureInfo.InvariantCulture);
-                grd.NotifyCurrentCellDirty(true);
-                // Under Mono the typed text reaches the cell only through CommitEdit; EndEdit then
-                // raises CellValidated while the cell is still in edit mode, as leaving it does.
-                grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
-                grd.EndEdit();
-            }
-            grd.CurrentCell = grd[grd.Columns["ColRemarks"].Index, nRow];
-            Pump(100);
+                GridType(grd, nRow, cColumn, oValue);
         }
 
         // A new order of the party on the date with the lines (item name, pieces, rate) typed in,
@@ -620,16 +606,7 @@ namespace Tests
                 foreach (var (cParty, nSGst, nCGst, nIGst) in new[] { ("RAMESH TRADERS", 112.5, 112.5, 0d), ("MUMBAI FASHIONS", 0d, 0d, 225d) })
                 {
                     DataGridView grd = NewOrder(frm, cParty, "15/06/2025");
-                    // The item is picked in its lookup cell (read-only, as the lookup leaves it);
-                    // Mono's grid does not validate a cell that was not edited when the current
-                    // cell moves on, so the grid raises CellValidated here as leaving it would.
-                    grd.Focus();
-                    grd.Columns["ColItemId"].ReadOnly = true;
-                    grd.CurrentCell = grd["ColItemId", 0];
-                    grd.CurrentCell.Value = Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'");
-                    typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.CurrentCell.ColumnIndex, 0) });
-                    grd.Columns["ColItemId"].ReadOnly = false;
+                    PickItem(grd, 0, Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"));
                     SetCell(grd, 0, "ColRateApp", "Pcs");
                     SetCell(grd, 0, "ColPcs", 10d);
                     SetCell(grd, 0, "ColRate", 450d);

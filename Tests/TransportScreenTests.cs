@@ -308,30 +308,6 @@ namespace Tests
             answering.Stop();
         }
     
-        // Types an LR number into a grid cell as a user does: the cell is edited and the edit
-        // ends, which validates it. A new line comes through the binding, not the grid's new row:
-        // under Mono a bound grid throws on entering its new row (as PurchaseScreenTests notes).
-        static void GridType(Form frm, int nRow, string cCol, string cText)
-        {
-            DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
-            BindingSource det = (BindingSource)grd.DataSource;
-            if (grd.AllowUserToAddRows)
-            {
-                grd.AllowUserToAddRows = false;
-                det.ResetBindings(false);
-            }
-            if (nRow >= det.Count)
-                det.AddNew();
-            grd.Focus();
-            grd.CurrentCell = grd[cCol, nRow];
-            grd.BeginEdit(true);
-            grd.EditingControl.Text = cText;
-            grd.NotifyCurrentCellDirty(true);
-            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            grd.EndEdit();
-            Pump(200);
-        }
-
         static int[] Lines(string cSql)
         {
             return Rows(cSql).AsEnumerable().Select(r => Extension.ToInt32(r["SaleChlnId"])).ToArray();
@@ -360,8 +336,8 @@ namespace Tests
                 // The same LR typed on a second line is refused; cancelling saves nothing.
                 Click(frm, "btnAdd");
                 Pick(frm, "cboHasteId", nBranch);
-                GridType(frm, 0, "ColChlNo", "201");
-                GridType(frm, 1, "ColChlNo", "201");
+                GridType(Ctl<DataGridView>(frm, "grdPurc"), 0, "ColChlNo", "201");
+                GridType(Ctl<DataGridView>(frm, "grdPurc"), 1, "ColChlNo", "201");
                 Assert.Contains(Messages, m => m.Contains("This LR Already Found In Current Transaction"));
                 Click(frm, "btnCancel");
                 Assert.Equal(0, Rows("Select LRUnLoadId from " + Db + ".dbo.LRUnLoadMst").Rows.Count);
@@ -371,8 +347,8 @@ namespace Tests
                 Pick(frm, "cboTHasteId", nDest);
                 Type(frm, "txtChlDt", "12/06/2025");
                 Pick(frm, "cboVehicleId", nVehicle);
-                GridType(frm, 0, "ColChlNo", "201");
-                GridType(frm, 1, "ColChlNo", "202");
+                GridType(Ctl<DataGridView>(frm, "grdPurc"), 0, "ColChlNo", "201");
+                GridType(Ctl<DataGridView>(frm, "grdPurc"), 1, "ColChlNo", "202");
                 Click(frm, "btnSave");
 
                 DataTable unload = Rows("Select LRUnLoadId,ChlNo,Code,HasteId,THasteId from " + Db + ".dbo.LRUnLoadMst");
@@ -389,7 +365,7 @@ namespace Tests
                 // Changed: unloaded at another branch, and the second line is another LR.
                 Click(frm, "btnEdit");
                 Pick(frm, "cboTHasteId", nOrigin);
-                GridType(frm, 1, "ColChlNo", "203");
+                GridType(Ctl<DataGridView>(frm, "grdPurc"), 1, "ColChlNo", "203");
                 Click(frm, "btnSave");
                 Assert.Equal(nOrigin, Extension.ToInt32(BaseClass.ExecScalar("Select THasteId from " + Db + ".dbo.LRUnLoadMst where LRUnLoadId = " + nId)));
                 Assert.Equal(new[] { nLr1, nLr3 }, Lines(cLines));
