@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Liabrary;
 using MySql.Data.MySqlClient;
 using Xunit;
+using static Tests.ScreenTestHelpers;
 
 namespace Tests
 {
@@ -90,13 +91,6 @@ namespace Tests
             return Extension.ToInt32(BaseClass.ExecScalar("Select max(AccId) from " + GlobalVars.gCurDatabase + ".dbo.AccMst where AccName = '" + cName + "'"));
         }
 
-        static DataTable Rows(string cSql)
-        {
-            DataTable tbl = new DataTable();
-            BaseClass.FillTable(tbl, cSql);
-            return tbl;
-        }
-
         // Answers every message box the code under test shows, and keeps its text.
         Timer StartAnswering()
         {
@@ -121,16 +115,6 @@ namespace Tests
             };
             timer.Start();
             return timer;
-        }
-
-        static void Pump(int ms = 300)
-        {
-            var sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
         }
 
         // Pumps until cond holds (the screens load their document asynchronously), 20 s at most.
@@ -160,16 +144,6 @@ namespace Tests
             return mdi.MdiChildren.OfType<T>().Last();
         }
 
-        static IEnumerable<ToolStripMenuItem> MenuItems(ToolStripItemCollection items)
-        {
-            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
-            {
-                yield return item;
-                foreach (ToolStripMenuItem sub in MenuItems(item.DropDownItems))
-                    yield return sub;
-            }
-        }
-
         // The fields typed in are left, as the user tabs on (their bindings write then).
         static void Leave(Form frm)
         {
@@ -186,18 +160,6 @@ namespace Tests
             if (!e.Cancel)
                 typeof(Control).GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, new object[] { EventArgs.Empty });
             Pump(100);
-        }
-
-        static void Click(Form frm, string cButton)
-        {
-            ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
-            nav.Items[cButton].PerformClick();
-            Pump();
-        }
-
-        static T Ctl<T>(Form frm, string cName) where T : Control
-        {
-            return (T)frm.Controls.Find(cName, true)[0];
         }
 
         static void RunCompMstChild(string cMode)

@@ -118,13 +118,6 @@ namespace Tests
         }
 
 
-        static DataTable Rows(string cSql)
-        {
-            DataTable tbl = new DataTable();
-            BaseClass.FillTable(tbl, cSql);
-            return tbl;
-        }
-
         // Answers every message box the code under test shows, and keeps its text.
         Timer StartAnswering()
         {
@@ -161,28 +154,11 @@ namespace Tests
             return timer;
         }
 
-        static void Pump(int ms = 300)
-        {
-            var sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
         static T OpenFromMenu<T>(Form mdi, string cForm, string cParam, string cMenu) where T : Form
         {
             BaseClass.OpenChildForm(mdi, cForm, cParam, null, cMenu);
             Pump();
             return mdi.MdiChildren.OfType<T>().Last();
-        }
-
-        static void Click(Form frm, string cButton)
-        {
-            ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
-            nav.Items[cButton].PerformClick();
-            Pump();
         }
 
         static void Leave(Form frm)
@@ -200,11 +176,6 @@ namespace Tests
             c.Text = cText;
             frm.Controls.Find(cNext, true)[0].Focus();
             Pump(100);
-        }
-
-        static T Ctl<T>(Form frm, string cName) where T : Control
-        {
-            return (T)frm.Controls.Find(cName, true)[0];
         }
 
         static int NewAccount(string cName, string cType, string cGstin = "", string cState = "GUJARAT")

@@ -130,28 +130,6 @@ namespace Tests
             return timer;
         }
 
-        static void Pump(int ms = 300)
-        {
-            var sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
-        static void Click(Form frm, string cButton)
-        {
-            ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
-            nav.Items[cButton].PerformClick();
-            Pump();
-        }
-
-        static T Ctl<T>(Form frm, string cName) where T : Control
-        {
-            return (T)frm.Controls.Find(cName, true)[0];
-        }
-
         // Puts a value into a cell of the line grid as a user does: a lookup cell takes it picked
         // from its list, a text cell typed; the cell is left (CellValidated works the line out).
         static void SetCell(DataGridView grd, int nRow, string cColumn, object oValue)
