@@ -39,11 +39,83 @@ namespace Liabrary
             }
         }
 
-        // Under Mono a value typed into the blank new row of a grid bound to a BindingSource
-        // cannot be committed: the grid throws inside its own row handling (OnUserAddedRow ->
-        // OnCellEnter, index out of range), over a List<T> and a BindingList<T> alike. Lines are
-        // added through the source (bindingSourceDet.AddNew), which the grid follows below.
-        //
+        // The blank new row of a grid bound to a BindingSource takes a line as on .NET: the line
+        // is added through the source (bsSource.AddNew, as the screens' own Add does) once, when
+        // an edit begins in the blank row, and the edit goes on in that line. Mono's own path
+        // (OnUserAddedRow: a line added on entering the blank row and again after each edit in
+        // it, the grid's rows and current cell left out of step with the source) is not taken,
+        // so moving through the blank row adds nothing.
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (bsSource == null)
+                base.OnUserAddedRow(e);
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            if (bsSource == null || e.RowIndex != NewRowIndex || e.RowIndex < 0)
+            {
+                base.OnCellBeginEdit(e);
+                return;
+            }
+            // The edit asked for in the blank row is begun in the new line instead, which then
+            // takes the keystroke that asked for it (ProcessKeyEventArgs hands it to the editing
+            // control once BeginEdit returns).
+            e.Cancel = true;
+            if (!bsSource.AllowNew)
+                return;
+            nNewLineCol = e.ColumnIndex;
+            try
+            {
+                bsSource.AddNew();
+            }
+            finally
+            {
+                nNewLineCol = -1;
+            }
+            if (CurrentCell != null && CurrentCell.RowIndex != NewRowIndex)
+                BeginEdit(true);
+        }
+
+        // No line stands behind the blank row until entry begins in it, so the screens' handlers
+        // of a line's cells, row and keys, which work on the lines' source's current line, are not
+        // raised there (on .NET they work on the line the grid adds on entering its new row and
+        // drops again when that row is left untouched); they are raised for the line once it is
+        // added. The grid still moves on the keys.
+        private bool InBlankRow(int nRow) => bsSource != null && nRow >= 0 && nRow == NewRowIndex;
+
+        protected override void OnCellEnter(DataGridViewCellEventArgs e)
+        {
+            if (!InBlankRow(e.RowIndex))
+                base.OnCellEnter(e);
+        }
+
+        protected override void OnCellLeave(DataGridViewCellEventArgs e)
+        {
+            if (!InBlankRow(e.RowIndex))
+                base.OnCellLeave(e);
+        }
+
+        protected override void OnRowEnter(DataGridViewCellEventArgs e)
+        {
+            if (!InBlankRow(e.RowIndex))
+                base.OnRowEnter(e);
+        }
+
+        protected override void OnRowLeave(DataGridViewCellEventArgs e)
+        {
+            if (!InBlankRow(e.RowIndex))
+                base.OnRowLeave(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (CurrentCell != null && InBlankRow(CurrentCell.RowIndex))
+                e.Handled = ProcessDataGridViewKey(e);
+            else
+                base.OnKeyDown(e);
+        }
+
         // .NET's BindingSource.AddNew makes the new item current, and the bound grid's current row
         // follows it; Mono's leaves the current item where it was once the list has one, so code
         // that fills bindingSourceDet.Current or the grid's CurrentRow after AddNew would write
@@ -51,6 +123,8 @@ namespace Liabrary
         // current, as on .NET (the grid has its row by then: it took the source before this).
         private BindingSource bsSource;
         private bool lAddingNew;
+        // The column of the blank row whose edit is adding a line: the line is entered there.
+        private int nNewLineCol = -1;
 
         protected override void OnDataSourceChanged(System.EventArgs e)
         {
@@ -82,7 +156,7 @@ namespace Liabrary
                 bsSource.Position = e.NewIndex;
             if (e.NewIndex < Rows.Count && (CurrentCell == null || CurrentCell.RowIndex != e.NewIndex))
             {
-                DataGridViewCell cell = Rows[e.NewIndex].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+                DataGridViewCell cell = nNewLineCol >= 0 ? Rows[e.NewIndex].Cells[nNewLineCol] : Rows[e.NewIndex].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
                 if (cell != null)
                     CurrentCell = cell;
             }
@@ -145,7 +219,7 @@ namespace Liabrary
         {
             // F4 or Alt+Down opens a lookup cell's list, as on .NET (Mono's grid only begins the edit).
             if ((e.KeyCode == Keys.F4 && e.Modifiers == Keys.None || e.KeyCode == Keys.Down && e.Modifiers == Keys.Alt)
-                && CurrentCell?.OwningColumn is ZalverioComboColumn && !CurrentCell.ReadOnly && (IsCurrentCellInEditMode || BeginEdit(true))
+                && CurrentCell?.OwningColumn is ZalverioComboColumn && !CurrentCell.ReadOnly && (IsCurrentCellInEditMode || BeginEdit(true) || IsCurrentCellInEditMode)
                 && EditingControl is ComboBox cbo)
             {
                 cbo.DroppedDown = true;
