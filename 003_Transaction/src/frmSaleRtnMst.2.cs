@@ -508,7 +508,10 @@ namespace Transaction
                 return;
             }
             // All positions are reset before the data sources change, so no handler works on a
-            // stale current item during rebinding.
+            // stale current item during rebinding; the serial lines are let go of the item lines
+            // first (bound again below), or Mono's CurrencyManager throws "list position" and the
+            // screen keeps the old return.
+            bindingSourceProdDet.DataSource = null;
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
             bindingSourceSubDet.Position = -1;

@@ -234,9 +234,11 @@ namespace Transaction
             string qadjbills = "";
             // Setting CurrentCell is what moves bindingSourceSubDet.Current to row r. The linked
             // Sale is loaded on demand when missing, and only bills with a positive adjusted
-            // amount are listed.
+            // amount are listed. The grid's new row holds no bill.
             foreach (DataGridViewRow r in grdAdjBill.Rows)
             {
+                if (r.IsNewRow)
+                    continue;
                 grdAdjBill.CurrentCell = grdAdjBill[ColAdjAmt.Name, r.Index];
                 if (((SaleRtnAdjDet)bindingSourceSubDet.Current).Sale == null)
                 {
