@@ -81,6 +81,9 @@ namespace Transaction
                 }
             }
 
+            // The serial lines are let go of the item lines first (bound again below), or Mono's
+            // CurrencyManager throws "list position" and the screen keeps the old challan.
+            this.bindingSourceSubDet.DataSource = null;
             this.bindingSource.Position = -1;
             this.bindingSourceDet.Position = -1;
             this.bindingSource.DataSource = this.PurcChlnmst;

@@ -220,7 +220,10 @@ namespace Transaction
 				return;
 			}
 
-			// Both positions are reset before the data source is swapped.
+			// Both positions are reset before the data source is swapped; the serial lines are let
+			// go of the item lines first (bound again below), or Mono's CurrencyManager throws
+			// "list position" and the screen keeps the old invoice.
+			bindingSourceSubDet.DataSource = null;
 			bindingSource.Position = -1;
 			bindingSourceDet.Position = -1;
 			bindingSource.DataSource = Purcmst;

@@ -495,7 +495,10 @@ namespace Transaction
             }
             // Positions are reset before the sources are swapped. The master is bound first, the
             // detail and adjustment sources take members of the master, and the unit source is
-            // chained to the detail source so it follows the current item row.
+            // chained to the detail source so it follows the current item row. It is let go of
+            // the detail source first, or Mono's CurrencyManager throws "list position" and the
+            // screen keeps the old return.
+            bindingSourceProdDet.DataSource = null;
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
             bindingSourceSubDet.Position = -1;
