@@ -232,7 +232,7 @@ namespace Transaction
             // 
             // grdPurc
             // 
-            this.grdPurc.AllowUserToAddRows = false;
+            this.grdPurc.AllowUserToAddRows = true;
             this.grdPurc.AllowUserToDeleteRows = false;
             this.grdPurc.AllowUserToResizeRows = false;
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.Gainsboro;
