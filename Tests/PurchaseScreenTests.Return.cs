@@ -50,7 +50,7 @@ namespace Tests
                 nPickId = nRtnId;
                 Click(frm, "btnView");
                 Pump(500);
-                Assert.Equal(2, grd.Rows.Count);
+                Assert.Equal(2, grd.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Click(frm, "btnEdit");
                 GridType(grd, 1, "ColPcs", 2);
                 Click(frm, "btnSave");

@@ -134,24 +134,11 @@ namespace Tests
             return timer;
         }
 
-        // One line: the item goes into the line the grid shows (as the item lookup leaves it),
-        // pieces and rate are typed into their cells, so the screen works the line out.
+        // One line: the item picked in its cell, pieces and rate typed into theirs, so the screen
+        // works the line out; the next line is entered in the grid's blank row.
         static void Line(DataGridView grd, int nRow, int nItemId, double nPcs, double nRate)
         {
-            // Lines are added through the binding, not the grid's new row: under Mono a bound grid
-            // takes the screen's first (blank) line for its new row and throws on entering it.
-            BindingSource det = (BindingSource)grd.DataSource;
-            if (grd.AllowUserToAddRows)
-            {
-                grd.AllowUserToAddRows = false;
-                det.ResetBindings(false);
-            }
-            if (nRow >= det.Count)
-                det.AddNew();
-            object oLine = det.List[nRow];
-            oLine.GetType().GetProperty("ItemId").SetValue(oLine, (int?)nItemId);
-            det.ResetItem(nRow);
-            Pump(50);
+            PickItem(grd, nRow, nItemId);
             GridType(grd, nRow, "ColPcs", nPcs);
             GridType(grd, nRow, "ColRate", nRate);
         }
@@ -245,7 +232,7 @@ namespace Tests
                 Pump(500);
                 Assert.Equal(Extension.ToInt32(ord.Rows[0]["OrdNo"]), Extension.ToInt32(Ctl<TextBox>(frm, "txtOrdNo").Text));
                 Assert.Equal(nSupplier, Extension.ToInt32(Ctl<ComboBox>(frm, "cboAccId").SelectedValue));
-                Assert.Equal(2, grd.Rows.Count);
+                Assert.Equal(2, grd.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
 
                 // The order found again is changed: a line's pieces and the remarks are saved.
                 Click(frm, "btnEdit");
@@ -309,7 +296,7 @@ namespace Tests
                 nPickId = nInqId;
                 Click(frm, "btnView");
                 Pump(500);
-                Assert.Equal(2, grd.Rows.Count);
+                Assert.Equal(2, grd.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Click(frm, "btnEdit");
                 GridType(grd, 1, "ColPcs", 6);
                 Click(frm, "btnSave");
@@ -376,7 +363,7 @@ namespace Tests
                 nPickId = nChlId;
                 Click(frm, "btnView");
                 Pump(500);
-                Assert.Equal(2, grd.Rows.Count);
+                Assert.Equal(2, grd.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Click(frm, "btnEdit");
                 GridType(grd, 1, "ColPcs", 3);
                 Click(frm, "btnSave");
@@ -452,7 +439,7 @@ namespace Tests
                 Assert.Equal(1, purc.Rows.Count);
                 int nPurcId = Extension.ToInt32(purc.Rows[0]["PurcId"]);
                 Assert.True(Extension.ToInt32(purc.Rows[0]["SerialNo"]) > 0);
-                Assert.Equal(new[] { nItem1, nItem2 }, Rows("Select ItemId from " + cDb + "PurcDet where PurcId = " + nPurcId + " and isnull(ItemId,0) > 0 order by SrNo").AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])));
+                Assert.Equal(new[] { nItem1, nItem2 }, Rows("Select ItemId from " + cDb + "PurcDet where PurcId = " + nPurcId + " order by SrNo").AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])));
                 string cJournal = "Select DrAcId,CrAcId,Amount from " + cDb + "JournalMst where Entry = 'PURC' and RecordId = " + nPurcId;
                 Assert.Contains(Rows(cJournal).AsEnumerable(), r => Extension.ToInt32(r["CrAcId"]) == nSupplier);
 
@@ -467,7 +454,7 @@ namespace Tests
                 Click(frm, "btnEdit");
                 GridType(grd, 1, "ColPcs", 3);
                 Click(frm, "btnSave");
-                Assert.Equal(new[] { 10d, 3d }, Rows("Select Pcs from " + cDb + "PurcDet where PurcId = " + nPurcId + " and isnull(ItemId,0) > 0 order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
+                Assert.Equal(new[] { 10d, 3d }, Rows("Select Pcs from " + cDb + "PurcDet where PurcId = " + nPurcId + " order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
                 Assert.Equal(nJournalRows, Rows(cJournal).Rows.Count);
 
                 string cPrinterDir = NewPrintFile("frmPurcMst", "mnuPurchaseInvoice", "SerialNo");

@@ -531,9 +531,6 @@ namespace Tests
                 Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
                 GridLine(frm, 0, nItem1, 2, 100);
                 GridLine(frm, 1, nItem2, 1, 50);
-                // The bills grid as the screen leaves it once it has listed the customer's bills
-                // (none here): no new row.
-                Ctl<DataGridView>(frm, "grdAdjBill").AllowUserToAddRows = false;
                 Click(frm, "btnSave");
                 Pump(500);
                 Assert.Empty(Messages.Where(m => m.Contains("xception")));

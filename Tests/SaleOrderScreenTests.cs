@@ -152,13 +152,6 @@ namespace Tests
             var grd = Ctl<DataGridView>(frm, "grdPurc");
             for (int i = 0; i < aLines.Length; i++)
             {
-                var det = (BindingSource)grd.DataSource;
-                if (i >= det.Count)
-                {
-                    det.AddNew();
-                    det.ResetBindings(false);
-                    Pump(50);
-                }
                 SetCell(grd, i, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = '" + aLines[i].cItem + "'"));
                 SetCell(grd, i, "ColRateApp", "Pcs");
                 SetCell(grd, i, "ColPcs", aLines[i].nPcs);
@@ -189,7 +182,9 @@ namespace Tests
                 mdi.Show();
                 Form frm = OpenOrder(mdi, "SORD", "mnuSaleOrder");
                 Assert.Equal("frmSaleOrdMst", frm.Name);
-                NewOrder(frm, "RAMESH TRADERS", "15/06/2025", ("COTTON SHIRT", 10, 450), ("COTTON SHIRT", 3, 450));
+                DataGridView grd = NewOrder(frm, "RAMESH TRADERS", "15/06/2025", ("COTTON SHIRT", 10, 450), ("COTTON SHIRT", 3, 450));
+                // Moving through the blank row without typing leaves no line behind.
+                grd.CurrentCell = grd["ColPcs", grd.NewRowIndex];
                 Click(frm, "btnSave");
 
                 DataTable mst = Rows("Select SaleOrdId,OrdNo,OrdNoStr,AccId,Entry,Code from Cur.SaleOrdMst where Code = 'SORD' order by SaleOrdId desc");
@@ -198,7 +193,7 @@ namespace Tests
                 Assert.Equal(Id("Select AccId from Cur.AccMst where AccName = 'RAMESH TRADERS'"), Extension.ToInt32(mst.Rows[0]["AccId"]));
                 Assert.Equal("SORD", Extension.Tostring(mst.Rows[0]["Entry"]));
                 Assert.Equal("ST/Jun/00001/2025-2026", Extension.Tostring(mst.Rows[0]["OrdNoStr"]));
-                string cDet = "Select ItemId,Pcs,Rate from Cur.SaleOrdDet where isnull(ItemId,0) > 0 and SaleOrdId = " + nSaleOrdId + " order by SrNo";
+                string cDet = "Select ItemId,Pcs,Rate from Cur.SaleOrdDet where SaleOrdId = " + nSaleOrdId + " order by SrNo";
                 DataTable det = Rows(cDet);
                 Assert.Equal(2, det.Rows.Count);
                 Assert.Equal(Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"), Extension.ToInt32(det.Rows[0]["ItemId"]));
@@ -283,13 +278,6 @@ namespace Tests
                 txtChlDt.DataBindings["Text"].WriteValue();
                 foreach (var (i, cItem, nPcs) in new[] { (0, "COTTON SHIRT", 10d), (1, "COTTON SHIRT", 4d) })
                 {
-                    var det = (BindingSource)grd.DataSource;
-                    if (i >= det.Count)
-                    {
-                        det.AddNew();
-                        det.ResetBindings(false);
-                        Pump(50);
-                    }
                     SetCell(grd, i, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = '" + cItem + "'"));
                     SetCell(grd, i, "ColRateApp", "Pcs");
                     SetCell(grd, i, "ColPcs", nPcs);
@@ -379,13 +367,6 @@ namespace Tests
                 var grd = Ctl<DataGridView>(frm, "grdPurc");
                 foreach (var (i, nPcs) in new[] { (0, 10d), (1, 4d) })
                 {
-                    var det = (BindingSource)grd.DataSource;
-                    if (i >= det.Count)
-                    {
-                        det.AddNew();
-                        det.ResetBindings(false);
-                        Pump(50);
-                    }
                     SetCell(grd, i, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"));
                     SetCell(grd, i, "ColRateApp", "Pcs");
                     SetCell(grd, i, "ColPcs", nPcs);
@@ -626,13 +607,6 @@ namespace Tests
                     var grd = Ctl<DataGridView>(frm, "grdPurc");
                     foreach (var (i, nPcs, nDiscPer, nDisc1Per) in new[] { (0, 10d, 10d, 5d), (1, 3d, 0d, 0d) })
                     {
-                        var det = (BindingSource)grd.DataSource;
-                        if (i >= det.Count)
-                        {
-                            det.AddNew();
-                            det.ResetBindings(false);
-                            Pump(50);
-                        }
                         SetCell(grd, i, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"));
                         SetCell(grd, i, "ColRateApp", "Pcs");
                         SetCell(grd, i, "ColPcs", nPcs);

@@ -143,24 +143,6 @@ namespace Tests
             Pump(100);
         }
 
-        // Line nRow of a line grid, added through the lines' source when the grid has no such row
-        // yet, not through the grid's new row: under Mono a bound grid takes the screen's first
-        // (blank) line for its new row and throws on entering it (README).
-        static void GridRow(DataGridView grd, int nRow)
-        {
-            BindingSource det = (BindingSource)grd.DataSource;
-            if (grd.AllowUserToAddRows)
-            {
-                grd.AllowUserToAddRows = false;
-                det.ResetBindings(false);
-            }
-            if (nRow >= det.Count)
-            {
-                det.AddNew();
-                Pump(50);
-            }
-        }
-
         // Leaves the current cell for the next one of its row, as Tab does (the previous one
         // past the last): the grid ends the cell's edit and validates it.
         static void LeaveCell(DataGridView grd)
@@ -172,12 +154,12 @@ namespace Tests
             grd.CurrentCell = grd[next.Index, cell.RowIndex];
         }
 
-        // Types a value into a grid cell as the user does: the cell becomes current, its edit
-        // begins, the text goes into its editing box, and the cell is left once (the screen works
-        // the line out in CellValidated, from the value typed).
+        // Types a value into a grid cell as the user does: the cell becomes current (as Tab or a
+        // click makes it), its edit begins, the text goes into its editing box, and the cell is
+        // left once (the screen works the line out in CellValidated, from the value typed). The
+        // next line is entered in the grid's blank row: the edit begun there adds it.
         public static void GridType(DataGridView grd, int nRow, string cCol, object value)
         {
-            GridRow(grd, nRow);
             grd.Focus();
             grd.CurrentCell = grd[cCol, nRow];
             grd.BeginEdit(true);
@@ -203,7 +185,6 @@ namespace Tests
         // item master: rate, unit, GST).
         public static void PickItem(DataGridView grd, int nRow, int nItemId)
         {
-            GridRow(grd, nRow);
             Pick(grd, nRow, "ColItemId", nItemId);
         }
 
