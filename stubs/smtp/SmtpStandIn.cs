@@ -36,7 +36,8 @@ namespace SmtpStandIn
                 while (true)
                 {
                     TcpClient client = listener.AcceptTcpClient();
-                    new Thread(() => Serve(client)) { IsBackground = true }.Start();
+                    // A client that drops (a port probe) ends its own dialogue only.
+                    new Thread(() => { try { Serve(client); } catch (IOException) { } }) { IsBackground = true }.Start();
                 }
             }
             catch (SocketException) { }
