@@ -1,7 +1,8 @@
 #!/bin/bash
 # Starts the mobile app's MySQL server as it is had here: Debian's MariaDB on 127.0.0.1:$MYSQL_PORT
 # (data under $RUN_DIR/mariadb), with the database "mobileapp", its user and the tables of
-# mobileapp.sql. Safe to run again. Stop with: stubs/mobileapp/start.sh stop
+# mobileapp.sql, and the companies of the program's common database registered in its compmst.
+# Safe to run again. Stop with: stubs/mobileapp/start.sh stop
 # frmTransferMobileAppData reaches it through the setting MySqlConnString:
 #   Server=127.0.0.1;Port=3306;Database=mobileapp;Uid=mobileapp;Pwd=Mobile#2026;SslMode=None
 set -e
@@ -34,4 +35,17 @@ mysql --socket="$SOCK" -uroot -e "CREATE DATABASE IF NOT EXISTS mobileapp;
   GRANT ALL ON mobileapp.* TO 'mobileapp'@'127.0.0.1';
   GRANT ALL ON mobileapp.* TO 'mobileapp'@'localhost';"
 mysql --socket="$SOCK" -uroot mobileapp < "$HERE/mobileapp.sql"
+# The app's registration of a company, which makes its compmst row: each company of the program's
+# common database (a schema with CompMst in the SQL Server stand-in's PostgreSQL, started before)
+# whose Ex RCMCNo, the app's login e-mail, and DbName are set is registered once.
+PGBIN="$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)"
+"$PGBIN/psql" -h 127.0.0.1 -p "${PG_PORT:-54320}" -U postgres -d general -qtA >"$DIR/compmst.tsv" <<'SQL'
+select format('copy (select exrcmcno, compname, dbname, %L from %I.compmst where exrcmcno <> %L and dbname <> %L) to stdout',
+  coalesce(obj_description(to_regnamespace(table_schema), 'pg_namespace'), table_schema), table_schema, '', '')
+from information_schema.tables where table_name = 'compmst' \gexec
+SQL
+mysql --socket="$SOCK" -uroot --local-infile=1 mobileapp -e "CREATE TEMPORARY TABLE reg LIKE compmst;
+  LOAD DATA LOCAL INFILE '$DIR/compmst.tsv' INTO TABLE reg (entryemail, compname, compyeardbname, compmaindb);
+  INSERT INTO compmst (entryemail, compname, compyeardbname, compmaindb) SELECT DISTINCT entryemail, compname, compyeardbname, compmaindb
+    FROM reg r WHERE NOT EXISTS (SELECT 1 FROM compmst c WHERE c.entryemail = r.entryemail AND c.compyeardbname = r.compyeardbname);"
 echo "MariaDB (mobile app database) on 127.0.0.1:$MYSQL_PORT"
