@@ -12,7 +12,8 @@ namespace Liabrary
     // Prints a screen's print table through its Excel print template (FormExcel.cFileName, a
     // file in the Reports folder beside the program). The template's cells hold the print
     // table's column names between '#' ("#CompName#", the form the F8 template generator
-    // writes); the template row holding #SrNo# is the line row and is repeated for each line.
+    // writes); a line row (one holding #SrNo# or a field that differs between the lines) is
+    // repeated for each line.
     // Each document (one value of the id field) gets its own sheet.
     // The printer is a device: a print writes the file the printer would get into
     // Printer/<printer name> beside the program, one file a copy; a preview writes the filled
@@ -106,38 +107,38 @@ namespace Liabrary
             if (ws.Dimension == null)
                 return;
             int nLastCol = ws.Dimension.End.Column;
-            int nLineRow = 0;
-            for (int r = 1; r <= ws.Dimension.End.Row && nLineRow == 0; r++)
+            // From the bottom up, so that the rows put in below a line row move none above it.
+            for (int r = ws.Dimension.End.Row; r >= 1; r--)
             {
-                for (int c = 1; c <= nLastCol; c++)
+                bool lLine = false;
+                for (int c = 1; c <= nLastCol && !lLine; c++)
+                    lLine = IsLineCell(Convert.ToString(ws.Cells[r, c].Value), aRows);
+                int nLines = lLine ? aRows.Count : 1;
+                if (nLines > 1)
                 {
-                    if (Convert.ToString(ws.Cells[r, c].Value).IndexOf("#SrNo#", StringComparison.OrdinalIgnoreCase) >= 0)
-                    {
-                        nLineRow = r;
-                        break;
-                    }
-                }
-            }
-            if (nLineRow > 0)
-            {
-                if (aRows.Count > 1)
-                {
-                    ws.InsertRow(nLineRow + 1, aRows.Count - 1, nLineRow);
-                    for (int i = 1; i < aRows.Count; i++)
+                    ws.InsertRow(r + 1, nLines - 1, r);
+                    for (int i = 1; i < nLines; i++)
                         for (int c = 1; c <= nLastCol; c++)
-                            ws.Cells[nLineRow + i, c].Value = ws.Cells[nLineRow, c].Value;
+                            ws.Cells[r + i, c].Value = ws.Cells[r, c].Value;
                 }
-                for (int i = 0; i < aRows.Count; i++)
+                for (int i = 0; i < nLines; i++)
                     for (int c = 1; c <= nLastCol; c++)
-                        FillCell(ws.Cells[nLineRow + i, c], aRows[i], i + 1);
+                        FillCell(ws.Cells[r + i, c], aRows[i], i + 1);
             }
-            for (int r = 1; r <= ws.Dimension.End.Row; r++)
-            {
-                if (nLineRow > 0 && r >= nLineRow && r < nLineRow + Math.Max(aRows.Count, 1))
-                    continue;
-                for (int c = 1; c <= nLastCol; c++)
-                    FillCell(ws.Cells[r, c], aRows[0], 1);
-            }
+        }
+
+        // A line cell holds #SrNo# or a field whose value differs between the document's lines
+        // (the F8 generator writes one field a row, each line's on its own).
+        private static bool IsLineCell(string cText, List<DataRow> aRows)
+        {
+            if (cText.IndexOf('#') < 0)
+                return false;
+            if (cText.IndexOf("#SrNo#", StringComparison.OrdinalIgnoreCase) >= 0)
+                return true;
+            foreach (DataColumn col in aRows[0].Table.Columns)
+                if (cText.IndexOf("#" + col.ColumnName + "#", StringComparison.OrdinalIgnoreCase) >= 0 && aRows.Any(dr => !Equals(dr[col], aRows[0][col])))
+                    return true;
+            return false;
         }
 
         // A cell that is one placeholder takes the value as it is (numbers stay numbers); others

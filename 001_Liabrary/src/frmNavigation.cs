@@ -417,6 +417,15 @@ namespace Liabrary
             SetButtons();
         }
 
+        // The screens hang their keys (F8: the print template generator) on the toolbar's KeyDown,
+        // but the toolbar takes no focus: the form sees the key first (KeyPreview) and hands it on.
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.F8 && !bindingNavigator.Focused)
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bindingNavigator, new object[] { e });
+        }
+
         private void btnFirst_Click(object sender, EventArgs e) => MoveRecord("First");
         private void btnPrevious_Click(object sender, EventArgs e) => MoveRecord("Previous");
         private void btnNext_Click(object sender, EventArgs e) => MoveRecord("Next");

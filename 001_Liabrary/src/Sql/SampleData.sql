@@ -680,3 +680,230 @@ INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
 SELECT 0, 'frmSaleBrcdMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
 
 GO
+
+-- The print template of each screen and menu that prints (001_Liabrary/src/Reports, copied to
+-- Reports beside the program; written by the screens' F8 generators), one copy to the default
+-- printer. A screen and menu that has a print file already gets none.
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmCompMst' AND MenuName = 'mnuCompany')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'CompMst.xlsx', 'frmCompMst', 'mnuCompany', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmBankEntry' AND MenuName = 'mnuCashPayment')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'BankEntry.xlsx', 'frmBankEntry', 'mnuCashPayment', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmBankEntry' AND MenuName = 'mnuCashReceive')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'BankEntry.xlsx', 'frmBankEntry', 'mnuCashReceive', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmBankEntry' AND MenuName = 'mnuBankPayment')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'BankEntry.xlsx', 'frmBankEntry', 'mnuBankPayment', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmBankEntry' AND MenuName = 'mnuBankReceive')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'BankEntry.xlsx', 'frmBankEntry', 'mnuBankReceive', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmPurcOrdMst' AND MenuName = 'mnuPurchaseOrder')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'PurcOrdMst.xlsx', 'frmPurcOrdMst', 'mnuPurchaseOrder', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmPurcOrdMst' AND MenuName = 'mnuPurcOrdOpn')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'PurcOrdMst.xlsx', 'frmPurcOrdMst', 'mnuPurcOrdOpn', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmPurcChlnMst' AND MenuName = 'mnuPurchaseChallan')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'PurcChlnMst.xlsx', 'frmPurcChlnMst', 'mnuPurchaseChallan', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmPurcChlnMst' AND MenuName = 'mnuPurcChlnOpn')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'PurcChlnMst.xlsx', 'frmPurcChlnMst', 'mnuPurcChlnOpn', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmPurcMst' AND MenuName = 'mnuPurchaseInvoice')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'PurcMst.xlsx', 'frmPurcMst', 'mnuPurchaseInvoice', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmPurcRtnMst' AND MenuName = 'mnuPurcReturn')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'PurcRtnMst.xlsx', 'frmPurcRtnMst', 'mnuPurcReturn', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmPurcInquiryMst' AND MenuName = 'mnuPurcInquiry')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'PurcInquiryMst.xlsx', 'frmPurcInquiryMst', 'mnuPurcInquiry', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmSaleOrdMst' AND MenuName = 'mnuSaleOrder')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'SaleOrdMst.xlsx', 'frmSaleOrdMst', 'mnuSaleOrder', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmSaleOrdMst' AND MenuName = 'mnuSaleOrdOpen')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'SaleOrdMst.xlsx', 'frmSaleOrdMst', 'mnuSaleOrdOpen', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmSaleChlnMst' AND MenuName = 'mnuSaleChallan')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'SaleChlnMst.xlsx', 'frmSaleChlnMst', 'mnuSaleChallan', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmSaleChlnMst' AND MenuName = 'mnuSaleChln')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'SaleChlnMst.xlsx', 'frmSaleChlnMst', 'mnuSaleChln', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmSaleMst' AND MenuName = 'mnuSaleInvoice')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'SaleMst.xlsx', 'frmSaleMst', 'mnuSaleInvoice', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmSaleMst' AND MenuName = 'mnuEstSaleMst')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'SaleMst.xlsx', 'frmSaleMst', 'mnuEstSaleMst', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmSaleRtnMst' AND MenuName = 'mnuSaleReturn')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'SaleRtnMst.xlsx', 'frmSaleRtnMst', 'mnuSaleReturn', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmSaleInquiryMst' AND MenuName = 'mnuSaleInquiry')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'SaleInquiryMst.xlsx', 'frmSaleInquiryMst', 'mnuSaleInquiry', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmSaleBrcdMst' AND MenuName = 'mnuSaleInvBarcode')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'SaleBrcdMst.xlsx', 'frmSaleBrcdMst', 'mnuSaleInvBarcode', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmLrMst' AND MenuName = 'mnuLrEntry')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'LrMst.xlsx', 'frmLrMst', 'mnuLrEntry', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmLRLoadMst' AND MenuName = 'mnuLRLoad')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'LRLoadMst.xlsx', 'frmLRLoadMst', 'mnuLRLoad', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmLRUnLoadMst' AND MenuName = 'mnuLRUnLoad')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'LRUnLoadMst.xlsx', 'frmLRUnLoadMst', 'mnuLRUnLoad', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmLrSaleMst' AND MenuName = 'mnuLRInvoice')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'LrSaleMst.xlsx', 'frmLrSaleMst', 'mnuLRInvoice', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmDeliveryLoadMst' AND MenuName = 'mnuDeliveryLoad')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'DeliveryLoadMst.xlsx', 'frmDeliveryLoadMst', 'mnuDeliveryLoad', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmBranchIssue' AND MenuName = 'mnuBranchIssue')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'BranchIssue.xlsx', 'frmBranchIssue', 'mnuBranchIssue', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmBranchRec' AND MenuName = 'mnuBranchRec')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'BranchRec.xlsx', 'frmBranchRec', 'mnuBranchRec', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmProdMst' AND MenuName = 'mnuProdMst')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'ProdMst.xlsx', 'frmProdMst', 'mnuProdMst', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmInsuranceEntry' AND MenuName = 'mnuInsuranceEntry')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'InsuranceEntry.xlsx', 'frmInsuranceEntry', 'mnuInsuranceEntry', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmClearingJob' AND MenuName = 'mnuJobDetail')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'ClearingJob.xlsx', 'frmClearingJob', 'mnuJobDetail', 0, '', 1
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmClearingInvoice' AND MenuName = 'mnuJobInvoice')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCopy)
+SELECT 'ClearingInvoice.xlsx', 'frmClearingInvoice', 'mnuJobInvoice', 0, '', 1
+
+GO
