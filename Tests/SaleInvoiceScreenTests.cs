@@ -361,8 +361,7 @@ namespace Tests
         /// <summary>
         /// Sale invoice (SALE) from the menu: an invoice of two lines is saved with its number, its
         /// lines, its journal (customer against the sales book) and its bill, found again, a line
-        /// changed (journal and bill follow), printed through its print file (the printer gets the
-        /// filled template), and deleted with them.
+        /// changed (journal and bill follow), and deleted with them (its print: PrintTests).
         /// </summary>
         [Fact]
         public void SaleInvoiceWithTwoLinesIsSavedAndDeleted()
@@ -434,34 +433,6 @@ namespace Tests
                 Assert.Equal(1, journal.Rows.Count);
                 Assert.Equal(1534d, Extension.ToDouble(journal.Rows[0]["Amount"]));
                 Assert.Equal(1534d, Extension.ToDouble(Scalar("Select Amount from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where Code = 'SALE' and RecordId = " + nSaleId)));
-
-                // Printed through its print file: the invoice number on top, a row a line.
-                string cTemplate = PrintExcelFile.TemplatePath("SaleInvTest.xlsx");
-                Directory.CreateDirectory(Path.GetDirectoryName(cTemplate));
-                using (var pkg = new OfficeOpenXml.ExcelPackage())
-                {
-                    var ws = pkg.Workbook.Worksheets.Add("Invoice");
-                    ws.Cells[1, 1].Value = "#InvNo#";
-                    ws.Cells[2, 1].Value = "#SrNo#";
-                    ws.Cells[2, 2].Value = "#ItemName#";
-                    ws.Cells[2, 3].Value = "#Pcs#";
-                    pkg.SaveAs(new FileInfo(cTemplate));
-                }
-                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmSaleMst'");
-                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefPrinter,DefCopy) Values ('frmSaleMst','mnuSaleInvoice','SaleInvTest.xlsx','SaleTestPrinter',1)");
-                string cPrinterDir = Path.Combine(PrintExcelFile.PrinterFolder, "SaleTestPrinter");
-                if (Directory.Exists(cPrinterDir))
-                    Directory.Delete(cPrinterDir, true);
-                Click(frm, "btnPrint");
-                Pump(1000);
-                string cPrinted = Directory.GetFiles(cPrinterDir).Single();
-                using (var pkg = new OfficeOpenXml.ExcelPackage(new FileInfo(cPrinted)))
-                {
-                    var ws = pkg.Workbook.Worksheets.First();
-                    Assert.Equal(1, Extension.ToInt32(ws.Cells[1, 1].Value));
-                    Assert.Equal(new[] { "SALE ITEM A", "SALE ITEM B" }, new[] { Extension.Tostring(ws.Cells[2, 2].Value), Extension.Tostring(ws.Cells[3, 2].Value) });
-                    Assert.Equal(new[] { 10d, 6d }, new[] { Extension.ToDouble(ws.Cells[2, 3].Value), Extension.ToDouble(ws.Cells[3, 3].Value) });
-                }
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");

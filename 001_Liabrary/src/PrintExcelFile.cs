@@ -141,7 +141,7 @@ namespace Liabrary
             return false;
         }
 
-        // A cell that is one placeholder takes the value as it is (numbers stay numbers); others
+        // A cell that is one placeholder takes the value as it is (numbers and dates stay so); others
         // get the values put into their text. A zero SrNo is the line's number.
         private static void FillCell(ExcelRange cell, DataRow dr, int nLine)
         {
@@ -159,6 +159,9 @@ namespace Liabrary
                 if (string.Equals(cText.Trim(), cToken, StringComparison.OrdinalIgnoreCase))
                 {
                     cell.Value = oValue;
+                    // A date stays a date, shown as one (Excel keeps it as a day number).
+                    if (oValue is DateTime)
+                        cell.Style.Numberformat.Format = "dd/MM/yyyy";
                     return;
                 }
                 cText = ReplaceIgnoreCase(cText, cToken, Convert.ToString(oValue));
