@@ -92,8 +92,10 @@ namespace Tests
             return Extension.ToInt32(BaseClass.ExecScalar("Select max(AccId) from " + cDb + "AccMst where AccName = '" + cName + "'"));
         }
 
+        // The one item of the name (a line's item is picked from its list by name).
         static int NewItem(string cDb, string cName, string cCode, double nRate, int nGstId)
         {
+            BaseClass.ExecuteSQL("Delete from " + cDb + "ItemMst where ItemName = '" + cName + "'");
             BaseClass.ExecuteSQL("Insert into " + cDb + "ItemMst (ItemName,ItemCode,PurchRate,SaleRate,GstId) Values ('" + cName + "','" + cCode + "'," + nRate + "," + nRate + "," + nGstId + ")");
             return Extension.ToInt32(BaseClass.ExecScalar("Select max(ItemId) from " + cDb + "ItemMst where ItemName = '" + cName + "'"));
         }
