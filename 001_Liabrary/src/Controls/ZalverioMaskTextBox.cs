@@ -7,7 +7,13 @@ namespace Liabrary
     // Masked box of the entry screens, mostly dates ("00/00/0000", dd/MM/yyyy).
     public class ZalverioMaskTextBox : MaskedTextBox
     {
-        public ZalverioMaskTextBox() { }
+        // The screens bind a date box with formatting on, so that a date typed only in part is
+        // not written into the document (.NET reports it through BindingComplete); Mono's
+        // Binding constructor drops that setting and throws on the part typed at each key.
+        public ZalverioMaskTextBox()
+        {
+            DataBindings.CollectionChanged += (s, e) => { foreach (Binding b in DataBindings) b.FormattingEnabled = true; };
+        }
         public ZalverioMaskTextBox(IContainer container) : this() { container?.Add(this); }
 
         public enumDataType DataType { get; set; }
