@@ -50,7 +50,7 @@ namespace Transaction
 
             if (grdPurc.CurrentCell.ReadOnly)
             {
-                if (this.grdPurc.Columns[e.ColumnIndex].Name == this.ColItemId.Name || this.grdPurc.Columns[e.ColumnIndex].Name == this.ColItemCode.Name)
+                if (this.grdPurc.Columns[nColIndex].Name == this.ColItemId.Name || this.grdPurc.Columns[nColIndex].Name == this.ColItemCode.Name)
                 {
                     cboGridItemUpdate(0);
                 }
@@ -69,8 +69,9 @@ namespace Transaction
             }
 
             // && binds tighter than ||, so this block runs for a read-only cell of a
-            // ZalverioComboColumn, or for any cell still in edit mode.
-            if (this.grdPurc.CurrentCell.ReadOnly == true && this.grdPurc.CurrentCell.OwningColumn.GetType() == typeof(ZalverioComboColumn) || this.grdPurc.IsCurrentCellInEditMode)
+            // ZalverioComboColumn, for any cell still in edit mode, or for a line filled from a
+            // list (e null).
+            if (this.grdPurc.CurrentCell.ReadOnly == true && this.grdPurc.CurrentCell.OwningColumn.GetType() == typeof(ZalverioComboColumn) || this.grdPurc.IsCurrentCellInEditMode || e == null)
             {
                 
                 if (this.grdPurc.IsCurrentCellInEditMode && this.grdPurc.CurrentCell.OwningColumn.Name == this.ColLotId.Name && this.ColLotId.OpenList == false)

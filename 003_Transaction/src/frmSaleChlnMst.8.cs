@@ -187,6 +187,8 @@ namespace Transaction
                         Camount = Math.Round(Liabrary.Extension.ToDouble(orow["BalPcs"]) * Liabrary.Extension.ToDouble(orow["Rate"]), 0);
                     }
                     ((SaleChlnDet)bindingSourceDet.Current).Amt = Camount;
+                    // The line's GST and gross are worked out as for a line typed in.
+                    this.grdPurc_CellValidated(null, null);
                 }
                 grdPurc.Enabled = oldEnabled;
                 // EndEdit commits the last added line before totals are recalculated.
