@@ -7,7 +7,12 @@ namespace Liabrary
     // name, and ZalverioMultiCombo builds on it.
     public class ZalverioComboBox : ComboBox
     {
-        public ZalverioComboBox() { }
+        // A combo left without a choice gives its bound field null, as .NET's binding does for a
+        // nullable field; Mono's gives DBNull, which no int? field takes, and throws.
+        public ZalverioComboBox()
+        {
+            DataBindings.CollectionChanged += (s, e) => { foreach (Binding b in DataBindings) b.DataSourceNullValue = null; };
+        }
         public ZalverioComboBox(IContainer container) : this() { container?.Add(this); }
 
         public bool Mendatory { get; set; }
