@@ -333,7 +333,8 @@ namespace Liabrary
 
         #region Related documents
         // True (with a message) when another document refers to this one: a table of the
-        // company database, other than the document's own (<X>Mst, <X>Det, <X>SubDet), holding
+        // company database, other than the document's own (<X>Mst, <X>Det, <X>SubDet, and
+        // <X>Mst_EInvDel, the log of its cancelled e-invoice), holding
         // the key <X>Id = nId, or the key <X>DetId of one of its lines. Rows that carry this
         // document's own Entry and Code (its journal and bill rows) do not count.
         public static bool FindRelatedData(int nId, string cTable, string cEntry, string cCode)
@@ -347,8 +348,8 @@ namespace Liabrary
                                              "(Select Count(*) From " + GlobalVars.gCurDatabase + ".INFORMATION_SCHEMA.COLUMNS E Where E.TABLE_NAME = C.TABLE_NAME And E.COLUMN_NAME In ('Entry','Code')) OwnCols " +
                                              "From " + GlobalVars.gCurDatabase + ".INFORMATION_SCHEMA.COLUMNS C " +
                                              "Join " + GlobalVars.gCurDatabase + ".INFORMATION_SCHEMA.TABLES T On T.TABLE_NAME = C.TABLE_NAME And T.TABLE_TYPE = 'BASE TABLE' " +
-                                             "Where C.COLUMN_NAME = @Key And C.TABLE_NAME Not In (@Mst, @Det, @SubDet)",
-                                             new SqlParameter("@Key", cKey), new SqlParameter("@Mst", cPrefix + "Mst"), new SqlParameter("@Det", cPrefix + "Det"), new SqlParameter("@SubDet", cPrefix + "SubDet"));
+                                             "Where C.COLUMN_NAME = @Key And C.TABLE_NAME Not In (@Mst, @Det, @SubDet, @EInvDel)",
+                                             new SqlParameter("@Key", cKey), new SqlParameter("@Mst", cPrefix + "Mst"), new SqlParameter("@Det", cPrefix + "Det"), new SqlParameter("@SubDet", cPrefix + "SubDet"), new SqlParameter("@EInvDel", cPrefix + "Mst_EInvDel"));
                 foreach (DataRow dr in tblRef.Rows)
                 {
                     string cRefTable = Convert.ToString(dr["TABLE_NAME"]);
