@@ -110,6 +110,8 @@ namespace Liabrary
         // The grids the designer left editable: a find locks them (the screens' View handlers set
         // ReadOnly), Add and Edit open them again before their After events.
         private readonly List<DataGridView> aEntryGrids = new List<DataGridView>();
+        // The document shown when Add began: Cancel brings it back.
+        private object oShownBeforeAdd;
 
         public frmNavigation()
         {
@@ -225,6 +227,7 @@ namespace Liabrary
         {
             if (nAddEditMode != 0 || !RaiseBefore(InsertBefore_Click, sender))
                 return;
+            oShownBeforeAdd = bindingSource.Current;
             SetMode(ModeAddNew);
             RaiseAfter(InsertAfter_Click, sender);
         }
@@ -334,6 +337,7 @@ namespace Liabrary
                 if (!RaiseBefore(CancelBefore_Click, sender))
                     return;
                 bindingSource.CancelEdit();
+                object oShown = nAddEditMode == ModeAddNew ? oShownBeforeAdd : bindingSource.Current;
                 SetMode(0);
                 // Windows moves the focus out of the box just disabled, and its leaving checks
                 // run now, while Cancel is Checked; Mono left it there, and the next Add, focusing
@@ -345,7 +349,7 @@ namespace Liabrary
                     ActiveControl = bindingNavigator;
                     bindingNavigator.CausesValidation = false;
                 }
-                ReloadCurrent();
+                ReloadCurrent(oShown);
                 RaiseAfter(CancelAfter_Click, sender);
             }
             finally
@@ -354,19 +358,24 @@ namespace Liabrary
             }
         }
 
-        // Brings back the document on screen as saved: View with the View button tagged to its
-        // key (<EntityName>.<Entity>Id, e.g. BankMst.BankId); a document never saved brings
-        // back what View brings without a choice.
-        private void ReloadCurrent()
+        // Brings back the document that was on screen (the one changed, or the one shown when
+        // Add began) as saved: View with the View button tagged to its key (its table, named as
+        // its class, and <Entity>Id, e.g. BankMst.BankId); a document never saved brings back
+        // what View brings without a choice. A screen without View has that document bound again.
+        private void ReloadCurrent(object oCurrent)
         {
             if (View_Click == null)
+            {
+                if (oCurrent != null && oCurrent != bindingSource.Current)
+                    bindingSource.DataSource = oCurrent;
                 return;
-            string cIdField = EntityName.EndsWith("Mst") ? EntityName.Substring(0, EntityName.Length - 3) + "Id" : EntityName + "Id";
-            object oCurrent = bindingSource.Current;
+            }
+            string cEntity = oCurrent == null ? EntityName : oCurrent.GetType().Name;
+            string cIdField = cEntity.EndsWith("Mst") ? cEntity.Substring(0, cEntity.Length - 3) + "Id" : cEntity + "Id";
             object oId = oCurrent?.GetType().GetProperty(cIdField)?.GetValue(oCurrent);
             int nId = oId == null ? 0 : Convert.ToInt32(oId);
             object oTag = btnView.Tag;
-            btnView.Tag = nId > 0 ? " And isnull(" + EntityName + "." + cIdField + ",0) = " + nId.ToString() : "";
+            btnView.Tag = nId > 0 ? " And isnull(" + cEntity + "." + cIdField + ",0) = " + nId.ToString() : "";
             try
             {
                 View_Click(null, new CancelEventArgs());
