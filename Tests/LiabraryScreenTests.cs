@@ -205,6 +205,8 @@ namespace Tests
                 {
                     ToolStrip nav = (ToolStrip)frm.Controls.Find("bindingNavigator", true)[0];
                     WaitFor(() => nav.Items["btnEdit"].Enabled);
+                    Click(frm, "btnAdd");
+                    Click(frm, "btnCancel");
                     Click(frm, "btnEdit");
                     Ctl<TextBox>(frm, "txtCompName").Text = "LIAB NEW CO RENAMED";
                     Leave(frm);

@@ -29,6 +29,15 @@ namespace Liabrary
             bindingSource.ResetBindings(false);
         }
 
+        /// <summary>
+        /// Cancel has bound again the company shown before (frmNavigation); Edit and Save work on
+        /// it, not on the new one cancelled.
+        /// </summary>
+        private void frmCompMst_CancelAfter_Click(object sender, CancelEventArgs e)
+        {
+            Compmst = (Models.CompMst.CompMst)bindingSource.Current;
+        }
+
         private static void FillMaster(ComboBox cbo, string cTable, string cNameField, string cIdField)
         {
             DataTable tbl = new DataTable();

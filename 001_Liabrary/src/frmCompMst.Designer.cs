@@ -1940,6 +1940,7 @@ namespace Liabrary
             this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmCompMst_DeleteAfter_Click);
             this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmCompMst_SaveBefore_Click);
             this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmCompMst_SaveAfter_Click);
+            this.CancelAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmCompMst_CancelAfter_Click);
             this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmCompMst_Print_Click);
             this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmCompMst_FillMasters);
             this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmCompMst_OnLoadNav);
