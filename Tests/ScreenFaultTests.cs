@@ -214,7 +214,8 @@ namespace Tests
 
         /// <summary>
         /// Sale invoice: three invoices added and saved in one opening of the screen, each with a
-        /// line, are numbered 1, 2 and 3, each in its book.
+        /// line, are numbered 1, 2 and 3, each in its book; an Add cancelled then shows the third
+        /// again.
         /// </summary>
         [Fact]
         public void SaleInvoicesInOneOpening()
@@ -225,6 +226,10 @@ namespace Tests
                 Form frm = OpenFromMenu(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
                 foreach (string cParty in new[] { "RAMESH TRADERS", "MUMBAI FASHIONS", "PATEL & CO" })
                     SaveInvoice(frm, cParty);
+                // Cancel after Add returns to the invoice shown before.
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                Assert.Equal("3", Ctl<TextBox>(frm, "txtInvNo").Text);
                 Assert.Empty(Messages);
                 DataTable sale = Rows("Select InvNo,BookId from " + CurDb + ".dbo.SaleMst where Code = 'SALE' order by SaleId");
                 Assert.Equal(new[] { 1, 2, 3 }, sale.Rows.Cast<DataRow>().Select(r => Extension.ToInt32(r["InvNo"])));
@@ -252,6 +257,33 @@ namespace Tests
                 Pump(500);
                 Assert.Equal(0, Id("Select count(*) from Cur.SaleMst where SaleId = " + nSaleId));
                 Assert.Equal(1, Id("Select count(*) from Cur.SaleMst_EInvDel where SaleId = " + nSaleId));
+                frm.Close();
+            });
+        }
+    
+        /// <summary>
+        /// Branch issue: the serial number the save gives the issue is shown in its box.
+        /// </summary>
+        [Fact]
+        public void BranchIssueShowsItsSerialNo()
+        {
+            WithMdi(mdi =>
+            {
+                Form frm = OpenFromMenu(mdi, "Transaction.frmBranchIssue", "ISSU", "mnuBranchIssue");
+                Click(frm, "btnAdd");
+                Pick(frm, "cboBookId", Id("Select AccId from Cur.AccMst where AccName = 'SALES A/C'"));
+                Pick(frm, "cboAccId", Id("Select AccId from Cur.AccMst where AccName = 'RAMESH TRADERS'"));
+                // The branch chosen, then the date box clicked (not Tab into the serial boxes).
+                var cboTo = Ctl<ComboBox>(frm, "cboToBranchId");
+                cboTo.Focus();
+                cboTo.SelectedValue = Id("Select BranchId from Cur.BranchMst where BranchName = 'MAIN BRANCH'");
+                Type(frm, "txtChlDt", "16/06/2025");
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                PickItem(grd, 0, Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"));
+                GridType(grd, 0, "ColPcs", 3);
+                Click(frm, "btnSave");
+                Assert.Equal(1, Id("Select SerialNo from Cur.IssueMst"));
+                Assert.Equal("1", Ctl<TextBox>(frm, "txtSerialNo").Text);
                 frm.Close();
             });
         }
