@@ -84,7 +84,7 @@ namespace Transaction
             double TDiscAmt = Extension.ToDouble(txtTDiscAmt.Text);
 			double TDisc1Amt = Extension.ToDouble(txtTDisc1Amt.Text);
 			double TVatAmt = Extension.ToDouble(txtTVatAmt.Text);
-			double HireExtra = Extension.ToDouble(txtHireAmt.Text);
+			double HireExtra = HireAmt;
 			double HireRt = Extension.ToDouble(txtHireRate.Text);
 			double LocColl = Extension.ToDouble(txtLocalCollection.Text);
 			double DoorDeli = Extension.ToDouble(txtDoorDelivery.Text);
@@ -111,6 +111,7 @@ namespace Transaction
 			((SaleChlnMst)bindingSource.Current).NetAmt = NetAmt;
 			txtTGAmt.Text = Extension.ToDouble(TGAmt).ToString("0.00");
 			txtNetAmt.Text = Extension.ToDouble(NetAmt).ToString("0.00");
+			((SaleChlnMst)bindingSource.Current).RAmt = RateOnAmt;
 			txtRAmt.Text = Extension.ToDouble(RateOnAmt).ToString("0.00");
 		}
 		private async void frmPurcMst_SaveAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
