@@ -134,15 +134,17 @@ namespace Tests
                 Type(frm, "txtQty", "1200");
                 Type(frm, "txtRemarks", "FRAGILE");
                 Click(frm, "btnSave");
-                DataTable edited = Rows("Select Remarks,Qty,HireAmt from " + Db + ".dbo.SaleChlnMst where SaleChlnId = " + nId);
+                DataTable edited = Rows("Select Remarks,Qty,HireAmt,TGAmt from " + Db + ".dbo.SaleChlnMst where SaleChlnId = " + nId);
                 Assert.Equal("FRAGILE", Extension.Tostring(edited.Rows[0]["Remarks"]));
                 Assert.Equal(1200d, Extension.ToDouble(edited.Rows[0]["Qty"]));
                 Assert.Equal(2100d, Extension.ToDouble(edited.Rows[0]["HireAmt"]));
+                // Gross: freight 3000, the hire just worked out (not the one before) and its rate.
+                Assert.Equal(5101.75, Extension.ToDouble(edited.Rows[0]["TGAmt"]));
 
-                string cPrinter = SetPrintTemplate("frmLrMst", "mnuLrEntry", "SaleChlnId", "LrNo", "AccName", "Origin", "Destination", "NetAmt");
+                string cPrinter = SetPrintTemplate("frmLrMst", "mnuLrEntry", "SaleChlnId", "LrNo", "AccName", "Origin", "Destination", "RAmt", "NetAmt");
                 Click(frm, "btnPrint");
                 Pump(1000);
-                Assert.Equal("1|TR CONSIGNOR|AHMEDABAD|MUMBAI|" + Extension.ToDouble(BaseClass.ExecScalar("Select NetAmt from " + Db + ".dbo.SaleChlnMst where SaleChlnId = " + nId)), PrintedText(cPrinter, "frmLrMst"));
+                Assert.Equal("1|TR CONSIGNOR|AHMEDABAD|MUMBAI|3000|" + Extension.ToDouble(BaseClass.ExecScalar("Select NetAmt from " + Db + ".dbo.SaleChlnMst where SaleChlnId = " + nId)), PrintedText(cPrinter, "frmLrMst"));
 
                 Click(frm, "btnDelete");
                 Pump(500);
@@ -292,6 +294,12 @@ namespace Tests
                 Pump(1000);
                 Assert.Equal("1|GJ05AB1234", PrintedText(cPrinter, "frmLRLoadMst"));
 
+                // While its LR is billed the load is not deleted, and the bill is named.
+                Insert("SaleDet", "SaleId,SaleChlnId", Insert("SaleMst", "InvNo", "9") + "," + nLr1);
+                Click(frm, "btnDelete");
+                Assert.Contains(Messages, m => m.Contains("Bill number : 9 Generated"));
+                Assert.Equal(1, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
+                BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleDet where SaleChlnId = " + nLr1);
                 Click(frm, "btnDelete");
                 Pump(500);
                 Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);

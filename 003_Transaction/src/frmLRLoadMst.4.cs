@@ -3,8 +3,9 @@
  * many consignment notes (SaleChlnMst) through LRLoadDet rows. Validation handlers suggest the
  * next serial number, reject a serial already used within the same Entry and Code, keep the date
  * inside the financial year, and copy the owner and driver from the chosen vehicle. The edit hook
- * refuses changes once an AdjBillMst row for the load shows a received amount. After a delete, the
- * delete hook refreshes the view and removes LRLoadDet rows left without a master. Printing builds
+ * refuses changes once an AdjBillMst row for the load shows a received amount, and the delete is
+ * refused while its LR is billed. After a delete, the delete hook refreshes the view and removes
+ * LRLoadDet rows left without a master. Printing builds
  * one flat table of company, load, consignment and total columns and hands it to the mail or
  * Excel/PDF print helpers.
  */
@@ -470,18 +471,14 @@ namespace Transaction
             }
         }
         /// <summary>
-        /// Deletes the load through the service on a worker thread, then reloads the view. If a
-        /// current item remains, it checks whether any SaleMst bill is linked to that item's
-        /// SaleChlnId and reports the bill number. Finally it removes orphaned LRLoadDet rows.
+        /// Before the load is deleted: when a SaleMst bill is linked to the SaleChlnId of the
+        /// load's current line, it reports the bill number and the load stays.
         /// </summary>
-        private async void frmLRLoadMst_DeleteAfter_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_DeleteBefore_Click(object sender, CancelEventArgs e)
         {
-            if (((System.Windows.Forms.ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((System.Windows.Forms.ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
-            await Task.Run(() => LRLoadmstService.Delete(LRLoadmst.LRLoadId.ToInt32()));
-            FillViewTable();
             if (bindingSource.Current != null)
             {
-                // The SaleChlnId is read from whatever item the refreshed view has made current.
+                // The SaleChlnId is read from the line current in the load's grid.
                 int nSaleChlnId = (bindingSourceDet.Current as LRLoadDet)?.SaleChlnId.ToInt32() ?? 0;
                 using (DataTable dt = new DataTable())
                 {
@@ -497,6 +494,17 @@ namespace Transaction
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Deletes the load through the service on a worker thread, then reloads the view and
+        /// removes orphaned LRLoadDet rows.
+        /// </summary>
+        private async void frmLRLoadMst_DeleteAfter_Click(object sender, CancelEventArgs e)
+        {
+            if (((System.Windows.Forms.ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((System.Windows.Forms.ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
+            await Task.Run(() => LRLoadmstService.Delete(LRLoadmst.LRLoadId.ToInt32()));
+            FillViewTable();
             using (DataTable dt = new DataTable())
             {
                 // Selects every LRLoadDet row whose LRLoadId no longer matches a master row in
