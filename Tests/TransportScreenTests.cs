@@ -461,6 +461,7 @@ namespace Tests
                 Pump(500);
                 Assert.Equal(0, Rows("Select LRLoadId from " + Db + ".dbo.LRLoadMst").Rows.Count);
                 Assert.Equal(0, Rows("Select LRLoadDetId from " + Db + ".dbo.LRLoadDet").Rows.Count);
+                Assert.Equal(0, Extension.ToInt32(BaseClass.ExecScalar("Select isnull(DelvLoadNo,0) from " + Db + ".dbo.SaleMst where SaleId = " + nSale)));
 
                 // A sheet dated before the financial year gets its message; cancelling saves nothing.
                 Click(frm, "btnAdd");

@@ -870,14 +870,29 @@ namespace Transaction
 			return lRetResult;
 		}
 		/// <summary>
-		/// Deletes the sheet held in LRLoadmst on a worker thread and then refreshes the list.
-		/// Afterwards, every detail row whose header no longer exists is removed, across the whole
-		/// database.
+		/// The invoices stamped with this sheet's number are taken off it (the sheet is deleted,
+		/// or saved again with the invoices it lists now).
+		/// </summary>
+		private void ClearDelvLoadNo(int nChlNo)
+		{
+			using (var cn = new System.Data.SqlClient.SqlConnection(GlobalVars.connectionString))
+			using (var cmd = new System.Data.SqlClient.SqlCommand("Update " + GlobalVars.gCurDatabase + ".dbo.SaleMst Set DelvLoadNo = null Where isnull(DelvLoadNo,0) = @DelvLoadNo", cn))
+			{
+				cmd.Parameters.AddWithValue("@DelvLoadNo", nChlNo);
+				cn.Open();
+				cmd.ExecuteNonQuery();
+			}
+		}
+		/// <summary>
+		/// Takes the sheet's invoices off it, deletes the sheet held in LRLoadmst on a worker
+		/// thread and then refreshes the list. Afterwards, every detail row whose header no longer
+		/// exists is removed, across the whole database.
 		/// </summary>
 		private async void frmDeliveryLoadMst_DeleteAfter_Click(object sender, CancelEventArgs e)
 		{
 			if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
 				return;
+			ClearDelvLoadNo(((LRLoadMst)LRLoadmst).ChlNo.ToInt32());
 			await Task.Run(() => LRLoadmstService.Delete(((LRLoadMst)LRLoadmst).LRLoadId.ToInt32()));
 			
 			FillViewTable();
@@ -922,8 +937,10 @@ namespace Transaction
                 nSearchId = LRLoadmst.LRLoadId.ToInt32();
             }
 			// Only in Invoice mode is each listed sale stamped with this sheet's number, read from
-			// the serial text box. Challan picks are not marked. The mode is read from the From
+			// the serial text box, once the sales it listed before are taken off. Challan picks are
+			// not marked. The mode is read from the From
 			// combo at save time.
+			ClearDelvLoadNo(this.txtChlNo.Text.ToInt32());
 			if (bindingSourceDet.Current != null && cboFromChl.Text.ToUpper() == "INVOICE" && grdPurc.Rows.Count > 0 )
 			{
 				int nSaleId = 0;
