@@ -15,6 +15,22 @@ namespace Liabrary
         }
         public ZalverioComboBox(IContainer container) : this() { container?.Add(this); }
 
+        // A combo left without a choice (-1: a new document's empty field, a value not listed)
+        // stays so, as on .NET; Mono's list manager cannot stand at -1 and put its first entry
+        // back, which the binding then wrote into the document (a second Add took the first party).
+        bool lToNone;
+        public override int SelectedIndex
+        {
+            get => base.SelectedIndex;
+            set
+            {
+                if (lToNone)
+                    return;
+                lToNone = value == -1;
+                try { base.SelectedIndex = value; } finally { lToNone = false; }
+            }
+        }
+
         public bool Mendatory { get; set; }
     }
 
