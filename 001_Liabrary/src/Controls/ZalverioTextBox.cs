@@ -27,6 +27,16 @@ namespace Liabrary
             base.OnKeyPress(e);
         }
 
+        // Windows raises Enter once the box has the focus, Mono before it gives it: the box takes
+        // it first, so that the screens' Enter handlers that ask Focused (the sale order's number)
+        // run.
+        protected override void OnEnter(EventArgs e)
+        {
+            if (!Focused && CanFocus)
+                Focus();
+            base.OnEnter(e);
+        }
+
         protected override void OnLeave(EventArgs e)
         {
             base.OnLeave(e);
