@@ -666,7 +666,7 @@ SELECT 0, 'frmSaleMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
 
 GO
 
--- The same for the sale return and the barcode invoice.
+-- The same for the sale return, the barcode invoice, the sale order, challan and inquiry.
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
 IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmSaleRtnMst' AND CtrlName = 'grdPurc')
 INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
@@ -678,6 +678,27 @@ IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormX
 IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmSaleBrcdMst' AND CtrlName = 'grdPurc')
 INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
 SELECT 0, 'frmSaleBrcdMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmSaleOrdMst' AND CtrlName = 'grdPurc')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmSaleOrdMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmSaleChlnMst' AND CtrlName = 'grdPurc')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmSaleChlnMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmSaleInquiryMst' AND CtrlName = 'grdPurc')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmSaleInquiryMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
 
 GO
 
