@@ -260,6 +260,18 @@ namespace Liabrary
             RaiseAfter(DeleteAfter_Click, sender);
             if (bindingSource.Current != null && bindingSource.AllowRemove)
                 bindingSource.RemoveCurrent();
+            // .NET empties the controls bound to a source left without a document; Mono left the
+            // deleted one shown.
+            if (bindingSource.Count == 0)
+            {
+                foreach (Binding b in bindingSource.CurrencyManager.Bindings)
+                {
+                    if (b.Control is ListControl lst)
+                        lst.SelectedIndex = -1;
+                    else if (b.PropertyName == "Text")
+                        b.Control.Text = "";
+                }
+            }
             SetButtons();
         }
 
