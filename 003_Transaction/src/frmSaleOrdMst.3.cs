@@ -454,6 +454,8 @@ namespace Transaction
                 SaleOrdmstService.Create(SaleOrdmst);
                 nSearchId = SaleOrdmst.SaleOrdId.ToInt32();
             }
+            // The header shows the order again, with the number the save gave it (the print reads it).
+            bindingSource.ResetBindings(false);
             // The print prompt appears only when lPrintAlert is set. FillViewTable then reloads
             // the view whether or not anything was printed.
             if (lPrintAlert && MessageBox.Show(this, "Print this transaction ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
