@@ -186,6 +186,7 @@ namespace Tests
                 // Moving through the blank row without typing leaves no line behind.
                 grd.CurrentCell = grd["ColPcs", grd.NewRowIndex];
                 Click(frm, "btnSave");
+                Assert.Equal("1", Ctl<TextBox>(frm, "txtOrdNo").Text.Trim());
 
                 DataTable mst = Rows("Select SaleOrdId,OrdNo,OrdNoStr,AccId,Entry,Code from Cur.SaleOrdMst where Code = 'SORD' order by SaleOrdId desc");
                 Assert.Equal(1, mst.Rows.Count);
@@ -201,6 +202,7 @@ namespace Tests
 
                 // Found again: View with the record buttons' filter brings the order back.
                 Click(frm, "btnAdd");
+                Assert.Equal(-1, Ctl<ComboBox>(frm, "cboAccId").SelectedIndex);
                 Click(frm, "btnCancel");
                 ToolStrip nav = Ctl<ToolStrip>(frm, "bindingNavigator");
                 nav.Items["btnView"].Tag = " And isnull(SaleOrdMst.SaleOrdId,0) = " + nSaleOrdId;
@@ -243,6 +245,7 @@ namespace Tests
                 Pump(1000);
                 Assert.Equal(0, Rows("Select SaleOrdId from Cur.SaleOrdMst where SaleOrdId = " + nSaleOrdId).Rows.Count);
                 Assert.Equal(0, Rows("Select SaleOrdDetId from Cur.SaleOrdDet where SaleOrdId = " + nSaleOrdId).Rows.Count);
+                Assert.Equal("", Ctl<TextBox>(frm, "txtOrdNo").Text.Trim());
                 frm.Close();
             }
             answering.Stop();
