@@ -278,6 +278,8 @@ namespace Tests
                 Assert.Equal(1, Extension.ToInt32(Ctl<TextBox>(frm, "txtChlNo").Text));
                 Assert.Equal(nBook, Extension.ToInt32(Ctl<ComboBox>(frm, "cboBookId").SelectedValue));
                 Assert.Equal("2.00", Ctl<TextBox>(frm, "txtTDSPer").Text);
+                // Its lines show their LRs' numbers (looked up as the grid takes its rows).
+                Assert.Equal(new[] { 101, 102 }, Ctl<DataGridView>(frm, "grdPurc").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Extension.ToInt32(r.Cells["ColChlNo"].Value)));
 
                 // Changed: the challan list picked again, now only the first LR.
                 Click(frm, "btnEdit");

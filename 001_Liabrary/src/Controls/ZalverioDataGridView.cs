@@ -149,6 +149,16 @@ namespace Liabrary
 
         private void Source_ListChanged(object sender, ListChangedEventArgs e)
         {
+            // .NET raises RowsAdded for the rows a bound grid makes from its source, and the
+            // screens fill a line's looked-up columns there (the lines of a document found again);
+            // Mono makes them without raising it.
+            if (e.ListChangedType == ListChangedType.Reset)
+            {
+                int nRows = System.Math.Min(Rows.Count - (NewRowIndex >= 0 ? 1 : 0), bsSource.Count);
+                if (nRows > 0)
+                    OnRowsAdded(new DataGridViewRowsAddedEventArgs(0, nRows));
+                return;
+            }
             if (e.ListChangedType != ListChangedType.ItemAdded || !lAddingNew)
                 return;
             lAddingNew = false;
