@@ -39,7 +39,13 @@ namespace Tests
                 using (var mdi = new Form { IsMdiContainer = true })
                 {
                     mdi.Show();
+                    // An item bought in two lines is listed once, with both in its balance.
+                    Insert("PurcDet", "PurcId,ItemId,Pcs", "0," + nItem + ",5");
+                    Insert("PurcDet", "PurcId,ItemId,Pcs", "0," + nItem + ",7");
                     Form frm = OpenFromMenu(mdi, "Transaction.frmBranchIssue", "ISSU", "mnuBranchIssue");
+                    DataRow[] aListed = ((DataTable)((DataGridViewComboBoxColumn)Ctl<DataGridView>(frm, "grdPurc").Columns["ColItemId"]).DataSource).Select("ItemId = " + nItem);
+                    Assert.Equal(12d, Extension.ToDouble(Assert.Single(aListed)["BalPcs"]));
+                    BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.PurcDet where PurcId = 0");
                     Click(frm, "btnAdd");
                     Type(frm, "cboAccId", "");
                     Assert.Contains(Messages, m => m.Contains("Customer should not be blank"));
