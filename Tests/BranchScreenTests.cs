@@ -171,7 +171,7 @@ namespace Tests
                 Form frm = OpenFromMenu(mdi, "Transaction.frmClearingJob", "JOBC", "mnuJobDetail");
                 Click(frm, "btnAdd");
                 Type(frm, "txtChlDt", "10/06/2025");
-                Type(frm, "txtInvNo", "101");
+                Type(frm, "txtInvNo", "J-101");
                 Pick(frm, "cboAccId", nParty);
                 Type(frm, "txtContainerNo", "MAWB77");
                 Type(frm, "txtOrderNo", "COTTON BALES");
@@ -182,7 +182,7 @@ namespace Tests
                 DataTable job = Rows("Select SaleChlnId,InvNo,Entry,AccId,ContainerNo,OrderNo,NetAmt from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'");
                 Assert.Equal(1, job.Rows.Count);
                 int nId = Extension.ToInt32(job.Rows[0]["SaleChlnId"]);
-                Assert.Equal("101", Extension.Tostring(job.Rows[0]["InvNo"]));
+                Assert.Equal("J-101", Extension.Tostring(job.Rows[0]["InvNo"]));
                 Assert.Equal("SCHL", Extension.Tostring(job.Rows[0]["Entry"]));
                 Assert.Equal(nParty, Extension.ToInt32(job.Rows[0]["AccId"]));
                 Assert.Equal("COTTON BALES", Extension.Tostring(job.Rows[0]["OrderNo"]));
@@ -192,7 +192,7 @@ namespace Tests
                 Click(frm, "btnCancel");
                 nPickRows = 1;
                 Click(frm, "btnView");
-                Assert.Equal("101", Ctl<TextBox>(frm, "txtInvNo").Text);
+                Assert.Equal("J-101", Ctl<TextBox>(frm, "txtInvNo").Text);
                 Click(frm, "btnEdit");
                 Type(frm, "txtRemarks", "INV 55");
                 Click(frm, "btnSave");
@@ -201,11 +201,11 @@ namespace Tests
                 string cPrinter = SetPrintTemplate("frmClearingJob", "mnuJobDetail", "SaleChlnId", "InvNo", "OrderNo");
                 Click(frm, "btnPrint");
                 Pump(1000);
-                Assert.Equal("101|COTTON BALES", PrintedText(cPrinter, "frmClearingJob"));
+                Assert.Equal("J-101|COTTON BALES", PrintedText(cPrinter, "frmClearingJob"));
 
                 Click(frm, "btnAdd");
                 Type(frm, "txtChlDt", "11/06/2025");
-                Type(frm, "txtInvNo", "101");
+                Type(frm, "txtInvNo", "J-101");
                 Pick(frm, "cboAccId", nParty);
                 Click(frm, "btnSave");
                 Assert.Contains(Messages, m => m.Contains("This number alreay Exists"));

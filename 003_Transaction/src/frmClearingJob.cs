@@ -672,7 +672,9 @@ namespace Transaction
                 "             where SumDet.SaleChlnId = SaleChlnMst.SaleChlnId " +
                 "             group by SumDet.SaleChlnId,isnull(SaleMst.BillNoStr,''))" +
                 "             SumDet on SumDet.SaleChlnId = SaleChlnMst.SaleChlnId" +
-                " where isnull(SaleChlnMst.InvNo,0) = " + nFInvNo.ToString().v2c("C") +
+                // The job on screen is matched by its own number, which may be text (J-301): the
+                // print dialog holds that text read as a number.
+                " where isnull(SaleChlnMst.InvNo,0) = " + (nFInvNo == txtInvNo.Text.Tostring().ToInt32() ? txtInvNo.Text.Tostring().Trim() : nFInvNo.ToString()).v2c("C") +
                 " And isnull(SaleChlnMst.ChlChr,'') = " + cInvChr.v2c("C") +
                 " And isnull(SaleChlnMst.Entry,'') = " + Entry.v2c("C") +
                 " And isnull(SaleChlnMst.Code,'') = " + Code.v2c("C") +
