@@ -31,6 +31,20 @@ namespace Liabrary
             }
         }
 
+        // An entry that autocomplete completed is chosen before the combo is validated, as .NET
+        // does when the focus leaves; Mono chose it only after Validating and Validated had run,
+        // so the document and the screens' Validated handlers did not get it.
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (AutoCompleteMode != AutoCompleteMode.None && Text != "" && (SelectedIndex < 0 || GetItemText(SelectedItem) != Text))
+            {
+                int nIndex = FindStringExact(Text);
+                if (nIndex >= 0)
+                    SelectedIndex = nIndex;
+            }
+            base.OnValidating(e);
+        }
+
         public bool Mendatory { get; set; }
     }
 
