@@ -197,6 +197,9 @@ namespace Liabrary
                 Bankmst.MdfDate = DateTime.Now;
             }
 
+            // The bills the voucher adjusted before this save, and those it adjusts now, take
+            // their received amounts from the saved lines.
+            var aAdjBills = VoucherBills(Bankmst.BankId);
             if (Bankmst.BankId != 0)
             {
                 BankmstService.Edit(Bankmst);
@@ -216,6 +219,7 @@ namespace Liabrary
                 string strSql = "Update " + GlobalVars.gCurDatabase + ".dbo.BankDet set BankId = " + nMainId.ToString() + " where isnull(BankDetId,0) = " + nDetId.ToString();
                 BaseClass.ExecuteSQL(strSql);
             }
+            UpdateAdjBills(aAdjBills.Concat(VoucherBills(Bankmst.BankId)));
 
             int DrAcId = default;
             int CrAcId = default;

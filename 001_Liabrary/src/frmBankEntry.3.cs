@@ -50,11 +50,14 @@ namespace Liabrary
                 if (this.bindingSourceDet.Current != null)
                 {
                     // The grid's own removal is cancelled. The row is deleted in the database
-                    // first and then removed through bindingSourceDet, so it is removed exactly
-                    // once, and the footer totals are recomputed afterwards.
+                    // first (its bill gets back what it adjusted) and then removed through
+                    // bindingSourceDet, so it is removed exactly once, and the footer totals are
+                    // recomputed afterwards.
                     e.Cancel = true;
                     var nBankDetId = (((BankDet)this.bindingSourceDet.Current).BankDetId).ToInt32();
+                    var nAdjBillId = (((BankDet)this.bindingSourceDet.Current).AdjBillId).ToInt32();
                     BankmstService.DeleteBankDet(nBankDetId);
+                    UpdateAdjBills(new[] { nAdjBillId });
                     this.bindingSourceDet.RemoveCurrent();
                     this.bindingSourceDet.CurrencyManager.Refresh();
                     CallFooterTotal();

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Liabrary.Models.BankMst;
@@ -243,6 +244,68 @@ namespace Liabrary
         }
 
         /// <summary>
+        /// The outstanding bills of the voucher's account that grdBankDet's pick list offers (its
+        /// Method_For_List): on a "Purc" line the bills to be paid (PMNT, purchases), on a "Sale"
+        /// line those to be received (RCPT, sales); a line without entry takes the voucher's kind,
+        /// as grdBankDet_CellEnter does. Bills already on the voucher's lines are left out.
+        /// </summary>
+        private DataTable GetAdjBillList()
+        {
+            string cLineEntry = Extension.Tostring(grdBankDet.CurrentRow?.Cells[ColEntry.Name].Value).Trim();
+            if (cLineEntry == "")
+            {
+                cLineEntry = (cMode == "CVP" || cMode == "BVP") ? "Purc" : "Sale";
+            }
+            string strSql = "Select AdjBillMst.AdjBillId, isnull(AdjBillMst.BillNoChr,'') BillNo, convert(varchar(10),AdjBillMst.Date,103) BillDate, " +
+                            "isnull(AdjBillMst.Amount,0) BillAmt, isnull(AdjBillMst.Amount,0) - (isnull(AdjBillMst.PrevReturnAmt,0) + isnull(AdjBillMst.ReturnAmt,0) + isnull(AdjBillMst.PrevRecAmt,0) + isnull(AdjBillMst.RecAmt,0)) NetOsAmt, " +
+                            "isnull(AccMst.AccName,'') AccName, AccMst.AccId " +
+                            "From " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst " +
+                            "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = (case when AdjBillMst.Mode = 'PMNT' then AdjBillMst.CrAcId else AdjBillMst.DrAcId end) " +
+                            "Where isnull(AdjBillMst.Mode,'') = @Mode And AccMst.AccId = @AccId " +
+                            "And isnull(AdjBillMst.Amount,0) - (isnull(AdjBillMst.PrevReturnAmt,0) + isnull(AdjBillMst.ReturnAmt,0) + isnull(AdjBillMst.PrevRecAmt,0) + isnull(AdjBillMst.RecAmt,0)) > 0 " +
+                            "Order By AdjBillMst.Date, AdjBillMst.AdjBillId";
+            DataTable tbl = BaseClass.FillTable(strSql, new SqlParameter("@Mode", cLineEntry.ToUpper() == "PURC" ? "PMNT" : "RCPT"), new SqlParameter("@AccId", Extension.ToInt32(cboAccId.SelectedValue)));
+            foreach (DataGridViewRow row in grdBankDet.Rows)
+            {
+                foreach (DataRow dr in tbl.Select("AdjBillId = " + Extension.ToInt32(row.Cells[ColAdjBillId.Name].Value)))
+                {
+                    tbl.Rows.Remove(dr);
+                }
+            }
+            return tbl;
+        }
+
+        /// <summary>
+        /// The bills adjusted by the saved lines of voucher nBankId.
+        /// </summary>
+        private List<int> VoucherBills(int nBankId)
+        {
+            DataTable tbl = BaseClass.FillTable("Select distinct AdjBillId From " + GlobalVars.gCurDatabase + ".dbo.BankDet Where BankId = @BankId And isnull(AdjBillId,0) > 0",
+                new SqlParameter("@BankId", nBankId));
+            return tbl.Rows.Cast<DataRow>().Select(r => Extension.ToInt32(r["AdjBillId"])).ToList();
+        }
+
+        /// <summary>
+        /// Each bill's received (or paid) amount is what the vouchers' lines adjust against it,
+        /// and its balance follows, as AddToAdjBillMst works it out.
+        /// </summary>
+        private void UpdateAdjBills(IEnumerable<int> aAdjBillIds)
+        {
+            foreach (int nAdjBillId in aAdjBillIds.Distinct())
+            {
+                using (SqlConnection cn = new SqlConnection(GlobalVars.connectionString))
+                using (SqlCommand cmd = new SqlCommand("Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set RecAmt = (Select isnull(sum(BankDet.AdjAmt),0) From " + GlobalVars.gCurDatabase + ".dbo.BankDet " +
+                    "Where BankDet.AdjBillId = @AdjBillId And isnull(BankDet.BankId,0) > 0) Where AdjBillId = @AdjBillId; " +
+                    "Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set BalAmt = isnull(Amount,0) - (isnull(PrevRecAmt,0) + isnull(RecAmt,0) + isnull(PrevReturnAmt,0) + isnull(ReturnAmt,0)) Where AdjBillId = @AdjBillId", cn))
+                {
+                    cmd.Parameters.AddWithValue("@AdjBillId", nAdjBillId);
+                    cn.Open();
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>
         /// Shows the current row's bill history below the grid.
         /// </summary>
         private void DisplayFooter()
@@ -315,14 +378,17 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// Removes the voucher, its lines and its journal rows, then shows the last voucher left.
+        /// Removes the voucher, its lines and its journal rows, gives its bills back what it
+        /// adjusted, then shows the last voucher left.
         /// </summary>
         private async void frmBankEntry_DeleteAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
 
             int nBankId = Extension.ToInt32(Bankmst.BankId);
+            var aAdjBills = VoucherBills(nBankId);
             await Task.Run(() => { BankmstService.Delete(nBankId); });
+            UpdateAdjBills(aAdjBills);
             FillViewTable();
             nSearchId = 0;
             await FilterBankMst();

@@ -493,7 +493,7 @@ namespace Liabrary
             this.grdBankDet.GridColor = System.Drawing.Color.Blue;
             this.grdBankDet.Location = new System.Drawing.Point(8, 188);
             this.grdBankDet.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.grdBankDet.Method_For_List = "";
+            this.grdBankDet.Method_For_List = "GetAdjBillList";
             this.grdBankDet.Method_For_SubList = "";
             this.grdBankDet.Name = "grdBankDet";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;

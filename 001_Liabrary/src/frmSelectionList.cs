@@ -9,18 +9,21 @@ namespace Liabrary
 {
     // The pick list of saved documents (View) and of lookups: the rows of a table (or of cSql),
     // filtered as the user types; Enter or a double click picks the selected rows, Escape leaves
-    // with no pick. Result holds the picked rows (null when none was picked).
+    // with no pick. Result holds the picked rows (null when none was picked). oColumns, a list of
+    // column names (a grid's Fields_TO_Display), names the columns shown, in its order.
     public class frmSelectionList : Form
     {
         public List<DataRowView> Result;
 
         private readonly DataTable tblList;
+        private readonly List<string> aShown;
         private readonly TextBox txtFind = new TextBox { Name = "txtFind", Dock = DockStyle.Top };
         private readonly DataGridView grdList = new DataGridView { Name = "grdList", Dock = DockStyle.Fill };
 
         public frmSelectionList(string cSql, string cFormName, string cCode, string cButtonName, object oParam = null, char cSearchType = '\0', Point oLocation = default(Point), object oColumns = null, DataTable tbl = null, object oFilter = null, string cOrderBy = "", object oArg = null, bool lShowAll = false)
         {
             tblList = tbl;
+            aShown = (oColumns as IEnumerable<string>)?.ToList();
             if (tblList == null)
             {
                 tblList = new DataTable();
@@ -42,9 +45,12 @@ namespace Liabrary
             grdList.DataSource = new DataView(tblList);
             grdList.DataBindingComplete += (s, e) =>
             {
-                // Keys (…Id columns) are picked with the row but not shown.
+                // The columns not shown (keys, …Id, or those oColumns leaves out) are picked with the row.
                 foreach (DataGridViewColumn col in grdList.Columns)
-                    col.Visible = !col.Name.EndsWith("Id", StringComparison.OrdinalIgnoreCase);
+                    col.Visible = Shown(col.Name);
+                for (int i = 0; aShown != null && i < aShown.Count; i++)
+                    if (grdList.Columns.Contains(aShown[i]))
+                        grdList.Columns[aShown[i]].DisplayIndex = i;
             };
             grdList.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Pick(); };
             txtFind.TextChanged += (s, e) => Filter();
@@ -56,9 +62,14 @@ namespace Liabrary
         private void Filter()
         {
             string cFind = txtFind.Text.Trim().Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
-            var aCols = tblList.Columns.Cast<DataColumn>().Where(c => !c.ColumnName.EndsWith("Id", StringComparison.OrdinalIgnoreCase));
+            var aCols = tblList.Columns.Cast<DataColumn>().Where(c => Shown(c.ColumnName));
             ((DataView)grdList.DataSource).RowFilter = cFind == "" ? "" :
                 string.Join(" Or ", aCols.Select(c => "Convert([" + c.ColumnName + "], 'System.String') Like '%" + cFind + "%'"));
+        }
+
+        private bool Shown(string cColumn)
+        {
+            return aShown != null ? aShown.Contains(cColumn, StringComparer.OrdinalIgnoreCase) : !cColumn.EndsWith("Id", StringComparison.OrdinalIgnoreCase);
         }
 
         private void Pick()

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Liabrary
 {
-    public class ZalverioDataGridView : DataGridView
+    public partial class ZalverioDataGridView : DataGridView
     {
         public ZalverioDataGridView() { }
         public ZalverioDataGridView(IContainer container) : this() { container?.Add(this); }
