@@ -151,7 +151,7 @@ namespace Liabrary
                 if (Extension.ToDouble(dr.Cells[ColAdjAmt.Name].Value) > 0d)
                 {
                     grdBankDet.CurrentCell = grdBankDet[ColAdjAmt.Name, dr.Index];
-                    if (Extension.ToInt32(((Liabrary.Models.BankMst.BankDet)this.bindingSourceDet.Current).AdjBillId) > 0 & ((Liabrary.Models.BankMst.BankDet)this.bindingSourceDet.Current).AdjBill is null)
+                    if (Extension.ToInt32(((Liabrary.Models.BankMst.BankDet)this.bindingSourceDet.Current).AdjBillId) > 0 & ((Liabrary.Models.BankMst.BankDet)this.bindingSourceDet.Current).AdjBill?.AdjBillId != ((Liabrary.Models.BankMst.BankDet)this.bindingSourceDet.Current).AdjBillId)
                     {
                         BankmstService.Reference(((Liabrary.Models.BankMst.BankDet)this.bindingSourceDet.Current));
                     }

@@ -193,7 +193,8 @@ namespace Liabrary
         /// <summary>
         /// The five add/less columns of the grid carry their setting in Tag as [caption, percent,
         /// sign, account id, formula], from the screen's add/less rows for grdBankDet (the user's
-        /// settings, BaseClass.SetAddLessGridFromXML). A column without a setting stays hidden.
+        /// settings, BaseClass.SetAddLessGridFromXML). A column without a setting stays hidden; with
+        /// no settings at all the columns have none (the grid asks for them).
         /// </summary>
         private void SetAddLessColumns(bool lView)
         {
@@ -214,8 +215,14 @@ namespace Liabrary
                     sLine = new string[] { Extension.Tostring(row.Cells["ColCaption"].Value), Extension.Tostring(row.Cells["ColPerc"].Value), Extension.Tostring(row.Cells["ColSign"].Value), Extension.Tostring(row.Cells["ColAccId"].Value), Extension.Tostring(row.Cells["ColFormula"].Value) };
                     colAmt.HeaderText = sLine[0];
                 }
+                else if (grdSetting.Rows.Count > 0)
+                {
+                    // grdBankDet_CellValidated reads all five settings once there are any: a
+                    // field past the saved ones adds and takes nothing.
+                    sLine = new string[] { "", "", "", "", "" };
+                }
                 colAmt.Tag = sLine;
-                colAmt.Visible = colPerc.Visible = sLine != null;
+                colAmt.Visible = colPerc.Visible = I <= grdSetting.Rows.Count;
                 colAmt.ReadOnly = colPerc.ReadOnly = lView;
             }
         }

@@ -63,8 +63,8 @@ namespace Liabrary
                 ((BankDet)bindingSourceDet.Current).Fld1AccId = Extension.ToInt32(sLine[3]);
                 ((BankDet)bindingSourceDet.Current).Fld1Formula = Extension.Tostring(sLine[4]).Trim();
                 // Loads the linked bill when the row has a bill id but the bill is not yet
-                // attached.
-                if (Extension.ToInt32(((BankDet)bindingSourceDet.Current).AdjBillId) > 0 && ((BankDet)bindingSourceDet.Current).AdjBill == null)
+                // attached, or another bill was picked for the row.
+                if (Extension.ToInt32(((BankDet)bindingSourceDet.Current).AdjBillId) > 0 && ((BankDet)bindingSourceDet.Current).AdjBill?.AdjBillId != ((BankDet)bindingSourceDet.Current).AdjBillId)
                 {
                     BankmstService.Reference(((BankDet)bindingSourceDet.Current));
                 }
@@ -323,8 +323,15 @@ namespace Liabrary
                 ((Models.BankMst.BankMst)bindingSource.Current).AdjAmt = Extension.ToDouble(lAdjAmt);
                 ((Models.BankMst.BankMst)bindingSource.Current).UnAdjAmt = Extension.ToDouble(Extension.ToDouble(txtAmount.Text) - ((lAdjAmt) + (lAcEfctTotAdd)));
                 // Refreshes the bound header controls so they show the new Amount, AdjAmt and
-                // UnAdjAmt.
-                bindingSource.ResetBindings(false);
+                // UnAdjAmt: their bindings read again (resetting the voucher's source would
+                // rebuild its lines, and the grid with them while a line is being validated).
+                foreach (Control ctl in new Control[] { txtAmount, txtAdjAmt, txtUnAdjAmt })
+                {
+                    foreach (Binding oBinding in ctl.DataBindings)
+                    {
+                        oBinding.ReadValue();
+                    }
+                }
             }
         }
 
