@@ -62,17 +62,19 @@ namespace Liabrary
             TextAdjBills.Size = new Size(400, 29);
             Controls.Add(TextAdjBills);
 
-            // The voucher's fields as the code reads them back from bindingSource.Current.
+            // The voucher's fields as the code reads them back from bindingSource.Current. The
+            // lookups' chosen value is written as it changes, as frmSaleMst binds them (under Mono
+            // a name typed with autocomplete is chosen only once the box is left, and was lost).
             ScreenBinding.Bind(txtVoucher, "Text", bindingSource, "Voucher");
             ScreenBinding.Bind(txtVoucherChr, "Text", bindingSource, "VoucherChr");
             ScreenBinding.Bind(txtSlipNo, "Text", bindingSource, "SlipNo");
             ScreenBinding.Bind(txtDate, "Text", bindingSource, "Date", "dd/MM/yyyy");
-            ScreenBinding.Bind(cboBookId, "SelectedValue", bindingSource, "BookId");
-            ScreenBinding.Bind(cboAccId, "SelectedValue", bindingSource, "AccId");
+            cboBookId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "BookId", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            cboAccId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "AccId", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             ScreenBinding.Bind(txtChqNo, "Text", bindingSource, "ChqNo");
             ScreenBinding.Bind(txtChqDate, "Text", bindingSource, "ChqDate", "dd/MM/yyyy");
             ScreenBinding.Bind(txtClrDate, "Text", bindingSource, "ClrDate", "dd/MM/yyyy");
-            ScreenBinding.Bind(cboChqBankId, "SelectedValue", bindingSource, "ChqBankId");
+            cboChqBankId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "ChqBankId", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             ScreenBinding.Bind(txtChqName, "Text", bindingSource, "ChqName");
             ScreenBinding.Bind(txtAmount, "Text", bindingSource, "Amount");
             ScreenBinding.Bind(txtAmountUSD, "Text", bindingSource, "AmountUSD");
@@ -80,7 +82,7 @@ namespace Liabrary
             ScreenBinding.Bind(txtUnAdjAmt, "Text", bindingSource, "UnAdjAmt");
             ScreenBinding.Bind(txtAdjBill, "Text", bindingSource, "AdjBill");
             ScreenBinding.Bind(txtRemarks, "Text", bindingSource, "Remarks");
-            ScreenBinding.Bind(cboCostProId, "SelectedValue", bindingSource, "CostProId");
+            cboCostProId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "CostProId", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
         }
 
         private async void frmBankEntry_OnLoadNav(EventArgs e)
@@ -166,6 +168,12 @@ namespace Liabrary
             bindingSource.Position = -1;
             bindingSource.DataSource = Bankmst;
             bindingNavigator.BindingSource = bindingSource;
+            // The lines' rows are filled with their bills as .NET's grid raises RowsAdded for the
+            // rows it binds (Mono's raises none for a bound grid).
+            if (grdBankDet.Rows.Count > 0)
+            {
+                grdBankDet_RowsAdded(grdBankDet, new DataGridViewRowsAddedEventArgs(0, grdBankDet.Rows.Count));
+            }
         }
 
         /// <summary>

@@ -59,6 +59,8 @@ namespace Liabrary
                 frmList.ShowDialog(frm);
                 aPicked = frmList.Result;
             }
+            // Entry goes on in the grid (Mono leaves the focus nowhere once the list closes).
+            Focus();
             if (aPicked == null || aPicked.Count == 0)
                 return;
             int nCol = CurrentCell.ColumnIndex;

@@ -14,6 +14,11 @@ namespace Liabrary.Models.Services
         protected override void LoadLines(BankMst.BankMst mst)
         {
             db.Entry(mst).Collection(p => p.BankDet).Query().OrderBy(c => c.SrNo).Load();
+            // The lines' bills, which the screen shows on them (and shades when closed).
+            foreach (BankDet bankDet in mst.BankDet)
+            {
+                Reference(bankDet);
+            }
         }
 
         /// <summary>
