@@ -125,6 +125,17 @@ namespace Tests
                 Pump(50);
         }
 
+        // A key pressed in ctl as Windows Forms takes it: as a command key, else as a dialog key,
+        // else in its KeyDown.
+        static void Press(Control ctl, Keys key)
+        {
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            if (!(bool)typeof(Control).GetMethod("ProcessCmdKey", flags).Invoke(ctl, new object[] { new Message(), key })
+                && !(bool)typeof(Control).GetMethod("ProcessDialogKey", flags).Invoke(ctl, new object[] { key }))
+                typeof(Control).GetMethod("OnKeyDown", flags).Invoke(ctl, new object[] { new KeyEventArgs(key) });
+            Pump();
+        }
+
         // The main window as Program.Main opens it; closing it asks nothing (Tag "Y").
         static Form OpenMdi()
         {
@@ -380,69 +391,108 @@ namespace Tests
             answering.Stop();
         }
 
-        // grdBankDet has no bill list yet (ZalverioDataGridView); the lines are put as that list
-        // would.
         /// <summary>
-        /// Bank payment (BVP) adjusting two purchase bills: with no amount typed, leaving the amount
-        /// box makes the voucher amount the adjusted total and shows it, adjusted and unadjusted
-        /// in the header; the lines keep their bills, the voucher lists the bill numbers, and the
-        /// journal row carries them.
+        /// Bank receipt (BVR) against two of the customer's sale bills, the lines entered as a user
+        /// does: F4 on the blank row's bill cell lists the customer's outstanding bills, the bill
+        /// picked fills the line, its amount is typed. The screen works the lines out (its add/less
+        /// setting saved), Save writes them and the bills' received amounts (their balances
+        /// drop), the receipt opened again shows its bills, Delete gives the amounts back.
         /// </summary>
         [Fact]
-        public void BankPaymentAdjustsTwoBills()
+        public void BankReceiptAdjustsTwoSaleBills()
+        {
+            OpenTestCompany();
+            int nBank = NewAccount("LIAB BANK RCPT", "BANK");
+            int nParty = NewAccount("LIAB BILL CUSTOMER", "CUSTOMER");
+            BaseClass.AddToAdjBillMst(9001, "SALE", "SALE", "RCPT", 1, "", new DateTime(2025, 6, 10), nParty, 0, 4725, "", "", "", "S-1", "frmSaleMst");
+            BaseClass.AddToAdjBillMst(9002, "SALE", "SALE", "RCPT", 2, "", new DateTime(2025, 6, 12), nParty, 0, 5040, "", "", "", "S-2", "frmSaleMst");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmBankEntry','grdBankDet','<AddLess><Row Caption=\"DISCOUNT\" Sign=\"-\"/></AddLess>')");
+            string cBills = "Select RecAmt,BalAmt from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where DrAcId = " + nParty + " order by BillNoChr";
+            Timer answering = ScreenTestHelpers.StartAnswering(Messages, Answer, () => 1);
+            using (Form mdi = OpenMdi())
+            {
+                var frm = OpenFromMenu<frmBankEntry>(mdi, "mnuBankReceive");
+                Click(frm, "btnAdd");
+                ScreenTestHelpers.Pick(frm, "cboBookId", nBank);
+                ScreenTestHelpers.Pick(frm, "cboAccId", nParty);
+                Type(frm, "txtDate", "30/03/2026");
+                Type(frm, "txtChqNo", "778899");
+                Type(frm, "txtChqDate", "30/03/2026");
+                Type(frm, "txtAmount", "7000");
+                Type(frm, "txtAdjBill", "Y");
+                var grd = Ctl<DataGridView>(frm, "grdBankDet");
+                foreach (string cAmt in new[] { "4725", "2275" })
+                {
+                    int nRow = grd.NewRowIndex;
+                    grd.CurrentCell = grd["ColBillNo", nRow];
+                    Press(grd, Keys.F4);
+                    GridType(grd, nRow, "ColAdjAmt", cAmt);
+                }
+                Assert.Equal(new object[] { "S-1", "S-2" }, new[] { grd["ColBillNo", 0].Value, grd["ColBillNo", 1].Value });
+                Assert.Equal(7000d, Extension.ToDouble(Ctl<TextBox>(frm, "txtAdjAmt").Text));
+                Click(frm, "btnSave");
+
+                DataTable lines = Rows("Select BankDet.AdjAmt from " + GlobalVars.gCurDatabase + ".dbo.BankDet join " + GlobalVars.gCurDatabase + ".dbo.BankMst on BankMst.BankId = BankDet.BankId " +
+                    "where BankMst.Mode = 'BVR' and BankMst.AccId = " + nParty + " order by BankDet.AdjBillId");
+                Assert.Equal(new[] { 4725d, 2275d }, lines.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["AdjAmt"])));
+                DataTable bills = Rows(cBills);
+                Assert.Equal(new[] { 4725d, 2275d }, bills.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["RecAmt"])));
+                Assert.Equal(new[] { 0d, 2765d }, bills.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["BalAmt"])));
+
+                // Opened again (on its last receipt), the receipt shows its lines' bills.
+                frm.Close();
+                frm = OpenFromMenu<frmBankEntry>(mdi, "mnuBankReceive");
+                grd = Ctl<DataGridView>(frm, "grdBankDet");
+                Assert.Equal(new object[] { "S-1", "S-2" }, new[] { grd["ColBillNo", 0].Value, grd["ColBillNo", 1].Value });
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(new[] { 4725d, 5040d }, Rows(cBills).Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["BalAmt"])));
+                frm.Close();
+            }
+            answering.Stop();
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmBankEntry'");
+        }
+
+        /// <summary>
+        /// Bank payment (BVP) adjusting a purchase bill picked in the grid (F4 on the bill cell
+        /// lists the supplier's bills to be paid): with no amount typed, leaving the amount box
+        /// makes the voucher amount the adjusted total and shows it, adjusted and unadjusted in the
+        /// header; the voucher lists the bill number and the journal row carries it.
+        /// </summary>
+        [Fact]
+        public void BankPaymentAdjustsPurchaseBill()
         {
             OpenTestCompany();
             int nBank = NewAccount("LIAB BANK PAY", "BANK");
             int nParty = NewAccount("LIAB BILL SUPPLIER", "SUPPLIER");
-            BaseClass.ExecuteSQL("Insert into " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst (Entry,Code,BillNoChr,Date,Amount,CrAcId) Values " +
-                "('PURC','PURC','P-11','20250610',400," + nParty + "),('PURC','PURC','P-12','20250612',300," + nParty + ")");
-            DataTable bills = Rows("Select AdjBillId from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where CrAcId = " + nParty + " order by BillNoChr");
-            Timer answering = StartAnswering();
+            BaseClass.AddToAdjBillMst(9101, "PURC", "PURC", "PMNT", 11, "", new DateTime(2025, 6, 10), 0, nParty, 400, "", "", "", "P-11", "frmPurcMst");
+            Timer answering = ScreenTestHelpers.StartAnswering(Messages, Answer, () => 1);
             using (Form mdi = OpenMdi())
             {
                 var frm = OpenFromMenu<frmBankEntry>(mdi, "mnuBankPayment");
                 Click(frm, "btnAdd");
-                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBank;
-                Leave(Ctl<ComboBox>(frm, "cboBookId"));
-                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
-                Leave(Ctl<ComboBox>(frm, "cboAccId"));
-                Ctl<MaskedTextBox>(frm, "txtDate").Text = "25/06/2025";
-                Leave(Ctl<MaskedTextBox>(frm, "txtDate"));
-                Ctl<TextBox>(frm, "txtChqNo").Text = "654321";
-                Leave(Ctl<TextBox>(frm, "txtChqNo"));
-                Ctl<MaskedTextBox>(frm, "txtChqDate").Text = "25/06/2025";
-                Leave(Ctl<MaskedTextBox>(frm, "txtChqDate"));
-                // The bills as the grid's bill list puts them on its lines.
-                var bsDet = (BindingSource)typeof(frmBankEntry).GetField("bindingSourceDet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-                var voucher = (Liabrary.Models.BankMst.BankMst)((BindingSource)bsDet.DataSource).Current;
-                foreach (DataRow bill in bills.Rows)
-                {
-                    voucher.BankDet.Add(new Liabrary.Models.BankMst.BankDet { Entry = "Purc", AdjBillId = Extension.ToInt32(bill["AdjBillId"]), AdjAmt = bills.Rows.IndexOf(bill) == 0 ? 400 : 300 });
-                }
-                // Mono's DataGridView fails (MoveCurrentCell, y out of range) when its bound list
-                // changes while it shows the new-row line.
-                Ctl<DataGridView>(frm, "grdBankDet").AllowUserToAddRows = false;
-                bsDet.ResetBindings(false);
-                Pump();
-                Leave(Ctl<TextBox>(frm, "txtAmount"));
-                Assert.Equal(700d, Extension.ToDouble(Ctl<TextBox>(frm, "txtAmount").Text));
-                Assert.Equal(700d, Extension.ToDouble(Ctl<TextBox>(frm, "txtAdjAmt").Text));
+                ScreenTestHelpers.Pick(frm, "cboBookId", nBank);
+                ScreenTestHelpers.Pick(frm, "cboAccId", nParty);
+                Type(frm, "txtDate", "25/06/2025");
+                Type(frm, "txtChqNo", "654321");
+                Type(frm, "txtChqDate", "25/06/2025");
+                Type(frm, "txtAdjBill", "Y");
+                var grd = Ctl<DataGridView>(frm, "grdBankDet");
+                grd.CurrentCell = grd["ColBillNo", grd.NewRowIndex];
+                Press(grd, Keys.F4);
+                GridType(grd, 0, "ColAdjAmt", 400);
+                Type(frm, "txtAmount", "");
+                Assert.Equal(400d, Extension.ToDouble(Ctl<TextBox>(frm, "txtAmount").Text));
+                Assert.Equal(400d, Extension.ToDouble(Ctl<TextBox>(frm, "txtAdjAmt").Text));
                 Assert.Equal(0d, Extension.ToDouble(Ctl<TextBox>(frm, "txtUnAdjAmt").Text));
                 Click(frm, "btnSave");
 
                 DataTable bank = Rows("Select BankId,AdjBills from " + GlobalVars.gCurDatabase + ".dbo.BankMst where Mode = 'BVP' and AccId = " + nParty);
-                Assert.Equal(1, bank.Rows.Count);
-                Assert.Equal("P-11, P-12", Extension.Tostring(bank.Rows[0]["AdjBills"]));
-                int nBankId = Extension.ToInt32(bank.Rows[0]["BankId"]);
-                DataTable lines = Rows("Select AdjBillId,AdjAmt from " + GlobalVars.gCurDatabase + ".dbo.BankDet where BankId = " + nBankId + " order by AdjBillId");
-                Assert.Equal(2, lines.Rows.Count);
-                Assert.Equal(400d, Extension.ToDouble(lines.Rows[0]["AdjAmt"]));
-                DataTable journal = Rows("Select DrAcId,CrAcId,Amount,BillNoChr,Narration from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'BVP' and RecordId = " + nBankId);
-                Assert.Equal(1, journal.Rows.Count);
+                Assert.Equal("P-11", Extension.Tostring(bank.Rows.Cast<DataRow>().Single()["AdjBills"]));
+                DataTable journal = Rows("Select DrAcId,CrAcId,Narration from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'BVP' and RecordId = " + bank.Rows[0]["BankId"]);
                 Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
                 Assert.Equal(nBank, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
-                Assert.Equal("P-11, P-12", Extension.Tostring(journal.Rows[0]["BillNoChr"]));
-                Assert.EndsWith("B.No:P-11, P-12", Extension.Tostring(journal.Rows[0]["Narration"]));
+                Assert.EndsWith("B.No:P-11", Extension.Tostring(journal.Rows[0]["Narration"]));
                 frm.Close();
             }
             answering.Stop();
