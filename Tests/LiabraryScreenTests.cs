@@ -392,11 +392,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// Bank receipt (BVR) against two of the customer's sale bills, the lines entered as a user
-        /// does: F4 on the blank row's bill cell lists the customer's outstanding bills, the bill
-        /// picked fills the line, its amount is typed. The screen works the lines out (its add/less
-        /// setting saved), Save writes them and the bills' received amounts (their balances
-        /// drop), the receipt opened again shows its bills, Delete gives the amounts back.
+        /// Bank receipts (BVR) against the customer's sale bills, entered as a user does in one
+        /// opening: F4 on the blank row's bill cell lists the customer's outstanding bills, the bill
+        /// picked fills the line, its amount is typed. The first receipt adjusts two bills, the
+        /// second what is left of one. The screen works the lines out (its add/less setting
+        /// saved), Save writes them and the bills' received amounts (their balances drop), the
+        /// receipt opened again shows its bill, Delete gives its amount back.
         /// </summary>
         [Fact]
         public void BankReceiptAdjustsTwoSaleBills()
@@ -408,45 +409,48 @@ namespace Tests
             BaseClass.AddToAdjBillMst(9002, "SALE", "SALE", "RCPT", 2, "", new DateTime(2025, 6, 12), nParty, 0, 5040, "", "", "", "S-2", "frmSaleMst");
             BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmBankEntry','grdBankDet','<AddLess><Row Caption=\"DISCOUNT\" Sign=\"-\"/></AddLess>')");
             string cBills = "Select RecAmt,BalAmt from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where DrAcId = " + nParty + " order by BillNoChr";
+            string cReceipts = "Select BankMst.AdjAmt,BankDet.AdjAmt LineAmt from " + GlobalVars.gCurDatabase + ".dbo.BankDet join " + GlobalVars.gCurDatabase + ".dbo.BankMst on BankMst.BankId = BankDet.BankId " +
+                "where BankMst.Mode = 'BVR' and BankMst.AccId = " + nParty + " order by BankMst.BankId, BankDet.AdjBillId";
             Timer answering = ScreenTestHelpers.StartAnswering(Messages, Answer, () => 1);
             using (Form mdi = OpenMdi())
             {
                 var frm = OpenFromMenu<frmBankEntry>(mdi, "mnuBankReceive");
-                Click(frm, "btnAdd");
-                ScreenTestHelpers.Pick(frm, "cboBookId", nBank);
-                ScreenTestHelpers.Pick(frm, "cboAccId", nParty);
-                Type(frm, "txtDate", "30/03/2026");
-                Type(frm, "txtChqNo", "778899");
-                Type(frm, "txtChqDate", "30/03/2026");
-                Type(frm, "txtAmount", "7000");
-                Type(frm, "txtAdjBill", "Y");
                 var grd = Ctl<DataGridView>(frm, "grdBankDet");
-                foreach (string cAmt in new[] { "4725", "2275" })
+                void Receipt(string cAmount, params string[] aLines)
                 {
-                    int nRow = grd.NewRowIndex;
-                    grd.CurrentCell = grd["ColBillNo", nRow];
-                    Press(grd, Keys.F4);
-                    GridType(grd, nRow, "ColAdjAmt", cAmt);
+                    Click(frm, "btnAdd");
+                    ScreenTestHelpers.Pick(frm, "cboBookId", nBank);
+                    ScreenTestHelpers.Pick(frm, "cboAccId", nParty);
+                    Type(frm, "txtDate", "30/03/2026");
+                    Type(frm, "txtChqNo", "778899");
+                    Type(frm, "txtChqDate", "30/03/2026");
+                    Type(frm, "txtAmount", cAmount);
+                    Type(frm, "txtAdjBill", "Y");
+                    foreach (string cLine in aLines)
+                    {
+                        int nRow = grd.NewRowIndex;
+                        grd.CurrentCell = grd["ColBillNo", nRow];
+                        Press(grd, Keys.F4);
+                        GridType(grd, nRow, "ColAdjAmt", cLine);
+                    }
+                    Click(frm, "btnSave");
                 }
-                Assert.Equal(new object[] { "S-1", "S-2" }, new[] { grd["ColBillNo", 0].Value, grd["ColBillNo", 1].Value });
-                Assert.Equal(7000d, Extension.ToDouble(Ctl<TextBox>(frm, "txtAdjAmt").Text));
-                Click(frm, "btnSave");
+                Receipt("7000", "4725", "2275");
+                Assert.Equal(new[] { 4725d, 2275d }, Rows(cBills).Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["RecAmt"])));
+                Assert.Equal(new[] { 0d, 2765d }, Rows(cBills).Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["BalAmt"])));
+                Receipt("2765", "2765");
+                DataTable lines = Rows(cReceipts);
+                Assert.Equal(new[] { 7000d, 7000d, 2765d }, lines.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["AdjAmt"])));
+                Assert.Equal(new[] { 4725d, 2275d, 2765d }, lines.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["LineAmt"])));
+                Assert.Equal(new[] { 4725d, 5040d }, Rows(cBills).Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["RecAmt"])));
 
-                DataTable lines = Rows("Select BankDet.AdjAmt from " + GlobalVars.gCurDatabase + ".dbo.BankDet join " + GlobalVars.gCurDatabase + ".dbo.BankMst on BankMst.BankId = BankDet.BankId " +
-                    "where BankMst.Mode = 'BVR' and BankMst.AccId = " + nParty + " order by BankDet.AdjBillId");
-                Assert.Equal(new[] { 4725d, 2275d }, lines.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["AdjAmt"])));
-                DataTable bills = Rows(cBills);
-                Assert.Equal(new[] { 4725d, 2275d }, bills.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["RecAmt"])));
-                Assert.Equal(new[] { 0d, 2765d }, bills.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["BalAmt"])));
-
-                // Opened again (on its last receipt), the receipt shows its lines' bills.
+                // Opened again (on its last receipt), the receipt shows its line's bill.
                 frm.Close();
                 frm = OpenFromMenu<frmBankEntry>(mdi, "mnuBankReceive");
-                grd = Ctl<DataGridView>(frm, "grdBankDet");
-                Assert.Equal(new object[] { "S-1", "S-2" }, new[] { grd["ColBillNo", 0].Value, grd["ColBillNo", 1].Value });
+                Assert.Equal("S-2", Ctl<DataGridView>(frm, "grdBankDet")["ColBillNo", 0].Value);
                 Click(frm, "btnDelete");
                 Pump(500);
-                Assert.Equal(new[] { 4725d, 5040d }, Rows(cBills).Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["BalAmt"])));
+                Assert.Equal(new[] { 0d, 2765d }, Rows(cBills).Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["BalAmt"])));
                 frm.Close();
             }
             answering.Stop();

@@ -165,9 +165,14 @@ namespace Liabrary
                 Bankmst = new BankMst();
             }
 
+            // The grid lets go of the lines first (bound again below), or Mono's grid, rebuilt for
+            // the lines of the voucher bound next, moves to the line position left from these and
+            // its CurrencyManager throws "list position" (the screen kept the old voucher).
+            grdBankDet.DataSource = null;
             bindingSource.Position = -1;
             bindingSource.DataSource = Bankmst;
             bindingNavigator.BindingSource = bindingSource;
+            grdBankDet.DataSource = bindingSourceDet;
             // The lines' rows are filled with their bills as .NET's grid raises RowsAdded for the
             // rows it binds (Mono's raises none for a bound grid).
             if (grdBankDet.Rows.Count > 0)

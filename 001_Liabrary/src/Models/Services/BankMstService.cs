@@ -46,15 +46,18 @@ namespace Liabrary.Models.Services
         }
 
         /// <summary>
-        /// Loads the line's bill, and the bill's party account into BillAcc: the debited account of
-        /// a receipt bill (sale), the credited one of a payment bill (purchase), as AddToAdjBillMst
-        /// writes them.
+        /// Loads the line's bill (read again when already loaded), and the bill's party account into
+        /// BillAcc: the debited account of a receipt bill (sale), the credited one of a payment bill
+        /// (purchase), as AddToAdjBillMst writes them.
         /// </summary>
         public void Reference(BankDet bankDet)
         {
             LoadReferences(bankDet, bankDet.BankDetId.ToInt32());
             if (bankDet.AdjBill != null)
             {
+                // The bill as it stands now: the vouchers' saves and deletes change its received
+                // amount in the database, not in the bills this context already holds.
+                db.Entry(bankDet.AdjBill).Reload();
                 int nAccId = Extension.Tostring(bankDet.AdjBill.Mode).Trim() == "PMNT" ? bankDet.AdjBill.CrAcId.ToInt32() : bankDet.AdjBill.DrAcId.ToInt32();
                 bankDet.BillAcc = db.AccMst.Find(nAccId);
             }
