@@ -62,19 +62,17 @@ namespace Liabrary
             TextAdjBills.Size = new Size(400, 29);
             Controls.Add(TextAdjBills);
 
-            // The voucher's fields as the code reads them back from bindingSource.Current. The
-            // lookups' chosen value is written as it changes, as frmSaleMst binds them (under Mono
-            // a name typed with autocomplete is chosen only once the box is left, and was lost).
+            // The voucher's fields as the code reads them back from bindingSource.Current.
             ScreenBinding.Bind(txtVoucher, "Text", bindingSource, "Voucher");
             ScreenBinding.Bind(txtVoucherChr, "Text", bindingSource, "VoucherChr");
             ScreenBinding.Bind(txtSlipNo, "Text", bindingSource, "SlipNo");
             ScreenBinding.Bind(txtDate, "Text", bindingSource, "Date", "dd/MM/yyyy");
-            cboBookId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "BookId", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
-            cboAccId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "AccId", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            ScreenBinding.Bind(cboBookId, "SelectedValue", bindingSource, "BookId");
+            ScreenBinding.Bind(cboAccId, "SelectedValue", bindingSource, "AccId");
             ScreenBinding.Bind(txtChqNo, "Text", bindingSource, "ChqNo");
             ScreenBinding.Bind(txtChqDate, "Text", bindingSource, "ChqDate", "dd/MM/yyyy");
             ScreenBinding.Bind(txtClrDate, "Text", bindingSource, "ClrDate", "dd/MM/yyyy");
-            cboChqBankId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "ChqBankId", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            ScreenBinding.Bind(cboChqBankId, "SelectedValue", bindingSource, "ChqBankId");
             ScreenBinding.Bind(txtChqName, "Text", bindingSource, "ChqName");
             ScreenBinding.Bind(txtAmount, "Text", bindingSource, "Amount");
             ScreenBinding.Bind(txtAmountUSD, "Text", bindingSource, "AmountUSD");
@@ -82,7 +80,7 @@ namespace Liabrary
             ScreenBinding.Bind(txtUnAdjAmt, "Text", bindingSource, "UnAdjAmt");
             ScreenBinding.Bind(txtAdjBill, "Text", bindingSource, "AdjBill");
             ScreenBinding.Bind(txtRemarks, "Text", bindingSource, "Remarks");
-            cboCostProId.DataBindings.Add(new Binding("SelectedValue", bindingSource, "CostProId", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            ScreenBinding.Bind(cboCostProId, "SelectedValue", bindingSource, "CostProId");
         }
 
         private async void frmBankEntry_OnLoadNav(EventArgs e)
@@ -432,6 +430,24 @@ namespace Liabrary
 
         private void cboAccId_Validating(object sender, CancelEventArgs e)
         {
+            ChooseTypedItem(cboAccId);
+        }
+
+        /// <summary>
+        /// The item whose name a lookup shows is chosen when the box is left: Mono's combo
+        /// completes a typed name (SuggestAppend) but chooses its item only after the box's
+        /// Validating and Validated, so the voucher kept no account; .NET's has it chosen by then.
+        /// </summary>
+        private static void ChooseTypedItem(ComboBox cbo)
+        {
+            if (cbo.SelectedIndex == -1 && cbo.Text.Trim() != "")
+            {
+                int nIndex = cbo.FindStringExact(cbo.Text);
+                if (nIndex >= 0)
+                {
+                    cbo.SelectedIndex = nIndex;
+                }
+            }
         }
 
         private void cboAccId_Validated(object sender, EventArgs e)
@@ -500,6 +516,7 @@ namespace Liabrary
 
         private void cboBookId_Validating(object sender, CancelEventArgs e)
         {
+            ChooseTypedItem(cboBookId);
         }
 
         /// <summary>
