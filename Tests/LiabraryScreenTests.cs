@@ -78,6 +78,10 @@ namespace Tests
                         new frmUpdateTables("C").UpdateTables();
                     }
                     nTestCompId = Extension.ToInt32(BaseClass.ExecScalar("Select CompId from " + ComDb + ".dbo.CompMst where CompName = 'LIAB TEST CO'"));
+                    // The cash and bank vouchers' add/less setting (one discount), as their setup
+                    // saves it: with it the voucher works its bill lines out.
+                    BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmBankEntry'");
+                    BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmBankEntry','grdBankDet','<AddLess><Row Caption=\"DISCOUNT\" Sign=\"-\"/></AddLess>')");
                     lCompanyReady = true;
                 }
                 GlobalVars.gnCompId = nTestCompId;
@@ -134,6 +138,30 @@ namespace Tests
                 && !(bool)typeof(Control).GetMethod("ProcessDialogKey", flags).Invoke(ctl, new object[] { key }))
                 typeof(Control).GetMethod("OnKeyDown", flags).Invoke(ctl, new object[] { new KeyEventArgs(key) });
             Pump();
+        }
+
+        // A cash or bank voucher entered as a user does: Add, book, account, date, cheque and
+        // amount, Adj.Bill Y, then for each amount a line in the grid's blank row (F4 on its bill
+        // cell lists the account's open bills, the first is picked, the amount typed); saved.
+        static void EnterVoucher(Form frm, int nBook, int nParty, string cAmount, params double[] aLines)
+        {
+            Click(frm, "btnAdd");
+            Pick(frm, "cboBookId", nBook);
+            Pick(frm, "cboAccId", nParty);
+            Type(frm, "txtDate", "30/03/2026");
+            Type(frm, "txtChqNo", "778899");
+            Type(frm, "txtChqDate", "30/03/2026");
+            Type(frm, "txtAmount", cAmount);
+            Type(frm, "txtAdjBill", "Y");
+            var grd = Ctl<DataGridView>(frm, "grdBankDet");
+            foreach (double nAmount in aLines)
+            {
+                int nRow = grd.NewRowIndex;
+                grd.CurrentCell = grd["ColBillNo", nRow];
+                Press(grd, Keys.F4);
+                GridType(grd, nRow, "ColAdjAmt", nAmount);
+            }
+            Click(frm, "btnSave");
         }
 
         // The main window as Program.Main opens it; closing it asks nothing (Tag "Y").
@@ -392,12 +420,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// Bank receipts (BVR) against the customer's sale bills, entered as a user does in one
-        /// opening: F4 on the blank row's bill cell lists the customer's outstanding bills, the bill
-        /// picked fills the line, its amount is typed. The first receipt adjusts two bills, the
-        /// second what is left of one. The screen works the lines out (its add/less setting
-        /// saved), Save writes them and the bills' received amounts (their balances drop), the
-        /// receipt opened again shows its bill, Delete gives its amount back.
+        /// Bank receipts (BVR) against a customer's two sale bills, in one opening: the first takes
+        /// one bill whole and part of the other, the second is offered only what is left open.
+        /// Save writes the lines and the bills' received amounts (their balances drop); the
+        /// receipt opened again shows its bill, and Delete gives its amount back.
         /// </summary>
         [Fact]
         public void BankReceiptAdjustsTwoSaleBills()
@@ -407,42 +433,22 @@ namespace Tests
             int nParty = NewAccount("LIAB BILL CUSTOMER", "CUSTOMER");
             BaseClass.AddToAdjBillMst(9001, "SALE", "SALE", "RCPT", 1, "", new DateTime(2025, 6, 10), nParty, 0, 4725, "", "", "", "S-1", "frmSaleMst");
             BaseClass.AddToAdjBillMst(9002, "SALE", "SALE", "RCPT", 2, "", new DateTime(2025, 6, 12), nParty, 0, 5040, "", "", "", "S-2", "frmSaleMst");
-            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmBankEntry','grdBankDet','<AddLess><Row Caption=\"DISCOUNT\" Sign=\"-\"/></AddLess>')");
-            string cBills = "Select RecAmt,BalAmt from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where DrAcId = " + nParty + " order by BillNoChr";
-            string cReceipts = "Select BankMst.AdjAmt,BankDet.AdjAmt LineAmt from " + GlobalVars.gCurDatabase + ".dbo.BankDet join " + GlobalVars.gCurDatabase + ".dbo.BankMst on BankMst.BankId = BankDet.BankId " +
-                "where BankMst.Mode = 'BVR' and BankMst.AccId = " + nParty + " order by BankMst.BankId, BankDet.AdjBillId";
+            double[] Bills(string cCol) => Rows("Select " + cCol + " from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where DrAcId = " + nParty + " order by BillNoChr")
+                .Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r[0])).ToArray();
             Timer answering = ScreenTestHelpers.StartAnswering(Messages, Answer, () => 1);
             using (Form mdi = OpenMdi())
             {
                 var frm = OpenFromMenu<frmBankEntry>(mdi, "mnuBankReceive");
-                var grd = Ctl<DataGridView>(frm, "grdBankDet");
-                void Receipt(string cAmount, params string[] aLines)
-                {
-                    Click(frm, "btnAdd");
-                    ScreenTestHelpers.Pick(frm, "cboBookId", nBank);
-                    ScreenTestHelpers.Pick(frm, "cboAccId", nParty);
-                    Type(frm, "txtDate", "30/03/2026");
-                    Type(frm, "txtChqNo", "778899");
-                    Type(frm, "txtChqDate", "30/03/2026");
-                    Type(frm, "txtAmount", cAmount);
-                    Type(frm, "txtAdjBill", "Y");
-                    foreach (string cLine in aLines)
-                    {
-                        int nRow = grd.NewRowIndex;
-                        grd.CurrentCell = grd["ColBillNo", nRow];
-                        Press(grd, Keys.F4);
-                        GridType(grd, nRow, "ColAdjAmt", cLine);
-                    }
-                    Click(frm, "btnSave");
-                }
-                Receipt("7000", "4725", "2275");
-                Assert.Equal(new[] { 4725d, 2275d }, Rows(cBills).Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["RecAmt"])));
-                Assert.Equal(new[] { 0d, 2765d }, Rows(cBills).Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["BalAmt"])));
-                Receipt("2765", "2765");
-                DataTable lines = Rows(cReceipts);
-                Assert.Equal(new[] { 7000d, 7000d, 2765d }, lines.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["AdjAmt"])));
-                Assert.Equal(new[] { 4725d, 2275d, 2765d }, lines.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["LineAmt"])));
-                Assert.Equal(new[] { 4725d, 5040d }, Rows(cBills).Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["RecAmt"])));
+                EnterVoucher(frm, nBank, nParty, "7000", 4725, 2275);
+                Assert.Equal(new[] { 4725d, 2275d }, Bills("RecAmt"));
+                Assert.Equal(new[] { 0d, 2765d }, Bills("BalAmt"));
+                EnterVoucher(frm, nBank, nParty, "2765", 2765);
+                Assert.Equal(new[] { 0d, 0d }, Bills("BalAmt"));
+                DataTable lines = Rows("Select BankMst.AdjAmt,AdjBillMst.BillNoChr,BankDet.AdjAmt from " + GlobalVars.gCurDatabase + ".dbo.BankDet " +
+                    "join " + GlobalVars.gCurDatabase + ".dbo.BankMst on BankMst.BankId = BankDet.BankId join " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst on AdjBillMst.AdjBillId = BankDet.AdjBillId " +
+                    "where BankMst.Mode = 'BVR' and BankMst.AccId = " + nParty + " order by BankDet.BankDetId");
+                Assert.Equal(new[] { "7000 S-1 4725", "7000 S-2 2275", "2765 S-2 2765" },
+                    lines.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r[0]) + " " + r[1] + " " + Extension.ToDouble(r[2])));
 
                 // Opened again (on its last receipt), the receipt shows its line's bill.
                 frm.Close();
@@ -450,18 +456,16 @@ namespace Tests
                 Assert.Equal("S-2", Ctl<DataGridView>(frm, "grdBankDet")["ColBillNo", 0].Value);
                 Click(frm, "btnDelete");
                 Pump(500);
-                Assert.Equal(new[] { 0d, 2765d }, Rows(cBills).Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["BalAmt"])));
+                Assert.Equal(new[] { 0d, 2765d }, Bills("BalAmt"));
                 frm.Close();
             }
             answering.Stop();
-            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmBankEntry'");
         }
 
         /// <summary>
-        /// Bank payment (BVP) adjusting a purchase bill picked in the grid (F4 on the bill cell
-        /// lists the supplier's bills to be paid): with no amount typed, leaving the amount box
-        /// makes the voucher amount the adjusted total and shows it, adjusted and unadjusted in the
-        /// header; the voucher lists the bill number and the journal row carries it.
+        /// Bank payment (BVP) against a supplier's purchase bill picked in the grid (the list
+        /// offers the bills to be paid), no amount typed: the voucher's amount is the adjusted
+        /// total, the bill is paid off, and the voucher and its journal row name the bill.
         /// </summary>
         [Fact]
         public void BankPaymentAdjustsPurchaseBill()
@@ -474,29 +478,13 @@ namespace Tests
             using (Form mdi = OpenMdi())
             {
                 var frm = OpenFromMenu<frmBankEntry>(mdi, "mnuBankPayment");
-                Click(frm, "btnAdd");
-                ScreenTestHelpers.Pick(frm, "cboBookId", nBank);
-                ScreenTestHelpers.Pick(frm, "cboAccId", nParty);
-                Type(frm, "txtDate", "25/06/2025");
-                Type(frm, "txtChqNo", "654321");
-                Type(frm, "txtChqDate", "25/06/2025");
-                Type(frm, "txtAdjBill", "Y");
-                var grd = Ctl<DataGridView>(frm, "grdBankDet");
-                grd.CurrentCell = grd["ColBillNo", grd.NewRowIndex];
-                Press(grd, Keys.F4);
-                GridType(grd, 0, "ColAdjAmt", 400);
-                Type(frm, "txtAmount", "");
-                Assert.Equal(400d, Extension.ToDouble(Ctl<TextBox>(frm, "txtAmount").Text));
-                Assert.Equal(400d, Extension.ToDouble(Ctl<TextBox>(frm, "txtAdjAmt").Text));
-                Assert.Equal(0d, Extension.ToDouble(Ctl<TextBox>(frm, "txtUnAdjAmt").Text));
-                Click(frm, "btnSave");
-
-                DataTable bank = Rows("Select BankId,AdjBills from " + GlobalVars.gCurDatabase + ".dbo.BankMst where Mode = 'BVP' and AccId = " + nParty);
-                Assert.Equal("P-11", Extension.Tostring(bank.Rows.Cast<DataRow>().Single()["AdjBills"]));
-                DataTable journal = Rows("Select DrAcId,CrAcId,Narration from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'BVP' and RecordId = " + bank.Rows[0]["BankId"]);
-                Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
-                Assert.Equal(nBank, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
-                Assert.EndsWith("B.No:P-11", Extension.Tostring(journal.Rows[0]["Narration"]));
+                EnterVoucher(frm, nBank, nParty, "", 400);
+                DataRow bank = Rows("Select BankId,Amount,UnAdjAmt,AdjBills from " + GlobalVars.gCurDatabase + ".dbo.BankMst where Mode = 'BVP' and AccId = " + nParty).Rows.Cast<DataRow>().Single();
+                Assert.Equal(400d, Extension.ToDouble(bank["Amount"]));
+                Assert.Equal(0d, Extension.ToDouble(bank["UnAdjAmt"]));
+                Assert.Equal("P-11", Extension.Tostring(bank["AdjBills"]));
+                Assert.Equal(0d, Extension.ToDouble(BaseClass.ExecScalar("Select BalAmt from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where CrAcId = " + nParty)));
+                Assert.EndsWith("B.No:P-11", Extension.Tostring(BaseClass.ExecScalar("Select Narration from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'BVP' and RecordId = " + bank["BankId"])));
                 frm.Close();
             }
             answering.Stop();

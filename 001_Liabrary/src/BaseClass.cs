@@ -108,7 +108,7 @@ namespace Liabrary
             }
         }
 
-        private static void ExecuteNonQuery(string cSQL, params SqlParameter[] parameters)
+        internal static void ExecuteNonQuery(string cSQL, params SqlParameter[] parameters)
         {
             using (SqlConnection cn = NewConnection())
             using (SqlCommand cmd = new SqlCommand(cSQL, cn))

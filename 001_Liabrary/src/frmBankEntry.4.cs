@@ -311,15 +311,10 @@ namespace Liabrary
         {
             foreach (int nAdjBillId in aAdjBillIds.Distinct())
             {
-                using (SqlConnection cn = new SqlConnection(GlobalVars.connectionString))
-                using (SqlCommand cmd = new SqlCommand("Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set RecAmt = (Select isnull(sum(BankDet.AdjAmt),0) From " + GlobalVars.gCurDatabase + ".dbo.BankDet " +
+                BaseClass.ExecuteNonQuery("Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set RecAmt = (Select isnull(sum(BankDet.AdjAmt),0) From " + GlobalVars.gCurDatabase + ".dbo.BankDet " +
                     "Where BankDet.AdjBillId = @AdjBillId And isnull(BankDet.BankId,0) > 0) Where AdjBillId = @AdjBillId; " +
-                    "Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set BalAmt = isnull(Amount,0) - (isnull(PrevRecAmt,0) + isnull(RecAmt,0) + isnull(PrevReturnAmt,0) + isnull(ReturnAmt,0)) Where AdjBillId = @AdjBillId", cn))
-                {
-                    cmd.Parameters.AddWithValue("@AdjBillId", nAdjBillId);
-                    cn.Open();
-                    cmd.ExecuteNonQuery();
-                }
+                    "Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set BalAmt = isnull(Amount,0) - (isnull(PrevRecAmt,0) + isnull(RecAmt,0) + isnull(PrevReturnAmt,0) + isnull(ReturnAmt,0)) Where AdjBillId = @AdjBillId",
+                    new SqlParameter("@AdjBillId", nAdjBillId));
             }
         }
 

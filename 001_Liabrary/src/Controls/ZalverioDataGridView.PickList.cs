@@ -8,14 +8,13 @@ using System.Windows.Forms;
 namespace Liabrary
 {
     // The grid's pick list, as its designer sets it: Method_For_List names the method of the
-    // grid's screen that gives the list (a DataTable), called with SubParameters; the list
-    // (frmSelectionList) shows its Fields_TO_Display, and the picked row's Fields_TO_Update go into
-    // the line, each into the line's column bound to that field (DataPropertyName) or named Col
-    // and the field (the bank voucher's bill: AdjBillId, ColBillNo, ...). The list opens on the
-    // cell of the first field shown (the bank voucher's read-only Bill.No.) with F4 or Enter, or
-    // a double click on it. A pick in the blank row adds the line through the lines' source
-    // first. The screen then works the picked line out in its CellValidated, raised with no cell
-    // (e null), as the screens take a line filled from the list.
+    // grid's screen that gives the list (a DataTable), called with SubParameters. F4 or a double
+    // click on the cell of the first Fields_TO_Display (the bank voucher's read-only Bill.No.)
+    // shows the list in frmSelectionList with those fields; the picked row's Fields_TO_Update go
+    // into the line, each into the column bound to that field or named Col and the field. A pick
+    // in the blank row adds the line through the lines' source first. The screen then works the
+    // line out in its CellValidated, raised with no cell (e null), as it takes a line filled from
+    // the list.
     public partial class ZalverioDataGridView
     {
         private DataGridViewColumn FieldColumn(string cField)
@@ -32,7 +31,7 @@ namespace Liabrary
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if ((keyData == Keys.F4 || keyData == Keys.Enter) && InPickListCell())
+            if (keyData == Keys.F4 && InPickListCell())
             {
                 OpenPickList();
                 return true;
@@ -43,7 +42,7 @@ namespace Liabrary
         protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
         {
             base.OnCellDoubleClick(e);
-            if (e.RowIndex >= 0 && CurrentCell != null && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex && InPickListCell())
+            if (e.RowIndex >= 0 && CurrentCell?.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex && InPickListCell())
                 OpenPickList();
         }
 
@@ -63,18 +62,17 @@ namespace Liabrary
             Focus();
             if (aPicked == null || aPicked.Count == 0)
                 return;
-            int nCol = CurrentCell.ColumnIndex;
-            if (CurrentCell.RowIndex == NewRowIndex)
+            if (InBlankRow(CurrentCell.RowIndex))
             {
                 // The blank row: the line is added through the source, and becomes current.
-                var bs = DataSource as BindingSource;
-                if (bs == null || !bs.AllowNew)
+                if (!bsSource.AllowNew)
                     return;
-                bs.AddNew();
-                CurrentCell = this[nCol, bs.Position];
+                int nCol = CurrentCell.ColumnIndex;
+                bsSource.AddNew();
+                CurrentCell = this[nCol, bsSource.Position];
             }
             DataGridViewRow row = CurrentRow;
-            foreach (string cField in Fields_TO_Update ?? new List<string>())
+            foreach (string cField in Fields_TO_Update)
             {
                 DataGridViewColumn col = FieldColumn(cField);
                 if (col != null && tbl.Columns.Contains(cField))
