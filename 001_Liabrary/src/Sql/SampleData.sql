@@ -702,6 +702,15 @@ SELECT 0, 'frmSaleInquiryMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
 
 GO
 
+-- The cash and bank vouchers' add/less setting (one discount), as their setup screen (not in this
+-- source) would have stored it: with it a voucher works its bill lines and adjusted total out.
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmBankEntry' AND CtrlName = 'grdBankDet')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmBankEntry', 'grdBankDet', '<AddLess><Row Caption="DISCOUNT" Sign="-"/></AddLess>'
+
+GO
+
 -- The print template of each screen and menu that prints (001_Liabrary/src/Reports, copied to
 -- Reports beside the program; written by the screens' F8 generators), one copy to the default
 -- printer. A screen and menu that has a print file already gets none.
