@@ -50,6 +50,8 @@ namespace Transaction
                 nSearchId = SaleChlnmst.SaleChlnId.ToInt32();
 
             }
+            // The header shows the challan again, with the number the save gave it (the print reads it).
+            bindingSource.ResetBindings(false);
 
             // This filter has no SaleChlnId condition, so it removes blank lines from every
             // challan in the current database. A line is blank when ItemId, SrNo, PCase, Box, Pcs
