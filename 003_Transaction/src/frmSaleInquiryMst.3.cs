@@ -451,6 +451,8 @@ namespace Transaction
                 // locate the new inquiry.
                 nSearchId = SaleInqmst.SaleInqId.ToInt32(); ;
             }
+            // The header shows the inquiry again, with the number the save gave it (the print reads it).
+            bindingSource.ResetBindings(false);
              
             // The print question appears only when lPrintAlert is set, and Yes is the default
             // button.
