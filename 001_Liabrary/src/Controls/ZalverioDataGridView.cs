@@ -356,6 +356,8 @@ namespace Liabrary
     // list, as on .NET.
     public class ZalverioComboCell : DataGridViewComboBoxCell
     {
+        public override System.Type EditType => typeof(ZalverioComboEditingControl);
+
         // Read-only while the item picked in it is validated (ZalverioDataGridView.OnCellValidated).
         public override bool ReadOnly
         {
@@ -400,6 +402,41 @@ namespace Liabrary
                 }
             }
             return false;
+        }
+    }
+
+    // The list of a lookup cell being edited takes the letters typed in a row as the start of
+    // an item's text, as Windows' list does (DOC picks DOCUMENTATION CHARGES); Mono's picks the
+    // next item that starts with the last letter alone (DOC picked CLEARING CHARGES). A pause of
+    // a second, or another cell's edit, starts the letters again.
+    public class ZalverioComboEditingControl : DataGridViewComboBoxEditingControl
+    {
+        private string cTyped = "";
+        private System.DateTime dLastKey;
+
+        public override void PrepareEditingControlForEdit(bool selectAll)
+        {
+            cTyped = "";
+            base.PrepareEditingControlForEdit(selectAll);
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            int nBefore = SelectedIndex;
+            base.OnKeyPress(e);
+            if (DropDownStyle != ComboBoxStyle.DropDownList || char.IsControl(e.KeyChar))
+                return;
+            cTyped = (System.DateTime.Now - dLastKey).TotalMilliseconds < 1000 ? cTyped + e.KeyChar : e.KeyChar.ToString();
+            dLastKey = System.DateTime.Now;
+            if (cTyped.Length < 2)
+                return;
+            int nFound = -1;
+            for (int i = 0; i < Items.Count && nFound < 0; i++)
+            {
+                if (GetItemText(Items[i]).StartsWith(cTyped, System.StringComparison.OrdinalIgnoreCase))
+                    nFound = i;
+            }
+            SelectedIndex = nFound >= 0 ? nFound : nBefore;
         }
     }
 
