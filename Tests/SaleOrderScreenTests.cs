@@ -294,6 +294,7 @@ namespace Tests
                 Assert.Equal(new[] { 10d, 4d }, Rows(cDet).Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Pcs"])));
 
                 Click(frm, "btnAdd");
+                Assert.Equal("16/06/2025", txtChlDt.Text); // the next challan shows the date carried over
                 Click(frm, "btnCancel");
                 ToolStrip nav = Ctl<ToolStrip>(frm, "bindingNavigator");
                 nav.Items["btnView"].Tag = " And isnull(SaleChlnMst.SaleChlnId,0) = " + nSaleChlnId;

@@ -398,6 +398,8 @@ namespace Transaction
             {
                 ((SaleChlnMst)bindingSource.Current).StationId = LastStationId;
             }
+            // The header shows what was carried over (the line's GST and the dimension read the date box).
+            bindingSource.ResetBindings(false);
 
             CallFooterTotal();
 
