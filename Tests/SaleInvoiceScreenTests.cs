@@ -414,6 +414,7 @@ namespace Tests
                 // net (1300 + 18%), the journal and the bill follow. (Add and Cancel take the
                 // screen off the invoice first.)
                 Click(frm, "btnAdd");
+                Assert.Equal("15/06/2025", Ctl<MaskedTextBox>(frm, "txtInvDt").Text); // the next invoice shows the date carried over
                 Click(frm, "btnCancel");
                 ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleMst.InvNo,0) = 1";
                 Click(frm, "btnView");

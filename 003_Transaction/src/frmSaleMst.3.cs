@@ -247,6 +247,8 @@ namespace Transaction
                 if (cboTransportId.SelectedValue != null)
                     ((SaleMst.SaleMst)bindingSource.Current).TransportId = LastTransportId;
             }
+            // The header shows what was carried over (the line's GST reads the date box).
+            bindingSource.ResetBindings(false);
             this.cboBookId.Focus();
             // The add/less grid is filled from its table before its formulas are read, and totals
             // are computed last.
