@@ -642,6 +642,7 @@ namespace Tests
 
                 // Found again by its number, the second line's rate changed to 35.
                 Click(frm, "btnAdd");
+                Assert.Equal("16/06/2025", Ctl<MaskedTextBox>(frm, "txtInvDt").Text); // the next invoice shows the date carried over
                 Click(frm, "btnCancel");
                 ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleMst.SaleId,0) = " + nSaleId;
                 Click(frm, "btnView");

@@ -503,6 +503,8 @@ namespace Transaction
                     ((SaleMst)this.bindingSource.Current).BookId = LastBookId;
                 }
             }
+            // The header shows what was carried over (the line's GST reads the date box).
+            this.bindingSource.ResetBindings(false);
 
             this.cboBookId.Focus();
 
