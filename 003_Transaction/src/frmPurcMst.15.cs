@@ -50,6 +50,7 @@ namespace Transaction
             this.Controls.Add(this.zalverioLabel5);
             this.Controls.Add(this.zalverioLabel1);
             this.Margin = new System.Windows.Forms.Padding(6, 7, 6, 7);
+            this.EntityName = "PurcMst";
             this.MinimumSize = new System.Drawing.Size(1067, 221);
             this.msgInsertNotify = false;
             this.msgUpdateAlert = false;

@@ -910,6 +910,7 @@ namespace Transaction
             this.Controls.Add(this.zalverioLabel15);
             this.Controls.Add(this.zalverioLabel18);
             this.Controls.Add(this.grpVat);
+            this.EntityName = "PurcRtnMst";
             this.Name = "frmPurcRtnMst";
             this.Text = "Purchase Return";
             this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
