@@ -702,6 +702,42 @@ SELECT 0, 'frmSaleInquiryMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
 
 GO
 
+-- The same for the purchase order, challan, invoice, return and inquiry.
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmPurcOrdMst' AND CtrlName = 'grdPurc')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmPurcOrdMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmPurcChlnMst' AND CtrlName = 'grdPurc')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmPurcChlnMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmPurcMst' AND CtrlName = 'grdPurc')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmPurcMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmPurcRtnMst' AND CtrlName = 'grdPurc')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmPurcRtnMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmPurcInquiryMst' AND CtrlName = 'grdPurc')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmPurcInquiryMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
+
+GO
+
 -- The print template of each screen and menu that prints (001_Liabrary/src/Reports, copied to
 -- Reports beside the program; written by the screens' F8 generators), one copy to the default
 -- printer. A screen and menu that has a print file already gets none.
