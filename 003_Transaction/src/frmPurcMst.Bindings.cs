@@ -59,6 +59,9 @@ namespace Transaction
             txtTAmt.DataBindings.Add(new Binding("Text", bindingSource, "TAmt", true, DataSourceUpdateMode.OnPropertyChanged));
             txtTDisc1Amt.DataBindings.Add(new Binding("Text", bindingSource, "TDisc1Amt", true, DataSourceUpdateMode.OnPropertyChanged));
             txtTDiscAmt.DataBindings.Add(new Binding("Text", bindingSource, "TDiscAmt", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtTSGstAmt.DataBindings.Add(new Binding("Text", bindingSource, "TSGstAmt", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtTCGstAmt.DataBindings.Add(new Binding("Text", bindingSource, "TCGstAmt", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtTIGstAmt.DataBindings.Add(new Binding("Text", bindingSource, "TIGstAmt", true, DataSourceUpdateMode.OnPropertyChanged));
             txteBillDt.DataBindings.Add(new Binding("Text", bindingSource, "eBillDt", true, DataSourceUpdateMode.OnPropertyChanged, "", "dd/MM/yyyy"));
             txtIsRcm.DataBindings.Add(new Binding("Text", bindingSource, "IsRcm", true, DataSourceUpdateMode.OnPropertyChanged));
             txtRndOff.DataBindings.Add(new Binding("Text", bindingSource, "RndOff", true, DataSourceUpdateMode.OnPropertyChanged));
