@@ -238,9 +238,13 @@ namespace Tests
 
                 // The order found again is changed: a line's pieces and the remarks are saved.
                 Click(frm, "btnEdit");
+                // The first line's item cell entered and left as it was keeps its item.
+                grd.CurrentCell = grd["ColItemId", 0];
+                grd.BeginEdit(true);
                 GridType(grd, 1, "ColPcs", 6);
                 Ctl<TextBox>(frm, "txtRemarks").Text = "URGENT";
                 Click(frm, "btnSave");
+                Assert.Equal(new[] { nItem1, nItem2 }, Rows("Select ItemId from " + cDb + "PurcOrdDet where PurcOrdId = " + nOrdId + " order by SrNo").AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"])));
                 Assert.Equal("URGENT", Extension.Tostring(BaseClass.ExecScalar("Select Remarks from " + cDb + "PurcOrdMst where PurcOrdId = " + nOrdId)).Trim());
                 Assert.Equal(new[] { 10d, 6d }, Rows("Select Pcs from " + cDb + "PurcOrdDet where PurcOrdId = " + nOrdId + " order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
 

@@ -363,6 +363,20 @@ namespace Liabrary
             set => base.ReadOnly = value;
         }
 
+        // The edit begins on the item the cell holds, as on .NET; Mono's list kept the item of the
+        // last edit (or the first one), which leaving the cell then wrote into this line.
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            if (DataGridView?.EditingControl is ComboBox cbo)
+            {
+                int nIndex = cbo.FindStringExact(Extension.Tostring(initialFormattedValue));
+                cbo.SelectedIndex = nIndex;
+                if (nIndex == -1 && cbo.SelectedIndex != -1)
+                    cbo.SelectedIndex = -1;
+            }
+        }
+
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
             if (formattedValue is string && FindInList(formattedValue, true, out object oValue))
