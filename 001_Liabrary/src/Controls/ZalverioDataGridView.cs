@@ -68,6 +68,7 @@ namespace Liabrary
             try
             {
                 bsSource.AddNew();
+                oUntouchedLine = bsSource.Current;
             }
             finally
             {
@@ -106,6 +107,23 @@ namespace Liabrary
         {
             if (!InBlankRow(e.RowIndex))
                 base.OnRowLeave(e);
+            if (oUntouchedLine != null && IsHandleCreated)
+                BeginInvoke((MethodInvoker)DropUntouchedLine);
+        }
+
+        // A line added by an edit begun in the blank row (F2, F4, a click) is dropped again when
+        // another row is made current with nothing typed or picked into it, as .NET drops its new
+        // row left untouched.
+        private object oUntouchedLine;
+
+        private void DropUntouchedLine()
+        {
+            object oLine = oUntouchedLine;
+            if (oLine == null || bsSource == null || CurrentRow?.DataBoundItem == oLine)
+                return;
+            oUntouchedLine = null;
+            if (bsSource.Contains(oLine))
+                bsSource.Remove(oLine);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -183,6 +201,8 @@ namespace Liabrary
                 return;
             }
             object oValue = cell.ParseFormattedValue(cell.EditedFormattedValue, cell.InheritedStyle, null, null);
+            if (Extension.Tostring(oValue) != Extension.Tostring(cell.Value))
+                oUntouchedLine = null;
             bool lPicked = cell.OwningColumn is ZalverioComboColumn && Extension.Tostring(oValue) != Extension.Tostring(cell.Value);
             cell.Value = oValue;
             if (!lPicked)
