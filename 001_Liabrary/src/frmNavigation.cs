@@ -139,6 +139,9 @@ namespace Liabrary
                 SetMode(0);
             }
             base.OnLoad(e);
+            // The screens' Load handlers name their NavigationField: the record buttons follow it.
+            if (!DesignMode)
+                SetButtons();
         }
 
         // Takes the screen's entry controls (all but the toolbar, inside group boxes, panels and
