@@ -389,6 +389,7 @@ namespace Transaction
             if (this.LastDate.Year > 1911)
             {
                 ((Models.PurcChlnMst.PurcChlnMst)bindingSource.Current).SerialDt = LastDate;
+                this.txtSerialDt.Text = LastDate.ToString("dd/MM/yyyy");
             }
 
             if (LastBookId > 0)

@@ -135,6 +135,7 @@ namespace Transaction
             if (LastDate.Year > 1911)
             {
                 ((PurcMst)bindingSource.Current).SerialDt = LastDate;
+                this.txtSerialDt.Text = LastDate.ToString("dd/MM/yyyy");
             }
 
             if (LastBookId > 0)
