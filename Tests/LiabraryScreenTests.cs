@@ -78,6 +78,10 @@ namespace Tests
                         new frmUpdateTables("C").UpdateTables();
                     }
                     nTestCompId = Extension.ToInt32(BaseClass.ExecScalar("Select CompId from " + ComDb + ".dbo.CompMst where CompName = 'LIAB TEST CO'"));
+                    // The cash and bank vouchers' add/less setting (one discount), as their setup
+                    // saves it: with it the voucher works its bill lines out.
+                    BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmBankEntry'");
+                    BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmBankEntry','grdBankDet','<AddLess><Row Caption=\"DISCOUNT\" Sign=\"-\"/></AddLess>')");
                     lCompanyReady = true;
                 }
                 GlobalVars.gnCompId = nTestCompId;
@@ -123,6 +127,41 @@ namespace Tests
             var sw = Stopwatch.StartNew();
             while (!cond() && sw.ElapsedMilliseconds < 20000)
                 Pump(50);
+        }
+
+        // A key pressed in ctl as Windows Forms takes it: as a command key, else as a dialog key,
+        // else in its KeyDown.
+        static void Press(Control ctl, Keys key)
+        {
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            if (!(bool)typeof(Control).GetMethod("ProcessCmdKey", flags).Invoke(ctl, new object[] { new Message(), key })
+                && !(bool)typeof(Control).GetMethod("ProcessDialogKey", flags).Invoke(ctl, new object[] { key }))
+                typeof(Control).GetMethod("OnKeyDown", flags).Invoke(ctl, new object[] { new KeyEventArgs(key) });
+            Pump();
+        }
+
+        // A cash or bank voucher entered as a user does: Add, book, account, date, cheque and
+        // amount, Adj.Bill Y, then for each amount a line in the grid's blank row (F4 on its bill
+        // cell lists the account's open bills, the first is picked, the amount typed); saved.
+        static void EnterVoucher(Form frm, int nBook, int nParty, string cAmount, params double[] aLines)
+        {
+            Click(frm, "btnAdd");
+            Pick(frm, "cboBookId", nBook);
+            Pick(frm, "cboAccId", nParty);
+            Type(frm, "txtDate", "30/03/2026");
+            Type(frm, "txtChqNo", "778899");
+            Type(frm, "txtChqDate", "30/03/2026");
+            Type(frm, "txtAmount", cAmount);
+            Type(frm, "txtAdjBill", "Y");
+            var grd = Ctl<DataGridView>(frm, "grdBankDet");
+            foreach (double nAmount in aLines)
+            {
+                int nRow = grd.NewRowIndex;
+                grd.CurrentCell = grd["ColBillNo", nRow];
+                Press(grd, Keys.F4);
+                GridType(grd, nRow, "ColAdjAmt", nAmount);
+            }
+            Click(frm, "btnSave");
         }
 
         // The main window as Program.Main opens it; closing it asks nothing (Tag "Y").
@@ -380,69 +419,72 @@ namespace Tests
             answering.Stop();
         }
 
-        // grdBankDet has no bill list yet (ZalverioDataGridView); the lines are put as that list
-        // would.
         /// <summary>
-        /// Bank payment (BVP) adjusting two purchase bills: with no amount typed, leaving the amount
-        /// box makes the voucher amount the adjusted total and shows it, adjusted and unadjusted
-        /// in the header; the lines keep their bills, the voucher lists the bill numbers, and the
-        /// journal row carries them.
+        /// Bank receipts (BVR) against a customer's two sale bills, in one opening: the first takes
+        /// one bill whole and part of the other, the second is offered only what is left open.
+        /// Save writes the lines and the bills' received amounts (their balances drop); the
+        /// receipt opened again shows its bill, and Delete gives its amount back.
         /// </summary>
         [Fact]
-        public void BankPaymentAdjustsTwoBills()
+        public void BankReceiptAdjustsTwoSaleBills()
+        {
+            OpenTestCompany();
+            int nBank = NewAccount("LIAB BANK RCPT", "BANK");
+            int nParty = NewAccount("LIAB BILL CUSTOMER", "CUSTOMER");
+            BaseClass.AddToAdjBillMst(9001, "SALE", "SALE", "RCPT", 1, "", new DateTime(2025, 6, 10), nParty, 0, 4725, "", "", "", "S-1", "frmSaleMst");
+            BaseClass.AddToAdjBillMst(9002, "SALE", "SALE", "RCPT", 2, "", new DateTime(2025, 6, 12), nParty, 0, 5040, "", "", "", "S-2", "frmSaleMst");
+            double[] Bills(string cCol) => Rows("Select " + cCol + " from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where DrAcId = " + nParty + " order by BillNoChr")
+                .Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r[0])).ToArray();
+            Timer answering = ScreenTestHelpers.StartAnswering(Messages, Answer, () => 1);
+            using (Form mdi = OpenMdi())
+            {
+                var frm = OpenFromMenu<frmBankEntry>(mdi, "mnuBankReceive");
+                EnterVoucher(frm, nBank, nParty, "7000", 4725, 2275);
+                Assert.Equal(new[] { 4725d, 2275d }, Bills("RecAmt"));
+                Assert.Equal(new[] { 0d, 2765d }, Bills("BalAmt"));
+                EnterVoucher(frm, nBank, nParty, "2765", 2765);
+                Assert.Equal(new[] { 0d, 0d }, Bills("BalAmt"));
+                DataTable lines = Rows("Select BankMst.AdjAmt,AdjBillMst.BillNoChr,BankDet.AdjAmt from " + GlobalVars.gCurDatabase + ".dbo.BankDet " +
+                    "join " + GlobalVars.gCurDatabase + ".dbo.BankMst on BankMst.BankId = BankDet.BankId join " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst on AdjBillMst.AdjBillId = BankDet.AdjBillId " +
+                    "where BankMst.Mode = 'BVR' and BankMst.AccId = " + nParty + " order by BankDet.BankDetId");
+                Assert.Equal(new[] { "7000 S-1 4725", "7000 S-2 2275", "2765 S-2 2765" },
+                    lines.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r[0]) + " " + r[1] + " " + Extension.ToDouble(r[2])));
+
+                // Opened again (on its last receipt), the receipt shows its line's bill.
+                frm.Close();
+                frm = OpenFromMenu<frmBankEntry>(mdi, "mnuBankReceive");
+                Assert.Equal("S-2", Ctl<DataGridView>(frm, "grdBankDet")["ColBillNo", 0].Value);
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(new[] { 0d, 2765d }, Bills("BalAmt"));
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Bank payment (BVP) against a supplier's purchase bill picked in the grid (the list
+        /// offers the bills to be paid), no amount typed: the voucher's amount is the adjusted
+        /// total, the bill is paid off, and the voucher and its journal row name the bill.
+        /// </summary>
+        [Fact]
+        public void BankPaymentAdjustsPurchaseBill()
         {
             OpenTestCompany();
             int nBank = NewAccount("LIAB BANK PAY", "BANK");
             int nParty = NewAccount("LIAB BILL SUPPLIER", "SUPPLIER");
-            BaseClass.ExecuteSQL("Insert into " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst (Entry,Code,BillNoChr,Date,Amount,CrAcId) Values " +
-                "('PURC','PURC','P-11','20250610',400," + nParty + "),('PURC','PURC','P-12','20250612',300," + nParty + ")");
-            DataTable bills = Rows("Select AdjBillId from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where CrAcId = " + nParty + " order by BillNoChr");
-            Timer answering = StartAnswering();
+            BaseClass.AddToAdjBillMst(9101, "PURC", "PURC", "PMNT", 11, "", new DateTime(2025, 6, 10), 0, nParty, 400, "", "", "", "P-11", "frmPurcMst");
+            Timer answering = ScreenTestHelpers.StartAnswering(Messages, Answer, () => 1);
             using (Form mdi = OpenMdi())
             {
                 var frm = OpenFromMenu<frmBankEntry>(mdi, "mnuBankPayment");
-                Click(frm, "btnAdd");
-                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBank;
-                Leave(Ctl<ComboBox>(frm, "cboBookId"));
-                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
-                Leave(Ctl<ComboBox>(frm, "cboAccId"));
-                Ctl<MaskedTextBox>(frm, "txtDate").Text = "25/06/2025";
-                Leave(Ctl<MaskedTextBox>(frm, "txtDate"));
-                Ctl<TextBox>(frm, "txtChqNo").Text = "654321";
-                Leave(Ctl<TextBox>(frm, "txtChqNo"));
-                Ctl<MaskedTextBox>(frm, "txtChqDate").Text = "25/06/2025";
-                Leave(Ctl<MaskedTextBox>(frm, "txtChqDate"));
-                // The bills as the grid's bill list puts them on its lines.
-                var bsDet = (BindingSource)typeof(frmBankEntry).GetField("bindingSourceDet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-                var voucher = (Liabrary.Models.BankMst.BankMst)((BindingSource)bsDet.DataSource).Current;
-                foreach (DataRow bill in bills.Rows)
-                {
-                    voucher.BankDet.Add(new Liabrary.Models.BankMst.BankDet { Entry = "Purc", AdjBillId = Extension.ToInt32(bill["AdjBillId"]), AdjAmt = bills.Rows.IndexOf(bill) == 0 ? 400 : 300 });
-                }
-                // Mono's DataGridView fails (MoveCurrentCell, y out of range) when its bound list
-                // changes while it shows the new-row line.
-                Ctl<DataGridView>(frm, "grdBankDet").AllowUserToAddRows = false;
-                bsDet.ResetBindings(false);
-                Pump();
-                Leave(Ctl<TextBox>(frm, "txtAmount"));
-                Assert.Equal(700d, Extension.ToDouble(Ctl<TextBox>(frm, "txtAmount").Text));
-                Assert.Equal(700d, Extension.ToDouble(Ctl<TextBox>(frm, "txtAdjAmt").Text));
-                Assert.Equal(0d, Extension.ToDouble(Ctl<TextBox>(frm, "txtUnAdjAmt").Text));
-                Click(frm, "btnSave");
-
-                DataTable bank = Rows("Select BankId,AdjBills from " + GlobalVars.gCurDatabase + ".dbo.BankMst where Mode = 'BVP' and AccId = " + nParty);
-                Assert.Equal(1, bank.Rows.Count);
-                Assert.Equal("P-11, P-12", Extension.Tostring(bank.Rows[0]["AdjBills"]));
-                int nBankId = Extension.ToInt32(bank.Rows[0]["BankId"]);
-                DataTable lines = Rows("Select AdjBillId,AdjAmt from " + GlobalVars.gCurDatabase + ".dbo.BankDet where BankId = " + nBankId + " order by AdjBillId");
-                Assert.Equal(2, lines.Rows.Count);
-                Assert.Equal(400d, Extension.ToDouble(lines.Rows[0]["AdjAmt"]));
-                DataTable journal = Rows("Select DrAcId,CrAcId,Amount,BillNoChr,Narration from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'BVP' and RecordId = " + nBankId);
-                Assert.Equal(1, journal.Rows.Count);
-                Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
-                Assert.Equal(nBank, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
-                Assert.Equal("P-11, P-12", Extension.Tostring(journal.Rows[0]["BillNoChr"]));
-                Assert.EndsWith("B.No:P-11, P-12", Extension.Tostring(journal.Rows[0]["Narration"]));
+                EnterVoucher(frm, nBank, nParty, "", 400);
+                DataRow bank = Rows("Select BankId,Amount,UnAdjAmt,AdjBills from " + GlobalVars.gCurDatabase + ".dbo.BankMst where Mode = 'BVP' and AccId = " + nParty).Rows.Cast<DataRow>().Single();
+                Assert.Equal(400d, Extension.ToDouble(bank["Amount"]));
+                Assert.Equal(0d, Extension.ToDouble(bank["UnAdjAmt"]));
+                Assert.Equal("P-11", Extension.Tostring(bank["AdjBills"]));
+                Assert.Equal(0d, Extension.ToDouble(BaseClass.ExecScalar("Select BalAmt from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where CrAcId = " + nParty)));
+                Assert.EndsWith("B.No:P-11", Extension.Tostring(BaseClass.ExecScalar("Select Narration from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'BVP' and RecordId = " + bank["BankId"])));
                 frm.Close();
             }
             answering.Stop();

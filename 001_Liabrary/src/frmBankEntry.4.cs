@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Liabrary.Models.BankMst;
@@ -162,9 +163,20 @@ namespace Liabrary
                 Bankmst = new BankMst();
             }
 
+            // The grid lets go of the lines first (bound again below), or Mono's grid, rebuilt for
+            // the lines of the voucher bound next, moves to the line position left from these and
+            // its CurrencyManager throws "list position" (the screen kept the old voucher).
+            grdBankDet.DataSource = null;
             bindingSource.Position = -1;
             bindingSource.DataSource = Bankmst;
             bindingNavigator.BindingSource = bindingSource;
+            grdBankDet.DataSource = bindingSourceDet;
+            // The lines' rows are filled with their bills as .NET's grid raises RowsAdded for the
+            // rows it binds (Mono's raises none for a bound grid).
+            if (grdBankDet.Rows.Count > 0)
+            {
+                grdBankDet_RowsAdded(grdBankDet, new DataGridViewRowsAddedEventArgs(0, grdBankDet.Rows.Count));
+            }
         }
 
         /// <summary>
@@ -192,7 +204,8 @@ namespace Liabrary
         /// <summary>
         /// The five add/less columns of the grid carry their setting in Tag as [caption, percent,
         /// sign, account id, formula], from the screen's add/less rows for grdBankDet (the user's
-        /// settings, BaseClass.SetAddLessGridFromXML). A column without a setting stays hidden.
+        /// settings, BaseClass.SetAddLessGridFromXML). A column without a setting stays hidden; with
+        /// no settings at all the columns have none (the grid asks for them).
         /// </summary>
         private void SetAddLessColumns(bool lView)
         {
@@ -213,8 +226,14 @@ namespace Liabrary
                     sLine = new string[] { Extension.Tostring(row.Cells["ColCaption"].Value), Extension.Tostring(row.Cells["ColPerc"].Value), Extension.Tostring(row.Cells["ColSign"].Value), Extension.Tostring(row.Cells["ColAccId"].Value), Extension.Tostring(row.Cells["ColFormula"].Value) };
                     colAmt.HeaderText = sLine[0];
                 }
+                else if (grdSetting.Rows.Count > 0)
+                {
+                    // grdBankDet_CellValidated reads all five settings once there are any: a
+                    // field past the saved ones adds and takes nothing.
+                    sLine = new string[] { "", "", "", "", "" };
+                }
                 colAmt.Tag = sLine;
-                colAmt.Visible = colPerc.Visible = sLine != null;
+                colAmt.Visible = colPerc.Visible = I <= grdSetting.Rows.Count;
                 colAmt.ReadOnly = colPerc.ReadOnly = lView;
             }
         }
@@ -239,6 +258,63 @@ namespace Liabrary
             {
                 double lAmt = Math.Round(Extension.ToDouble(row.Cells[ColAdjAmt.Name].Value) * lPerc / 100, 2, MidpointRounding.AwayFromZero);
                 row.Cells["ColFld" + nFld.ToString() + "Amount"].Value = lAmt;
+            }
+        }
+
+        /// <summary>
+        /// The outstanding bills of the voucher's account that grdBankDet's pick list offers (its
+        /// Method_For_List): on a "Purc" line the bills to be paid (PMNT, purchases), on a "Sale"
+        /// line those to be received (RCPT, sales); a line without entry takes the voucher's kind,
+        /// as grdBankDet_CellEnter does. Bills already on the voucher's lines are left out.
+        /// </summary>
+        private DataTable GetAdjBillList()
+        {
+            string cLineEntry = Extension.Tostring(grdBankDet.CurrentRow?.Cells[ColEntry.Name].Value).Trim();
+            if (cLineEntry == "")
+            {
+                cLineEntry = (cMode == "CVP" || cMode == "BVP") ? "Purc" : "Sale";
+            }
+            string strSql = "Select AdjBillMst.AdjBillId, isnull(AdjBillMst.BillNoChr,'') BillNo, convert(varchar(10),AdjBillMst.Date,103) BillDate, " +
+                            "isnull(AdjBillMst.Amount,0) BillAmt, isnull(AdjBillMst.Amount,0) - (isnull(AdjBillMst.PrevReturnAmt,0) + isnull(AdjBillMst.ReturnAmt,0) + isnull(AdjBillMst.PrevRecAmt,0) + isnull(AdjBillMst.RecAmt,0)) NetOsAmt, " +
+                            "isnull(AccMst.AccName,'') AccName, AccMst.AccId " +
+                            "From " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst " +
+                            "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = (case when AdjBillMst.Mode = 'PMNT' then AdjBillMst.CrAcId else AdjBillMst.DrAcId end) " +
+                            "Where isnull(AdjBillMst.Mode,'') = @Mode And AccMst.AccId = @AccId " +
+                            "And isnull(AdjBillMst.Amount,0) - (isnull(AdjBillMst.PrevReturnAmt,0) + isnull(AdjBillMst.ReturnAmt,0) + isnull(AdjBillMst.PrevRecAmt,0) + isnull(AdjBillMst.RecAmt,0)) > 0 " +
+                            "Order By AdjBillMst.Date, AdjBillMst.AdjBillId";
+            DataTable tbl = BaseClass.FillTable(strSql, new SqlParameter("@Mode", cLineEntry.ToUpper() == "PURC" ? "PMNT" : "RCPT"), new SqlParameter("@AccId", Extension.ToInt32(cboAccId.SelectedValue)));
+            foreach (DataGridViewRow row in grdBankDet.Rows)
+            {
+                foreach (DataRow dr in tbl.Select("AdjBillId = " + Extension.ToInt32(row.Cells[ColAdjBillId.Name].Value)))
+                {
+                    tbl.Rows.Remove(dr);
+                }
+            }
+            return tbl;
+        }
+
+        /// <summary>
+        /// The bills adjusted by the saved lines of voucher nBankId.
+        /// </summary>
+        private List<int> VoucherBills(int nBankId)
+        {
+            DataTable tbl = BaseClass.FillTable("Select distinct AdjBillId From " + GlobalVars.gCurDatabase + ".dbo.BankDet Where BankId = @BankId And isnull(AdjBillId,0) > 0",
+                new SqlParameter("@BankId", nBankId));
+            return tbl.Rows.Cast<DataRow>().Select(r => Extension.ToInt32(r["AdjBillId"])).ToList();
+        }
+
+        /// <summary>
+        /// Each bill's received (or paid) amount is what the vouchers' lines adjust against it,
+        /// and its balance follows, as AddToAdjBillMst works it out.
+        /// </summary>
+        private void UpdateAdjBills(IEnumerable<int> aAdjBillIds)
+        {
+            foreach (int nAdjBillId in aAdjBillIds.Distinct())
+            {
+                BaseClass.ExecuteNonQuery("Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set RecAmt = (Select isnull(sum(BankDet.AdjAmt),0) From " + GlobalVars.gCurDatabase + ".dbo.BankDet " +
+                    "Where BankDet.AdjBillId = @AdjBillId And isnull(BankDet.BankId,0) > 0) Where AdjBillId = @AdjBillId; " +
+                    "Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set BalAmt = isnull(Amount,0) - (isnull(PrevRecAmt,0) + isnull(RecAmt,0) + isnull(PrevReturnAmt,0) + isnull(ReturnAmt,0)) Where AdjBillId = @AdjBillId",
+                    new SqlParameter("@AdjBillId", nAdjBillId));
             }
         }
 
@@ -315,14 +391,17 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// Removes the voucher, its lines and its journal rows, then shows the last voucher left.
+        /// Removes the voucher, its lines and its journal rows, gives its bills back what it
+        /// adjusted, then shows the last voucher left.
         /// </summary>
         private async void frmBankEntry_DeleteAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
 
             int nBankId = Extension.ToInt32(Bankmst.BankId);
+            var aAdjBills = VoucherBills(nBankId);
             await Task.Run(() => { BankmstService.Delete(nBankId); });
+            UpdateAdjBills(aAdjBills);
             FillViewTable();
             nSearchId = 0;
             await FilterBankMst();
@@ -346,6 +425,24 @@ namespace Liabrary
 
         private void cboAccId_Validating(object sender, CancelEventArgs e)
         {
+            ChooseTypedItem(cboAccId);
+        }
+
+        /// <summary>
+        /// The item whose name a lookup shows is chosen when the box is left: Mono's combo
+        /// completes a typed name (SuggestAppend) but chooses its item only after the box's
+        /// Validating and Validated, so the voucher kept no account; .NET's has it chosen by then.
+        /// </summary>
+        private static void ChooseTypedItem(ComboBox cbo)
+        {
+            if (cbo.SelectedIndex == -1 && cbo.Text.Trim() != "")
+            {
+                int nIndex = cbo.FindStringExact(cbo.Text);
+                if (nIndex >= 0)
+                {
+                    cbo.SelectedIndex = nIndex;
+                }
+            }
         }
 
         private void cboAccId_Validated(object sender, EventArgs e)
@@ -414,6 +511,7 @@ namespace Liabrary
 
         private void cboBookId_Validating(object sender, CancelEventArgs e)
         {
+            ChooseTypedItem(cboBookId);
         }
 
         /// <summary>
