@@ -68,6 +68,7 @@ namespace Liabrary
             try
             {
                 bsSource.AddNew();
+                oUntouchedLine = bsSource.Current;
             }
             finally
             {
@@ -106,6 +107,23 @@ namespace Liabrary
         {
             if (!InBlankRow(e.RowIndex))
                 base.OnRowLeave(e);
+            if (oUntouchedLine != null && IsHandleCreated)
+                BeginInvoke((MethodInvoker)DropUntouchedLine);
+        }
+
+        // A line added by an edit begun in the blank row (F2, F4, a click) is dropped again when
+        // another row is made current with nothing typed or picked into it, as .NET drops its new
+        // row left untouched.
+        private object oUntouchedLine;
+
+        private void DropUntouchedLine()
+        {
+            object oLine = oUntouchedLine;
+            if (oLine == null || bsSource == null || CurrentRow?.DataBoundItem == oLine)
+                return;
+            oUntouchedLine = null;
+            if (bsSource.Contains(oLine))
+                bsSource.Remove(oLine);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -193,6 +211,8 @@ namespace Liabrary
                 return;
             }
             object oValue = cell.ParseFormattedValue(cell.EditedFormattedValue, cell.InheritedStyle, null, null);
+            if (Extension.Tostring(oValue) != Extension.Tostring(cell.Value))
+                oUntouchedLine = null;
             bool lPicked = cell.OwningColumn is ZalverioComboColumn && Extension.Tostring(oValue) != Extension.Tostring(cell.Value);
             cell.Value = oValue;
             if (!lPicked)
@@ -373,6 +393,20 @@ namespace Liabrary
         {
             get => base.ReadOnly || (DataGridView is ZalverioDataGridView grd && grd.oPickedCell == this);
             set => base.ReadOnly = value;
+        }
+
+        // The edit begins on the item the cell holds, as on .NET; Mono's list kept the item of the
+        // last edit (or the first one), which leaving the cell then wrote into this line.
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            if (DataGridView?.EditingControl is ComboBox cbo)
+            {
+                int nIndex = cbo.FindStringExact(Extension.Tostring(initialFormattedValue));
+                cbo.SelectedIndex = nIndex;
+                if (nIndex == -1 && cbo.SelectedIndex != -1)
+                    cbo.SelectedIndex = -1;
+            }
         }
 
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)

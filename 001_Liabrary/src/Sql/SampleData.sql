@@ -702,6 +702,42 @@ SELECT 0, 'frmSaleInquiryMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
 
 GO
 
+-- The same for the purchase order, challan, invoice, return and inquiry.
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmPurcOrdMst' AND CtrlName = 'grdPurc')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmPurcOrdMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmPurcChlnMst' AND CtrlName = 'grdPurc')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmPurcChlnMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmPurcMst' AND CtrlName = 'grdPurc')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmPurcMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmPurcRtnMst' AND CtrlName = 'grdPurc')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmPurcRtnMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
+
+GO
+
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmPurcInquiryMst' AND CtrlName = 'grdPurc')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmPurcInquiryMst', 'grdPurc', '<Grid DefRateAppName="ColPcs"/>'
+
+GO
+
 -- The cash and bank vouchers' add/less setting (one discount), as their setup screen (not in this
 -- source) would have stored it: with it a voucher works its bill lines and adjusted total out.
 IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
