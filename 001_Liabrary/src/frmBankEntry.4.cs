@@ -425,24 +425,6 @@ namespace Liabrary
 
         private void cboAccId_Validating(object sender, CancelEventArgs e)
         {
-            ChooseTypedItem(cboAccId);
-        }
-
-        /// <summary>
-        /// The item whose name a lookup shows is chosen when the box is left: Mono's combo
-        /// completes a typed name (SuggestAppend) but chooses its item only after the box's
-        /// Validating and Validated, so the voucher kept no account; .NET's has it chosen by then.
-        /// </summary>
-        private static void ChooseTypedItem(ComboBox cbo)
-        {
-            if (cbo.SelectedIndex == -1 && cbo.Text.Trim() != "")
-            {
-                int nIndex = cbo.FindStringExact(cbo.Text);
-                if (nIndex >= 0)
-                {
-                    cbo.SelectedIndex = nIndex;
-                }
-            }
         }
 
         private void cboAccId_Validated(object sender, EventArgs e)
@@ -511,7 +493,6 @@ namespace Liabrary
 
         private void cboBookId_Validating(object sender, CancelEventArgs e)
         {
-            ChooseTypedItem(cboBookId);
         }
 
         /// <summary>
