@@ -82,7 +82,11 @@ namespace Tests
                     Assert.Equal(1534d, Extension.ToDouble(BaseClass.ExecScalar("Select NetAmt from " + Db + ".dbo.IssueMst where IssueId = " + nIssueId)));
                     frm.Close();
 
+                    Insert("PurcDet", "PurcId,ItemId,Pcs", "0," + nItem + ",5");
+                    Insert("PurcDet", "PurcId,ItemId,Pcs", "0," + nItem + ",7");
                     frm = OpenFromMenu(mdi, "Transaction.frmBranchRec", "RCVD", "mnuBranchRec");
+                    Assert.Single(((DataTable)((DataGridViewComboBoxColumn)Ctl<DataGridView>(frm, "grdPurc").Columns["ColItemId"]).DataSource).Select("ItemId = " + nItem));
+                    BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.PurcDet where PurcId = 0");
                     Click(frm, "btnAdd");
                     Type(frm, "cboBookId", "");
                     Assert.Contains(Messages, m => m.Contains("Sales Book should not be blank"));
