@@ -251,6 +251,8 @@ namespace Transaction
                             ((Models.SaleMst.SaleMst)bindingSource.Current).RefName = dr["RefName"].Tostring().Trim();
                             ((Models.SaleMst.SaleMst)bindingSource.Current).CurrencyAmt = dr["CurrencyAmt"].ToDouble();
                             ((Models.SaleMst.SaleMst)bindingSource.Current).TVatAmt = dr["NetAmt"].ToDouble();
+                            // The boxes show what was written into the record (Job Date, Goods, INR Amt ...).
+                            bindingSource.ResetBindings(false);
                             // The grid is refilled before the three handlers are called directly
                             // with null sender and arguments, so they run against the newly picked
                             // job's rows and the AccId just set.
