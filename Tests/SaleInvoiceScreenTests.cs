@@ -429,6 +429,7 @@ namespace Tests
                 lines = Rows("Select Pcs,Amt from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId + " order by SrNo, SaleDetId");
                 Assert.Equal(new[] { 10d, 6d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])).ToArray());
                 Assert.Equal(new[] { 1000d, 300d }, lines.AsEnumerable().Select(r => Extension.ToDouble(r["Amt"])).ToArray());
+                Assert.Equal("Credit", Ctl<ComboBox>(frm, "cboMode").Text); // the mode it holds, not the status
                 Assert.Equal(1534d, Extension.ToDouble(Scalar("Select NetAmt from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = " + nSaleId)));
                 journal = Rows("Select Amount from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'SALE' and RecordId = " + nSaleId + " and DrAcId = " + nParty);
                 Assert.Equal(1, journal.Rows.Count);

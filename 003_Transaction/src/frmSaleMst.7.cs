@@ -60,9 +60,8 @@ namespace Transaction
                 nSearchId = Salemst.SaleId.ToInt32();
             }
 
-            // This runs after Edit has been called. Mode set to "P" here is read again by the CASH
-            // test below, so this invoice posts to its own party account and not to the cash
-            // account.
+            // This runs after Edit has been called. A credit invoice's status is P (pending), as
+            // the mode box sets it on Add.
             if ((Salemst != null) && (nAddEditMode == 2))
             {
                 if ((txtFinalAmt.Text.ToDouble()) > 0)
@@ -70,7 +69,7 @@ namespace Transaction
                     if (cboMode.Text.Trim().ToString() == "Credit")
                     {
                         cboStatus.SelectedIndex = 0;
-                        ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).Mode = "P";
+                        ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).Status = "P";
                     }
                 }
             }
