@@ -475,6 +475,8 @@ namespace Tests
                 Click(frm, "btnAdd");
                 Type(frm, "txtSerialNo", "1");
                 Assert.Contains(Messages, m => m.Contains("Same Serial No alreay exists"));
+                Ctl<ComboBox>(frm, "cboItemGrpId").SelectedIndex = -1;
+                Pick(frm, "cboItemId", nItem);
                 Click(frm, "btnCancel");
                 Assert.Equal(1, Rows("Select ProdId from " + Db + ".dbo.ProdMst").Rows.Count);
                 nPickRows = 1;
@@ -484,6 +486,7 @@ namespace Tests
                 TypeCell(grd, "ColQty", 1, 20d);
                 TypeCell(grd, "ColScreenId", 1, nScreen);
                 Click(frm, "btnSave");
+                Assert.Equal(nProduct, Extension.ToInt32(Rows("Select ItemId from " + Db + ".dbo.ProdMst").Rows[0]["ItemId"]));
                 Assert.Equal(new[] { nItem + ":10", nItem2 + ":20" }, Rows(cLines).AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"]) + ":" + Extension.ToDouble(r["Qty"])).ToArray());
 
                 string cPrinter = SetPrintTemplate("frmProdMst", "mnuProdMst", "ProdId", "SerialNo", "Product", "TotQty");

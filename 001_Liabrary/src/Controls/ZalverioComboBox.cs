@@ -11,7 +11,21 @@ namespace Liabrary
         // nullable field; Mono's gives DBNull, which no int? field takes, and throws.
         public ZalverioComboBox()
         {
-            DataBindings.CollectionChanged += (s, e) => { foreach (Binding b in DataBindings) b.DataSourceNullValue = null; };
+            DataBindings.CollectionChanged += (s, e) => { foreach (Binding b in DataBindings) { b.DataSourceNullValue = null; b.Parse -= KeepUnlisted; b.Parse += KeepUnlisted; } };
+        }
+
+        // A document whose value the list does not hold (an item of another group) keeps it when
+        // shown, as on .NET; Mono's binding wrote the combo's -1 back into it as null.
+        void KeepUnlisted(object sender, ConvertEventArgs e)
+        {
+            object oCurrent = SelectedIndex == -1 ? ((Binding)sender).BindingManagerBase?.Current : null;
+            object oValue = oCurrent == null ? null : TypeDescriptor.GetProperties(oCurrent)[((Binding)sender).BindingMemberInfo.BindingField]?.GetValue(oCurrent);
+            if (oValue == null || oValue == System.DBNull.Value)
+                return;
+            foreach (object oItem in Items)
+                if (System.Convert.ToString(FilterItemOnProperty(oItem, ValueMember)) == System.Convert.ToString(oValue))
+                    return;
+            e.Value = oValue;
         }
         public ZalverioComboBox(IContainer container) : this() { container?.Add(this); }
 
