@@ -351,6 +351,8 @@ namespace Tests
                 SaveRefused(frm, Ctl<MaskedTextBox>(frm, "txtChlDt"), "17/06/2024", "Date must be in financial year");
                 Assert.Equal(0, Rows("Select PurcChlnId from " + cDb + "PurcChlnMst where AccId = " + nSupplier).Rows.Count);
                 Ctl<MaskedTextBox>(frm, "txtChlDt").Text = "17/06/2025";
+                // A letter typed into the number box is not written (it threw under Mono).
+                Ctl<TextBox>(frm, "txtChlNo").Text = "5C";
                 Ctl<TextBox>(frm, "txtChlNo").Text = "501";
                 var grd = Ctl<DataGridView>(frm, "grdPurc");
                 Line(grd, 0, nItem1, 10, 10);

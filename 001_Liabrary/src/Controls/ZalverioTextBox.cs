@@ -10,7 +10,13 @@ namespace Liabrary
     // left ("N2" shows 1234.5 as 1234.50; no group separators, so the text reads back).
     public class ZalverioTextBox : TextBox
     {
-        public ZalverioTextBox() { }
+        // The screens bind with formatting on, so that text its field cannot take (letters in a
+        // number) is not written into the document, as on .NET; Mono's Binding constructor drops
+        // that setting and throws at each key (the challan's number box asked to close the program).
+        public ZalverioTextBox()
+        {
+            DataBindings.CollectionChanged += (s, e) => { foreach (Binding b in DataBindings) b.FormattingEnabled = true; };
+        }
         public ZalverioTextBox(IContainer container) : this() { container?.Add(this); }
 
         public enumDataType DataType { get; set; }
