@@ -31,6 +31,8 @@ namespace Tests
         // Message boxes the screens showed (caption: text), answered by Answer.
         readonly List<string> Messages = new List<string>();
         Func<string, DialogResult> Answer = text => text.Contains("Print") ? DialogResult.No : DialogResult.Yes;
+        // The print options' button StartAnswering clicks.
+        string PrintOption = "btnPrint";
 
         static string SqlFile(string cName)
         {
@@ -115,7 +117,12 @@ namespace Tests
                     }
                     if (f is frmPrintOption && f.Visible)
                     {
-                        ((Button)f.Controls["btnPrint"]).PerformClick();
+                        ((Button)f.Controls[PrintOption]).PerformClick();
+                        continue;
+                    }
+                    if (f is frmeMailStatus && f.Visible)
+                    {
+                        f.Close();
                         continue;
                     }
                     if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
@@ -247,6 +254,36 @@ namespace Tests
                 Assert.Equal(0, Rows("Select SaleOrdDetId from Cur.SaleOrdDet where SaleOrdId = " + nSaleOrdId).Rows.Count);
                 Assert.Equal("", Ctl<TextBox>(frm, "txtOrdNo").Text.Trim());
                 frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Print > Mail on a sale order, whose print table has no e-mail: the mail form sends the
+        /// order, its template filled, to its party's e-mail in the account master.
+        /// </summary>
+        [Fact]
+        public void SaleOrderIsMailedToItsParty()
+        {
+            OpenTestCompany();
+            string cMailDir = Path.Combine(Path.GetTempPath(), "soMail" + Guid.NewGuid().ToString("N"));
+            PrintOption = "btnMail";
+            Timer answering = StartAnswering();
+            using (new SmtpStandIn.SmtpServer(int.Parse(System.Configuration.ConfigurationManager.AppSettings["SmtpPort"]), cMailDir))
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenOrder(mdi, "SORD", "mnuSaleOrder");
+                NewOrder(frm, "RAMESH TRADERS", "15/06/2025", ("COTTON SHIRT", 2, 450));
+                Click(frm, "btnSave");
+                int nSaleOrdId = Id("Select max(SaleOrdId) from Cur.SaleOrdMst");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                Click(frm, "btnDelete");
+                frm.Close();
+                string cMail = File.ReadAllText(Directory.GetFiles(cMailDir).Single());
+                Assert.Contains("X-Envelope-To: ramesh.traders@example.com", cMail);
+                Assert.Contains("_" + nSaleOrdId + ".xlsx", cMail);
             }
             answering.Stop();
         }

@@ -11,7 +11,8 @@ namespace Liabrary
 {
     // E-mails the documents of a print table: each document (one value of the id field) is
     // filled into the print template (PrintExcelFile) and sent, as an attachment, to the
-    // document's eMail column, from its CompeMail column (else the company's e-mail, else SmtpFrom). The SMTP server is the one the
+    // document's eMail column (where the print table has none, to its party's AccMst.eMail found by
+    // the AccName every party's print table carries), from its CompeMail column (else the company's e-mail, else SmtpFrom). The SMTP server is the one the
     // settings name (appSettings SmtpHost, SmtpPort, SmtpFrom; stubs/smtp stands in for it here).
     // The list shows each document's address and how its sending went.
     public class frmeMailStatus : Form
@@ -62,7 +63,7 @@ namespace Liabrary
             foreach (string cKey in aKeys)
             {
                 DataRow[] aRows = dtPrint.Rows.Cast<DataRow>().Where(r => (dtPrint.Columns.Contains(cIdField) ? Convert.ToString(r[cIdField]) : "") == cKey).ToArray();
-                string cTo = Column(aRows[0], "eMail");
+                string cTo = dtPrint.Columns.Contains("eMail") ? Column(aRows[0], "eMail") : PartyeMail(Column(aRows[0], "AccName"));
                 int nRow = grdStatus.Rows.Add(cKey, cTo, "");
                 if (cTo == "")
                 {
@@ -97,6 +98,12 @@ namespace Liabrary
                 }
             }
             return nSent;
+        }
+
+        private static string PartyeMail(string cAccName)
+        {
+            DataTable tbl = BaseClass.FillTable("Select isnull(eMail,'') eMail from " + GlobalVars.gCurDatabase + ".dbo.AccMst where AccName = @AccName", new System.Data.SqlClient.SqlParameter("@AccName", cAccName));
+            return tbl.Rows.Count > 0 ? Column(tbl.Rows[0], "eMail") : "";
         }
 
         private static string Column(DataRow dr, string cColumn)
