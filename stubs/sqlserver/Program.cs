@@ -11,6 +11,14 @@ using Npgsql;
 static class Program
 {
     public static string User = "sa", Password = "", PgConnString = "";
+    // PostgreSQL's programs (pg_dump, psql) for BACKUP and RESTORE: env PGBIN, else the PATH.
+    public static string PgBin = Environment.GetEnvironmentVariable("PGBIN") ?? "";
+
+    /// <summary>A path of SQL Server's disk (C:\GeneralData\x.bak, any case, as on Windows): the file
+    /// c/generaldata/x.bak under $RUN_DIR/sqlserver-disk.</summary>
+    public static string DiskPath(string file) =>
+        Path.Combine(new[] { Environment.GetEnvironmentVariable("RUN_DIR") ?? "/tmp/general-run", "sqlserver-disk" }
+            .Concat(file.ToLowerInvariant().Replace(":", "").Split('\\', '/', StringSplitOptions.RemoveEmptyEntries)).ToArray());
 
     static void Main(string[] args)
     {

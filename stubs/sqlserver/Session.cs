@@ -388,6 +388,10 @@ public partial class Session
             case "ALTER" when k1 == "DATABASE":
                 w.Done(TokenWriter.DoneMore, 0, 0, doneToken);
                 return;
+            case "BACKUP" or "RESTORE" when k1 == "DATABASE":
+                BackupRestore(k0 == "BACKUP", t, ps);
+                w.Done(TokenWriter.DoneMore, 0, 0, doneToken);
+                return;
         }
         var used = new List<Param>();
         string sql = TSql.Rewrite(t, this, ps, used);
@@ -395,6 +399,36 @@ public partial class Session
         Query(sql, used, w, doneToken, k0, TSql.NamesOf(t));
         // Explicit ids: the identity goes on past them at once, as in SQL Server.
         if (k0 == "INSERT" && identityInsert != null) Pg("SELECT mssql_identity_sync('" + identityInsert + "')");
+    }
+
+    /// <summary>BACKUP DATABASE db TO DISK = file [WITH INIT] writes the database (its schema: tables and data)
+    /// into the file with pg_dump; RESTORE DATABASE db FROM DISK = file [WITH REPLACE] drops the schema and
+    /// puts it back from the file with psql, in one transaction. The file is a path of the server's disk
+    /// (Program.DiskPath).</summary>
+    void BackupRestore(bool backup, List<TSql.Tok> t, List<Param> ps)
+    {
+        string db = t[2].Text;
+        var f = t[t.FindIndex(x => x.Is("=")) + 1];
+        string file = f.Kind == 'V' ? ps.First(p => p.Name.Equals(f.Text, StringComparison.OrdinalIgnoreCase)).Value.ToString()
+            : f.Text.Substring(1, f.Text.Length - 2).Replace("''", "'");
+        string path = Program.DiskPath(file);
+        if (backup && Scalar("SELECT count(*) FROM pg_namespace WHERE nspname = lower($1)", new List<Param> { new Param { Value = db, Type = NpgsqlDbType.Text } }) is long n && n == 0)
+            throw new SqlError(911, "Database '" + db + "' does not exist. Make sure that the name is entered correctly.");
+        if (!backup && !File.Exists(path))
+            throw new SqlError(3201, "Cannot open backup device '" + file + "'. Operating system error 2(The system cannot find the file specified.).");
+        if (backup) Directory.CreateDirectory(Path.GetDirectoryName(path));
+        var csb = new NpgsqlConnectionStringBuilder(Program.PgConnString);
+        var psi = new System.Diagnostics.ProcessStartInfo(Path.Combine(Program.PgBin, backup ? "pg_dump" : "psql")) { RedirectStandardError = true };
+        foreach (string a in new[] { "-h", csb.Host, "-p", csb.Port.ToString(), "-U", csb.Username, "-d", csb.Database })
+            psi.ArgumentList.Add(a);
+        foreach (string a in backup ? new[] { "-f", path, "-n", TSql.Ident(db), "--strict-names" }
+            : new[] { "-X", "-q", "-o", "/dev/null", "-v", "ON_ERROR_STOP=1", "--single-transaction", "-c", "DROP SCHEMA IF EXISTS " + TSql.Ident(db) + " CASCADE", "-f", path })
+            psi.ArgumentList.Add(a);
+        using var proc = System.Diagnostics.Process.Start(psi);
+        string err = proc.StandardError.ReadToEnd();
+        proc.WaitForExit();
+        if (proc.ExitCode != 0)
+            throw new SqlError(3013, (backup ? "BACKUP" : "RESTORE") + " DATABASE is terminating abnormally. " + err.Trim());
     }
 
     public string TableVar(string name, bool declare)

@@ -46,7 +46,7 @@ fi
 if ! (exec 3<>"/dev/tcp/127.0.0.1/$SQLSERVER_PORT") 2>/dev/null; then
   dotnet build -nologo -v q -c Release "$HERE/SqlServerStandIn.csproj" -o "$BIN" >"$RUN_DIR/sqlstub-build.log" \
     || { cat "$RUN_DIR/sqlstub-build.log"; exit 1; }
-  PG_PORT="$PG_PORT" nohup dotnet "$BIN/SqlServerStandIn.dll" "$SQLSERVER_PORT" "$HERE/standin.conf" \
+  PG_PORT="$PG_PORT" RUN_DIR="$RUN_DIR" PGBIN="$PGBIN" nohup dotnet "$BIN/SqlServerStandIn.dll" "$SQLSERVER_PORT" "$HERE/standin.conf" \
     >"$RUN_DIR/sqlstub.log" 2>&1 &
   echo $! >"$RUN_DIR/sqlstub.pid"
   for i in $(seq 1 60); do
