@@ -376,6 +376,48 @@ namespace Tests
         }
 
         /// <summary>
+        /// Tools > Backup Restore: Backup writes the common and the company database, Restore puts
+        /// them back: a cash voucher saved after the backup is gone, the one saved before is there.
+        /// </summary>
+        [Fact]
+        public void BackupRestoreTakesBackTheDatabases()
+        {
+            OpenTestCompany();
+            int nCash = NewAccount("LIAB BKUP CASH", "CASH");
+            int nParty = NewAccount("LIAB BKUP PARTY", "SUPPLIER");
+            Timer answering = StartAnswering();
+            using (Form mdi = OpenMdi())
+            {
+                foreach (string cStep in new[] { "301", "Backup", "302", "Restore" })
+                {
+                    if (cStep == "Backup" || cStep == "Restore")
+                    {
+                        var dlg = OpenFromMenu<FrmDBBkupRstr>(mdi, "mnuBackupRestore");
+                        dlg.Controls.OfType<Button>().Single(b => b.Text == cStep).PerformClick();
+                        Pump();
+                        continue;
+                    }
+                    var frm = OpenFromMenu<frmBankEntry>(mdi, "mnuCashPayment");
+                    Click(frm, "btnAdd");
+                    Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nCash;
+                    Leave(Ctl<ComboBox>(frm, "cboBookId"));
+                    Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                    Leave(Ctl<ComboBox>(frm, "cboAccId"));
+                    Ctl<MaskedTextBox>(frm, "txtDate").Text = "15/06/2025";
+                    Leave(Ctl<MaskedTextBox>(frm, "txtDate"));
+                    Ctl<TextBox>(frm, "txtAmount").Text = cStep;
+                    Leave(Ctl<TextBox>(frm, "txtAmount"));
+                    Click(frm, "btnSave");
+                    frm.Close();
+                }
+            }
+            answering.Stop();
+            Assert.Contains(Messages, m => m.EndsWith("Backup done."));
+            Assert.Contains(Messages, m => m.EndsWith("Restore done."));
+            Assert.Equal(new[] { 301d }, Rows("Select Amount from " + GlobalVars.gCurDatabase + ".dbo.BankMst where AccId = " + nParty).AsEnumerable().Select(r => Extension.ToDouble(r["Amount"])));
+        }
+
+        /// <summary>
         /// Bank receipt (BVR): the book is debited and the party credited, and a receipt without
         /// cheque number is refused.
         /// </summary>
