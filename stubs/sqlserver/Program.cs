@@ -2,7 +2,8 @@
 // argument, 1433 by default), speaks TDS 7.4 to System.Data.SqlClient and Microsoft.Data.SqlClient
 // (no encryption) and hands every statement, rewritten from T-SQL by TSql.cs, to PostgreSQL through
 // Npgsql. Each SQL Server database is a PostgreSQL schema. Settings: standin.conf (user, password,
-// the PostgreSQL connection string; env PG_PORT overrides its port). Started by start.sh.
+// the PostgreSQL connection string; env PG_PORT overrides its port). BACKUP/RESTORE DATABASE run
+// pg_dump/psql (env PGBIN) on files under $RUN_DIR/sqlserver-disk. Started by start.sh.
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
