@@ -163,7 +163,8 @@ namespace GENERAL
             GlobalVars.sYear = GlobalVars.FyStartDate.Year;
             GlobalVars.eYear = GlobalVars.FyEndDate.Year;
 
-            // The branch the settings name, when there is one.
+            // The branch the settings name, when there is one; with none the state is the company's.
+            GlobalVars.gcBranchStateName = GlobalVars.gcCompState;
             if (GlobalVars.gnBranchId > 0)
             {
                 DataRow branch = FirstRow("Select * from " + GlobalVars.gComDatabase + ".dbo.BranchMst Where BranchId = @BranchId", "@BranchId", GlobalVars.gnBranchId);
