@@ -169,9 +169,9 @@ namespace Transaction
                 }
             }
             FillControlCenterArray();
-            // Every form load deletes detail rows in the current database whose SaleChlnId is null
-            // or 0, before any binding takes place.
-            string sql = "Delete from " + GlobalVars.gCurDatabase + ".dbo.LRLoadDet where isnull(SaleChlnId,0) = 0";
+            // Every form load deletes detail rows in the current database that point at neither a
+            // challan nor an invoice, before any binding takes place.
+            string sql = "Delete from " + GlobalVars.gCurDatabase + ".dbo.LRLoadDet where isnull(SaleChlnId,0) = 0 and isnull(SaleId,0) = 0";
             BaseClass.ExecuteSQL(sql);
             grdPurc.AutoGenerateColumns = false;
             bindingNavigator.KeyDown += bindingNavigator_KeyDown;
