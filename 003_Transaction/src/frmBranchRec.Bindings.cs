@@ -2,7 +2,8 @@
  * The header controls of frmBranchRec bound to the document in bindingSource, as the code reads them back
  * from bindingSource.Current: each txt/cbo control to the RcvdMst column of its name (a date box as
  * dd/MM/yyyy, a lookup combo by its value, a list combo by its text). The first-commit pieces hold
- * no bindings; they are added once the screen's OnLoadNav has run.
+ * no bindings; they are added once the screen's OnLoadNav has run. After a save the controls show
+ * the document again, with what the save handlers wrote into it (its serial number).
  */
 using System;
 using System.Windows.Forms;
@@ -14,6 +15,7 @@ namespace Transaction
         protected override void OnLoad(EventArgs e)
         {
             OnLoadNav += BindHeader;
+            SaveAfter_Click += (sender, e2) => bindingSource.ResetBindings(false);
             base.OnLoad(e);
         }
 

@@ -410,6 +410,8 @@ namespace Transaction
             {
                 ((Transaction.Models.RcvdMst.RcvdMst)bindingSource.Current).TransportId = LastTransportId;
             }
+            // The header shows what was carried over.
+            bindingSource.ResetBindings(false);
 
             
             // Refreshes the footer totals for the newly bound empty lines.
