@@ -145,5 +145,47 @@ namespace Tests
                 GlobalVars.gcCompState = cCompState;
             }
         }
+
+        /// <summary>
+        /// Branch receipt (RCVD): after Save the header shows the serial number the save gave the
+        /// receipt; the next Add shows the customer and date it carries over into the new receipt;
+        /// Print prints the receipt on screen, by its serial number.
+        /// </summary>
+        [Fact]
+        public void BranchReceiptShowsItsNumberAndCarriedHeader()
+        {
+            OpenTestCompany();
+            foreach (string cTable in new[] { "RcvdDet", "RcvdMst" })
+                BaseClass.ExecuteSQL("Delete from " + Db + ".dbo." + cTable);
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                string cPrinter = SetPrintTemplate("frmBranchRec", "mnuBranchRec", "RcvdId", "ItemName", "Pcs");
+                Form frm = OpenFromMenu(mdi, "Transaction.frmBranchRec", "RCVD", "mnuBranchRec");
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                Click(frm, "btnAdd");
+                Pick(frm, "cboBookId", nBook);
+                Pick(frm, "cboAccId", nParty);
+                Type(frm, "txtChlDt", "11/06/2025");
+                PickItem(grd, 0, nItem);
+                GridType(grd, 0, "ColPcs", 3);
+                Click(frm, "btnSave");
+                Assert.Equal("1", Ctl<TextBox>(frm, "txtSerialNo").Text);
+
+                Click(frm, "btnAdd");
+                Assert.Equal(nParty, Extension.ToInt32(Ctl<ComboBox>(frm, "cboAccId").SelectedValue));
+                Assert.Equal("11/06/2025", Ctl<Control>(frm, "txtChlDt").Text);
+                PickItem(grd, 0, nItem2);
+                GridType(grd, 0, "ColPcs", 2);
+                Click(frm, "btnSave");
+                Assert.Equal("2", Ctl<TextBox>(frm, "txtSerialNo").Text);
+                Click(frm, "btnPrint");
+                Pump(1000);
+                Assert.Equal("POLY YARN|2", PrintedText(cPrinter, "frmBranchRec"));
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }

@@ -47,8 +47,8 @@ namespace Tests
 
         static string Db => GlobalVars.gCurDatabase;
 
-        // The common database and one company (CompId 1, year 2025-26) with its database made by
-        // frmUpdateTables "C", and the masters the screens pick from.
+        // The common database and one company (CompId 1, year 2025-26, in Gujarat, no branch set)
+        // with its database made by frmUpdateTables "C", and the masters the screens pick from.
         static void OpenTestCompany()
         {
             lock (SetupLock)
@@ -64,8 +64,9 @@ namespace Tests
                     BaseClass.ExecuteSQL("Drop Database " + cDbName);
                     BaseClass.ExecuteSQL("Drop Database " + ComDb);
                     GENERAL.Program.CreateCommonTables();
+                    BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.StateMst (StateName) Values ('GUJARAT')");
                     BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst On");
-                    BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.CompMst (CompId,CompName,FromDate,ToDate,DbName) Values (1,'BRANCH TEST CO','20250401','20260331','" + cDbName + "')");
+                    BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.CompMst (CompId,CompName,FromDate,ToDate,DbName,StateId) Values (1,'BRANCH TEST CO','20250401','20260331','" + cDbName + "',(Select max(StateId) from " + ComDb + ".dbo.StateMst))");
                     BaseClass.ExecuteSQL("Set Identity_Insert " + ComDb + ".dbo.CompMst Off");
                     BaseClass.ExecuteSQL("Create Database " + cDbName);
                     GlobalVars.gCurDatabase = cDbName;
@@ -89,7 +90,6 @@ namespace Tests
                 }
                 GlobalVars.gnCompId = 1;
                 GENERAL.Program.OpenCompany();
-                GlobalVars.gcBranchStateName = "GUJARAT";
             }
         }
 

@@ -477,6 +477,40 @@ namespace Tests
         }
     
         /// <summary>
+        /// LR load opened after a delivery load was loaded from an LR invoice: the delivery load
+        /// keeps its line (the LR load's clean-up took every line without an LR).
+        /// </summary>
+        [Fact]
+        public void LrLoadOpenedLeavesDeliveryLoadLines()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRLoadDet");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRLoadMst");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleMst");
+            int nSale = Insert("SaleMst", "Entry,Code,InvNo,InvChr,InvDt,AccId,NetAmt", "'SALE','LSAL',8,'','20250612'," + nConsignee + ",900");
+            Timer answering = StartAnswering();
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
+            {
+                mdi.Show();
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuDeliveryLoad");
+                Click(frm, "btnAdd");
+                Type(frm, "txtChlDt", "13/06/2025");
+                nPickRows = -1;
+                ComboBox cboFrom = Ctl<ComboBox>(frm, "cboFromChl");
+                cboFrom.Focus();
+                cboFrom.Text = "Invoice";
+                frm.SelectNextControl(cboFrom, true, true, true, true);
+                Pump(500);
+                Click(frm, "btnSave");
+                frm.Close();
+                OpenFromMdiMenu(mdi, "mnuLRLoad").Close();
+                Assert.Equal(nSale, Extension.ToInt32(BaseClass.ExecScalar("Select SaleId from " + Db + ".dbo.LRLoadDet")));
+            }
+            answering.Stop();
+        }
+    
+        /// <summary>
         /// LR freight: the rate is charged on the charged weight (WT), the packages (PCS), once
         /// (FIX) or on the invoice value (AMT), each rounded to the rupee; the tax percent is
         /// charged on the gross and the net amount is rounded to the rupee.
