@@ -23,7 +23,7 @@ namespace Transaction
     public partial class frmBranchRec : frmNavigation
     {
         /// <summary>
-        /// Returns one row per receipt detail line for receipts (by serial number) from nFInvNo to nTInvNo, limited to
+        /// Returns one row per receipt detail line for challans from nFInvNo to nTInvNo, limited to
         /// the given serial character, tax type and the form's Entry and Code values. Every row
         /// also carries per-receipt totals for each tax rate, so a report can show a rate-wise tax
         /// summary from any row of a receipt.
@@ -167,8 +167,8 @@ namespace Transaction
                                          "  left join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = SaleDet.SaleId " +
                                          "  where SumDet.RcvdId = RcvdMst.RcvdId " +
                                          "  group by SumDet.RcvdId,isnull(SaleMst.BillNoStr,''))  " +
-                                         "  SumDet on SumDet.RcvdId = RcvdMst.RcvdId where isnull(RcvdMst.SerialNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() +
-                                         " And isnull(RcvdMst.SerialChr,'') = " + BaseClass.v2c(cInvChr, "C") +
+                                         "  SumDet on SumDet.RcvdId = RcvdMst.RcvdId where isnull(RcvdMst.ChlNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() +
+                                         " And isnull(RcvdMst.ChlChr,'') = " + BaseClass.v2c(cInvChr, "C") +
                                          " And isnull(RcvdMst.Entry,'') = " + BaseClass.v2c(Entry, "C") +
                                          " And isnull(RcvdMst.Code,'') = " + BaseClass.v2c(Code, "C") +
                                          " And isnull(RcvdMst.TaxType,'') = " + BaseClass.v2c(cTaxType, "C") + " order by isnull(RcvdMst.ChlNo,0),isnull(RcvdMst.ChlChr,''),isnull(RcvdDet.SrNo,0) ";
@@ -257,10 +257,10 @@ namespace Transaction
                 // The filter string passed to the dialog restricts accounts to those whose AccType
                 // is SALES BOOK.
                 string cFilterStr = " Where 1 = 1 And isnull(AccMst.AccType,'') = 'SALES BOOK'";
-                // The dialog opens with the receipt's serial number as both the start and the end
+                // The dialog opens with the current challan number as both the start and the end
                 // of the range, and with the serial character from the screen. The user can change
                 // them before confirming.
-                using (frmPrintOption frm = new frmPrintOption(sender, Extension.ToInt32(txtSerialNo.Text), Extension.ToInt32(txtSerialNo.Text), tInvChr, nCustIdStr, nPCopy, nFin, cFilterStr, 0, 0))
+                using (frmPrintOption frm = new frmPrintOption(sender, Extension.ToInt32(txtChlNo.Text), Extension.ToInt32(txtChlNo.Text), tInvChr, nCustIdStr, nPCopy, nFin, cFilterStr, 0, 0))
                 {
                     frm.ShowDialog();
                     // The dialog reports the user's choice through its Tag. An empty Tag or Cancel
