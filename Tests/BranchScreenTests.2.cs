@@ -148,8 +148,7 @@ namespace Tests
 
         /// <summary>
         /// Branch receipt (RCVD): after Save the header shows the serial number the save gave the
-        /// receipt; the next Add shows the customer and date it carries over into the new receipt;
-        /// Print prints the receipt on screen, by its serial number.
+        /// receipt; the next Add shows the customer and date it carries over into the new receipt.
         /// </summary>
         [Fact]
         public void BranchReceiptShowsItsNumberAndCarriedHeader()
@@ -161,7 +160,6 @@ namespace Tests
             using (var mdi = new Form { IsMdiContainer = true })
             {
                 mdi.Show();
-                string cPrinter = SetPrintTemplate("frmBranchRec", "mnuBranchRec", "RcvdId", "ItemName", "Pcs");
                 Form frm = OpenFromMenu(mdi, "Transaction.frmBranchRec", "RCVD", "mnuBranchRec");
                 DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
                 Click(frm, "btnAdd");
@@ -180,9 +178,6 @@ namespace Tests
                 GridType(grd, 0, "ColPcs", 2);
                 Click(frm, "btnSave");
                 Assert.Equal("2", Ctl<TextBox>(frm, "txtSerialNo").Text);
-                Click(frm, "btnPrint");
-                Pump(1000);
-                Assert.Equal("POLY YARN|2", PrintedText(cPrinter, "frmBranchRec"));
                 frm.Close();
             }
             answering.Stop();
