@@ -106,7 +106,7 @@ namespace Liabrary
                 // Company details are embedded as literal columns, so every row carries them for
                 // the print layout.
                 strCmd = "Select BankMst.BankId, '" + GlobalVars.gcCompName + "' as CompanyName," +
-                "'" + GlobalVars.gcCompAdd1 + "' as CompAdd1,'" + GlobalVars.gcCompAdd2 + "' as CompAdd2,'" + GlobalVars.gcCompAdd2 + "' as CompAdd3," +
+                "'" + GlobalVars.gcCompAdd1 + "' as CompAdd1,'" + GlobalVars.gcCompAdd2 + "' as CompAdd2,'" + GlobalVars.gcCompAdd3 + "' as CompAdd3," +
                 "'" + GlobalVars.gcCompCity + "' as CompCity,'" + GlobalVars.gcCompState + "' as CompState,'" + GlobalVars.gcCompRemarks + "' as CompRemarks," +
                 "'" + GlobalVars.gcCompCaption + "' as CompCaption,'" + GlobalVars.gcCompCountry + "' as CompCountry," +
                 "'" + GlobalVars.gcCompBankName + "' as CompBankName,'" + GlobalVars.gcCompBankBranch + "' as CompBankBranch," +
@@ -168,7 +168,7 @@ namespace Liabrary
                     invCond = " where isnull(BankMst.Voucher,0) In (" + billNoStr + ")";
                 }
                 strCmd = "Select BankMst.BankId, '" + GlobalVars.gcCompName + "' as CompanyName," +
-                "'" + GlobalVars.gcCompAdd1 + "' as CompAdd1,'" + GlobalVars.gcCompAdd2 + "' as CompAdd2,'" + GlobalVars.gcCompAdd2 + "' as CompAdd3," +
+                "'" + GlobalVars.gcCompAdd1 + "' as CompAdd1,'" + GlobalVars.gcCompAdd2 + "' as CompAdd2,'" + GlobalVars.gcCompAdd3 + "' as CompAdd3," +
                 "'" + GlobalVars.gcCompCity + "' as CompCity,'" + GlobalVars.gcCompState + "' as CompState,'" + GlobalVars.gcCompRemarks + "' as CompRemarks," +
                 "'" + GlobalVars.gcCompCaption + "' as CompCaption,'" + GlobalVars.gcCompCountry + "' as CompCountry," +
                 "'" + GlobalVars.gcCompBankName + "' as CompBankName,'" + GlobalVars.gcCompBankBranch + "' as CompBankBranch," +
