@@ -58,13 +58,27 @@ namespace Liabrary
         // Removes every journal row of the document nRecordId of cEntry.
         public static void DeleFromJournal(int nRecordId, string cEntry)
         {
-            SqlParameter[] Keys() => new[] { new SqlParameter("@RecordId", nRecordId), new SqlParameter("@Entry", Extension.Tostring(cEntry)) };
-            const string cWhere = " Where RecordId = @RecordId And Entry = @Entry";
-            DataTable tblAcc = GetTable("Select DrAcId AccId from " + CurTable("JournalMst") + cWhere +
-                                        " Union Select CrAcId from " + CurTable("JournalMst") + cWhere, Keys());
-            ExecuteNonQuery("Delete from " + CurTable("JournalMst") + cWhere, Keys());
+            DataTable tblAcc = JournalAccounts(nRecordId, cEntry);
+            ExecuteNonQuery("Delete from " + CurTable("JournalMst") + " Where RecordId = @RecordId And Entry = @Entry",
+                new SqlParameter("@RecordId", nRecordId), new SqlParameter("@Entry", Extension.Tostring(cEntry)));
             foreach (DataRow dr in tblAcc.Rows)
                 UpdateCurBal(Extension.ToInt32(dr["AccId"]));
+        }
+
+        // Brings the balances of the accounts in the journal rows of the document nRecordId of
+        // cEntry up to date, for rows a screen writes by its own SQL (the cash and bank vouchers).
+        public static void UpdateCurBal(int nRecordId, string cEntry)
+        {
+            foreach (DataRow dr in JournalAccounts(nRecordId, cEntry).Rows)
+                UpdateCurBal(Extension.ToInt32(dr["AccId"]));
+        }
+
+        // The accounts debited or credited in the journal rows of the document nRecordId of cEntry.
+        private static DataTable JournalAccounts(int nRecordId, string cEntry)
+        {
+            const string cWhere = " Where RecordId = @RecordId And Entry = @Entry";
+            return GetTable("Select DrAcId AccId from " + CurTable("JournalMst") + cWhere + " Union Select CrAcId from " + CurTable("JournalMst") + cWhere,
+                new SqlParameter("@RecordId", nRecordId), new SqlParameter("@Entry", Extension.Tostring(cEntry)));
         }
 
         // The account's balance: opening balance (Opening, OpCrDr "Cr" for a credit) plus its

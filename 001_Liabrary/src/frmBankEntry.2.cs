@@ -378,6 +378,7 @@ namespace Liabrary
                 BaseClass.ExecuteSQL(strBankSql);
                 throw;
             }
+            BaseClass.UpdateCurBal(nRecordId, cEntry);
 
             // End Don't Remove
             
