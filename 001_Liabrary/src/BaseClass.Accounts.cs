@@ -20,6 +20,13 @@ namespace Liabrary
             return GlobalVars.gCurDatabase + ".dbo." + cTable;
         }
 
+        // A date parameter: an empty date (DateTime.MinValue) is written as 01/01/1900, as v2c
+        // writes it.
+        private static SqlParameter DateParam(string cName, DateTime dDate)
+        {
+            return new SqlParameter(cName, SqlDbType.DateTime) { Value = dDate == DateTime.MinValue ? new DateTime(1900, 1, 1) : dDate.Date };
+        }
+
         private static DataTable GetTable(string cSQL, params SqlParameter[] parameters)
         {
             DataTable tbl = new DataTable();
@@ -44,7 +51,7 @@ namespace Liabrary
                 new SqlParameter("@RecordId", nRecordId), new SqlParameter("@EntryAdLsDetId", nEntryAdLsDetId),
                 new SqlParameter("@Entry", Extension.Tostring(cEntry)), new SqlParameter("@Code", Extension.Tostring(cCode)),
                 new SqlParameter("@VouNo", nVouNo), new SqlParameter("@VouChr", Extension.Tostring(cVouChr)),
-                new SqlParameter("@Date", SqlDbType.DateTime) { Value = dDate.Date },
+                DateParam("@Date", dDate),
                 new SqlParameter("@DrAcId", nDrAcId), new SqlParameter("@CrAcId", nCrAcId), new SqlParameter("@Amount", Math.Round(nAmount, 2)),
                 new SqlParameter("@Remarks", Extension.Tostring(cRemarks)), new SqlParameter("@BillNoChr", Extension.Tostring(cBillNoChr)),
                 new SqlParameter("@FormName", Extension.Tostring(cFormName)), new SqlParameter("@Narration", Extension.Tostring(cNarration)),
@@ -154,7 +161,7 @@ namespace Liabrary
             {
                 new SqlParameter("@RecordId", nRecordId), new SqlParameter("@Entry", Extension.Tostring(cEntry)), new SqlParameter("@Code", Extension.Tostring(cCode)),
                 new SqlParameter("@Mode", Extension.Tostring(cMode)), new SqlParameter("@VouNo", nVouNo), new SqlParameter("@VouChr", Extension.Tostring(cVouChr)),
-                new SqlParameter("@BillNoChr", cBillNo), new SqlParameter("@Date", SqlDbType.DateTime) { Value = dDate.Date },
+                new SqlParameter("@BillNoChr", cBillNo), DateParam("@Date", dDate),
                 new SqlParameter("@DrAcId", nDrAcId), new SqlParameter("@CrAcId", nCrAcId), new SqlParameter("@Amount", Math.Round(nAmount, 2)),
                 new SqlParameter("@Remarks", Extension.Tostring(cRemarks)), new SqlParameter("@Status", Extension.Tostring(cStatus)),
                 new SqlParameter("@TaxType", Extension.Tostring(cTaxType)), new SqlParameter("@FormName", Extension.Tostring(cFormName)),
@@ -266,7 +273,7 @@ namespace Liabrary
         {
             return Extension.ToDouble(ExecScalar("Select Top 1 isnull(Rate,0) from " + CurTable("PartyItemMst") +
                 " Where ItemId = @ItemId And AccId = @AccId And (FDate is null Or FDate <= @Date) order by FDate desc, PartyItemId desc",
-                new SqlParameter("@ItemId", nItemId), new SqlParameter("@AccId", nAccId), new SqlParameter("@Date", SqlDbType.DateTime) { Value = dDate.Date }));
+                new SqlParameter("@ItemId", nItemId), new SqlParameter("@AccId", nAccId), DateParam("@Date", dDate)));
         }
 
         // The item's stock by batch (subgroup and lot) with the purchase values of the batch:
@@ -289,7 +296,7 @@ namespace Liabrary
                 "Where (@LotId = 0 Or Stk.LotId = @LotId) And (@ItemSubGrpId = 0 Or Stk.ItemSubGrpId = @ItemSubGrpId Or @LotId > 0) " +
                 "order by Prc.ExpDt, Stk.LotId",
                 new SqlParameter("@ItemId", nItemId), new SqlParameter("@ItemSubGrpId", nItemSubGrpId), new SqlParameter("@LotId", nLotId),
-                new SqlParameter("@Date", SqlDbType.DateTime) { Value = dDate.HasValue ? (object)dDate.Value.Date : DBNull.Value });
+                dDate.HasValue ? DateParam("@Date", dDate.Value) : new SqlParameter("@Date", SqlDbType.DateTime) { Value = DBNull.Value });
             if (nLotId > 0 || tbl.Rows.Count <= 1)
                 return tbl.DefaultView.Cast<DataRowView>().ToList();
             using (frmSelectionList frmList = new frmSelectionList("", cFormName, cCode, cGridName, tbl: tbl))
