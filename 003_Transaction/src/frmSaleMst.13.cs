@@ -92,6 +92,15 @@ namespace Transaction
                 {
                     frmeInvoiceBillStatus objfrm = new frmeInvoiceBillStatus(objfrmPrintOption.nFInvNo, objfrmPrintOption.nTInvNo, objfrmPrintOption.cInvChr, objfrmPrintOption.nBookId, filename, "SaleId",this.Code);
                     objfrm.ShowDialog();
+                    // The screen's invoice holds the IRN and acknowledgement the e-invoice step stored.
+                    SaleMst mstEInv = (SaleMst)bindingSource.Current;
+                    foreach (DataRow drEInv in BaseClass.FillTable("Select eInvoiceIrn, eInvoiceAckNo, eInvoiceAckDt From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = @SaleId",
+                                 new System.Data.SqlClient.SqlParameter("@SaleId", mstEInv.SaleId.ToInt32())).Rows)
+                    {
+                        mstEInv.eInvoiceIrn = drEInv["eInvoiceIrn"].Tostring();
+                        mstEInv.eInvoiceAckNo = drEInv["eInvoiceAckNo"].Tostring();
+                        mstEInv.eInvoiceAckDt = drEInv["eInvoiceAckDt"] as DateTime?;
+                    }
                     // In add mode (nAddEditMode 1), IsEInvGenrated is set once the e-invoice
                     // dialog has been shown.
                     if (nAddEditMode == 1)
