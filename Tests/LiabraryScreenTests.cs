@@ -69,7 +69,7 @@ namespace Tests
                     GENERAL.Program.CreateCommonTables();
                     if (Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + ComDb + ".dbo.CompMst where CompName = 'LIAB TEST CO'")) == 0)
                     {
-                        BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.CompMst (CompName,FromDate,ToDate,ExRCMCNo) Values ('LIAB TEST CO','20250401','20260331','liabtest@mobile')");
+                        BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.CompMst (CompName,FromDate,ToDate,ExRCMCNo,Address2,Address3) Values ('LIAB TEST CO','20250401','20260331','liabtest@mobile','LIAB ADD2','LIAB ADD3')");
                         int nId = Extension.ToInt32(BaseClass.ExecScalar("Select CompId from " + ComDb + ".dbo.CompMst where CompName = 'LIAB TEST CO'"));
                         string cDbName = ComDb + "Yr2025Id" + nId;
                         BaseClass.ExecuteSQL("Update " + ComDb + ".dbo.CompMst set DbName = '" + cDbName + "' where CompId = " + nId);
@@ -300,8 +300,9 @@ namespace Tests
 
         /// <summary>
         /// Cash payment (CVP) from the menu: a voucher is added, saved with its journal row (party
-        /// debited, cash book credited), printed, changed (the journal follows), and deleted with
-        /// its journal.
+        /// debited, cash book credited), printed (the company's third address line too), changed
+        /// (the journal follows), and deleted with its journal; the two accounts' running balances
+        /// follow each step.
         /// </summary>
         [Fact]
         public void CashPaymentAddEditDeleteWithJournal()
@@ -335,6 +336,9 @@ namespace Tests
                 Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["DrAcId"]));
                 Assert.Equal(nCash, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
                 Assert.Equal(500d, Extension.ToDouble(journal.Rows[0]["Amount"]));
+                string[] Bals() => new[] { nParty, nCash }.Select(n => Rows("Select CurBal,CurCrDr from " + GlobalVars.gCurDatabase + ".dbo.AccMst where AccId = " + n).Rows[0])
+                    .Select(r => Extension.ToDouble(r["CurBal"]) + " " + Extension.Tostring(r["CurCrDr"]).Trim()).ToArray();
+                Assert.Equal(new[] { "500 Dr", "500 Cr" }, Bals());
 
                 // Print: the voucher through its template (FormExcel) to the printer's folder.
                 string cTemplate = Path.Combine(PrintExcelFile.ReportsFolder, "LiabCashVoucher.xlsx");
@@ -345,6 +349,7 @@ namespace Tests
                     ws.Cells[1, 1].Value = "#Voucher#";
                     ws.Cells[2, 1].Value = "#AccName#";
                     ws.Cells[3, 1].Value = "#Amount#";
+                    ws.Cells[4, 1].Value = "#CompAdd3#";
                     pck.SaveAs(new FileInfo(cTemplate));
                 }
                 BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmBankEntry'");
@@ -356,7 +361,10 @@ namespace Tests
                 Pump(500);
                 string cPrinted = Directory.GetFiles(cPrinterDir, "*.xlsx").Single();
                 using (var pck = new OfficeOpenXml.ExcelPackage(new FileInfo(cPrinted)))
+                {
                     Assert.Equal("LIAB SUPPLIER", Extension.Tostring(pck.Workbook.Worksheets[1].Cells[2, 1].Value));
+                    Assert.Equal("LIAB ADD3", Extension.Tostring(pck.Workbook.Worksheets[1].Cells[4, 1].Value));
+                }
 
                 Click(frm, "btnEdit");
                 Ctl<TextBox>(frm, "txtAmount").Text = "750";
@@ -365,11 +373,13 @@ namespace Tests
                 journal = Rows(cJournal);
                 Assert.Equal(1, journal.Rows.Count);
                 Assert.Equal(750d, Extension.ToDouble(journal.Rows[0]["Amount"]));
+                Assert.Equal(new[] { "750 Dr", "750 Cr" }, Bals());
 
                 Click(frm, "btnDelete");
                 Pump(500);
                 Assert.Equal(0, Rows("Select BankId from " + GlobalVars.gCurDatabase + ".dbo.BankMst where BankId = " + nBankId).Rows.Count);
                 Assert.Equal(0, Rows(cJournal).Rows.Count);
+                Assert.Equal(new[] { "0 Dr", "0 Dr" }, Bals());
                 frm.Close();
             }
             answering.Stop();

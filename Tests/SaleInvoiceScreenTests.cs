@@ -250,11 +250,19 @@ namespace Tests
                 Click(frm, "btnPrint");
                 Pump(500);
                 Assert.Contains(Messages, m => m.StartsWith("Result: ") && m.Contains("valid up to"));
+                string cEwb = Extension.Tostring(Scalar("Select eBillNo From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = " + nSale));
+                Assert.Matches("^[1-9][0-9]{11}$", cEwb);
+
+                // Deleted, the invoice's e-invoice is logged with the IRN and acknowledgement it got.
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(500);
+                DataTable del = new DataTable();
+                BaseClass.FillTable(del, "Select eInvoiceIrn, eInvoiceAckNo, eInvoiceAckDt From " + GlobalVars.gCurDatabase + ".dbo.SaleMst_EInvDel Where SaleId = " + nSale);
+                Assert.Equal(new object[] { dt.Rows[0]["eInvoiceIrn"], dt.Rows[0]["eInvoiceAckNo"], DateTime.Today }, new object[] { del.Rows[0][0], del.Rows[0][1], del.Rows[0][2] });
                 frm.Close();
             }
             answering.Stop();
-            string cEwb = Extension.Tostring(Scalar("Select eBillNo From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = " + nSale));
-            Assert.Matches("^[1-9][0-9]{11}$", cEwb);
         }
 
         /// <summary>
@@ -571,6 +579,31 @@ namespace Tests
                 Click(frm, "btnDelete");
                 Pump(500);
                 Assert.Equal(0, Rows("Select SaleRtnId from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where SaleRtnId = " + nRtnId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Sale return: Add, then Save at once (the date box never entered, so the return has no
+        /// date): it is saved with its journal, dated 01/01/1900 as the screens' own SQL writes an
+        /// empty date.
+        /// </summary>
+        [Fact]
+        public void SaleReturnSavedAtOnceWithoutDate()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleRtnMst>(mdi, "Transaction.frmSaleRtnMst", "SRTN", "mnuSaleReturn");
+                Click(frm, "btnAdd");
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+                int nRtnId = Extension.ToInt32(Scalar("Select max(SaleRtnId) from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where SerialDt is null"));
+                Assert.Equal(new DateTime(1900, 1, 1), Scalar("Select Date from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'SRTN' and RecordId = " + nRtnId));
                 frm.Close();
             }
             answering.Stop();
