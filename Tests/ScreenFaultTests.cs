@@ -262,7 +262,8 @@ namespace Tests
         }
     
         /// <summary>
-        /// Branch issue: the serial number the save gives the issue is shown in its box.
+        /// Branch issue: the serial number the save gives the issue is shown in its box; the next Add
+        /// shows the customer it carries over.
         /// </summary>
         [Fact]
         public void BranchIssueShowsItsSerialNo()
@@ -284,6 +285,10 @@ namespace Tests
                 Click(frm, "btnSave");
                 Assert.Equal(1, Id("Select SerialNo from Cur.IssueMst"));
                 Assert.Equal("1", Ctl<TextBox>(frm, "txtSerialNo").Text);
+                // The next Add shows the customer it carries over into the new issue.
+                Click(frm, "btnAdd");
+                Assert.Equal("RAMESH TRADERS", Ctl<ComboBox>(frm, "cboAccId").Text);
+                Click(frm, "btnCancel");
                 frm.Close();
             });
         }

@@ -378,6 +378,8 @@ namespace Transaction
             if (LastBookId > 0) { bindingSource.Current.GetType().GetProperty("BookId").SetValue(bindingSource.Current, LastBookId); }
             if (LastAccId > 0) { bindingSource.Current.GetType().GetProperty("AccId").SetValue(bindingSource.Current, LastAccId); }
             if (LastTransportId > 0) { bindingSource.Current.GetType().GetProperty("TransportId").SetValue(bindingSource.Current, LastTransportId); }
+            // The header shows what was carried over.
+            bindingSource.ResetBindings(false);
             // Totals are refreshed for the new blank rows.
             CallFooterTotal();
             cboBookId.Focus();
