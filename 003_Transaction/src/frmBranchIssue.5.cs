@@ -1171,7 +1171,7 @@ namespace Transaction
             this.Controls.Add(this.cboAccId);
             this.Controls.Add(this.zalverioLabel2);
             this.Controls.Add(this.zalverioLabel1);
-            this.EntityName = "SaleChlnMst";
+            this.EntityName = "IssueMst";
             this.Margin = new System.Windows.Forms.Padding(5, 4, 5, 4);
             this.MinimumSize = new System.Drawing.Size(689, 167);
             this.Name = "frmBranchIssue";

@@ -2238,6 +2238,7 @@ namespace Transaction
             this.Controls.Add(this.zalverioLabel1);
             this.Margin = new System.Windows.Forms.Padding(8, 7, 8, 7);
             this.MinimumSize = new System.Drawing.Size(1045, 210);
+            this.EntityName = "SaleMst";
             this.Name = "frmSaleBrcdMst";
             this.Text = "Sale Invoice Module(Barcode)";
             this.ViewBoxWidth = 400;

@@ -166,6 +166,7 @@ namespace Transaction
             this.Controls.Add(this.lblCustMobNo);
             this.Margin = new System.Windows.Forms.Padding(8, 7, 8, 7);
             this.MinimumSize = new System.Drawing.Size(1045, 210);
+            this.EntityName = "SaleMst";
             this.Name = "frmSaleMst";
             this.Text = "Sale Invoice Module";
             this.ViewBoxWidth = 400;
