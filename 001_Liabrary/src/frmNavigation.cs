@@ -141,7 +141,30 @@ namespace Liabrary
             base.OnLoad(e);
             // The screens' Load handlers name their NavigationField: the record buttons follow it.
             if (!DesignMode)
+            {
                 SetButtons();
+                KeepRefusedFocused(Controls);
+            }
+        }
+
+        // A control whose Validating refuses its value keeps the focus, as on .NET. Mono made it
+        // the active control again but gave it the focus only while its form held the focus, which
+        // the refusing handler's message box had taken: the box took no keys and every click ran
+        // its checks again. It gets the focus once the message is closed; while Cancel drops the
+        // document, a refusal holds nothing.
+        private void KeepRefusedFocused(Control.ControlCollection controls)
+        {
+            foreach (Control ctrl in controls)
+            {
+                ctrl.Validating += (s, e) =>
+                {
+                    if (e.Cancel && btnCancel.Checked)
+                        e.Cancel = false;
+                    else if (e.Cancel)
+                        BeginInvoke(new Action(() => { if (ctrl.CanFocus && !ctrl.Focused) ctrl.Focus(); }));
+                };
+                KeepRefusedFocused(ctrl.Controls);
+            }
         }
 
         // Takes the screen's entry controls (all but the toolbar, inside group boxes, panels and
