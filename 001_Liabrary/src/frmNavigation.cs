@@ -425,9 +425,8 @@ namespace Liabrary
         }
 
         // First, Previous, Next, Last: the document numbered (NavigationField) first, just
-        // before, just after or last among the screen's Code, brought back through View with the
-        // View button tagged to it. The tag ends in the sub-query's ")" so that a screen can put
-        // its own filter inside.
+        // before, just after or last, brought back through View with the View button tagged to
+        // it. The tag ends in the sub-query's ")" so that a screen can put its Code filter inside.
         private void MoveRecord(string cMove)
         {
             if (nAddEditMode != 0 || View_Click == null || EntityName == "" || Extension.Tostring(NavigationField).Trim() == "")
@@ -435,21 +434,21 @@ namespace Liabrary
             string cField = "isnull(" + NavigationField + ",0)";
             object oCurrent = bindingSource.Current;
             double nCurrent = Extension.ToDouble(oCurrent?.GetType().GetProperty(NavigationField)?.GetValue(oCurrent));
-            string cTable = GlobalVars.gCurDatabase + ".dbo." + EntityName + " Where isnull(" + EntityName + ".Code,'') = " + BaseClass.v2c(Code, "C");
+            string cTable = GlobalVars.gCurDatabase + ".dbo." + EntityName;
             string cSub;
             switch (cMove)
             {
                 case "First":
-                    cSub = "Select min(" + cField + ") From " + cTable;
+                    cSub = "Select min(" + cField + ") From " + cTable + " Where 1 = 1";
                     break;
                 case "Previous":
-                    cSub = "Select max(" + cField + ") From " + cTable + " And " + cField + " < " + BaseClass.v2c(nCurrent, "N");
+                    cSub = "Select max(" + cField + ") From " + cTable + " Where " + cField + " < " + BaseClass.v2c(nCurrent, "N");
                     break;
                 case "Next":
-                    cSub = "Select min(" + cField + ") From " + cTable + " And " + cField + " > " + BaseClass.v2c(nCurrent, "N");
+                    cSub = "Select min(" + cField + ") From " + cTable + " Where " + cField + " > " + BaseClass.v2c(nCurrent, "N");
                     break;
                 default:
-                    cSub = "Select max(" + cField + ") From " + cTable;
+                    cSub = "Select max(" + cField + ") From " + cTable + " Where 1 = 1";
                     break;
             }
             object oTag = btnView.Tag;
