@@ -287,5 +287,96 @@ namespace Tests
                 frm.Close();
             });
         }
+
+        /// <summary>
+        /// Record buttons (issue 26): the sale invoice's &gt;| and &lt; bring its invoices (a
+        /// clearing invoice's higher number is not one of them).
+        /// </summary>
+        [Fact]
+        public void SaleInvoiceRecordButtons()
+        {
+            WithMdi(mdi =>
+            {
+                int nParty = Id("Select AccId from Cur.AccMst where AccName = 'RAMESH TRADERS'");
+                foreach (string cRow in new[] { "'SALE','SALE',1", "'SALE','SALE',2", "'JOBI','JOBI',9" })
+                    BaseClass.ExecuteSQL("Insert into " + CurDb + ".dbo.SaleMst (Entry,Code,InvNo,InvDt,AccId) Values (" + cRow + ",'20250616'," + nParty + ")");
+                Form frm = OpenFromMenu(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                var bs = (BindingSource)frm.GetType().GetField("bindingSource", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(frm);
+                Click(frm, "btnLast");
+                Pump(300);
+                Assert.Equal(2, ((Transaction.Models.SaleMst.SaleMst)bs.Current).InvNo);
+                Click(frm, "btnPrevious");
+                Pump(300);
+                Assert.Equal(1, ((Transaction.Models.SaleMst.SaleMst)bs.Current).InvNo);
+                frm.Close();
+            });
+        }
+
+        /// <summary>
+        /// A date the purchase inquiry refuses (outside the year) keeps the box focused for a
+        /// new date, and Cancel cancels.
+        /// </summary>
+        [Fact]
+        public void RefusedDateCanBeTypedAgain()
+        {
+            WithMdi(mdi =>
+            {
+                Form frm = OpenFromMenu(mdi, "Transaction.frmPurcInquiryMst", "PINQ", "mnuPurcInquiry");
+                Click(frm, "btnAdd");
+                var txt = Ctl<MaskedTextBox>(frm, "txtOrdDt");
+                txt.Focus();
+                Pump(50);
+                txt.SelectAll();
+                Keys(txt, "01012020\t");
+                Pump(300);
+                Assert.Contains(Messages, m => m.Contains("within financial year"));
+                Assert.True(txt.Focused);
+                Click(frm, "btnCancel");
+                Assert.Equal(0, ((frmNavigation)frm).nAddEditMode);
+                frm.Close();
+            });
+        }
+
+        /// <summary>
+        /// A pick in a drop-down list bound on its text goes into the document (LR's Charge On).
+        /// </summary>
+        [Fact]
+        public void DropDownListPickIsInDocument()
+        {
+            WithMdi(mdi =>
+            {
+                Form frm = OpenFromMenu(mdi, "Transaction.frmLrMst", "LRCH", "mnuLrEntry");
+                Click(frm, "btnAdd");
+                var cbo = Ctl<ComboBox>(frm, "cboRdUrd");
+                cbo.Focus();
+                Pump(50);
+                cbo.SelectedIndex = cbo.FindStringExact("FIX");
+                frm.SelectNextControl(cbo, true, true, true, true);
+                Pump(100);
+                object doc = cbo.DataBindings["Text"].BindingManagerBase.Current;
+                Assert.Equal("FIX", doc.GetType().GetProperty("RdUrd").GetValue(doc));
+                Click(frm, "btnCancel");
+                frm.Close();
+            });
+        }
+
+        /// <summary>
+        /// On Add the sale invoice's party box shows no party: the last invoice's name is gone.
+        /// </summary>
+        [Fact]
+        public void AddClearsPartyName()
+        {
+            WithMdi(mdi =>
+            {
+                Form frm = OpenFromMenu(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                Click(frm, "btnAdd");
+                Pick(frm, "cboAccId", Id("Select AccId from Cur.AccMst where AccName = 'RAMESH TRADERS'"));
+                Click(frm, "btnCancel");
+                Click(frm, "btnAdd");
+                Assert.Equal("", Ctl<ComboBox>(frm, "cboAccId").Text);
+                Click(frm, "btnCancel");
+                frm.Close();
+            });
+        }
     }
 }

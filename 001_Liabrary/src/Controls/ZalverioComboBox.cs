@@ -41,8 +41,38 @@ namespace Liabrary
                 if (lToNone)
                     return;
                 lToNone = value == -1;
-                try { base.SelectedIndex = value; } finally { lToNone = false; }
+                try
+                {
+                    base.SelectedIndex = value;
+                    // A cleared choice shows no text, as on .NET; Mono kept the text of a choice
+                    // its list had dropped (the last document's party on Add).
+                    if (value == -1 && DropDownStyle != ComboBoxStyle.DropDownList && Text != "")
+                        Text = "";
+                }
+                finally { lToNone = false; }
             }
+        }
+
+        // A drop-down list's text is its choice, as on .NET: Mono raised no TextChanged when the
+        // choice changed, so a binding on Text never wrote a pick into the document (the LR's
+        // Charge On), and an empty text (a new document's) left the last choice showing.
+        public override string Text
+        {
+            get => base.Text;
+            set
+            {
+                if (DropDownStyle == ComboBoxStyle.DropDownList && string.IsNullOrEmpty(value))
+                    SelectedIndex = -1;
+                else
+                    base.Text = value;
+            }
+        }
+
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (DropDownStyle == ComboBoxStyle.DropDownList)
+                OnTextChanged(System.EventArgs.Empty);
         }
 
         // An entry that autocomplete completed is chosen before the combo is validated, as .NET
