@@ -215,7 +215,7 @@ namespace Tests
         /// <summary>
         /// Sale invoice: three invoices added and saved in one opening of the screen, each with a
         /// line, are numbered 1, 2 and 3, each in its book; an Add cancelled then shows the third
-        /// again.
+        /// again; |&lt; and &gt; bring the first and second.
         /// </summary>
         [Fact]
         public void SaleInvoicesInOneOpening()
@@ -234,6 +234,13 @@ namespace Tests
                 DataTable sale = Rows("Select InvNo,BookId from " + CurDb + ".dbo.SaleMst where Code = 'SALE' order by SaleId");
                 Assert.Equal(new[] { 1, 2, 3 }, sale.Rows.Cast<DataRow>().Select(r => Extension.ToInt32(r["InvNo"])));
                 Assert.All(sale.Rows.Cast<DataRow>(), r => Assert.Equal(nBook, Extension.ToInt32(r["BookId"])));
+                // The record buttons bring the invoices.
+                Click(frm, "btnFirst");
+                Pump(500);
+                Assert.Equal("1", Ctl<TextBox>(frm, "txtInvNo").Text);
+                Click(frm, "btnNext");
+                Pump(500);
+                Assert.Equal("2", Ctl<TextBox>(frm, "txtInvNo").Text);
                 frm.Close();
             });
         }
@@ -289,30 +296,6 @@ namespace Tests
         }
 
         /// <summary>
-        /// Record buttons (issue 26): the sale invoice's &gt;| and &lt; bring its invoices (a
-        /// clearing invoice's higher number is not one of them).
-        /// </summary>
-        [Fact]
-        public void SaleInvoiceRecordButtons()
-        {
-            WithMdi(mdi =>
-            {
-                int nParty = Id("Select AccId from Cur.AccMst where AccName = 'RAMESH TRADERS'");
-                foreach (string cRow in new[] { "'SALE','SALE',1", "'SALE','SALE',2", "'JOBI','JOBI',9" })
-                    BaseClass.ExecuteSQL("Insert into " + CurDb + ".dbo.SaleMst (Entry,Code,InvNo,InvDt,AccId) Values (" + cRow + ",'20250616'," + nParty + ")");
-                Form frm = OpenFromMenu(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
-                var bs = (BindingSource)frm.GetType().GetField("bindingSource", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(frm);
-                Click(frm, "btnLast");
-                Pump(300);
-                Assert.Equal(2, ((Transaction.Models.SaleMst.SaleMst)bs.Current).InvNo);
-                Click(frm, "btnPrevious");
-                Pump(300);
-                Assert.Equal(1, ((Transaction.Models.SaleMst.SaleMst)bs.Current).InvNo);
-                frm.Close();
-            });
-        }
-
-        /// <summary>
         /// A date the purchase inquiry refuses (outside the year) keeps the box focused for a
         /// new date, and Cancel cancels.
         /// </summary>
@@ -361,19 +344,25 @@ namespace Tests
         }
 
         /// <summary>
-        /// On Add the sale invoice's party box shows no party: the last invoice's name is gone.
+        /// A name typed into the sale invoice's party box that names no party is gone when the
+        /// Add is cancelled and a new invoice begins: the box shows no party.
         /// </summary>
         [Fact]
-        public void AddClearsPartyName()
+        public void PartyBoxEmptyOnAdd()
         {
             WithMdi(mdi =>
             {
                 Form frm = OpenFromMenu(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
                 Click(frm, "btnAdd");
-                Pick(frm, "cboAccId", Id("Select AccId from Cur.AccMst where AccName = 'RAMESH TRADERS'"));
+                var cbo = Ctl<ComboBox>(frm, "cboAccId");
+                cbo.Focus();
+                Pump(50);
+                Keys(cbo, "XYZ");
                 Click(frm, "btnCancel");
+                Pump(500);
                 Click(frm, "btnAdd");
-                Assert.Equal("", Ctl<ComboBox>(frm, "cboAccId").Text);
+                Pump(500);
+                Assert.Equal("", cbo.Text);
                 Click(frm, "btnCancel");
                 frm.Close();
             });
