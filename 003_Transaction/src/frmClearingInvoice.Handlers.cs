@@ -22,6 +22,9 @@ namespace Transaction
                 }
                 else
                 {
+                    // The record buttons' sub-query gets the invoice's Code inside its closing ")".
+                    if (cClickButton != "" && cClickButton.Substring(cClickButton.Trim().Length - 1) == ")")
+                        cClickButton = cClickButton.Remove(cClickButton.Trim().Length - 1) + " And isnull(SaleMst.Code,'') = " + Code.v2c("C") + ")";
                     using (DataTable TblFind = new DataTable())
                     {
                         string cSelect = "Select isnull(SaleMst.SaleId,0) SaleId From " + GlobalVars.gCurDatabase +

@@ -388,6 +388,9 @@ namespace Transaction
                 }
                 else
                 {
+                    // The record buttons' sub-query gets the job's Code inside its closing ")".
+                    if (cClickButton != "" && cClickButton.Substring(cClickButton.Trim().Length - 1) == ")")
+                        cClickButton = cClickButton.Remove(cClickButton.Trim().Length - 1) + " And isnull(SaleChlnMst.Code,'') = " + Code.v2c("C") + ")";
                     // This local table hides the TblSaleChlnMst field inside the using block, so
                     // the job list itself is not touched.
                     using (DataTable TblSaleChlnMst = new DataTable())

@@ -40,6 +40,9 @@ namespace Transaction
             }
             else
             {
+                // The record buttons' sub-query gets the invoice's Code inside its closing ")".
+                if (whereClause != "" && whereClause.Substring(whereClause.Trim().Length - 1) == ")")
+                    whereClause = whereClause.Remove(whereClause.Trim().Length - 1) + " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") + ")";
                 using (DataTable TmpTbl = new DataTable())
                 {
                     string lBrh = GlobalVars.gnBranchId > 0 ? " And isnull(SaleMst.BranchId,0) = " + Extension.ToInt32(GlobalVars.gnBranchId) : "";
