@@ -44,8 +44,8 @@ namespace Liabrary
                 try
                 {
                     base.SelectedIndex = value;
-                    // A cleared choice shows no text, as on .NET; Mono kept the text of a choice
-                    // its list had dropped (the last document's party on Add).
+                    // A cleared choice shows no text, as on .NET; Mono did nothing when there was
+                    // no choice already, so a name typed without one stayed on the next document.
                     if (value == -1 && DropDownStyle != ComboBoxStyle.DropDownList && Text != "")
                         Text = "";
                 }
