@@ -367,5 +367,30 @@ namespace Tests
                 frm.Close();
             });
         }
+
+        /// <summary>
+        /// The purchase challan's tax type filled in by the supplier on a second Add goes into the
+        /// challan, as on the first.
+        /// </summary>
+        [Fact]
+        public void ChallanTaxTypeOnSecondAdd()
+        {
+            WithMdi(mdi =>
+            {
+                Form frm = OpenFromMenu(mdi, "Transaction.frmPurcChlnMst", "PCHL", "mnuPurchaseChallan");
+                var cbo = Ctl<ComboBox>(frm, "cboTaxType");
+                int nParty = Id("Select AccId from Cur.AccMst where AccName = 'JAIPUR MILLS'");
+                Click(frm, "btnAdd");
+                Pick(frm, "cboAccId", nParty);
+                Click(frm, "btnCancel");
+                Click(frm, "btnAdd");
+                Pick(frm, "cboAccId", nParty);
+                object doc = cbo.DataBindings["Text"].BindingManagerBase.Current;
+                Assert.Equal("Tax Invoice", cbo.Text);
+                Assert.Equal("Tax Invoice", doc.GetType().GetProperty("TaxType").GetValue(doc));
+                Click(frm, "btnCancel");
+                frm.Close();
+            });
+        }
     }
 }

@@ -53,9 +53,11 @@ namespace Liabrary
             }
         }
 
-        // A drop-down list's text is its choice, as on .NET: Mono raised no TextChanged when the
-        // choice changed, so a binding on Text never wrote a pick into the document (the LR's
-        // Charge On), and an empty text (a new document's) left the last choice showing.
+        // A combo's text follows its choice, as on .NET, and TextChanged tells each change of
+        // it: Mono raised none for a drop-down list's pick, nor for a choice whose text the combo
+        // had shown before it was cleared, so a binding on Text did not write the pick into the
+        // document (the LR's Charge On, the purchase challan's tax type on a second Add); and an
+        // empty text (a new document's) left a drop-down list's last choice showing.
         public override string Text
         {
             get => base.Text;
@@ -68,10 +70,17 @@ namespace Liabrary
             }
         }
 
+        string cToldText = "";
+        protected override void OnTextChanged(System.EventArgs e)
+        {
+            cToldText = Text;
+            base.OnTextChanged(e);
+        }
+
         protected override void OnSelectedIndexChanged(System.EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            if (DropDownStyle == ComboBoxStyle.DropDownList)
+            if (Text != cToldText)
                 OnTextChanged(System.EventArgs.Empty);
         }
 
