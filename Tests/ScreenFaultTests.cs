@@ -215,7 +215,7 @@ namespace Tests
         /// <summary>
         /// Sale invoice: three invoices added and saved in one opening of the screen, each with a
         /// line, are numbered 1, 2 and 3, each in its book; an Add cancelled then shows the third
-        /// again.
+        /// again; |&lt; and &gt; bring the first and second.
         /// </summary>
         [Fact]
         public void SaleInvoicesInOneOpening()
@@ -234,6 +234,13 @@ namespace Tests
                 DataTable sale = Rows("Select InvNo,BookId from " + CurDb + ".dbo.SaleMst where Code = 'SALE' order by SaleId");
                 Assert.Equal(new[] { 1, 2, 3 }, sale.Rows.Cast<DataRow>().Select(r => Extension.ToInt32(r["InvNo"])));
                 Assert.All(sale.Rows.Cast<DataRow>(), r => Assert.Equal(nBook, Extension.ToInt32(r["BookId"])));
+                // The record buttons bring the invoices.
+                Click(frm, "btnFirst");
+                Pump(500);
+                Assert.Equal("1", Ctl<TextBox>(frm, "txtInvNo").Text);
+                Click(frm, "btnNext");
+                Pump(500);
+                Assert.Equal("2", Ctl<TextBox>(frm, "txtInvNo").Text);
                 frm.Close();
             });
         }
@@ -288,6 +295,104 @@ namespace Tests
                 // The next Add shows the customer it carries over into the new issue.
                 Click(frm, "btnAdd");
                 Assert.Equal("RAMESH TRADERS", Ctl<ComboBox>(frm, "cboAccId").Text);
+                Click(frm, "btnCancel");
+                frm.Close();
+            });
+        }
+
+        /// <summary>
+        /// A date the purchase inquiry refuses (outside the year) keeps the box focused for a
+        /// new date, and Cancel cancels.
+        /// </summary>
+        [Fact]
+        public void RefusedDateCanBeTypedAgain()
+        {
+            WithMdi(mdi =>
+            {
+                Form frm = OpenFromMenu(mdi, "Transaction.frmPurcInquiryMst", "PINQ", "mnuPurcInquiry");
+                Click(frm, "btnAdd");
+                var txt = Ctl<MaskedTextBox>(frm, "txtOrdDt");
+                txt.Focus();
+                Pump(50);
+                txt.SelectAll();
+                Keys(txt, "01012020\t");
+                Pump(300);
+                Assert.Contains(Messages, m => m.Contains("within financial year"));
+                Assert.True(txt.Focused);
+                Click(frm, "btnCancel");
+                Assert.Equal(0, ((frmNavigation)frm).nAddEditMode);
+                frm.Close();
+            });
+        }
+
+        /// <summary>
+        /// A pick in a drop-down list bound on its text goes into the document (LR's Charge On).
+        /// </summary>
+        [Fact]
+        public void DropDownListPickIsInDocument()
+        {
+            WithMdi(mdi =>
+            {
+                Form frm = OpenFromMenu(mdi, "Transaction.frmLrMst", "LRCH", "mnuLrEntry");
+                Click(frm, "btnAdd");
+                var cbo = Ctl<ComboBox>(frm, "cboRdUrd");
+                cbo.Focus();
+                Pump(50);
+                cbo.SelectedIndex = cbo.FindStringExact("FIX");
+                frm.SelectNextControl(cbo, true, true, true, true);
+                Pump(100);
+                object doc = cbo.DataBindings["Text"].BindingManagerBase.Current;
+                Assert.Equal("FIX", doc.GetType().GetProperty("RdUrd").GetValue(doc));
+                Click(frm, "btnCancel");
+                frm.Close();
+            });
+        }
+
+        /// <summary>
+        /// A name typed into the sale invoice's party box that names no party is gone when the
+        /// Add is cancelled and a new invoice begins: the box shows no party.
+        /// </summary>
+        [Fact]
+        public void PartyBoxEmptyOnAdd()
+        {
+            WithMdi(mdi =>
+            {
+                Form frm = OpenFromMenu(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                Click(frm, "btnAdd");
+                var cbo = Ctl<ComboBox>(frm, "cboAccId");
+                cbo.Focus();
+                Pump(50);
+                Keys(cbo, "XYZ");
+                Click(frm, "btnCancel");
+                Pump(500);
+                Click(frm, "btnAdd");
+                Pump(500);
+                Assert.Equal("", cbo.Text);
+                Click(frm, "btnCancel");
+                frm.Close();
+            });
+        }
+
+        /// <summary>
+        /// The purchase challan's tax type filled in by the supplier on a second Add goes into the
+        /// challan, as on the first.
+        /// </summary>
+        [Fact]
+        public void ChallanTaxTypeOnSecondAdd()
+        {
+            WithMdi(mdi =>
+            {
+                Form frm = OpenFromMenu(mdi, "Transaction.frmPurcChlnMst", "PCHL", "mnuPurchaseChallan");
+                var cbo = Ctl<ComboBox>(frm, "cboTaxType");
+                int nParty = Id("Select AccId from Cur.AccMst where AccName = 'JAIPUR MILLS'");
+                Click(frm, "btnAdd");
+                Pick(frm, "cboAccId", nParty);
+                Click(frm, "btnCancel");
+                Click(frm, "btnAdd");
+                Pick(frm, "cboAccId", nParty);
+                object doc = cbo.DataBindings["Text"].BindingManagerBase.Current;
+                Assert.Equal("Tax Invoice", cbo.Text);
+                Assert.Equal("Tax Invoice", doc.GetType().GetProperty("TaxType").GetValue(doc));
                 Click(frm, "btnCancel");
                 frm.Close();
             });

@@ -41,8 +41,47 @@ namespace Liabrary
                 if (lToNone)
                     return;
                 lToNone = value == -1;
-                try { base.SelectedIndex = value; } finally { lToNone = false; }
+                try
+                {
+                    base.SelectedIndex = value;
+                    // A cleared choice shows no text, as on .NET; Mono did nothing when there was
+                    // no choice already, so a name typed without one stayed on the next document.
+                    if (value == -1 && DropDownStyle != ComboBoxStyle.DropDownList && Text != "")
+                        Text = "";
+                }
+                finally { lToNone = false; }
             }
+        }
+
+        // A combo's text follows its choice, as on .NET, and TextChanged tells each change of
+        // it: Mono raised none for a drop-down list's pick, nor for a choice whose text the combo
+        // had shown before it was cleared, so a binding on Text did not write the pick into the
+        // document (the LR's Charge On, the purchase challan's tax type on a second Add); and an
+        // empty text (a new document's) left a drop-down list's last choice showing.
+        public override string Text
+        {
+            get => base.Text;
+            set
+            {
+                if (DropDownStyle == ComboBoxStyle.DropDownList && string.IsNullOrEmpty(value))
+                    SelectedIndex = -1;
+                else
+                    base.Text = value;
+            }
+        }
+
+        string cToldText = "";
+        protected override void OnTextChanged(System.EventArgs e)
+        {
+            cToldText = Text;
+            base.OnTextChanged(e);
+        }
+
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (Text != cToldText)
+                OnTextChanged(System.EventArgs.Empty);
         }
 
         // An entry that autocomplete completed is chosen before the combo is validated, as .NET
