@@ -739,6 +739,8 @@ namespace Liabrary
             // 
             // cboCityId
             // 
+            this.cboCityId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboCityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCityId.Location = new System.Drawing.Point(135, 112);
             this.cboCityId.Name = "cboCityId";
             this.cboCityId.Size = new System.Drawing.Size(170, 24);
@@ -754,6 +756,8 @@ namespace Liabrary
             // 
             // cboStateId
             // 
+            this.cboStateId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboStateId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStateId.Location = new System.Drawing.Point(465, 112);
             this.cboStateId.Name = "cboStateId";
             this.cboStateId.Size = new System.Drawing.Size(170, 24);
@@ -768,6 +772,8 @@ namespace Liabrary
             // 
             // cboCountryId
             // 
+            this.cboCountryId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboCountryId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCountryId.Location = new System.Drawing.Point(135, 142);
             this.cboCountryId.Name = "cboCountryId";
             this.cboCountryId.Size = new System.Drawing.Size(170, 24);
@@ -825,6 +831,8 @@ namespace Liabrary
             // 
             // cboCurrId
             // 
+            this.cboCurrId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboCurrId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCurrId.Location = new System.Drawing.Point(135, 22);
             this.cboCurrId.Name = "cboCurrId";
             this.cboCurrId.Size = new System.Drawing.Size(170, 24);
@@ -1536,6 +1544,8 @@ namespace Liabrary
             // 
             // cboToStateId
             // 
+            this.cboToStateId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboToStateId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboToStateId.Location = new System.Drawing.Point(795, 216);
             this.cboToStateId.Name = "cboToStateId";
             this.cboToStateId.Size = new System.Drawing.Size(170, 24);
