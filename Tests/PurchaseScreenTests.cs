@@ -481,6 +481,87 @@ namespace Tests
             answering.Stop();
         }
 
+        // A key pressed as the user does: its key down and up go to the focused control through
+        // the message loop, which makes its character.
+        static void Key(Keys key)
+        {
+            Type xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            var hFocus = (IntPtr)xplat.GetMethod("GetFocus", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null);
+            MethodInfo post = xplat.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            post.Invoke(null, new object[] { hFocus, Enum.ToObject(msg, 0x100), (IntPtr)(int)key, (IntPtr)1 });
+            post.Invoke(null, new object[] { hFocus, Enum.ToObject(msg, 0x101), (IntPtr)(int)key, (IntPtr)1 });
+            Pump(200);
+        }
+
+        // Pieces typed into the pieces grid of line nRow: Space in its Pcs cell opens the grid,
+        // each piece's number is typed into its ProdNo, Esc closes it.
+        static void Pieces(Form frm, DataGridView grd, int nRow, params string[] aProdNo)
+        {
+            grd.Focus();
+            grd.CurrentCell = grd["ColPcs", nRow];
+            Pump(50);
+            Key(Keys.Space);
+            var grdSub = (DataGridView)frm.GetType().GetField("grdSubDet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+            Assert.True(grdSub.Visible);
+            for (int i = 0; i < aProdNo.Length; i++)
+                GridType(grdSub, i, "ProdNo", aProdNo[i]);
+            grdSub.Focus();
+            Key(Keys.Escape);
+            Assert.False(grdSub.Visible);
+        }
+
+        /// <summary>
+        /// Pieces on the first and third lines of a three-line purchase invoice are saved with
+        /// their lines (moving between lines with pieces threw under Mono), and kept when the
+        /// invoice is found, changed and saved again.
+        /// </summary>
+        [Fact]
+        public void PurchaseInvoicePiecesOnLines()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcMst where isnull(AccId,0) in (0," + nOtherStateSupplier + ")");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nOtherStateSupplier;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "22/06/2025";
+                Ctl<TextBox>(frm, "txtInvNo").Text = "78";
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                Line(grd, 0, nItem1, 3, 10);
+                Line(grd, 1, nItem2, 4, 25);
+                Line(grd, 2, nItem1, 2, 10);
+                Pieces(frm, grd, 0, "PA1", "PA2", "PA3");
+                Pieces(frm, grd, 2, "PC1", "PC2");
+                grd.CurrentCell = grd["ColRate", 1];
+                Pump(100);
+                Click(frm, "btnSave");
+                Assert.DoesNotContain(Messages, m => m.Contains("Close Application"));
+
+                int nPurcId = Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcId) from " + cDb + "PurcMst where AccId = " + nOtherStateSupplier));
+                string cPieces = "Select d.SrNo, s.ProdNo from " + cDb + "PurcSubDet s join " + cDb + "PurcDet d on d.PurcDetId = s.PurcDetId where d.PurcId = " + nPurcId + " order by d.SrNo, s.SrNo";
+                Assert.Equal(new[] { "1 PA1", "1 PA2", "1 PA3", "3 PC1", "3 PC2" }, Rows(cPieces).AsEnumerable().Select(r => Extension.ToInt32(r["SrNo"]) + " " + Extension.Tostring(r["ProdNo"]).Trim()));
+
+                cPickKey = "PurcId";
+                nPickId = nPurcId;
+                Click(frm, "btnView");
+                Pump(500);
+                Click(frm, "btnEdit");
+                GridType(grd, 1, "ColPcs", 5);
+                Click(frm, "btnSave");
+                Assert.DoesNotContain(Messages, m => m.Contains("Close Application"));
+                Assert.Equal(new[] { 3d, 5d, 2d }, Rows("Select Pcs from " + cDb + "PurcDet where PurcId = " + nPurcId + " order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
+                Assert.Equal(5, Rows(cPieces).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
         /// <summary>
         /// GST on a purchase invoice line follows the supplier's state: 10 pieces at 10 of an 18%
         /// item from a supplier in the company's state carry SGST 9 and CGST 9, from a supplier
