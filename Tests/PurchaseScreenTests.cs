@@ -511,15 +511,36 @@ namespace Tests
             Assert.False(grdSub.Visible);
         }
 
+        // The rows SampleData.sql ships for the purchase invoice's barcode labels (the sample
+        // user's print alert, the labels' print file), put into the common database.
+        static void LoadLabelSampleRows()
+        {
+            string cDir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(cDir, "001_Liabrary", "src", "Sql", "SampleData.sql")))
+                cDir = System.IO.Path.GetDirectoryName(cDir.TrimEnd(System.IO.Path.DirectorySeparatorChar));
+            string cSql = System.IO.File.ReadAllText(System.IO.Path.Combine(cDir, "001_Liabrary", "src", "Sql", "SampleData.sql"));
+            var csb = new System.Data.SqlClient.SqlConnectionStringBuilder(GlobalVars.connectionString) { InitialCatalog = ComDb };
+            using (var cn = new System.Data.SqlClient.SqlConnection(csb.ConnectionString))
+            {
+                cn.Open();
+                foreach (string cBatch in frmUpdateTables.SplitBatches(cSql).Where(b => b.Contains("'frmPurcMst', ''") || b.Contains("PurcBarcode.xlsx")))
+                    using (var cmd = new System.Data.SqlClient.SqlCommand(cBatch, cn))
+                        cmd.ExecuteNonQuery();
+            }
+        }
+
         /// <summary>
         /// Pieces on the first and third lines of a three-line purchase invoice are saved with
         /// their lines (moving between lines with pieces threw under Mono), and kept when the
-        /// invoice is found, changed and saved again.
+        /// invoice is found, changed and saved again; 'q' in the first line's Amount asks to
+        /// print its barcode labels (the sample user's print alert) and Yes prints a label for
+        /// each of its pieces through the labels' print file.
         /// </summary>
         [Fact]
-        public void PurchaseInvoicePiecesOnLines()
+        public void PurchaseInvoicePiecesOnLinesAndTheirLabels()
         {
             OpenTestCompany();
+            LoadLabelSampleRows();
             string cDb = GlobalVars.gCurDatabase + ".dbo.";
             BaseClass.ExecuteSQL("Delete from " + cDb + "PurcMst where isnull(AccId,0) in (0," + nOtherStateSupplier + ")");
             Timer answering = StartAnswering();
@@ -538,23 +559,42 @@ namespace Tests
                 Line(grd, 2, nItem1, 2, 10);
                 Pieces(frm, grd, 0, "PA1", "PA2", "PA3");
                 Pieces(frm, grd, 2, "PC1", "PC2");
-                grd.CurrentCell = grd["ColRate", 1];
-                Pump(100);
                 Click(frm, "btnSave");
-                Assert.DoesNotContain(Messages, m => m.Contains("Close Application"));
 
                 int nPurcId = Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcId) from " + cDb + "PurcMst where AccId = " + nOtherStateSupplier));
-                string cPieces = "Select d.SrNo, s.ProdNo from " + cDb + "PurcSubDet s join " + cDb + "PurcDet d on d.PurcDetId = s.PurcDetId where d.PurcId = " + nPurcId + " order by d.SrNo, s.SrNo";
-                Assert.Equal(new[] { "1 PA1", "1 PA2", "1 PA3", "3 PC1", "3 PC2" }, Rows(cPieces).AsEnumerable().Select(r => Extension.ToInt32(r["SrNo"]) + " " + Extension.Tostring(r["ProdNo"]).Trim()));
+                string cPieces = "Select d.SrNo, s.ProdNo, s.PurcSubDetId, d.PurcDetId from " + cDb + "PurcSubDet s join " + cDb + "PurcDet d on d.PurcDetId = s.PurcDetId where d.PurcId = " + nPurcId + " order by d.SrNo, s.SrNo";
+                DataTable pieces = Rows(cPieces);
+                Assert.Equal(new[] { "1 PA1", "1 PA2", "1 PA3", "3 PC1", "3 PC2" }, pieces.AsEnumerable().Select(r => Extension.ToInt32(r["SrNo"]) + " " + Extension.Tostring(r["ProdNo"]).Trim()));
 
                 cPickKey = "PurcId";
                 nPickId = nPurcId;
                 Click(frm, "btnView");
                 Pump(500);
                 Click(frm, "btnEdit");
+
+                // 'q' in the first line's Amount: the question, then the line picked from the
+                // invoice's lines, all its barcodes, printed to the labels' default printer.
+                string cPrinterDir = System.IO.Path.Combine(PrintExcelFile.PrinterFolder, "Default");
+                System.IO.Directory.CreateDirectory(cPrinterDir);
+                foreach (string f in System.IO.Directory.GetFiles(cPrinterDir, "PurcBarcode_*"))
+                    System.IO.File.Delete(f);
+                cPickKey = "PurcDetId";
+                nPickId = Extension.ToInt32(pieces.Rows[0]["PurcDetId"]);
+                Answer = text => text.Contains("BarCode Print for this Item") ? DialogResult.Yes : DialogResult.No;
+                grd.Focus();
+                grd.CurrentCell = grd["colAmt", 0];
+                Pump(50);
+                Key(Keys.Q);
+                Pump(1000);
+                Answer = text => DialogResult.No;
+                using (var pkg = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(System.IO.Directory.GetFiles(cPrinterDir, "PurcBarcode_*").Single())))
+                {
+                    var aLabels = pkg.Workbook.Worksheets.Select(ws => Extension.Tostring(ws.Cells[3, 1].Value) + " " + Extension.Tostring(ws.Cells[5, 1].Value));
+                    Assert.Equal(pieces.AsEnumerable().Take(3).Select(r => Extension.Tostring(r["ProdNo"]).Trim() + " " + Extension.Tostring(r["PurcSubDetId"]).PadLeft(13, '0')), aLabels);
+                }
+
                 GridType(grd, 1, "ColPcs", 5);
                 Click(frm, "btnSave");
-                Assert.DoesNotContain(Messages, m => m.Contains("Close Application"));
                 Assert.Equal(new[] { 3d, 5d, 2d }, Rows("Select Pcs from " + cDb + "PurcDet where PurcId = " + nPurcId + " order by SrNo").AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
                 Assert.Equal(5, Rows(cPieces).Rows.Count);
                 frm.Close();

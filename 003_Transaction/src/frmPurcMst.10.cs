@@ -289,6 +289,10 @@ namespace Transaction
                 // A stored default row supplies the copy count and printer, but only when DefCopy
                 // is positive. Otherwise the copy count stays at 1 and the printer stays empty.
                 DataRow drDefRow = BaseClass.GetFormExcelRow(Name, MenuName, Pcs_Name);
+                // The labels print through the screen's files whose row sets a label layout
+                // (PrintRows and PrintCols); the invoice's own print file sets none.
+                if (drDefRow == null || drDefRow["PrintRows"].ToInt32() == 0 || drDefRow["PrintCols"].ToInt32() == 0)
+                    continue;
 
                 string cPrinter = "";
                 int nCopy = 1;

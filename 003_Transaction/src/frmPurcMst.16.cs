@@ -62,6 +62,9 @@ namespace Transaction
             foreach (string Pcs_Name in lstFile_Name)
             {
                 DataRow drDefRow = BaseClass.GetFormExcelRow(Name, MenuName, Pcs_Name);
+                // A file with a label layout prints the lines' barcode labels (BarCodeCallPrint).
+                if (drDefRow != null && drDefRow["PrintRows"].ToInt32() > 0 && drDefRow["PrintCols"].ToInt32() > 0)
+                    continue;
                 string cPrinter = "";
                 int nCopy = 1;
                 if (drDefRow != null && (drDefRow["DefCopy"]).ToInt32() > 0)

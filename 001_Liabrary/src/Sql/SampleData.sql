@@ -973,3 +973,20 @@ INSERT INTO FormExcel (cFileName, cFormName, MenuName, BookId, DefPrinter, DefCo
 SELECT 'ClearingInvoice.xlsx', 'frmClearingInvoice', 'mnuJobInvoice', 0, '', 1
 
 GO
+
+-- The purchase invoice's print alert, as the users' settings screen (not in this source) would
+-- have stored it: with it 'q' in a line's Amount asks to print the line's barcode labels.
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'UserFormXml')
+IF NOT EXISTS (SELECT * FROM UserFormXml WHERE UserId = 0 AND FormName = 'frmPurcMst' AND CtrlName = '')
+INSERT INTO UserFormXml (UserId, FormName, CtrlName, XmlData)
+SELECT 0, 'frmPurcMst', '', '<Form><Field Name="lPrintAlert" Value="Y"/></Form>'
+
+GO
+
+-- The purchase invoice's barcode labels: their template, one label a row and column.
+IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'FormExcel')
+IF NOT EXISTS (SELECT * FROM FormExcel WHERE cFormName = 'frmPurcMst' AND MenuName = 'mnuPurchaseInvoice' AND cFileName = 'PurcBarcode.xlsx')
+INSERT INTO FormExcel (cFileName, cFormName, MenuName, PrintRows, PrintCols, BookId, DefPrinter, DefCopy)
+SELECT 'PurcBarcode.xlsx', 'frmPurcMst', 'mnuPurchaseInvoice', 1, 1, 0, '', 1
+
+GO
