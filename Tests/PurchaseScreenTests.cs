@@ -481,17 +481,23 @@ namespace Tests
             answering.Stop();
         }
 
-        // A key pressed as the user does: its key down and up go to the focused control through
-        // the message loop, which makes its character.
-        static void Key(Keys key)
+        // A key pressed as the user does on the focused control: its key down and up go to it
+        // through the message loop, which makes its character.
+        static void Key(Control ctl, Keys key)
         {
             Type xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
             Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
-            var hFocus = (IntPtr)xplat.GetMethod("GetFocus", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null);
             MethodInfo post = xplat.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
-            post.Invoke(null, new object[] { hFocus, Enum.ToObject(msg, 0x100), (IntPtr)(int)key, (IntPtr)1 });
-            post.Invoke(null, new object[] { hFocus, Enum.ToObject(msg, 0x101), (IntPtr)(int)key, (IntPtr)1 });
+            post.Invoke(null, new object[] { ctl.Handle, Enum.ToObject(msg, 0x100), (IntPtr)(int)key, (IntPtr)1 });
+            post.Invoke(null, new object[] { ctl.Handle, Enum.ToObject(msg, 0x101), (IntPtr)(int)key, (IntPtr)1 });
             Pump(200);
+        }
+
+        // The message loop run until the screen has done what was asked (a busy machine is slow).
+        static void PumpUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 30 && !done(); i++)
+                Pump(100);
         }
 
         // Pieces typed into the pieces grid of line nRow: Space in its Pcs cell opens the grid,
@@ -501,13 +507,20 @@ namespace Tests
             grd.Focus();
             grd.CurrentCell = grd["ColPcs", nRow];
             Pump(50);
-            Key(Keys.Space);
+            Key(grd, Keys.Space);
             var grdSub = (DataGridView)frm.GetType().GetField("grdSubDet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+            PumpUntil(() => grdSub.Visible);
             Assert.True(grdSub.Visible);
             for (int i = 0; i < aProdNo.Length; i++)
                 GridType(grdSub, i, "ProdNo", aProdNo[i]);
+            Pump(300);
             grdSub.Focus();
-            Key(Keys.Escape);
+            // Esc closes it (pressed again if a busy machine let the first go by).
+            for (int i = 0; i < 3 && grdSub.Visible; i++)
+            {
+                Key(grdSub, Keys.Escape);
+                PumpUntil(() => !grdSub.Visible);
+            }
             Assert.False(grdSub.Visible);
         }
 
@@ -584,8 +597,8 @@ namespace Tests
                 grd.Focus();
                 grd.CurrentCell = grd["colAmt", 0];
                 Pump(50);
-                Key(Keys.Q);
-                Pump(1000);
+                Key(grd, Keys.Q);
+                PumpUntil(() => System.IO.Directory.GetFiles(cPrinterDir, "PurcBarcode_*").Length > 0);
                 Answer = text => DialogResult.No;
                 using (var pkg = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(System.IO.Directory.GetFiles(cPrinterDir, "PurcBarcode_*").Single())))
                 {

@@ -151,13 +151,13 @@ namespace Liabrary
             {
                 bsSource.AddingNew -= Source_AddingNew;
                 bsSource.ListChanged -= Source_ListChanged;
+                bsSource.CurrencyManager.MetaDataChanged -= Source_MetaDataChanged;
             }
             bsSource = DataSource as BindingSource;
             if (bsSource != null)
             {
                 bsSource.AddingNew += Source_AddingNew;
                 bsSource.ListChanged += Source_ListChanged;
-                bsSource.CurrencyManager.MetaDataChanged -= Source_MetaDataChanged;
                 bsSource.CurrencyManager.MetaDataChanged += Source_MetaDataChanged;
             }
         }
