@@ -163,22 +163,19 @@ namespace Liabrary
         }
 
         // A source that follows the current line of another (a line's pieces) takes the new
-        // line's list. .NET's CurrencyManager brings its position within that list (the first
-        // item of a list that has one) before the grid hears of it; Mono's keeps the old one, and
-        // the grid then moved to a row that no longer exists ("Parameter name: y": moving between
-        // lines with pieces, and Save). Mono tells of the new list's fields first; the position
-        // is brought within the list there (its setter would first end the edit of the old
-        // position's item, which the list no longer has).
+        // line's list. .NET's CurrencyManager brings its position within that list before the
+        // grid hears of it; Mono's keeps the old one, and the grid then moved to a row that no
+        // longer exists ("Parameter name: y": moving between lines with pieces, and Save). Mono
+        // tells of the new list's fields first; the position is brought within the list there
+        // (its setter would first end the edit of the old position's item, which the list no
+        // longer has).
         private static readonly System.Reflection.FieldInfo fListPosition = typeof(CurrencyManager).GetField("listposition", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 
         private void Source_MetaDataChanged(object sender, System.EventArgs e)
         {
             var cm = (CurrencyManager)sender;
-            int nPos = System.Math.Min(cm.Position, cm.Count - 1);
-            if (nPos == -1 && cm.Count > 0)
-                nPos = 0;
-            if (nPos != cm.Position)
-                fListPosition?.SetValue(cm, nPos);
+            if (cm.Position >= cm.Count)
+                fListPosition?.SetValue(cm, cm.Count - 1);
         }
 
         private void Source_AddingNew(object sender, AddingNewEventArgs e)
