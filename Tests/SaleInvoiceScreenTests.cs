@@ -266,6 +266,55 @@ namespace Tests
         }
 
         /// <summary>
+        /// The e-way bill made from the print asked after a save is kept when the invoice is
+        /// edited and saved again.
+        /// </summary>
+        [Fact]
+        public void EWayBillFromThePrintAfterSaveIsKeptByTheNextSave()
+        {
+            OpenTestCompany();
+            StartEInvoiceStandIn();
+            // A number of this run's own: the service keeps the documents it has registered.
+            int nInvNo = 10000 + (int)(DateTime.Now.Ticks / TimeSpan.TicksPerSecond % 80000);
+            // A party in another state 285 km off, as the e-way bill needs.
+            int nCity = Insert("CityMst", "CityId", "CityName,Distance", "'MUMBAI " + nInvNo + "',285");
+            int nParty = Insert("AccMst", "AccId", "AccName,AccType,NewGstNo,BlockNo,PinCode,CityId,IsActive", "'EWB PARTY " + nInvNo + "','SALES','27AAACX9999Q1Z2','1 MARKET','400001'," + nCity + ",'Y'");
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmSaleMst' and CtrlName = 'grdPurc'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmSaleMst','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
+            int nBook = NewAccount("EWB BOOK", "SALES BOOK"), nItem = NewItem("EWB ITEM", 100);
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.FormExcel where cFormName = 'frmSaleMst' and MenuName = 'mnuSaleInvoice'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.FormExcel (cFormName,MenuName,cFileName,DefCopy) Values ('frmSaleMst','mnuSaleInvoice','EstInvTest.xlsx',1)");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                frm.lPrintAlert = true;
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "15/11/2025";
+                Ctl<TextBox>(frm, "txtInvNo").Text = nInvNo.ToString();
+                GridLine(frm, 0, nItem, 10, 100);
+                // Saved, the print it asks for makes the e-way bill.
+                Answer = text => text.Contains("Print this") ? DialogResult.Yes : DialogResult.No;
+                PrintOption = "btneWayBill";
+                Click(frm, "btnSave");
+                Pump(500);
+                int nSale = Extension.ToInt32(Scalar("Select max(SaleId) From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where AccId = " + nParty));
+                string cEwb = Extension.Tostring(Scalar("Select eBillNo From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = " + nSale));
+                Assert.Matches("^[1-9][0-9]{11}$", cEwb);
+                Answer = text => DialogResult.No;
+                Click(frm, "btnEdit");
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Equal(cEwb, Extension.Tostring(Scalar("Select eBillNo From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = " + nSale)));
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
         /// A document the service refuses (the party's GSTIN is not one) keeps no IRN, and the
         /// window shows the service's reason.
         /// </summary>

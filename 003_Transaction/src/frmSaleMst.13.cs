@@ -86,6 +86,14 @@ namespace Transaction
                     // outcome was.
                     frmeWayBillStatus objfrm = new frmeWayBillStatus(objfrmPrintOption.nFInvNo, objfrmPrintOption.nTInvNo, objfrmPrintOption.cInvChr, objfrmPrintOption.nBookId, filename, "SaleId",this.Code);
                     objfrm.ShowDialog();
+                    // The screen's invoice holds the e-way bill the step stored, so a later save keeps it.
+                    SaleMst mstEwb = (SaleMst)bindingSource.Current;
+                    foreach (DataRow drEwb in BaseClass.FillTable("Select eBillNo, eBillDt From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = @SaleId",
+                                 new System.Data.SqlClient.SqlParameter("@SaleId", mstEwb.SaleId.ToInt32())).Rows)
+                    {
+                        mstEwb.eBillNo = drEwb["eBillNo"].Tostring();
+                        mstEwb.eBillDt = drEwb["eBillDt"] as DateTime?;
+                    }
                     ((ToolStripButton)bindingNavigator.Items["btnEdit"]).Enabled = false;
                 }
                 else if (objfrmPrintOption.Tag.Tostring().Trim() == "eInvoice")
