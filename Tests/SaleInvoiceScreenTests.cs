@@ -129,6 +129,7 @@ namespace Tests
                 {
                     if (f is frmPrintOption && f.Visible)
                     {
+                        Messages.Add("Print option from " + f.Controls["txtFInvNo"].Text);
                         ((Button)f.Controls[PrintOption]).PerformClick();
                         continue;
                     }
@@ -266,15 +267,15 @@ namespace Tests
         }
 
         /// <summary>
-        /// The e-way bill made from the print asked after a save is kept when the invoice is
-        /// edited and saved again.
+        /// The print asked after a save opens at the number the save gave the invoice, and the
+        /// e-way bill made from it is kept when the invoice is edited and saved again.
         /// </summary>
         [Fact]
         public void EWayBillFromThePrintAfterSaveIsKeptByTheNextSave()
         {
             OpenTestCompany();
             StartEInvoiceStandIn();
-            // A number of this run's own: the service keeps the documents it has registered.
+            // Names of this run's own; the save gives the invoice its number.
             int nInvNo = 10000 + (int)(DateTime.Now.Ticks / TimeSpan.TicksPerSecond % 80000);
             // A party in another state 285 km off, as the e-way bill needs.
             int nCity = Insert("CityMst", "CityId", "CityName,Distance", "'MUMBAI " + nInvNo + "',285");
@@ -294,7 +295,6 @@ namespace Tests
                 Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
                 Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
                 Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "15/11/2025";
-                Ctl<TextBox>(frm, "txtInvNo").Text = nInvNo.ToString();
                 GridLine(frm, 0, nItem, 10, 100);
                 // Saved, the print it asks for makes the e-way bill.
                 Answer = text => text.Contains("Print this") ? DialogResult.Yes : DialogResult.No;
@@ -302,6 +302,7 @@ namespace Tests
                 Click(frm, "btnSave");
                 Pump(500);
                 int nSale = Extension.ToInt32(Scalar("Select max(SaleId) From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where AccId = " + nParty));
+                Assert.Contains("Print option from " + Scalar("Select InvNo From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = " + nSale), Messages);
                 string cEwb = Extension.Tostring(Scalar("Select eBillNo From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = " + nSale));
                 Assert.Matches("^[1-9][0-9]{11}$", cEwb);
                 Answer = text => DialogResult.No;

@@ -497,6 +497,9 @@ namespace Transaction
             }
 
 
+            // The header shows the invoice again, with the number the save gave it (the print reads it).
+            bindingSource.ResetBindings(false);
+
             // Prints only when lPrintAlert is on and the user answers Yes. IsPrint is set to 'Y'
             // after CallPrint returns.
             if ((this.lPrintAlert == true) && (MessageBox.Show(this, "Print this transaction ?", "Alert Message!", MessageBoxButtons.YesNo,
