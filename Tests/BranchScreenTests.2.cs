@@ -182,5 +182,47 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        /// <summary>
+        /// Clearing invoice: two invoices made from two jobs; the screen opened again brings each
+        /// (first and last) with its own job, customer and bill-to, and the second, edited (a line's
+        /// amount) and saved, keeps them, with its GST and totals worked out again.
+        /// </summary>
+        [Fact]
+        public void ClearingInvoicesFoundWithTheirJobs()
+        {
+            ClearingHeads();
+            int nJob1 = Insert("SaleChlnMst", "Entry,Code,InvNo,ChlDt,Mode,AccId,BranchId", "'SCHL','JOBC','301','20250610','Export'," + nParty + ",0");
+            int nJob2 = Insert("SaleChlnMst", "Entry,Code,InvNo,ChlDt,Mode,AccId,BranchId", "'SCHL','JOBC','302','20250611','Export'," + nOtherParty + ",0");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmClearingInvoice", "JOBI", "mnuJobInvoice");
+                foreach (int nJob in new[] { nJob1, nJob2 })
+                {
+                    Click(frm, "btnAdd");
+                    Pick(frm, "cboSaleChlnId", nJob);
+                    Type(frm, "txtInvDt", "12/06/2025");
+                    Click(frm, "btnSave");
+                }
+                frm.Close();
+                frm = OpenFromMenu(mdi, "Transaction.frmClearingInvoice", "JOBI", "mnuJobInvoice");
+                Func<string, int> Value = cName => Extension.ToInt32(Ctl<ComboBox>(frm, cName).SelectedValue);
+                Click(frm, "btnFirst");
+                Assert.Equal(new[] { 1, nJob1, nParty, nParty }, new[] { Extension.ToInt32(Ctl<TextBox>(frm, "txtInvNo").Text), Value("cboSaleChlnId"), Value("cboDAccId"), Value("cboAccId") });
+                Click(frm, "btnLast");
+                Assert.Equal(new[] { 2, nJob2, nOtherParty, nOtherParty }, new[] { Extension.ToInt32(Ctl<TextBox>(frm, "txtInvNo").Text), Value("cboSaleChlnId"), Value("cboDAccId"), Value("cboAccId") });
+
+                Click(frm, "btnEdit");
+                GridType(Ctl<DataGridView>(frm, "grdPurc"), 0, "colAmt", 2000);
+                Click(frm, "btnSave");
+                Assert.DoesNotContain(Messages, m => m.Contains("Job no cannot be Blank"));
+                DataTable inv = Rows("Select SaleChlnId,AccId,DAccId,TAmt,TIGstAmt,NetAmt from " + Db + ".dbo.SaleMst where InvNo = 2");
+                Assert.Equal(new[] { nJob2, nOtherParty, nOtherParty, 2000, 360, 2360 }, inv.Rows[0].ItemArray.Select(o => Extension.ToInt32(o)).ToArray());
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }

@@ -221,6 +221,17 @@ namespace Tests
             answering.Stop();
         }
 
+        // No clearing jobs or invoices, and the branch's two export charge heads (the company open).
+        static void ClearingHeads()
+        {
+            OpenTestCompany();
+            foreach (string cTable in new[] { "SaleDet", "SaleMst", "PartyItemMst" })
+                BaseClass.ExecuteSQL("Delete from " + Db + ".dbo." + cTable);
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'");
+            foreach (int n in new[] { nItem, nItem2 })
+                Insert("PartyItemMst", "Entry,Code,ItemId,BranchId", "'HEAD','EHED'," + n + ",0");
+        }
+
         /// <summary>
         /// Clearing invoice (menu code JOBI) from the menu: picking a clearing job fills the
         /// invoice from it and its lines from the branch's charge heads at the party's rate for
@@ -236,13 +247,8 @@ namespace Tests
         [InlineData(true, 0d, 180d, 1717d, 0.1)]
         public void ClearingInvoiceFromJob(bool lOtherState, double nSGst1, double nIGst1, double nNetAmt, double nRndOff)
         {
-            OpenTestCompany();
-            foreach (string cTable in new[] { "SaleDet", "SaleMst", "PartyItemMst" })
-                BaseClass.ExecuteSQL("Delete from " + Db + ".dbo." + cTable);
-            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'");
+            ClearingHeads();
             int nBillTo = lOtherState ? nOtherParty : nParty;
-            foreach (int n in new[] { nItem, nItem2 })
-                Insert("PartyItemMst", "Entry,Code,ItemId,BranchId", "'HEAD','EHED'," + n + ",0");
             Insert("PartyItemMst", "AccId,Code,ItemId,DiscPer,DiscPer1", nBillTo + ",'EHED'," + nItem + ",900,1000");
             Insert("PartyItemMst", "AccId,Code,ItemId,DiscPer,DiscPer1", nBillTo + ",'EHED'," + nItem2 + ",400,455");
             int nJob = Insert("SaleChlnMst", "Entry,Code,InvNo,ChlDt,Mode,AccId,OwnerRisk,BranchId,ERIRNo,OrderNo,NetAmt",

@@ -638,12 +638,9 @@ namespace Transaction
             this.txtTCessAmt.Size = new System.Drawing.Size(150, 23);
             this.txtTCessAmt.ReadOnly = true;
             // header bound to the SaleMst in bindingSource, lines to bindingSourceDet
-            this.cboAccId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AccId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtChlDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ChlDt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, "", "dd/MM/yyyy"));
-            this.cboTransportId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "TransportId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtLrDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "LrDt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, "", "dd/MM/yyyy"));
             this.txtLrNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "LrNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.cboHasteId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "HasteId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtContainerNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ContainerNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtContainerSealNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ContainerSealNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtDoorDelivery.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "DoorDelivery", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
@@ -665,8 +662,6 @@ namespace Transaction
             this.txtTCessAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "TCessAmt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtOrdNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "OrdNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtBillNoStr.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "BillNoStr", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.cboSaleChlnId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "SaleChlnId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.cboDAccId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "DAccId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtRndOff.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "RndOff", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // frmClearingInvoice
             this.ClientSize = new System.Drawing.Size(1000, 650);
@@ -740,6 +735,14 @@ namespace Transaction
             this.Controls.Add(this.zalverioLabel25);
             this.Controls.Add(this.zalverioLabel1);
             this.Controls.Add(this.TextERIRNo);
+            // the lookup combos are bound once they are on the form: a combo reads its list when it is
+            // created and Mono keeps the form's BindingContext it took for it without telling its
+            // bindings, so one added before was never attached (a found invoice showed no job or party)
+            this.cboAccId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AccId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cboTransportId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "TransportId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cboHasteId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "HasteId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cboSaleChlnId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "SaleChlnId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cboDAccId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "DAccId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.EntityName = "SaleMst";
             this.NavigationField = "InvNo";
             this.Name = "frmClearingInvoice";
