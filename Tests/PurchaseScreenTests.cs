@@ -481,6 +481,47 @@ namespace Tests
             answering.Stop();
         }
 
+        /// <summary>
+        /// Purchase invoice from an order: From Order lists the supplier's open order lines, the
+        /// two picked go in with their quantities and rates (taking them ended the program), and
+        /// the invoice saves them tied to the order's lines.
+        /// </summary>
+        [Fact]
+        public void PurchaseInvoiceFromOrderLines()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcOrdMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            int nOrd = Insert("PurcOrdMst", "OrdNo,OrdDt,AccId", "1,'20250610'," + nSupplier);
+            Insert("PurcOrdDet", "PurcOrdId,ItemId,Pcs,Rate,RateApp", nOrd + "," + nItem1 + ",10,12,'Pcs'");
+            Insert("PurcOrdDet", "PurcOrdId,ItemId,Pcs,Rate,RateApp", nOrd + "," + nItem2 + ",4,30,'Pcs'");
+            Timer answering = ScreenTestHelpers.StartAnswering(Messages, Answer, () => -1);
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "18/06/2025";
+                Ctl<TextBox>(frm, "txtSerialNo").Focus();
+                Pump(100);
+                Ctl<TextBox>(frm, "txtInvNo").Text = "78";
+                Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "18/06/2025";
+                Type(frm, "cboFromOrdChl", "Order");
+                Click(frm, "btnSave");
+
+                int nPurcId = Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcId) from " + cDb + "PurcMst where AccId = " + nSupplier));
+                string cLines = "Select PurcDet.ItemId,PurcDet.Pcs,PurcDet.Rate,PurcDet.Amt,PurcOrdDet.PurcOrdId from " + cDb + "PurcDet left join " + cDb + "PurcOrdDet"
+                    + " on PurcOrdDet.PurcOrdDetId = PurcDet.PurcOrdDetId where PurcId = " + nPurcId + " order by PurcDet.ItemId";
+                Assert.Equal(new[] { nItem1 + ":10:12:120:" + nOrd, nItem2 + ":4:30:120:" + nOrd },
+                    Rows(cLines).AsEnumerable().Select(r => string.Join(":", r.ItemArray.Select(Extension.ToDouble))));
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
         // A key pressed as the user does on the focused control: its key down and up go to it
         // through the message loop, which makes its character.
         static void Key(Control ctl, Keys key)

@@ -59,7 +59,7 @@ namespace Transaction
 
             // Read-only item id or item code cells are not typed into, so their change is handled
             // here instead: the row is refreshed through cboGridItemUpdate(0).
-            if (grdPurc.CurrentCell.ReadOnly)
+            if (e != null && grdPurc.CurrentCell.ReadOnly)
             {
                 if (grdPurc.Columns[e.ColumnIndex].Name == ColItemId.Name || grdPurc.Columns[e.ColumnIndex].Name == ColItemCode.Name)
                 {
