@@ -115,8 +115,15 @@ namespace Tests
                     }
                     if (f is frmSelectionList && f.Visible)
                     {
-                        // The user double-clicks the document's row.
                         DataGridView grdList = f.Controls.OfType<DataGridView>().First();
+                        // A list without the key (a bill's items): the user selects all its rows, Enter.
+                        if (!grdList.Columns.Contains(cPickKey))
+                        {
+                            grdList.SelectAll();
+                            f.GetType().GetMethod("Pick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                            continue;
+                        }
+                        // The user double-clicks the document's row.
                         DataGridViewRow row = grdList.Rows.Cast<DataGridViewRow>().First(r => Extension.ToInt32(((DataRowView)r.DataBoundItem)[cPickKey]) == nPickId);
                         DataGridViewCell cell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                         grdList.CurrentCell = cell;

@@ -142,6 +142,13 @@ namespace Tests
                         ((Button)f.Controls["btnClose"]).PerformClick();
                         continue;
                     }
+                    // A pick list (a customer's bills, a bill's items): all its rows selected, Enter.
+                    if (f is frmSelectionList && f.Visible)
+                    {
+                        ((DataGridView)f.Controls["grdList"]).SelectAll();
+                        f.GetType().GetMethod("Pick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                        continue;
+                    }
                     if (f.GetType().Name != "MessageBoxForm" || !f.Visible)
                         continue;
                     FieldInfo fText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -628,6 +635,66 @@ namespace Tests
                 Click(frm, "btnDelete");
                 Pump(500);
                 Assert.Equal(0, Rows("Select SaleRtnId from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where SaleRtnId = " + nRtnId).Rows.Count);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Sale return From: Bill: the customer's saved invoice picked from the bill list and its
+        /// two items from the item list go in as lines with their pieces and rates; the bill
+        /// adjusted (Adjust, the return's amount typed against it), the return is saved with its
+        /// lines, its journal and the bill's return amount.
+        /// </summary>
+        [Fact]
+        public void SaleReturnFromBillTakesTheBillsItems()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SRTN BOOK B", "SALES BOOK");
+            int nParty = NewAccount("SRTN CUSTOMER B", "SALES", "24AAACR2222B1Z5");
+            int nItem1 = NewItem("SRTN ITEM C", 100), nItem2 = NewItem("SRTN ITEM D", 50);
+            // The users' grid setting that gives a new line its rate basis ("Per"): the pieces.
+            foreach (string cForm in new[] { "frmSaleMst", "frmSaleRtnMst" })
+            {
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = '" + cForm + "' and CtrlName = 'grdPurc'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'" + cForm + "','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
+            }
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var inv = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                Click(inv, "btnAdd");
+                Ctl<ComboBox>(inv, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(inv, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(inv, "txtInvDt").Text = "15/06/2025";
+                GridLine(inv, 0, nItem1, 10, 100);
+                GridLine(inv, 1, nItem2, 4, 50);
+                Click(inv, "btnSave");
+                Pump(500);
+                inv.Close();
+                int nSaleId = Extension.ToInt32(Scalar("Select max(SaleId) from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where AccId = " + nParty));
+
+                var frm = OpenFromMenu<frmSaleRtnMst>(mdi, "Transaction.frmSaleRtnMst", "SRTN", "mnuSaleReturn");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
+                ScreenTestHelpers.Type(frm, "cboFromOrdChl", "Bill");
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                Assert.Equal(new[] { "10 x 100", "4 x 50" }, grd.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Extension.ToDouble(r.Cells["ColPcs"].Value) + " x " + Extension.ToDouble(r.Cells["ColRate"].Value)).OrderBy(c => c));
+                Ctl<Button>(frm, "btnAdjust").PerformClick();
+                GridType(Ctl<DataGridView>(frm, "grdAdjBill"), 0, "ColAdjAmt", Ctl<TextBox>(frm, "txtFinalAmt").Text);
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+
+                int nRtnId = Extension.ToInt32(Scalar("Select max(SaleRtnId) from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where AccId = " + nParty));
+                DataTable lines = Rows("Select ItemId,Pcs,Rate from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnDet where SaleRtnId = " + nRtnId + " order by ItemId");
+                Assert.Equal(new[] { nItem1 + ":10:100", nItem2 + ":4:50" }, lines.AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"]) + ":" + Extension.ToDouble(r["Pcs"]) + ":" + Extension.ToDouble(r["Rate"])));
+                DataTable journal = Rows("Select DrAcId,CrAcId,Amount from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'SRTN' and RecordId = " + nRtnId);
+                Assert.Equal(new[] { nBook + ":" + nParty + ":1416" }, journal.AsEnumerable().Select(r => Extension.ToInt32(r["DrAcId"]) + ":" + Extension.ToInt32(r["CrAcId"]) + ":" + Extension.ToDouble(r["Amount"])));
+                Assert.Equal(1416d, Extension.ToDouble(Scalar("Select ReturnAmt from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where Entry = 'SALE' and RecordId = " + nSaleId)));
                 frm.Close();
             }
             answering.Stop();

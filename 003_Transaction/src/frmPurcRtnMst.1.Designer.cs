@@ -838,13 +838,6 @@ namespace Transaction
             this.zalverioLabel27.Size = new System.Drawing.Size(91, 17);
             this.zalverioLabel27.TabIndex = 61;
             this.zalverioLabel27.Text = "Disc.Amt1 :";
-            this.grdAdjBill.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.ColInvNo,
-            this.ColNetAmt,
-            this.ColRecAmt,
-            this.ColAdjAmt,
-            this.ColBalAmt,
-            this.ColStatus});
             this.zalverioLabel3.Click += new System.EventHandler(this.zalverioLabel3_Click);
             this.InitializeComponentPart2();
             this.InitializeComponentPart3();

@@ -80,7 +80,7 @@ namespace Transaction
 
             // A read-only item id or item code cell gets no edit-mode pass, so
             // cboGridItemUpdate(false) is called directly for those columns before the main block.
-            if (grdPurc.CurrentCell.ReadOnly)
+            if (e != null && grdPurc.CurrentCell.ReadOnly)
             {
                 if (grdPurc.Columns[e.ColumnIndex].Name == ColItemId.Name || grdPurc.Columns[e.ColumnIndex].Name == ColItemCode.Name)
                 {

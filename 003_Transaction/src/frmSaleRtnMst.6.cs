@@ -77,7 +77,7 @@ namespace Transaction
 
             // When a read-only item id or item code cell is validated, cboGridItemUpdate is called
             // with 0 before any calculation.
-            if (grdPurc.CurrentCell.ReadOnly == true)
+            if (e != null && grdPurc.CurrentCell.ReadOnly == true)
             {
                 if (grdPurc.Columns[e.ColumnIndex].Name == ColItemId.Name || grdPurc.Columns[e.ColumnIndex].Name == ColItemCode.Name)
                 {
