@@ -224,5 +224,44 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        /// <summary>
+        /// Clearing invoice: jobs K-201, K-202 (Import) and K-203 (Export), an invoice from each
+        /// (1 I, 2 I, 1 E: each mode numbers on its own); the record buttons pass through all
+        /// three, both ways, each with its own job, customer and bill-to.
+        /// </summary>
+        [Fact]
+        public void ClearingInvoiceRecordButtonsReachBothModes()
+        {
+            ClearingHeads();
+            int[] aJob = new[] { "'K-201','Import'," + nParty, "'K-202','Import'," + nOtherParty, "'K-203','Export'," + nParty }
+                .Select(c => Insert("SaleChlnMst", "Entry,Code,InvNo,Mode,AccId,ChlDt,BranchId", "'SCHL','JOBC'," + c + ",'20250610',0")).ToArray();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmClearingInvoice", "JOBI", "mnuJobInvoice");
+                foreach (int nJob in aJob)
+                {
+                    Click(frm, "btnAdd");
+                    Pick(frm, "cboSaleChlnId", nJob);
+                    Type(frm, "txtInvDt", "12/06/2025");
+                    Click(frm, "btnSave");
+                }
+                frm.Close();
+                string[] aInv = Rows("Select InvNo,InvChr,SaleChlnId,AccId,DAccId from " + Db + ".dbo.SaleMst order by SaleId").AsEnumerable().Select(r => string.Join(":", r.ItemArray.Select(o => Extension.Tostring(o).Trim()))).ToArray();
+                Assert.Equal(new[] { "1:I:" + aJob[0] + ":" + nParty + ":" + nParty, "2:I:" + aJob[1] + ":" + nOtherParty + ":" + nOtherParty, "1:E:" + aJob[2] + ":" + nParty + ":" + nParty }, aInv);
+                frm = OpenFromMenu(mdi, "Transaction.frmClearingInvoice", "JOBI", "mnuJobInvoice");
+                string[] aShown = new[] { "btnFirst", "btnNext", "btnNext", "btnNext", "btnPrevious", "btnPrevious", "btnPrevious", "btnLast" }.Select(c =>
+                {
+                    Click(frm, c);
+                    return string.Join(":", new[] { "txtInvNo", "txtInvChr" }.Select(n => Ctl<TextBox>(frm, n).Text.Trim())
+                        .Concat(new[] { "cboSaleChlnId", "cboAccId", "cboDAccId" }.Select(n => Extension.Tostring(Ctl<ComboBox>(frm, n).SelectedValue))));
+                }).ToArray();
+                Assert.Equal(new[] { aInv[0], aInv[1], aInv[2], aInv[2], aInv[1], aInv[0], aInv[0], aInv[2] }, aShown);
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }

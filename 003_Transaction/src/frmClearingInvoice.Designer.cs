@@ -744,7 +744,7 @@ namespace Transaction
             this.cboSaleChlnId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "SaleChlnId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cboDAccId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "DAccId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.EntityName = "SaleMst";
-            this.NavigationField = "InvNo";
+            this.NavigationField = "SaleId";
             this.Name = "frmClearingInvoice";
             this.Text = "Job Invoice";
             this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_InsertAfter_Click);
