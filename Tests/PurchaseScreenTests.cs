@@ -33,6 +33,8 @@ namespace Tests
         // The key column and value of the document to pick in a selection list (View).
         string cPickKey = "";
         int nPickId;
+        // The user's own clicks in a list without the key (null: all its rows are picked).
+        Action<DataGridView> PickItems;
 
         public PurchaseScreenTests()
         {
@@ -119,6 +121,7 @@ namespace Tests
                         // A list without the key (a bill's items): the user selects all its rows, Enter.
                         if (!grdList.Columns.Contains(cPickKey))
                         {
+                            if (PickItems != null) { PickItems(grdList); continue; }
                             grdList.SelectAll();
                             f.GetType().GetMethod("Pick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
                             continue;
@@ -764,6 +767,68 @@ namespace Tests
                     frm.Close();
                 }
                 mdi.Tag = "Y";
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Purchase return From: Bill of a three-item invoice: in the bill's item list the first
+        /// item clicked and the third Ctrl+clicked (real mouse and keys on the test's display),
+        /// Enter: both go in with their pieces and rates and are saved.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnFromBillTakesItemsPickedWithCtrlClick()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcRtnMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            int nItem3 = NewItem(cDb, "PURC INK", "P03", 5, Extension.ToInt32(BaseClass.ExecScalar("Select max(GstId) from " + cDb + "GstMst")));
+            bool lClicked = false;
+            PickItems = grdList =>
+            {
+                if (lClicked) return;
+                lClicked = true;
+                // Where the item's row is on the screen.
+                Func<int, string> at = nId =>
+                {
+                    var r = grdList.GetRowDisplayRectangle(grdList.Rows.Cast<DataGridViewRow>().First(w => Extension.ToInt32(((DataRowView)w.DataBoundItem)["ItemId"]) == nId).Index, false);
+                    var p = grdList.PointToScreen(new System.Drawing.Point(r.X + 10, r.Y + r.Height / 2));
+                    return p.X + " " + p.Y;
+                };
+                System.Diagnostics.Process.Start("xdotool", "sleep 0.5 mousemove " + at(nItem1) + " click 1 sleep 0.3 mousemove " + at(nItem3) + " keydown ctrl click 1 keyup ctrl sleep 0.3 key Return");
+            };
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var inv = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                Click(inv, "btnAdd");
+                Ctl<ComboBox>(inv, "cboBookId").SelectedValue = nPurcBook;
+                Ctl<ComboBox>(inv, "cboAccId").SelectedValue = nSupplier;
+                Ctl<MaskedTextBox>(inv, "txtSerialDt").Text = "18/06/2025";
+                Ctl<TextBox>(inv, "txtInvNo").Text = "81";
+                Line(Ctl<DataGridView>(inv, "grdPurc"), 0, nItem1, 10, 10);
+                Line(Ctl<DataGridView>(inv, "grdPurc"), 1, nItem2, 2, 25);
+                Line(Ctl<DataGridView>(inv, "grdPurc"), 2, nItem3, 4, 5);
+                Click(inv, "btnSave");
+                inv.Close();
+                nPickId = Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcId) from " + cDb + "PurcMst where AccId = " + nSupplier));
+
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nRtnBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
+                cPickKey = "PurcId";
+                Type(frm, "cboFromOrdChl", "Bill");
+                Ctl<Button>(frm, "btnAdjust").PerformClick();
+                GridType(Ctl<DataGridView>(frm, "grdAdjBill"), 0, "ColAdjAmt", Ctl<TextBox>(frm, "txtFinalAmt").Text);
+                Click(frm, "btnSave");
+
+                int nRtnId = Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcRtnId) from " + cDb + "PurcRtnMst where AccId = " + nSupplier));
+                Assert.Equal(new[] { nItem1 + ":10:10", nItem3 + ":4:5" }, Rows("Select ItemId,Pcs,Rate from " + cDb + "PurcRtnDet where PurcRtnId = " + nRtnId + " order by ItemId").AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"]) + ":" + Extension.ToDouble(r["Pcs"]) + ":" + Extension.ToDouble(r["Rate"])));
+                frm.Close();
             }
             answering.Stop();
         }
