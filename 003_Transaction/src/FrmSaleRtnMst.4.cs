@@ -3,9 +3,9 @@
  * grid, and writes each result both onto the SaleRtnMst held in bindingSource.Current and into the
  * summary text boxes. UpdateValues first sums whole columns, then splits taxable value by rate
  * slab in one of two ways chosen by lInclusiveVat, then sums tax per slab, and rounds and stores
- * everything. It then calls UpdateAddLessGridValues and UpdateDiffAmt and works out TCS, TDS,
- * final and payable amounts from text-box values, so the order of its reads and writes matters and
- * a SaleRtnMst must be current.
+ * everything. It then calls UpdateAddLessGridValues, works out TCS, TDS, final and payable
+ * amounts from text-box values and, once the final amount is on screen, UpdateDiffAmt, so the
+ * order of its reads and writes matters and a SaleRtnMst must be current.
  */
 using Liabrary;
 using Microsoft.EntityFrameworkCore;
@@ -287,11 +287,10 @@ namespace Transaction
             // TextGstAmt shows only the line SGST, CGST and IGST, rounded to two places. The
             // F-column tax included in TSGstAmt and the others is not part of it.
             TextGstAmt.Text = Extension.ToDouble(Math.Round((lSGstAmt + lCGstAmt + lIGstAmt), 2)).ToString("0.00");
-            // The add/less grid and difference amounts are refreshed after the totals reach the
-            // model and before txtNetAmt is read. That way any change these two calls make to
-            // txtNetAmt is seen by the TDS base and the final amount below.
+            // The add/less grid is refreshed after the totals reach the model and before
+            // txtNetAmt is read. That way any change this call makes to txtNetAmt is seen by the
+            // TDS base and the final amount below.
             UpdateAddLessGridValues("", 0);
-            UpdateDiffAmt();
             Double lNetAmtSum = Extension.ToDouble(txtNetAmt.Text);
             // This is the TDS base unless overridden below: net amount less line GST, to two
             // decimals. Example: net 11800 with 1800 of line GST gives 10000.
@@ -368,6 +367,7 @@ namespace Transaction
             // The final amount is written to the text box before the payable amount is worked out,
             // because that step reads it back from txtFinalAmt as formatted to two decimals.
             txtFinalAmt.Text = lFinalAmt.ToString("0.00");
+            UpdateDiffAmt();
             // Final payable: the refreshed final amount minus TDS, to two decimals half away from
             // zero, replacing the whole-number figure stored above. Example: final 10450.00 and
             // TDS 101.00 give 10349.00.

@@ -230,10 +230,9 @@ namespace Transaction
             // The GST box shows SGST + CGST + IGST rounded to 2 places, without the F columns that
             // the stored totals include.
             this.TextGstAmt.Text = Math.Round(lTSGstAmt + lTCGstAmt + lTIGstAmt, 2).ToDouble().ToString("0.00");
-            // These two calls run before the net amount is read. Whatever they leave in the
+            // This call runs before the net amount is read. Whatever it leaves in the
             // net-amount box is what the TDS, final and payable steps below see.
             UpdateAddLessGridValues("", 0);
-            UpdateDiffAmt();
             double lOrgAmt = ((TextBox)txtNetAmt).Text.ToDouble();
             // The default TDS base is the net amount minus the grid GST, with the F columns
             // excluded. For example, a net of 1180.00 with GST of 180.00 gives a base of 1000.00.
@@ -296,6 +295,7 @@ namespace Transaction
                 ((PurcRtnMst)bindingSource.Current).FinalAmt = lFinalAmt;
             }
             ((TextBox)txtFinalAmt).Text = lFinalAmt.ToString("0.00");
+            UpdateDiffAmt();
             // The final payable reads the final amount back from its freshly formatted box and
             // subtracts TDS at 2 places, e.g. 1051.00 - 19.00 = 1032.00. This is the value the
             // model and the payable box keep.
