@@ -145,5 +145,60 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        /// <summary>
+        /// Purchase return From: Bill adjusted against the bill: Save puts the adjustment into the
+        /// bill's ReturnAmt (PurcMst and AdjBillMst, whose balance is less by it); Delete of the
+        /// return takes it out again.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnAgainstABillSetsTheBillsReturnAmt()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcRtnMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            // The users' grid setting that gives a new line its rate basis ("Per"): the pieces.
+            foreach (string cForm in new[] { "frmPurcMst", "frmPurcRtnMst" })
+            {
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = '" + cForm + "' and CtrlName = 'grdPurc'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'" + cForm + "','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
+            }
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var inv = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                Click(inv, "btnAdd");
+                Ctl<ComboBox>(inv, "cboBookId").SelectedValue = nPurcBook;
+                Ctl<ComboBox>(inv, "cboAccId").SelectedValue = nSupplier;
+                Ctl<MaskedTextBox>(inv, "txtSerialDt").Text = "18/06/2025";
+                Ctl<TextBox>(inv, "txtInvNo").Text = "80";
+                Line(Ctl<DataGridView>(inv, "grdPurc"), 0, nItem1, 10, 10);
+                Click(inv, "btnSave");
+                inv.Close();
+                nPickId = Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcId) from " + cDb + "PurcMst where AccId = " + nSupplier));
+                string cBill = "Select PurcMst.ReturnAmt,AdjBillMst.ReturnAmt,AdjBillMst.Amount - AdjBillMst.BalAmt from " + cDb + "PurcMst join " + cDb + "AdjBillMst on AdjBillMst.RecordId = PurcMst.PurcId and AdjBillMst.Entry = 'PURC' where PurcId = " + nPickId;
+
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nRtnBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
+                cPickKey = "PurcId";
+                Type(frm, "cboFromOrdChl", "Bill");
+                Ctl<Button>(frm, "btnAdjust").PerformClick();
+                GridType(Ctl<DataGridView>(frm, "grdAdjBill"), 0, "ColAdjAmt", Ctl<TextBox>(frm, "txtFinalAmt").Text);
+                Click(frm, "btnSave");
+                Assert.Equal(new[] { 118d, 118d, 118d }, Rows(cBill).Rows[0].ItemArray.Select(v => Extension.ToDouble(v)));
+
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(1000);
+                Assert.Equal(new[] { 0d, 0d, 0d }, Rows(cBill).Rows[0].ItemArray.Select(v => Extension.ToDouble(v)));
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }

@@ -645,7 +645,8 @@ namespace Tests
         /// Sale return From: Bill: the customer's saved invoice picked from the bill list and its
         /// two items from the item list go in as lines with their pieces and rates; the bill
         /// adjusted (Adjust, the return's amount typed against it), the return is saved with its
-        /// lines, its journal and the bill's return amount.
+        /// lines, its journal and the bill's return amount, which the return's delete takes off
+        /// the bill again.
         /// </summary>
         [Fact]
         public void SaleReturnFromBillTakesTheBillsItems()
@@ -696,6 +697,12 @@ namespace Tests
                 DataTable journal = Rows("Select DrAcId,CrAcId,Amount from " + GlobalVars.gCurDatabase + ".dbo.JournalMst where Code = 'SRTN' and RecordId = " + nRtnId);
                 Assert.Equal(new[] { nBook + ":" + nParty + ":1416" }, journal.AsEnumerable().Select(r => Extension.ToInt32(r["DrAcId"]) + ":" + Extension.ToInt32(r["CrAcId"]) + ":" + Extension.ToDouble(r["Amount"])));
                 Assert.Equal(1416d, Extension.ToDouble(Scalar("Select ReturnAmt from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where Entry = 'SALE' and RecordId = " + nSaleId)));
+
+                // Deleted, the return's amount comes off the bill again.
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(new[] { 0d, 0d }, Rows("Select SaleMst.ReturnAmt,AdjBillMst.ReturnAmt from " + GlobalVars.gCurDatabase + ".dbo.SaleMst join " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst on AdjBillMst.RecordId = SaleMst.SaleId and AdjBillMst.Entry = 'SALE' where SaleId = " + nSaleId).Rows[0].ItemArray.Select(v => Extension.ToDouble(v)));
                 frm.Close();
             }
             answering.Stop();

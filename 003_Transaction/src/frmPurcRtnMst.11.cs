@@ -6,8 +6,8 @@
  * recalculation do not run while a save or cancel is in progress. Choosing an item in grdPurc
  * leads to cboGridItemUpdate, which copies rates, tax percentages and discount from the chosen
  * combo row into the current PurcRtnDet. After a delete, the service removes the return on a
- * worker thread. ReturnAmt on each linked PurcMst is then recomputed from the adjustment rows that
- * remain, and detail and adjustment rows with no PurcRtnMst parent are deleted.
+ * worker thread. ReturnAmt on each linked PurcMst and AdjBillMst is then recomputed from the
+ * adjustment rows that remain, and detail and adjustment rows with no PurcRtnMst parent are deleted.
  */
 using System;
 using System.Collections.Generic;
@@ -369,13 +369,15 @@ namespace Transaction
             {
                 int loPurcId = dr.Purc.PurcId.ToInt32();
                 String lcBillNo = dr.Purc.Remarks.Tostring().Trim();
-                // Sets each linked bill's ReturnAmt to the total AdjAmt of all PurcRtnAdjDet rows
-                // still pointing at that PurcId, or 0 when none remain.
+                // Sets each linked bill's ReturnAmt (PurcMst, then AdjBillMst with its balance) to
+                // the total AdjAmt of all PurcRtnAdjDet rows still pointing at it, or 0 when none
+                // remain.
                 String lcStr = " Update " + GlobalVars.gCurDatabase + ".dbo.PurcMst set ReturnAmt = "+
                     "( select isnull(sum(AdjAmt),0) from "+GlobalVars.gCurDatabase+".dbo.PurcRtnAdjDet " +
                     "where isnull(PurcRtnAdjDet.PurcId,0) = " + loPurcId + " ) " +
                         " where isnull(PurcMst.PurcId,0) = " + loPurcId + "";
                 BaseClass.ExecuteSQL(lcStr);
+                UpdateBillReturnAmt(loPurcId, dr.AdjBillId.ToInt32());
             }
 
             FillViewTable();

@@ -1,7 +1,7 @@
 /*
  * Saves and reloads purchase returns on an entry screen. Saving stores the return through
- * PurcRtnmstService, links its bill adjustments, rebuilds its journal lines, settles bills, and
- * moves the party's last entry date forward. Viewing gets a return id from ParamCombo, from the
+ * PurcRtnmstService, links its bill adjustments and sets each bill's ReturnAmt, rebuilds its
+ * journal lines, settles bills, and moves the party's last entry date forward. Viewing gets a return id from ParamCombo, from the
  * View button's filter tag or from a selection dialog, then loads that record through
  * FilterPurcRtnMst. The handlers share the form's state: bindingSource.Current holds the return
  * being saved or shown, nSearchId is the id to load, and Entry and Code key every posting and
@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using Liabrary;
 using static Liabrary.BaseClass;
@@ -22,6 +23,22 @@ namespace Transaction
 {
     public partial class frmPurcRtnMst : frmNavigation
     {
+        // The bill's ReturnAmt (PurcMst and AdjBillMst) becomes the sum of the adjustments stored
+        // against it, and its balance follows; save and delete call it for each adjusted bill.
+        private void UpdateBillReturnAmt(int PurcId, int AdjBillId)
+        {
+            using (SqlConnection cn = new SqlConnection(GlobalVars.connectionString))
+            using (SqlCommand cmd = new SqlCommand("Update " + GlobalVars.gCurDatabase + ".dbo.PurcMst Set ReturnAmt = (Select isnull(sum(AdjAmt),0) From " + GlobalVars.gCurDatabase + ".dbo.PurcRtnAdjDet Where isnull(PurcRtnAdjDet.PurcId,0) = @PurcId) Where isnull(PurcMst.PurcId,0) = @PurcId;" +
+                                                   " Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set ReturnAmt = (Select isnull(sum(AdjAmt),0) From " + GlobalVars.gCurDatabase + ".dbo.PurcRtnAdjDet Where isnull(PurcRtnAdjDet.AdjBillId,0) = @AdjBillId) Where isnull(AdjBillMst.AdjBillId,0) = @AdjBillId;" +
+                                                   " Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set BalAmt = isnull(Amount,0) - (isnull(PrevRecAmt,0) + isnull(RecAmt,0) + isnull(PrevReturnAmt,0) + isnull(ReturnAmt,0)) Where isnull(AdjBillMst.AdjBillId,0) = @AdjBillId", cn))
+            {
+                cmd.Parameters.AddWithValue("@PurcId", PurcId);
+                cmd.Parameters.AddWithValue("@AdjBillId", AdjBillId);
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         private void frmPurcRtnMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             // UpdateValues runs first so the audit fields and every posting below read the values
@@ -56,7 +73,8 @@ namespace Transaction
 
 
             // Only adjustment rows with a positive AdjAmt are linked here; rows at zero are
-            // deleted further down, after the bill adjustment is posted.
+            // deleted further down, after the bill adjustment is posted. Each row's bill then
+            // gets its ReturnAmt summed again.
             foreach (Models.PurcRtnMst.PurcRtnAdjDet adjDet in PurcRtnmst.PurcRtnAdjDet)
             {
                 if (adjDet.AdjAmt.ToDouble() > 0)
@@ -76,6 +94,7 @@ namespace Transaction
                     string sSQLUpd = "Update " + GlobalVars.gCurDatabase + ".dbo.PurcMst Set Remarks = " + BaseClass.v2c(Remarks,"C") + " Where isnull(PurcId,0) = " + PurcId.ToString();
                     ExecuteSQL(sSQLUpd);
                 }
+                UpdateBillReturnAmt(adjDet.PurcId.ToInt32(), adjDet.AdjBillId.ToInt32());
             }
 
             // Must run before the AddToJournal calls below, because it takes the same return id

@@ -4,9 +4,9 @@
  * the item combo's row into the current detail record. The party combo decides wholesale rates,
  * the GST split and the discount type. The TDS and TCS handlers recompute their amounts, write
  * them to the bound master record and call UpdateValues. Before an edit or delete, a prompt
- * appears if the stored record has e-invoice data. After a delete, the sales' ReturnAmt is
- * recomputed and orphaned detail rows are removed. Most handlers do nothing while the navigator's
- * btnSave or btnCancel is checked.
+ * appears if the stored record has e-invoice data. After a delete, the sales' and their bills'
+ * ReturnAmt is recomputed and orphaned detail rows are removed. Most handlers do nothing while the
+ * navigator's btnSave or btnCancel is checked.
  */
 using System;
 using System.Collections.Generic;
@@ -204,13 +204,21 @@ namespace Transaction
             });
 
             // This loops over the adjustment rows still held by the in-memory record. Each linked
-            // sale's ReturnAmt becomes the sum of every AdjAmt still stored for it, or 0 when none
-            // remain. Example: if rows of 300 and 200 remain for that sale, ReturnAmt becomes 500.
+            // sale's ReturnAmt, and its bill's in AdjBillMst, becomes the sum of every AdjAmt still
+            // stored for it, or 0 when none remain. Example: if rows of 300 and 200 remain for that
+            // sale, ReturnAmt becomes 500.
             foreach (var item in SaleRtnmst.SaleRtnAdjDet)
             {
                 Int32 nSaleId = item.Sale.SaleId.ToInt32();
                 string sqlRtnAmt = " Update " + GlobalVars.gCurDatabase + ".dbo.SaleMst set ReturnAmt = ( select isnull(sum(AdjAmt),0) from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnAdjDet where isnull(SaleRtnAdjDet.SaleId,0) = " + nSaleId + " )  where isnull(SaleMst.SaleId,0) = " + nSaleId + "";
                 BaseClass.ExecuteSQL(sqlRtnAmt);
+                using (SqlConnection cn = new SqlConnection(GlobalVars.connectionString))
+                using (SqlCommand cmd = new SqlCommand("Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set ReturnAmt = (Select isnull(sum(AdjAmt),0) From " + GlobalVars.gCurDatabase + ".dbo.SaleRtnAdjDet Where isnull(SaleRtnAdjDet.AdjBillId,0) = @AdjBillId) Where isnull(AdjBillMst.AdjBillId,0) = @AdjBillId", cn))
+                {
+                    cmd.Parameters.AddWithValue("@AdjBillId", item.AdjBillId.ToInt32());
+                    cn.Open();
+                    cmd.ExecuteNonQuery();
+                }
             }
 
             FillViewTable();
