@@ -90,15 +90,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// Purchase return From: Bill: the supplier's saved invoice picked from the bill list and
-        /// its two items from the item list go in as lines with their pieces and rates; the bill
-        /// adjusted (Adjust, the return's amount typed against it), the return is saved with its
-        /// lines, its journal and the adjustment.
+        /// The supplier's purchase invoice of the lines given (item, pieces, rate) saved through
+        /// its screen (nPickId), then a purchase return from the menu taking it From: Bill.
         /// </summary>
-        [Fact]
-        public void PurchaseReturnFromBillTakesTheBillsItems()
+        Form ReturnFromBill(Form mdi, params int[][] aLines)
         {
-            OpenTestCompany();
             string cDb = GlobalVars.gCurDatabase + ".dbo.";
             BaseClass.ExecuteSQL("Delete from " + cDb + "PurcMst where isnull(AccId,0) in (0," + nSupplier + ")");
             BaseClass.ExecuteSQL("Delete from " + cDb + "PurcRtnMst where isnull(AccId,0) in (0," + nSupplier + ")");
@@ -108,29 +104,45 @@ namespace Tests
                 BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = '" + cForm + "' and CtrlName = 'grdPurc'");
                 BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'" + cForm + "','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
             }
+            var inv = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            Click(inv, "btnAdd");
+            Ctl<ComboBox>(inv, "cboBookId").SelectedValue = nPurcBook;
+            Ctl<ComboBox>(inv, "cboAccId").SelectedValue = nSupplier;
+            Ctl<MaskedTextBox>(inv, "txtSerialDt").Text = "18/06/2025";
+            Ctl<TextBox>(inv, "txtInvNo").Text = "79";
+            for (int i = 0; i < aLines.Length; i++)
+                Line(Ctl<DataGridView>(inv, "grdPurc"), i, aLines[i][0], aLines[i][1], aLines[i][2]);
+            Click(inv, "btnSave");
+            inv.Close();
+            nPickId = Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcId) from " + cDb + "PurcMst where AccId = " + nSupplier));
+
+            var frm = OpenFromMenu(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
+            Click(frm, "btnAdd");
+            Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nRtnBook;
+            Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+            Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
+            cPickKey = "PurcId";
+            Type(frm, "cboFromOrdChl", "Bill");
+            return frm;
+        }
+
+        /// <summary>
+        /// Purchase return From: Bill: the supplier's saved invoice picked from the bill list and
+        /// its two items from the item list go in as lines with their pieces and rates; the bill
+        /// adjusted (Adjust, the return's amount typed against it), the return is saved with its
+        /// lines, its journal and the adjustment, which goes into the bill's ReturnAmt (PurcMst
+        /// and AdjBillMst, whose balance is less by it); Delete of the return takes it out again.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnFromBillTakesTheBillsItems()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
             Timer answering = StartAnswering();
             using (var mdi = new Form { IsMdiContainer = true })
             {
                 mdi.Show();
-                var inv = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
-                Click(inv, "btnAdd");
-                Ctl<ComboBox>(inv, "cboBookId").SelectedValue = nPurcBook;
-                Ctl<ComboBox>(inv, "cboAccId").SelectedValue = nSupplier;
-                Ctl<MaskedTextBox>(inv, "txtSerialDt").Text = "18/06/2025";
-                Ctl<TextBox>(inv, "txtInvNo").Text = "79";
-                Line(Ctl<DataGridView>(inv, "grdPurc"), 0, nItem1, 10, 10);
-                Line(Ctl<DataGridView>(inv, "grdPurc"), 1, nItem2, 2, 25);
-                Click(inv, "btnSave");
-                inv.Close();
-                nPickId = Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcId) from " + cDb + "PurcMst where AccId = " + nSupplier));
-
-                var frm = OpenFromMenu(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
-                Click(frm, "btnAdd");
-                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nRtnBook;
-                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
-                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
-                cPickKey = "PurcId";
-                Type(frm, "cboFromOrdChl", "Bill");
+                var frm = ReturnFromBill(mdi, new[] { nItem1, 10, 10 }, new[] { nItem2, 2, 25 });
                 var grd = Ctl<DataGridView>(frm, "grdPurc");
                 Assert.Equal(new[] { "10 x 10", "2 x 25" }, grd.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Extension.ToDouble(r.Cells["ColPcs"].Value) + " x " + Extension.ToDouble(r.Cells["ColRate"].Value)).OrderBy(c => c));
                 Ctl<Button>(frm, "btnAdjust").PerformClick();
@@ -141,56 +153,8 @@ namespace Tests
                 Assert.Equal(new[] { nItem1 + ":10:10", nItem2 + ":2:25" }, Rows("Select ItemId,Pcs,Rate from " + cDb + "PurcRtnDet where PurcRtnId = " + nRtnId + " order by ItemId").AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"]) + ":" + Extension.ToDouble(r["Pcs"]) + ":" + Extension.ToDouble(r["Rate"])));
                 Assert.Contains(Rows("Select DrAcId from " + cDb + "JournalMst where Entry = 'PRTN' and RecordId = " + nRtnId).AsEnumerable(), r => Extension.ToInt32(r["DrAcId"]) == nSupplier);
                 Assert.Equal(new[] { nPickId + ":177" }, Rows("Select PurcId,AdjAmt from " + cDb + "PurcRtnAdjDet where PurcRtnId = " + nRtnId).AsEnumerable().Select(r => Extension.ToInt32(r["PurcId"]) + ":" + Extension.ToDouble(r["AdjAmt"])));
-                frm.Close();
-            }
-            answering.Stop();
-        }
-
-        /// <summary>
-        /// Purchase return From: Bill adjusted against the bill: Save puts the adjustment into the
-        /// bill's ReturnAmt (PurcMst and AdjBillMst, whose balance is less by it); Delete of the
-        /// return takes it out again.
-        /// </summary>
-        [Fact]
-        public void PurchaseReturnAgainstABillSetsTheBillsReturnAmt()
-        {
-            OpenTestCompany();
-            string cDb = GlobalVars.gCurDatabase + ".dbo.";
-            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcMst where isnull(AccId,0) in (0," + nSupplier + ")");
-            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcRtnMst where isnull(AccId,0) in (0," + nSupplier + ")");
-            // The users' grid setting that gives a new line its rate basis ("Per"): the pieces.
-            foreach (string cForm in new[] { "frmPurcMst", "frmPurcRtnMst" })
-            {
-                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = '" + cForm + "' and CtrlName = 'grdPurc'");
-                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'" + cForm + "','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
-            }
-            Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
-            {
-                mdi.Show();
-                var inv = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
-                Click(inv, "btnAdd");
-                Ctl<ComboBox>(inv, "cboBookId").SelectedValue = nPurcBook;
-                Ctl<ComboBox>(inv, "cboAccId").SelectedValue = nSupplier;
-                Ctl<MaskedTextBox>(inv, "txtSerialDt").Text = "18/06/2025";
-                Ctl<TextBox>(inv, "txtInvNo").Text = "80";
-                Line(Ctl<DataGridView>(inv, "grdPurc"), 0, nItem1, 10, 10);
-                Click(inv, "btnSave");
-                inv.Close();
-                nPickId = Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcId) from " + cDb + "PurcMst where AccId = " + nSupplier));
                 string cBill = "Select PurcMst.ReturnAmt,AdjBillMst.ReturnAmt,AdjBillMst.Amount - AdjBillMst.BalAmt from " + cDb + "PurcMst join " + cDb + "AdjBillMst on AdjBillMst.RecordId = PurcMst.PurcId and AdjBillMst.Entry = 'PURC' where PurcId = " + nPickId;
-
-                var frm = OpenFromMenu(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
-                Click(frm, "btnAdd");
-                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nRtnBook;
-                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
-                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
-                cPickKey = "PurcId";
-                Type(frm, "cboFromOrdChl", "Bill");
-                Ctl<Button>(frm, "btnAdjust").PerformClick();
-                GridType(Ctl<DataGridView>(frm, "grdAdjBill"), 0, "ColAdjAmt", Ctl<TextBox>(frm, "txtFinalAmt").Text);
-                Click(frm, "btnSave");
-                Assert.Equal(new[] { 118d, 118d, 118d }, Rows(cBill).Rows[0].ItemArray.Select(v => Extension.ToDouble(v)));
+                Assert.Equal(new[] { 177d, 177d, 177d }, Rows(cBill).Rows[0].ItemArray.Select(v => Extension.ToDouble(v)));
 
                 Answer = text => DialogResult.Yes;
                 Click(frm, "btnDelete");

@@ -781,8 +781,6 @@ namespace Tests
         {
             OpenTestCompany();
             string cDb = GlobalVars.gCurDatabase + ".dbo.";
-            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcMst where isnull(AccId,0) in (0," + nSupplier + ")");
-            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcRtnMst where isnull(AccId,0) in (0," + nSupplier + ")");
             int nItem3 = NewItem(cDb, "PURC INK", "P03", 5, Extension.ToInt32(BaseClass.ExecScalar("Select max(GstId) from " + cDb + "GstMst")));
             bool lClicked = false;
             PickItems = grdList =>
@@ -802,26 +800,7 @@ namespace Tests
             using (var mdi = new Form { IsMdiContainer = true })
             {
                 mdi.Show();
-                var inv = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
-                Click(inv, "btnAdd");
-                Ctl<ComboBox>(inv, "cboBookId").SelectedValue = nPurcBook;
-                Ctl<ComboBox>(inv, "cboAccId").SelectedValue = nSupplier;
-                Ctl<MaskedTextBox>(inv, "txtSerialDt").Text = "18/06/2025";
-                Ctl<TextBox>(inv, "txtInvNo").Text = "81";
-                Line(Ctl<DataGridView>(inv, "grdPurc"), 0, nItem1, 10, 10);
-                Line(Ctl<DataGridView>(inv, "grdPurc"), 1, nItem2, 2, 25);
-                Line(Ctl<DataGridView>(inv, "grdPurc"), 2, nItem3, 4, 5);
-                Click(inv, "btnSave");
-                inv.Close();
-                nPickId = Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcId) from " + cDb + "PurcMst where AccId = " + nSupplier));
-
-                var frm = OpenFromMenu(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
-                Click(frm, "btnAdd");
-                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nRtnBook;
-                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
-                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
-                cPickKey = "PurcId";
-                Type(frm, "cboFromOrdChl", "Bill");
+                var frm = ReturnFromBill(mdi, new[] { nItem1, 10, 10 }, new[] { nItem2, 2, 25 }, new[] { nItem3, 4, 5 });
                 Ctl<Button>(frm, "btnAdjust").PerformClick();
                 GridType(Ctl<DataGridView>(frm, "grdAdjBill"), 0, "ColAdjAmt", Ctl<TextBox>(frm, "txtFinalAmt").Text);
                 Click(frm, "btnSave");

@@ -644,9 +644,10 @@ namespace Tests
         /// <summary>
         /// Sale return From: Bill: the customer's saved invoice picked from the bill list and its
         /// two items from the item list go in as lines with their pieces and rates; the bill
-        /// adjusted (Adjust, the return's amount typed against it), the return is saved with its
-        /// lines, its journal and the bill's return amount, which the return's delete takes off
-        /// the bill again.
+        /// adjusted (Adjust, the return's amount typed against it), a line changed afterwards shows
+        /// its difference at once and is refused, and the balanced return is saved with its lines,
+        /// its journal and the bill's return amount, which the return's delete takes off the bill
+        /// again.
         /// </summary>
         [Fact]
         public void SaleReturnFromBillTakesTheBillsItems()
@@ -687,6 +688,18 @@ namespace Tests
                 Assert.Equal(new[] { "10 x 100", "4 x 50" }, grd.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Extension.ToDouble(r.Cells["ColPcs"].Value) + " x " + Extension.ToDouble(r.Cells["ColRate"].Value)).OrderBy(c => c));
                 Ctl<Button>(frm, "btnAdjust").PerformClick();
                 GridType(Ctl<DataGridView>(frm, "grdAdjBill"), 0, "ColAdjAmt", Ctl<TextBox>(frm, "txtFinalAmt").Text);
+                Assert.Equal("0.00", Ctl<TextBox>(frm, "TextDiffAmt").Text);
+                // A line changed after the adjustment, 9 pieces instead of 10: Diff.Amt shows the
+                // new difference at once (100 + 18%) and Save is refused with nothing stored.
+                int nRow = grd.Rows.Cast<DataGridViewRow>().First(r => Extension.ToDouble(r.Cells["ColPcs"].Value) == 10).Index;
+                GridType(grd, nRow, "ColPcs", 9);
+                Assert.Equal(new[] { "1298.00", "-118.00" }, new[] { Ctl<TextBox>(frm, "txtFinalAmt").Text, Ctl<TextBox>(frm, "TextDiffAmt").Text });
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Contains(Messages, m => m.Contains("Difference amount must be zero"));
+                Assert.Equal(0, Extension.ToInt32(Scalar("Select count(*) from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where AccId = " + nParty)));
+                GridType(grd, nRow, "ColPcs", 10);
+                Assert.Equal("0.00", Ctl<TextBox>(frm, "TextDiffAmt").Text);
                 Click(frm, "btnSave");
                 Pump(500);
                 Assert.Empty(Messages.Where(m => m.Contains("xception")));
@@ -849,58 +862,6 @@ namespace Tests
                 Pump(500);
                 Assert.Equal(0, Rows("Select SaleId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = " + nSaleId).Rows.Count);
                 Assert.Equal(0, Rows("Select SaleDetId from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleId = " + nSaleId).Rows.Count);
-                frm.Close();
-            }
-            answering.Stop();
-        }
-
-        /// <summary>
-        /// Sale return From: Bill, adjusted in full, then a line's pieces changed in the grid:
-        /// Diff.Amt shows the new difference at once and Save is refused with the screen's own
-        /// message, so nothing is stored.
-        /// </summary>
-        [Fact]
-        public void SaleReturnFromBillShowsTheDifferenceOfAChangedLine()
-        {
-            OpenTestCompany();
-            int nBook = NewAccount("SRTN BOOK E", "SALES BOOK");
-            int nParty = NewAccount("SRTN CUSTOMER E", "SALES", "24AAACR2222B1Z5");
-            int nItem = NewItem("SRTN ITEM E", 100);
-            foreach (string cForm in new[] { "frmSaleMst", "frmSaleRtnMst" })
-            {
-                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = '" + cForm + "' and CtrlName = 'grdPurc'");
-                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'" + cForm + "','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
-            }
-            Timer answering = StartAnswering();
-            using (var mdi = new Form { IsMdiContainer = true })
-            {
-                mdi.Show();
-                var inv = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
-                Click(inv, "btnAdd");
-                Ctl<ComboBox>(inv, "cboBookId").SelectedValue = nBook;
-                Ctl<ComboBox>(inv, "cboAccId").SelectedValue = nParty;
-                Ctl<MaskedTextBox>(inv, "txtInvDt").Text = "15/06/2025";
-                GridLine(inv, 0, nItem, 10, 100);
-                Click(inv, "btnSave");
-                Pump(500);
-                inv.Close();
-
-                var frm = OpenFromMenu<frmSaleRtnMst>(mdi, "Transaction.frmSaleRtnMst", "SRTN", "mnuSaleReturn");
-                Click(frm, "btnAdd");
-                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
-                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
-                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
-                ScreenTestHelpers.Type(frm, "cboFromOrdChl", "Bill");
-                Ctl<Button>(frm, "btnAdjust").PerformClick();
-                GridType(Ctl<DataGridView>(frm, "grdAdjBill"), 0, "ColAdjAmt", Ctl<TextBox>(frm, "txtFinalAmt").Text);
-                Assert.Equal("0.00", Ctl<TextBox>(frm, "TextDiffAmt").Text);
-                // 9 pieces instead of 10: the return is 100 + 18% less than the adjustment.
-                GridType(Ctl<DataGridView>(frm, "grdPurc"), 0, "ColPcs", 9);
-                Assert.Equal(new[] { "1062.00", "-118.00" }, new[] { Ctl<TextBox>(frm, "txtFinalAmt").Text, Ctl<TextBox>(frm, "TextDiffAmt").Text });
-                Click(frm, "btnSave");
-                Pump(500);
-                Assert.Contains(Messages, m => m.Contains("Difference amount must be zero"));
-                Assert.Equal(0, Extension.ToInt32(Scalar("Select count(*) from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where AccId = " + nParty)));
                 frm.Close();
             }
             answering.Stop();
