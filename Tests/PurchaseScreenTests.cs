@@ -115,7 +115,7 @@ namespace Tests
                         ((Button)f.Controls["btnPrint"]).PerformClick();
                         continue;
                     }
-                    if (f is frmSelectionList && f.Visible)
+                    if ((f is frmSelectionList || f is frmSearchList) && f.Visible)
                     {
                         DataGridView grdList = f.Controls.OfType<DataGridView>().First();
                         // A list without the key (a bill's items): the user selects all its rows, Enter.
@@ -807,6 +807,55 @@ namespace Tests
 
                 int nRtnId = Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcRtnId) from " + cDb + "PurcRtnMst where AccId = " + nSupplier));
                 Assert.Equal(new[] { nItem1 + ":10:10", nItem3 + ":4:5" }, Rows("Select ItemId,Pcs,Rate from " + cDb + "PurcRtnDet where PurcRtnId = " + nRtnId + " order by ItemId").AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"]) + ":" + Extension.ToDouble(r["Pcs"]) + ":" + Extension.ToDouble(r["Rate"])));
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// LR invoice From: Order of a two-line order: in the order list the first line clicked and
+        /// the second Ctrl+clicked (real mouse and keys on the test's display), Enter: both come in
+        /// with their pieces and rates and are saved.
+        /// </summary>
+        [Fact]
+        public void LrInvoiceFromOrderTakesLinesPickedWithCtrlClick()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            int nBook = NewAccount(cDb, "PURC SALES BOOK", "SALES BOOK", 0);
+            BaseClass.ExecuteSQL("Delete from " + cDb + "SaleOrdMst where AccId = " + nSupplier);
+            int nOrd = Insert("SaleOrdMst", "OrdNo,OrdDt,AccId", "1,'20250601'," + nSupplier);
+            Insert("SaleOrdDet", "SaleOrdId,ItemId,Pcs,Rate,RateApp", nOrd + "," + nItem1 + ",10,100,'Pcs'");
+            Insert("SaleOrdDet", "SaleOrdId,ItemId,Pcs,Rate,RateApp", nOrd + "," + nItem2 + ",5,40,'Pcs'");
+            bool lClicked = false;
+            PickItems = grdList =>
+            {
+                if (lClicked) return;
+                lClicked = true;
+                // Where the item's order line is on the screen.
+                Func<int, string> at = nId =>
+                {
+                    var r = grdList.GetRowDisplayRectangle(grdList.Rows.Cast<DataGridViewRow>().First(w => Extension.ToInt32(((DataRowView)w.DataBoundItem)["ItemId"]) == nId).Index, false);
+                    var p = grdList.PointToScreen(new System.Drawing.Point(r.X + 10, r.Y + r.Height / 2));
+                    return p.X + " " + p.Y;
+                };
+                System.Diagnostics.Process.Start("xdotool", "sleep 0.5 mousemove " + at(nItem1) + " click 1 sleep 0.3 mousemove " + at(nItem2) + " keydown ctrl click 1 keyup ctrl sleep 0.3 key Return");
+            };
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmLrSaleMst", "LSAL", "mnuLRInvoice");
+                Click(frm, "btnAdd");
+                Pick(frm, "cboBookId", nBook);
+                Type(frm, "txtInvDt", "15/06/2025");
+                Pick(frm, "cboAccId", nSupplier);
+                Type(frm, "cboFromOrdChl", "Order");
+                Assert.Equal(new[] { "10:100", "5:40" }, Ctl<DataGridView>(frm, "grdPurc").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Extension.ToDouble(r.Cells["ColPcs"].Value) + ":" + Extension.ToDouble(r.Cells["ColRate"].Value)).OrderBy(c => c));
+                Click(frm, "btnSave");
+
+                int nSaleId = Extension.ToInt32(BaseClass.ExecScalar("Select max(SaleId) from " + cDb + "SaleMst where Code = 'LSAL' and AccId = " + nSupplier));
+                Assert.Equal(new[] { nItem1 + ":10:100", nItem2 + ":5:40" }, Rows("Select ItemId,Pcs,Rate from " + cDb + "SaleDet where SaleId = " + nSaleId + " order by ItemId").AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"]) + ":" + Extension.ToDouble(r["Pcs"]) + ":" + Extension.ToDouble(r["Rate"])));
                 frm.Close();
             }
             answering.Stop();
