@@ -226,6 +226,62 @@ namespace Tests
         }
 
         /// <summary>
+        /// Cash receipts 1, 2 and 3 for three parties, a cash payment and a bank receipt (each
+        /// kind numbers on its own) saved between them: on Cash Receipt opened again |<, >, >, >|,
+        /// <, < bring receipts 1, 2, 3, 3, 2, 1, each with its party and amount, and the one
+        /// reached is changed and saved; on Bank Receipt the buttons stay on its one voucher.
+        /// </summary>
+        [Fact]
+        public void CashReceiptRecordButtonsKeepToTheirKind()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.BankMst");
+            int nCash = Insert("AccMst", "AccName,AccType,IsActive", "'BR CASH','CASH','Y'");
+            int nBankBook = Insert("AccMst", "AccName,AccType,IsActive", "'BR BANK','BANK','Y'");
+            int nThird = Insert("AccMst", "AccName,AccType,IsActive", "'BR THIRD','SALES','Y'");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Func<string, Form> Open = cMode => OpenFromMenu(mdi, "Liabrary.frmBankEntry", cMode, cMode == "CVR" ? "mnuCashReceive" : cMode == "CVP" ? "mnuCashPayment" : "mnuBankReceive");
+                foreach (var (cMode, nAcc, cAmt) in new[] { ("CVR", nParty, "101"), ("CVP", nOtherParty, "901"), ("CVR", nOtherParty, "102"), ("BVR", nParty, "902"), ("CVR", nThird, "103") })
+                {
+                    Form frm = Open(cMode);
+                    Click(frm, "btnAdd");
+                    Pick(frm, "cboBookId", cMode == "BVR" ? nBankBook : nCash);
+                    Pick(frm, "cboAccId", nAcc);
+                    Type(frm, "txtDate", "15/06/2025");
+                    if (cMode == "BVR")
+                    {
+                        Type(frm, "txtChqNo", "4455");
+                        Type(frm, "txtChqDate", "15/06/2025");
+                    }
+                    Type(frm, "txtAmount", cAmt);
+                    Click(frm, "btnSave");
+                    frm.Close();
+                }
+                Func<Form, string[], string[]> Shown = (frm, aButtons) => aButtons.Select(c =>
+                {
+                    Click(frm, c);
+                    return Ctl<TextBox>(frm, "txtVoucher").Text.Trim() + ":" + Extension.Tostring(Ctl<ComboBox>(frm, "cboAccId").SelectedValue) + ":" + Extension.ToDouble(Ctl<TextBox>(frm, "txtAmount").Text);
+                }).ToArray();
+                Form frmRec = Open("CVR");
+                string[] aRec = { "1:" + nParty + ":101", "2:" + nOtherParty + ":102", "3:" + nThird + ":103" };
+                Assert.Equal(new[] { aRec[0], aRec[1], aRec[2], aRec[2], aRec[1], aRec[0] }, Shown(frmRec, new[] { "btnFirst", "btnNext", "btnNext", "btnLast", "btnPrevious", "btnPrevious" }));
+                Click(frmRec, "btnEdit");
+                Type(frmRec, "txtAmount", "111");
+                Click(frmRec, "btnSave");
+                Assert.Equal(new[] { "CVR:1:111", "CVP:1:901", "CVR:2:102", "BVR:1:902", "CVR:3:103" }, Rows("Select Mode,Voucher,Amount from " + Db + ".dbo.BankMst order by BankId").AsEnumerable()
+                    .Select(r => Extension.Tostring(r["Mode"]).Trim() + ":" + Extension.ToInt32(r["Voucher"]) + ":" + Extension.ToDouble(r["Amount"])));
+                frmRec.Close();
+                Form frmBank = Open("BVR");
+                Assert.Equal(Enumerable.Repeat("1:" + nParty + ":902", 4), Shown(frmBank, new[] { "btnFirst", "btnNext", "btnPrevious", "btnLast" }));
+                frmBank.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
         /// Clearing invoice: jobs K-201, K-202 (Import) and K-203 (Export), an invoice from each
         /// (1 I, 2 I, 1 E: each mode numbers on its own); the record buttons pass through all
         /// three, both ways, each with its own job, customer and bill-to.

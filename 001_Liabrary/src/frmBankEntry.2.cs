@@ -634,6 +634,10 @@ namespace Liabrary
                             strBranchFilter = strBranchFilter + " And isnull(BankMst.BranchId,0) = " + Extension.ToInt32(GlobalVars.gnBranchId);
                         }
 
+                        // The record buttons' sub-query gets the voucher's Mode inside its closing ")".
+                        if (strViewTag != "" && strViewTag.Substring(strViewTag.Length - 1) == ")")
+                            strViewTag = strViewTag.Remove(strViewTag.Length - 1) + " And isnull(BankMst.Mode,'') = " + BaseClass.v2c(cMode, "C") + ")";
+
                         // Without ParamCombo, the lowest-numbered voucher of this mode is loaded,
                         // restricted to the current branch when one is set. No match leaves
                         // nSearchId unchanged.

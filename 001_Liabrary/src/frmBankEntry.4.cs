@@ -116,6 +116,8 @@ namespace Liabrary
         {
             // The user's settings of the screen (print and SMS alerts, book-wise numbering, ...).
             BaseClass.SetFormFromXML(this.Name, this);
+            // The record buttons go by the voucher's key: each kind and series letter numbers on its own.
+            if (NavigationField.Tostring().Trim() == "") NavigationField = "BankId";
             lLoadCompete = true;
         }
 
