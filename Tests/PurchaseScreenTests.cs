@@ -667,6 +667,79 @@ namespace Tests
         }
 
         /// <summary>
+        /// Purchase invoice in Edit: a piece typed into the pieces grid's blank row after a click
+        /// there (real mouse and keys on the test's display) is added to the line's pieces; the
+        /// pieces before it keep their numbers and Save stores it with the line's Pcs one more.
+        /// </summary>
+        [Fact]
+        public void PurchaseInvoiceEditTakesANewPieceClickedIntoTheBlankRow()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcMst where isnull(AccId,0) in (0," + nOtherStateSupplier + ")");
+            Timer answering = StartAnswering();
+            // A main window large enough for the pieces grid's blank row to be on the screen.
+            using (var mdi = new Form { IsMdiContainer = true, Size = new System.Drawing.Size(1200, 900) })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nOtherStateSupplier;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "23/06/2025";
+                Ctl<TextBox>(frm, "txtInvNo").Text = "79";
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                Line(grd, 0, nItem1, 3, 10);
+                Line(grd, 1, nItem2, 2, 25);
+                Pieces(frm, grd, 0, "OC001", "OC002", "OC003");
+                Pieces(frm, grd, 1, "OL001", "OL002");
+                Click(frm, "btnSave");
+                int nPurcId = Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcId) from " + cDb + "PurcMst where AccId = " + nOtherStateSupplier));
+                cPickKey = "PurcId";
+                nPickId = nPurcId;
+                Click(frm, "btnView");
+                Pump(500);
+                Click(frm, "btnEdit");
+
+                // Space in the line's Pcs opens its pieces; a click in the blank row's piece number,
+                // the new number typed, a click on the first piece (the edit ends; the test's message
+                // loop hands Enter to no grid), Esc.
+                var grdSub = (DataGridView)frm.GetType().GetField("grdSubDet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                foreach (var piece in new[] { Tuple.Create(0, "OC004"), Tuple.Create(1, "OL003") })
+                {
+                    grd.Focus();
+                    grd.CurrentCell = grd["ColPcs", piece.Item1];
+                    Pump(50);
+                    Key(grd, Keys.Space);
+                    PumpUntil(() => grdSub.Visible);
+                    Pump(300);
+                    Func<int, string> at = nRow =>
+                    {
+                        var r = grdSub.GetCellDisplayRectangle(grdSub.Columns["ProdNo"].Index, nRow, false);
+                        var p = grdSub.PointToScreen(new System.Drawing.Point(r.X + 10, r.Y + r.Height / 2));
+                        return p.X + " " + p.Y;
+                    };
+                    foreach (string cXdo in new[] { "mousemove " + at(grdSub.NewRowIndex) + " click 1 sleep 0.3 type " + piece.Item2, "mousemove " + at(0) + " click 1" })
+                    {
+                        var xdo = System.Diagnostics.Process.Start("xdotool", cXdo);
+                        PumpUntil(() => xdo.HasExited);
+                        Pump(300);
+                    }
+                    for (int i = 0; i < 3 && grdSub.Visible; i++)
+                    {
+                        Key(grdSub, Keys.Escape);
+                        PumpUntil(() => !grdSub.Visible);
+                    }
+                }
+                Click(frm, "btnSave");
+                Assert.Equal(new[] { "1 OC001", "1 OC002", "1 OC003", "1 OC004", "2 OL001", "2 OL002", "2 OL003" }, Rows("Select d.SrNo, s.ProdNo from " + cDb + "PurcSubDet s join " + cDb + "PurcDet d on d.PurcDetId = s.PurcDetId where d.PurcId = " + nPurcId + " order by d.SrNo, s.SrNo").AsEnumerable().Select(w => Extension.ToInt32(w["SrNo"]) + " " + Extension.Tostring(w["ProdNo"]).Trim()));
+                Assert.Equal(new[] { 4d, 3d }, Rows("Select Pcs from " + cDb + "PurcDet where PurcId = " + nPurcId + " order by SrNo").AsEnumerable().Select(w => Extension.ToDouble(w["Pcs"])));
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
         /// GST on a purchase invoice line follows the supplier's state: 10 pieces at 10 of an 18%
         /// item from a supplier in the company's state carry SGST 9 and CGST 9, from a supplier
         /// of another state IGST 18; the bill comes to 118 either way.

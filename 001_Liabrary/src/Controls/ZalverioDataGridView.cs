@@ -51,6 +51,19 @@ namespace Liabrary
                 base.OnUserAddedRow(e);
         }
 
+        // Entering the blank row, Mono's grid sets its source's position to the row's index; with
+        // no line there yet the CurrencyManager keeps it on the last line, and the grid, told the
+        // position moved (the blank row entered from another line: a click), made the last line
+        // current, which then took what was typed. The blank row is entered again from there, as
+        // from the last line (Down), where the position stays.
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            bool lSet = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            if (lSet && InBlankRow(rowIndex) && CurrentCellAddress.Y != rowIndex)
+                lSet = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            return lSet;
+        }
+
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             if (bsSource == null || e.RowIndex != NewRowIndex || e.RowIndex < 0)
