@@ -263,5 +263,49 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        /// <summary>
+        /// Clearing job: N-301, N-302 (Import) and N-301 (Export) entered on the screen; opened
+        /// again, the record buttons pass through all three, both ways, each with its own number,
+        /// Transaction Type and customer; the Export job, edited and saved, takes the change.
+        /// </summary>
+        [Fact]
+        public void ClearingJobRecordButtonsReachBothModes()
+        {
+            ClearingHeads();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmClearingJob", "JOBC", "mnuJobDetail");
+                string[] aJob = new[] { "N-301:Import:" + nParty, "N-302:Import:" + nOtherParty, "N-301:Export:" + nOtherParty };
+                foreach (string[] a in aJob.Select(c => c.Split(':')))
+                {
+                    Click(frm, "btnAdd");
+                    Type(frm, "cboMode", a[1]);
+                    Type(frm, "txtChlDt", "10/06/2025");
+                    Type(frm, "txtInvNo", a[0]);
+                    Pick(frm, "cboAccId", Extension.ToInt32(a[2]));
+                    Click(frm, "btnSave");
+                }
+                frm.Close();
+                Assert.Equal(aJob, Rows("Select InvNo,Mode,AccId from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC' order by SaleChlnId").AsEnumerable().Select(r => string.Join(":", r.ItemArray.Select(o => Extension.Tostring(o).Trim()))).ToArray());
+                frm = OpenFromMenu(mdi, "Transaction.frmClearingJob", "JOBC", "mnuJobDetail");
+                string[] aShown = new[] { "btnFirst", "btnNext", "btnNext", "btnLast", "btnPrevious", "btnPrevious" }.Select(c =>
+                {
+                    Click(frm, c);
+                    return Ctl<TextBox>(frm, "txtInvNo").Text.Trim() + ":" + Ctl<ComboBox>(frm, "cboMode").Text.Trim() + ":" + Extension.Tostring(Ctl<ComboBox>(frm, "cboAccId").SelectedValue);
+                }).ToArray();
+                Assert.Equal(new[] { aJob[0], aJob[1], aJob[2], aJob[2], aJob[1], aJob[0] }, aShown);
+
+                Click(frm, "btnLast");
+                Click(frm, "btnEdit");
+                Type(frm, "txtRemarks", "INV 77");
+                Click(frm, "btnSave");
+                Assert.Equal(new[] { "", "", "INV 77" }, Rows("Select Remarks from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC' order by SaleChlnId").AsEnumerable().Select(r => Extension.Tostring(r[0]).Trim()).ToArray());
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }

@@ -128,10 +128,10 @@ namespace Transaction
         /// </summary>
         private void frmPurcChlnMst_Load(object sender, EventArgs e)
         {
-            // ChlNo is used only when no navigation field has been set already.
+            // SaleChlnId is used only when no navigation field has been set already.
             if (NavigationField.Tostring().Trim() == "")
             {
-                NavigationField = ("ChlNo");
+                NavigationField = ("SaleChlnId");
             }
             nBookId = BaseClass.AddNewAccount("SALES A/C","SALES BOOK","TRADING INCOME");
             TextDrivMobNo.Name = ("TextDrivMobNo");
