@@ -102,6 +102,26 @@ namespace Tests
             return Extension.ToInt32(BaseClass.ExecScalar("Select max(ItemId) from " + cDb + "ItemMst where ItemName = '" + cName + "'"));
         }
 
+        // The first list shown without the key: the first item's row clicked and the second's
+        // Ctrl+clicked (real mouse and keys on the test's display), Enter.
+        void ClickThenCtrlClick(int nFirst, int nSecond)
+        {
+            bool lClicked = false;
+            PickItems = grdList =>
+            {
+                if (lClicked) return;
+                lClicked = true;
+                // Where the item's row is on the screen.
+                Func<int, string> at = nId =>
+                {
+                    var r = grdList.GetRowDisplayRectangle(grdList.Rows.Cast<DataGridViewRow>().First(w => Extension.ToInt32(((DataRowView)w.DataBoundItem)["ItemId"]) == nId).Index, false);
+                    var p = grdList.PointToScreen(new System.Drawing.Point(r.X + 10, r.Y + r.Height / 2));
+                    return p.X + " " + p.Y;
+                };
+                System.Diagnostics.Process.Start("xdotool", "sleep 0.5 mousemove " + at(nFirst) + " click 1 sleep 0.3 mousemove " + at(nSecond) + " keydown ctrl click 1 keyup ctrl sleep 0.3 key Return");
+            };
+        }
+
         // Answers every message box the code under test shows, and keeps its text.
         Timer StartAnswering()
         {
@@ -855,20 +875,7 @@ namespace Tests
             OpenTestCompany();
             string cDb = GlobalVars.gCurDatabase + ".dbo.";
             int nItem3 = NewItem(cDb, "PURC INK", "P03", 5, Extension.ToInt32(BaseClass.ExecScalar("Select max(GstId) from " + cDb + "GstMst")));
-            bool lClicked = false;
-            PickItems = grdList =>
-            {
-                if (lClicked) return;
-                lClicked = true;
-                // Where the item's row is on the screen.
-                Func<int, string> at = nId =>
-                {
-                    var r = grdList.GetRowDisplayRectangle(grdList.Rows.Cast<DataGridViewRow>().First(w => Extension.ToInt32(((DataRowView)w.DataBoundItem)["ItemId"]) == nId).Index, false);
-                    var p = grdList.PointToScreen(new System.Drawing.Point(r.X + 10, r.Y + r.Height / 2));
-                    return p.X + " " + p.Y;
-                };
-                System.Diagnostics.Process.Start("xdotool", "sleep 0.5 mousemove " + at(nItem1) + " click 1 sleep 0.3 mousemove " + at(nItem3) + " keydown ctrl click 1 keyup ctrl sleep 0.3 key Return");
-            };
+            ClickThenCtrlClick(nItem1, nItem3);
             Timer answering = StartAnswering();
             using (var mdi = new Form { IsMdiContainer = true })
             {
@@ -900,20 +907,7 @@ namespace Tests
             int nOrd = Insert("SaleOrdMst", "OrdNo,OrdDt,AccId", "1,'20250601'," + nSupplier);
             Insert("SaleOrdDet", "SaleOrdId,ItemId,Pcs,Rate,RateApp", nOrd + "," + nItem1 + ",10,100,'Pcs'");
             Insert("SaleOrdDet", "SaleOrdId,ItemId,Pcs,Rate,RateApp", nOrd + "," + nItem2 + ",5,40,'Pcs'");
-            bool lClicked = false;
-            PickItems = grdList =>
-            {
-                if (lClicked) return;
-                lClicked = true;
-                // Where the item's order line is on the screen.
-                Func<int, string> at = nId =>
-                {
-                    var r = grdList.GetRowDisplayRectangle(grdList.Rows.Cast<DataGridViewRow>().First(w => Extension.ToInt32(((DataRowView)w.DataBoundItem)["ItemId"]) == nId).Index, false);
-                    var p = grdList.PointToScreen(new System.Drawing.Point(r.X + 10, r.Y + r.Height / 2));
-                    return p.X + " " + p.Y;
-                };
-                System.Diagnostics.Process.Start("xdotool", "sleep 0.5 mousemove " + at(nItem1) + " click 1 sleep 0.3 mousemove " + at(nItem2) + " keydown ctrl click 1 keyup ctrl sleep 0.3 key Return");
-            };
+            ClickThenCtrlClick(nItem1, nItem2);
             Timer answering = StartAnswering();
             using (var mdi = new Form { IsMdiContainer = true })
             {

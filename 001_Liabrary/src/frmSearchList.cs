@@ -23,11 +23,7 @@ namespace Liabrary
             KeyPreview = true;
             Controls.Add(grdList);
             grdList.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Pick(); };
-            // Mono's grid makes a Ctrl+clicked row current before it toggles it, and the list's
-            // position that follows clears the selection: the rows selected before are kept.
-            List<DataGridViewRow> aSelected = null;
-            grdList.MouseDown += (s, e) => aSelected = (ModifierKeys & Keys.Control) != 0 ? grdList.SelectedRows.Cast<DataGridViewRow>().ToList() : null;
-            grdList.CellMouseDown += (s, e) => { if (aSelected != null && e.RowIndex >= 0) { bool lWas = aSelected.Contains(grdList.Rows[e.RowIndex]); aSelected.ForEach(r => r.Selected = true); grdList.Rows[e.RowIndex].Selected = lWas; } };
+            frmSelectionList.KeepSelectionOnCtrlClick(grdList);
         }
 
         protected override void OnLoad(System.EventArgs e)

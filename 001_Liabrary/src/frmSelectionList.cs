@@ -53,14 +53,19 @@ namespace Liabrary
                         grdList.Columns[aShown[i]].DisplayIndex = i;
             };
             grdList.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Pick(); };
-            // Mono's grid makes a Ctrl+clicked row current before it toggles it, and the list's
-            // position that follows clears the selection: the rows selected before are kept.
-            List<DataGridViewRow> aSelected = null;
-            grdList.MouseDown += (s, e) => aSelected = (ModifierKeys & Keys.Control) != 0 ? grdList.SelectedRows.Cast<DataGridViewRow>().ToList() : null;
-            grdList.CellMouseDown += (s, e) => { if (aSelected != null && e.RowIndex >= 0) { bool lWas = aSelected.Contains(grdList.Rows[e.RowIndex]); aSelected.ForEach(r => r.Selected = true); grdList.Rows[e.RowIndex].Selected = lWas; } };
+            KeepSelectionOnCtrlClick(grdList);
             txtFind.TextChanged += (s, e) => Filter();
             Controls.Add(grdList);
             Controls.Add(txtFind);
+        }
+
+        // Mono's grid makes a Ctrl+clicked row current before it toggles it, and the list's
+        // position that follows clears the selection: the rows selected before are kept.
+        internal static void KeepSelectionOnCtrlClick(DataGridView grdList)
+        {
+            List<DataGridViewRow> aSelected = null;
+            grdList.MouseDown += (s, e) => aSelected = (ModifierKeys & Keys.Control) != 0 ? grdList.SelectedRows.Cast<DataGridViewRow>().ToList() : null;
+            grdList.CellMouseDown += (s, e) => { if (aSelected != null && e.RowIndex >= 0) { bool lWas = aSelected.Contains(grdList.Rows[e.RowIndex]); aSelected.ForEach(r => r.Selected = true); grdList.Rows[e.RowIndex].Selected = lWas; } };
         }
 
         // Rows whose text in any shown column contains what was typed.
