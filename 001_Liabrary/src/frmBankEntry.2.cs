@@ -68,7 +68,7 @@ namespace Liabrary
                 string strExtraFilter = " And isnull(Entry,'') = " + BaseClass.v2c(cEntry, "C") + " And isnull(Mode,'') = " + BaseClass.v2c(cMode, "C") + " And isnull(VoucherChr,'') = " + BaseClass.v2c(Extension.Tostring(txtVoucherChr.Text), "C") + " And isnull(BankId,0) <> " + Extension.ToInt32(((Liabrary.Models.BankMst.BankMst)this.bindingSource.Current).BankId);
                 if (BookWise_InvNo == "Y")
                 {
-                    strExtraFilter = strExtraFilter + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    strExtraFilter = strExtraFilter + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
 
                 var oResult = BaseClass.FindByPrimKey("BankMst", "Voucher", Extension.ToInt32(txtVoucher.Text), GlobalVars.gCurDatabase, strExtraFilter);
@@ -94,7 +94,7 @@ namespace Liabrary
 
                 if (BookWise_InvNo == "Y")
                 {
-                    strExtraFilter = strExtraFilter + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    strExtraFilter = strExtraFilter + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
 
                 int Voucher = BaseClass.GetMaxNumber("BankMst", "Voucher", strExtraFilter);
@@ -356,7 +356,7 @@ namespace Liabrary
                                 // A zero amount or a hidden column adds no journal row.
                                 if (Amt2 > 0d & dr.Cells["ColFld" + I.ToString() + "Amount"].Visible)
                                 {
-                                    strJournalSql = strJournalSql + ",(" + nRecordId + "," + nDetRecordId + "," + BaseClass.v2c(cEntry, "C") + "," + BaseClass.v2c(cMode, "C") + "," + nVou + "," + BaseClass.v2c(CVoucherChr, "C") + "," + BaseClass.v2c(Extension.Tostring(dDate), "D") + "," + DrAcId + "," + CrAcId + "," + Amt2 + "," + BaseClass.v2c(remarks, "C") + "," + BaseClass.v2c(strNarr2, "C") + "," + BaseClass.v2c(strForm, "C") + "," + BaseClass.v2c(strNarr2, "C") + "," + BaseClass.v2c(strCheque, "C") + "," + BaseClass.v2c(Extension.Tostring(ChqDate), "D") + "," + BaseClass.v2c(Extension.Tostring(nChqBankAcId), "N") + "," + AmtBase + " , " + GlobalVars.gnBranchId + "," + BaseClass.v2c(Extension.Tostring(nCurrencyId), "N") + "," + BaseClass.v2c(Extension.Tostring(nCostProId), "N") + "," + BaseClass.v2c(Extension.Tostring(ClrDate), "D") + " )";
+                                    strJournalSql = strJournalSql + ",(" + nRecordId + "," + nDetRecordId + "," + BaseClass.v2c(cEntry, "C") + "," + BaseClass.v2c(cMode, "C") + "," + nVou + "," + BaseClass.v2c(CVoucherChr, "C") + "," + BaseClass.v2c(Extension.Tostring(dDate), "D") + "," + DrAcId + "," + CrAcId + "," + Amt2 + "," + BaseClass.v2c(remarks, "C") + "," + BaseClass.v2c(strAdjBill, "C") + "," + BaseClass.v2c(strForm, "C") + "," + BaseClass.v2c(strNarr2, "C") + "," + BaseClass.v2c(strCheque, "C") + "," + BaseClass.v2c(Extension.Tostring(ChqDate), "D") + "," + BaseClass.v2c(Extension.Tostring(nChqBankAcId), "N") + "," + AmtBase + " , " + GlobalVars.gnBranchId + "," + BaseClass.v2c(Extension.Tostring(nCurrencyId), "N") + "," + BaseClass.v2c(Extension.Tostring(nCostProId), "N") + "," + BaseClass.v2c(Extension.Tostring(ClrDate), "D") + " )";
                                 }
                             }
                         }
@@ -364,9 +364,9 @@ namespace Liabrary
                 }
             }
 
-            // If the posting fails, the BankMst row for this record is deleted and the exception
-            // is rethrown. This also runs when an existing voucher was being modified, and its
-            // journal rows were already removed above.
+            // If the posting fails, a newly added BankMst row is deleted and the save is
+            // cancelled. An existing voucher being modified keeps its row, though its journal
+            // rows were already removed above.
             try
             {
                 BaseClass.ExecuteSQL(strJournalSql);
@@ -374,9 +374,13 @@ namespace Liabrary
             catch (Exception)
             {
                 MessageBox.Show("Some Problem found in Transaction" + "\n" + " Transaction will not save", "Alert Message!");
-                string strBankSql = "Delete from " + GlobalVars.gCurDatabase + ".dbo.BankMst Where isnull(BankMst.BankId,0) = " + nRecordId;
-                BaseClass.ExecuteSQL(strBankSql);
-                throw;
+                if (nAddEditMode == (int)ConstantVars.enumAddEditMode.AddNew)
+                {
+                    string strBankSql = "Delete from " + GlobalVars.gCurDatabase + ".dbo.BankMst Where isnull(BankMst.BankId,0) = " + nRecordId;
+                    BaseClass.ExecuteSQL(strBankSql);
+                }
+                e.Cancel = true;
+                return;
             }
             BaseClass.UpdateCurBal(nRecordId, cEntry);
 
@@ -530,7 +534,7 @@ namespace Liabrary
 
                 if (BookWise_InvNo == "Y")
                 {
-                    strExtraFilter = strExtraFilter + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    strExtraFilter = strExtraFilter + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
 
                 int Voucher = BaseClass.GetMaxNumber("BankMst", "Voucher", strExtraFilter);
@@ -762,6 +766,10 @@ namespace Liabrary
                 {
                     newStyle.Font = new Font(fontName, size, FontStyle.Italic);
                 }
+                else
+                {
+                    newStyle.Font = new Font(fontName, size, FontStyle.Regular);
+                }
 
                 // The band is 5 px taller than the measured text.
                 int nHeaderHigh = (int)e.Graphics.MeasureString(strHead, newStyle.Font, 0).Height + 5;
@@ -776,9 +784,12 @@ namespace Liabrary
                 rect.Y = rect.Y + nIncY + 1;
                 rect.Width = rect.Width + nRectMoreWidth - 2;
                 nRowHigh = rect.Height;
-                e.Graphics.FillRectangle(new SolidBrush(item.Rest.Item2), rect);
+                using (var backBrush = new SolidBrush(item.Rest.Item2))
+                    e.Graphics.FillRectangle(backBrush, rect);
                 var sf = BaseClass.SetFormat(item.Rest.Item1);
-                e.Graphics.DrawString(strHead, newStyle.Font, new SolidBrush(item.Rest.Item3), rect, sf);
+                using (var foreBrush = new SolidBrush(item.Rest.Item3))
+                    e.Graphics.DrawString(strHead, newStyle.Font, foreBrush, rect, sf);
+                newStyle.Font.Dispose();
             }
         }
 
