@@ -244,7 +244,10 @@ namespace Liabrary
                 if (((BankDet)bindingSourceDet.Current).AdjBill != null)
                 {
                     grdBankDet.CurrentRow.Cells[ColBillNo.Name].Value = Extension.Tostring(((BankDet)bindingSourceDet.Current).AdjBill.BillNoChr).Trim();
-                    grdBankDet.CurrentRow.Cells[ColAccName.Name].Value = Extension.Tostring(((BankDet)bindingSourceDet.Current).BillAcc.AccName);
+                    if (((BankDet)bindingSourceDet.Current).BillAcc != null)
+                    {
+                        grdBankDet.CurrentRow.Cells[ColAccName.Name].Value = Extension.Tostring(((BankDet)bindingSourceDet.Current).BillAcc.AccName);
+                    }
                     grdBankDet.CurrentRow.Cells[ColBillDate.Name].Value = ((BankDet)bindingSourceDet.Current).AdjBill.Date;
                     grdBankDet.CurrentRow.Cells[ColBillAmt.Name].Value = Extension.ToDouble(((BankDet)bindingSourceDet.Current).AdjBill.Amount);
                 }
