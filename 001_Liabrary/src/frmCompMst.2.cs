@@ -40,17 +40,19 @@ namespace Liabrary
                 printOption.ShowDialog();
 
                 String option = Extension.Tostring(printOption.Tag).Trim();
-                if (option == "" || option == "Cancel") return;
+                if (option == "" || option == "Cancel") { printOption.Dispose(); return; }
 
                 bool isPreview = option == "Preview";
                 int copies = printOption.nCopy;
                 // The print table is built from the range, series and tax type chosen in the
                 // dialog.
                 DataTable printTable = GetPrintTable(printOption.nFInvNo, printOption.nTInvNo, printOption.cInvChr, printOption.cTaxType);
+                printOption.Dispose();
                 if (option == "Mail")
                 {
                     frmeMailStatus mailStatus = new frmeMailStatus(printTable, printFile, "CompId");
                     mailStatus.ShowDialog();
+                    mailStatus.Dispose();
                 }
                 else
                 {
