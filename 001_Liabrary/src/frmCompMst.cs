@@ -395,15 +395,6 @@ namespace Liabrary
 
                     string cPreNextCompSQL;
 
-                    // Links from other years are cleared before the database is dropped, so no
-                    // company is left with a NextYrCompId or PrevYrCompId that points at the
-                    // deleted id.
-                    cPreNextCompSQL = "Update " + GlobalVars.gComDatabase + ".dbo.CompMst set NextYrCompId = null,NextYrDbName = null Where NextYrCompId = " + nCompId.ToString();
-                    BaseClass.ExecuteSQL(cPreNextCompSQL);
-
-                    cPreNextCompSQL = "Update " + GlobalVars.gComDatabase + ".dbo.CompMst set PrevYrCompId = null,PrevYrDbName = null Where PrevYrCompId = " + nCompId.ToString();
-                    BaseClass.ExecuteSQL(cPreNextCompSQL);
-
 
 
                     String cDatabase = tblMax.Rows[0]["DbName"].Tostring().Trim();
@@ -423,6 +414,15 @@ namespace Liabrary
                     // leaves the company listed with its DbName.
                     if (BaseClass.ExecuteSQL(cSql))
                     {
+                        // Links from other years are cleared once the database is dropped, so no
+                        // company is left with a NextYrCompId or PrevYrCompId that points at the
+                        // deleted id.
+                        cPreNextCompSQL = "Update " + GlobalVars.gComDatabase + ".dbo.CompMst set NextYrCompId = null,NextYrDbName = null Where NextYrCompId = " + nCompId.ToString();
+                        BaseClass.ExecuteSQL(cPreNextCompSQL);
+
+                        cPreNextCompSQL = "Update " + GlobalVars.gComDatabase + ".dbo.CompMst set PrevYrCompId = null,PrevYrDbName = null Where PrevYrCompId = " + nCompId.ToString();
+                        BaseClass.ExecuteSQL(cPreNextCompSQL);
+
                         stSql = "Delete from " + GlobalVars.gComDatabase + ".dbo.CompMst Where isnull(CompId,0) = " + nCompId.ToString();
                         BaseClass.ExecuteSQL(stSql);
                     }
@@ -523,12 +523,16 @@ namespace Liabrary
                 string cDbName = GlobalVars.gComDatabase + "Yr" + txtFromDate.Text.ToDateTime().Year.ToString() + "Id" + nCompId.ToString();
                 string cNewDbWithPath = cPath + cDbName;
 
-                // DbName is written to the master row before CREATE DATABASE runs.
+                // DbName is written to the master row after CREATE DATABASE succeeds.
+                string cCrtDbSql = "CREATE DATABASE " + cDbName + " ON (name = '" + cDbName + "_data',  filename = '" + cNewDbWithPath + "_data.mdf') ";
+                if (!BaseClass.ExecuteSQL(cCrtDbSql))
+                {
+                    MessageBox.Show("Company database could not be created", "Company not created...Please re enter");
+                    return;
+                }
+
                 string cUpdCmpSql = "Update " + GlobalVars.gComDatabase + ".dbo.CompMst set DbName = " + BaseClass.v2c(cDbName, "C") + " where isnull(CompId,0) = " + nCompId.ToString();
                 BaseClass.ExecuteSQL(cUpdCmpSql);
-
-                string cCrtDbSql = "CREATE DATABASE " + cDbName + " ON (name = '" + cDbName + "_data',  filename = '" + cNewDbWithPath + "_data.mdf') ";
-                BaseClass.ExecuteSQL(cCrtDbSql);
                 string cAlterDbSql;
                 // Compatibility level 110 makes the new database behave as SQL Server 2012
                 // regardless of the server version.
@@ -843,9 +847,9 @@ namespace Liabrary
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
 
-            // The check runs only while the field holds focus, that is, when the user leaves it.
-            // Programmatic validation is skipped.
-            if (txtToDate.Focused)
+            // The check runs whenever the field is validated, including when the user leaves it
+            // with the mouse.
+            if (sender == txtToDate)
             {
                 using (DataTable tbl = new DataTable())
                 {
