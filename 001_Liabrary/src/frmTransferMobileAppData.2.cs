@@ -159,9 +159,8 @@ namespace Liabrary
                                     // message.
                                     if ((EntryEmailUpper == EntryEmailswift.ToString().Trim().ToUpper() && YearDBNameUpper == YearDBNameswift.ToString().Trim().ToUpper()))
                                     {
-                                        // A failure while checking or deleting only shows its
-                                        // message and the insert still runs. If the delete failed,
-                                        // the earlier rows stay next to the new ones.
+                                        // A failure while checking or deleting shows its message
+                                        // and ends the upload before the insert runs.
                                         try
                                         {
                                             using (DataTable dt1 = new DataTable())
@@ -180,13 +179,14 @@ namespace Liabrary
                                                     // range. After the insert below, the online sale
                                                     // register holds only the invoices read in this run.
                                                     string DelStr = "Delete From saleregmst Where entryemail = " + EntryEmailswift.v2c("C") + " and compid = " + Compid.ToString();
-                                                    ExecutePHPSwift(DelStr);
+                                                    if (!ExecutePHPSwift(DelStr)) return;
                                                 }
                                             }
                                         }
                                         catch (Exception ex)
                                         {
                                             MessageBox.Show(ex.Message);
+                                            return;
                                         }
 
                                         // All rows go in one multi-row INSERT. The column list
@@ -463,7 +463,7 @@ namespace Liabrary
                                     if ((EntryEmailUpper == EntryEmailswift.ToString().Trim().ToUpper() && YearDBNameUpper == YearDBNameswift.ToString().Trim().ToUpper()))
                                     {
                                         // As in the sale transfer, a failed check or delete is
-                                        // only reported, and the insert below still runs.
+                                        // reported, and the upload stops before the insert below.
                                         try
                                         {
                                             using (DataTable dt1 = new DataTable())
@@ -480,13 +480,14 @@ namespace Liabrary
                                                     // upload replaces the whole register with the
                                                     // current selection.
                                                     string DelStr = "Delete From purcregmst Where entryemail = " + EntryEmailswift.v2c("C") + " and compid = " + Compid.ToString();
-                                                    ExecutePHPSwift(DelStr);
+                                                    if (!ExecutePHPSwift(DelStr)) return;
                                                 }
                                             }
                                         }
                                         catch (Exception ex)
                                         {
                                             MessageBox.Show(ex.Message);
+                                            return;
                                         }
 
                                         // The column list must match the value order in the loop.
