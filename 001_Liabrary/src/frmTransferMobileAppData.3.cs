@@ -36,7 +36,7 @@ namespace Liabrary
             sql = sql + " from ( ";
             sql = sql + "select ScheduleMst.Schedule,ScheduleMst.SubSchedule, AccMst.AccName, isnull(AccMst.Newgstno, 0) GSTNo, ";
             sql = sql + " isnull(AccMst.Pan,'') Pan,isnull(AccMst.AccCode,'') AccCode, ";
-            sql = sql + " isnull(AcGrpMst.AcGrpName,'') AcGrpName,isnull(SaleAgentMst.AccName,'') AgentName, isnull(AreaMst.AreaName,'') AreaName, ";
+            sql = sql + " isnull(AcGrpMst.AcGrpName,'') AcGrpName,isnull(AgentMst.AccName,'') AgentName, isnull(AreaMst.AreaName,'') AreaName, ";
             sql = sql + " isnull(CityMst.CityName,'') CityName,isnull(AccMst.PhoneNo,'') PhoneNo, isnull(AccMst.MobNo,'') MobNo, ";
             sql = sql + " case when isnull( AccMst.OpCrDr,'DR') = 'DR' then 1 else -1 end *  ";
             sql = sql + " isnull(AccMst.Opening,0) + ";
@@ -53,15 +53,15 @@ namespace Liabrary
             sql = sql + " ((b.DrAcId = AccMst.AccId or b.CrAcId = AccMst.AccId) and   ( convert(date,b.Date,106) < " + BaseClass.v2c(FDate.Tostring(), "D") + " And convert(date,b.Date,106) >= " + BaseClass.v2c(GlobalVars.FyStartDate.Tostring(), "D") + "))  ) ";
             sql = sql + " left join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = b.RecordId and b.Code = 'SALE' ";
             sql = sql + " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst SaleAgentMst on SaleAgentMst.AccId = SaleMst.AgentId ";
-            sql = sql + " And ISNULL( AccMst.ShowAc,'Y') <> 'N'";
+            sql = sql + " where ISNULL( AccMst.ShowAc,'Y') <> 'N'";
             sql = sql + " group by ScheduleMst.Schedule,ScheduleMst.SubSchedule, AccMst.AccName, isnull(AccMst.Newgstno, 0), isnull(AccMst.AccCode,''),isnull(AccMst.Pan,''), ";
-            sql = sql + " isnull(AcGrpMst.AcGrpName,''),isnull(SaleAgentMst.AccName,''), isnull(AreaMst.AreaName,''), ";
+            sql = sql + " isnull(AcGrpMst.AcGrpName,''),isnull(AgentMst.AccName,''), isnull(AreaMst.AreaName,''), ";
             sql = sql + " isnull(CityMst.CityName,''),isnull(AccMst.PhoneNo,''), isnull(AccMst.MobNo,''),isnull(AccMst.Opening,0), ";
             sql = sql + "ISNULL(AccMst.OpCrdr,'DR'),isnull(AccMst.AccId,0) ";
             sql = sql + "Union All ";
             sql = sql + " select ScheduleMst.Schedule,ScheduleMst.SubSchedule, AccMst.AccName, isnull(AccMst.Newgstno, 0) GSTNo, ";
             sql = sql + " isnull(AccMst.Pan,'') Pan,isnull(AccMst.AccCode,'') AccCode, ";
-            sql = sql + " isnull(AcGrpMst.AcGrpName,'') AcGrpName,isnull(SaleAgentMst.AccName,'') AgentName,";
+            sql = sql + " isnull(AcGrpMst.AcGrpName,'') AcGrpName,isnull(AgentMst.AccName,'') AgentName,";
             sql = sql + " isnull(AreaMst.AreaName,'') AreaName, ";
             sql = sql + " isnull(CityMst.CityName,'') CityName,isnull(AccMst.PhoneNo,'') PhoneNo,isnull(AccMst.MobNo,'') MobNo, ";
             sql = sql + " 0 as BalAmt, ";
@@ -78,9 +78,9 @@ namespace Liabrary
             sql = sql + " ( (c.DrAcId = AccMst.AccId or c.CrAcId = AccMst.AccId) and   convert(date,c.Date,106) between " + BaseClass.v2c(FDate.Tostring(), "D") + " and " + BaseClass.v2c(TDate.Tostring(), "D") + ") ) ";
             sql = sql + " left join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = c.RecordId and c.Code = 'SALE' ";
             sql = sql + " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst SaleAgentMst on SaleAgentMst.AccId = SaleMst.AgentId ";
-            sql = sql + " And ISNULL( AccMst.ShowAc,'Y') <> 'N'";
+            sql = sql + " where ISNULL( AccMst.ShowAc,'Y') <> 'N'";
             sql = sql + " group by ScheduleMst.Schedule,ScheduleMst.SubSchedule, AccMst.AccName, isnull(AccMst.Newgstno, 0), isnull(AccMst.AccCode,''),isnull(AccMst.Pan,''), ";
-            sql = sql + " isnull(AcGrpMst.AcGrpName,''), isnull(SaleAgentMst.AccName,''), isnull(AreaMst.AreaName,''), isnull(CityMst.CityName,''), ";
+            sql = sql + " isnull(AcGrpMst.AcGrpName,''), isnull(AgentMst.AccName,''), isnull(AreaMst.AreaName,''), isnull(CityMst.CityName,''), ";
             sql = sql + " isnull(AccMst.PhoneNo,''), isnull(AccMst.MobNo,''),ISNULL(AccMst.OpCrdr,'DR'),isnull(AccMst.AccId,0) ";
             sql = sql + ") as A ";
             sql = sql + " group by A.Schedule,A.SubSchedule,A.AccName,";
@@ -140,7 +140,7 @@ namespace Liabrary
                                                     if (dtannedlt.Rows.Count > 0)
                                                     {
                                                         string StrDelAnxr = "Delete From annexuremst Where entryemail = '" + entryemail + "' and  compid = " + compid;
-                                                        this.ExecutePHPSwift(StrDelAnxr);
+                                                        if (!this.ExecutePHPSwift(StrDelAnxr)) return;
                                                     }
 
 
@@ -149,6 +149,7 @@ namespace Liabrary
                                             catch (Exception ex)
                                             {
                                                 MessageBox.Show(ex.Message);
+                                                return;
                                             }
                                             string StrIRnAnnexure = " INSERT INTO annexuremst (EntryEmail,CompId,AccId,SubSchedule,AccName,AcGrpName,AgentName,GSTNo,PAN,CityName,AreaName,MobNo,OpDrAmt,OpCrAmt,DrAmt,CrAmt,ClDrAmt,ClCrAmt,CrDr,ClosingAmt) "
                                             + " VALUES (@EntryEmail,@CompId,@AccId,@SubSchedule,@AccName,@AcGrpName,@AgentName,@GSTNo,@PAN,@CityName,@AreaName,@MobNo,@OpDrAmt,@OpCrAmt,@DrAmt,@CrAmt,@ClDrAmt,@ClCrAmt,@CrDr,@ClosingAmt);";
@@ -409,6 +410,7 @@ namespace Liabrary
                                             catch (Exception ex)
                                             {
                                                 MessageBox.Show(ex.Message);
+                                                return;
                                             }
                                             //--------------  Webpwd check-
                                             //------------- Account Delete other than Owner
@@ -422,7 +424,7 @@ namespace Liabrary
                                                     if (user.Rows.Count > 0)
                                                     {
                                                         string StrDelUser = "Delete From users Where accrights <> 'Owner' and entryemail = '" + entryemail + "' ";
-                                                        this.ExecutePHPSwift(StrDelUser);
+                                                        if (!this.ExecutePHPSwift(StrDelUser)) return;
                                                         string StrDelAI = "ALTER TABLE users AUTO_INCREMENT = 11";
                                                         this.ExecutePHPSwift(StrDelAI); //------------AUTOINCREMENT
                                                     }
@@ -438,6 +440,7 @@ namespace Liabrary
                                             catch (Exception ex)
                                             {
                                                 MessageBox.Show(ex.Message);
+                                                return;
                                             }
                                             //----------------- Account Delete other than Owner
                                             string gcCompExFileNo = GlobalVars.gcCompExFileNo.Tostring().ToUpper();
