@@ -143,13 +143,14 @@ namespace Liabrary
                                                 if (chkdt.Rows.Count > 0)
                                                 {
                                                     string deleteQry = "Delete From saleosmst Where entryemail = " + entryEmail2.v2c("C") + " and compid = " + compid.ToString();
-                                                    ExecutePHPSwift(deleteQry);
+                                                    if (!ExecutePHPSwift(deleteQry)) return;
                                                 }
                                             }
                                         }
                                         catch (Exception ex)
                                         {
                                             MessageBox.Show(ex.Message);
+                                            return;
                                         }
 
                                         string qry3 = "Insert into saleosmst(EntryId,EntryEmail,CompId,BookName,AccId,AgentId,CompName,AgentName,InvNoChr,InvDate,AccName,CityName,AreaName,CompCode,Mobile,"
