@@ -184,13 +184,14 @@ namespace Liabrary
                                                 if (dtDataExists.Rows.Count > 0) // step 3
                                                 {
                                                     string phpSQLDel = "Delete From purcosmst Where entryemail = '" + SqlText(PhpEntryEmail) + "' and compid = " + PhpCompId.ToString() + "";
-                                                    ExecutePHPSwift(phpSQLDel);
+                                                    if (!ExecutePHPSwift(phpSQLDel)) return;
                                                 }
                                             }
                                         }
                                         catch (Exception Ex)
                                         {
                                             MessageBox.Show(Ex.Message);
+                                            return;
                                         }
 
                                         // All rows go out in one multi-row INSERT; each row adds a
