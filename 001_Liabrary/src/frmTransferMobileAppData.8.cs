@@ -92,9 +92,7 @@ namespace Liabrary
                                     if (cColdId.Trim().ToUpper() == cPHPEntryEmail.ToUpper() && dbname.Trim().ToUpper() == cPHPDbName.ToUpper())
                                     {
                                         // If this existence check or the delete fails, the message
-                                        // is shown and execution carries on to the insert. Rows
-                                        // from the earlier upload can then remain beside the new
-                                        // ones.
+                                        // is shown and the upload ends before the insert.
                                         try
                                         {
                                             using (DataTable DtPHPColdId = new DataTable())
@@ -110,13 +108,14 @@ namespace Liabrary
                                                     // has already shown equals cColdId apart from case
                                                     // and spaces.
                                                     string cPHPdelSql = "Delete From coldstksummst Where entryemail = '" + EscapePHPSwift(cPHPEntryEmail) + "' and compid = " + nPHPcompid.ToString();
-                                                    ExecutePHPSwift(cPHPdelSql);
+                                                    if (!ExecutePHPSwift(cPHPdelSql)) return;
                                                 }
                                             }
                                         }
                                         catch (Exception f)
                                         {
                                             MessageBox.Show(f.Message);
+                                            return;
                                         }
                                         string cPHPInsertSql = "Insert into coldstksummst(EntryId,EntryEmail,CompId,AccId,AgentId,CompName,CompCode,BookName,AccName,AgentName,SrNoChr,SerialDt,ChlDt,LotNo,ItemName, PartyLot,Vakkal,ChlNoChr,Qty,Weight,OutQty,OutWeight,BalQty,BalWeight,InwGridRemarks) Values ";
                                         foreach (DataRowView MyDataRow in Dt.DefaultView)
@@ -124,7 +123,7 @@ namespace Liabrary
                                             Int32 Id = 0;
                                             string SnNochr = Extension.Tostring(MyDataRow["SrNoChr"]);
                                             DateTime SerialDt = Extension.ToDateTime(MyDataRow["SerialDt"]);
-                                            DateTime ChlDt = Extension.ToDateTime(MyDataRow["SerialDt"]);
+                                            DateTime ChlDt = Extension.ToDateTime(MyDataRow["ChlDt"]);
                                             string LotNo = Extension.Tostring(MyDataRow["LotNo"]);
                                             string ItemName = Extension.Tostring(MyDataRow["ItemName"]);
                                             string PartyLot = Extension.Tostring(MyDataRow["PartyLot"]);
@@ -160,7 +159,10 @@ namespace Liabrary
                                             // present, because this branch runs only when Dt has
                                             // rows.
                                             string InsertCommit = cPHPInsertSql.Remove(cPHPInsertSql.Length - 1);
-                                            ExecutePHPSwift(InsertCommit);
+                                            if (!ExecutePHPSwift(InsertCommit))
+                                            {
+                                                return;
+                                            }
                                         }
 
                                         using (DataTable dtentryems = new DataTable())
