@@ -114,8 +114,8 @@ namespace Liabrary
 									if (entemailPhp1 == entemail.ToString().Trim().ToUpper() && compnamePhp1 == cur_dbname.ToString().Trim().ToUpper())
 									{
 										string SqlMain;
-										// A failure in the check or delete only shows its message.
-										// The insert below still runs.
+										// A failure in the check or delete shows its message and
+										// stops the transfer before the insert below.
 										try
 										{
 											using (DataTable tblserial = new DataTable())
@@ -127,13 +127,14 @@ namespace Liabrary
 												if (tblserial.Rows.Count > 0)
 												{
 													string Qry5 = "Delete From saleregmst Where entryemail = '" + MySqlHelper.EscapeString(entemail) + "' and compid = " + compid.ToString();
-													ExecutePHPSwift(Qry5);
+													if (!ExecutePHPSwift(Qry5)) return;
 												}
 											}
 										}
 										catch (Exception ex)
 										{
 											MessageBox.Show(ex.Message);
+											return;
 										}
 										SqlMain = "Insert into saleregmst(EntryId,EntryEmail,CompId,AccId,BookName,CompName,InvNo,InvChr,InvDate, " +
 													"TaxType,AccName,Pan,NewGstNo,CityName,StateName,Compcode,TAmt,TAddAmt, " +
