@@ -229,25 +229,25 @@ namespace Transaction
             // and 12 bases, VAT and cess are stored as whole numbers rounded half away from zero;
             // for example lgAmt0 of 1234.6 is stored as 1235. Each text box is filled by its own
             // Math.Round of the same variable, formatted with two decimals.
-            txtgAmt0.Text = Math.Round(lgAmt0, 0).ToString("0.00");
+            txtgAmt0.Text = Math.Round(lgAmt0, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((SaleRtnMst)bindingSource.Current).gAmt4 = Math.Round(lgAmt4, 0, MidpointRounding.AwayFromZero);
-            txtgAmt4.Text = Math.Round(lgAmt4, 0).ToString("0.00");
+            txtgAmt4.Text = Math.Round(lgAmt4, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((SaleRtnMst)bindingSource.Current).gAmt12 = Math.Round(lgAmt12, 0, MidpointRounding.AwayFromZero);
-            txtgAmt12.Text = Math.Round(lgAmt12, 0).ToString("0.00");
+            txtgAmt12.Text = Math.Round(lgAmt12, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((SaleRtnMst)bindingSource.Current).Vat0Amt = Math.Round(lVat0Amt, 0, MidpointRounding.AwayFromZero);
             // The VAT and cess slab values follow the same whole-number rounding as the bases
             // above.
-            txtVat0Amt.Text = Math.Round(lVat0Amt, 0).ToString("0.00");
+            txtVat0Amt.Text = Math.Round(lVat0Amt, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((SaleRtnMst)bindingSource.Current).Vat4Amt = Math.Round(lVat4Amt, 0, MidpointRounding.AwayFromZero);
-            txtVat4Amt.Text = Math.Round(lVat4Amt, 0).ToString("0.00");
+            txtVat4Amt.Text = Math.Round(lVat4Amt, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((SaleRtnMst)bindingSource.Current).Vat12Amt = Math.Round(lVat12Amt, 0, MidpointRounding.AwayFromZero);
-            txtVat12Amt.Text = Math.Round(lVat12Amt, 0).ToString("0.00");
+            txtVat12Amt.Text = Math.Round(lVat12Amt, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((SaleRtnMst)bindingSource.Current).Cess0Amt = Math.Round(lCess0Amt, 0, MidpointRounding.AwayFromZero);
-            txtCess0Amt.Text = Math.Round(lCess0Amt, 0).ToString("0.00");
+            txtCess0Amt.Text = Math.Round(lCess0Amt, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((SaleRtnMst)bindingSource.Current).Cess4Amt = Math.Round(lCess4Amt, 0, MidpointRounding.AwayFromZero);
-            txtCess4Amt.Text = Math.Round(lCess4Amt, 0).ToString("0.00");
+            txtCess4Amt.Text = Math.Round(lCess4Amt, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((SaleRtnMst)bindingSource.Current).Cess12Amt = Math.Round(lCess12Amt, 0, MidpointRounding.AwayFromZero);
-            txtCess12Amt.Text = Math.Round(lCess12Amt, 0).ToString("0.00");
+            txtCess12Amt.Text = Math.Round(lCess12Amt, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((SaleRtnMst)bindingSource.Current).TAmt = lAmt;
             // The unbucketed totals are stored unrounded and only formatted to two places on
             // screen, so the stored TAmt can carry more decimals than txtTAmt shows. Example: lAmt
@@ -322,12 +322,11 @@ namespace Transaction
                 ((SaleRtnMst)bindingSource.Current).FinalAmt = lFinalAmt;
             }
 
-            // When TDS is charged on the net amount, the base switches to the current txtFinalAmt
-            // text. That box is written only further down in this method, so at this point it
-            // still holds the value it had before this call.
+            // When TDS is charged on the net amount, the base switches to the final amount just
+            // worked out by the TCS rule above from this call's totals.
             if (Extension.Tostring(txtTdsOnNetAmt.Text).Trim().ToUpper() == "Y")
             {
-                lNetAmt = (Extension.ToDouble(txtFinalAmt.Text));
+                lNetAmt = lFinalAmt;
             }
 
             // TDS is worked out only when no TDS amount is present but a rate is. It is rounded to
