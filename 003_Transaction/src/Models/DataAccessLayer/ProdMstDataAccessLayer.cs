@@ -83,8 +83,9 @@ namespace Transaction.Models.DataAccessLayer
         {
             try
             {
-                // Because db is kept between calls, Find can return an already tracked instance
-                // without querying. It returns null when no row matches.
+                // A fresh context is used so that Find reads database values instead of returning
+                // an instance tracked with unsaved edits. It returns null when no row matches.
+                db = new ProdMstContext(GlobalVars.connectionString);
                 ProdMst.ProdMst prodMst = db.ProdMst.Find(id);
 
                 if (prodMst != null)
