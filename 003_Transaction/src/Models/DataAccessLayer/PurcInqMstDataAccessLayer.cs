@@ -104,6 +104,7 @@ namespace Transaction.Models.DataAccessLayer
             try
             {
                 PurcInqMst.PurcInqMst pPurcInqMst = db.PurcInqMst.Find(id);
+                if (pPurcInqMst == null) return;
                 db.PurcInqMst.Remove(pPurcInqMst);
                 db.SaveChanges();
             }
