@@ -217,7 +217,7 @@ namespace Transaction
                         else if (sFldName == this.ColBox.Name.ToUpper())
                         {
                             this.grdPurc.CurrentRow.Cells[this.colAmt.Name].Value = System.Math.Round((this.grdPurc.CurrentRow.Cells[this.ColBox.Name].Value.ToDouble() / ncaseConv) * this.grdPurc.CurrentRow.Cells[this.ColRate.Name].Value.ToDouble(), 2);
-                            if (this.ColNetPcs.Visible && this.grdPurc.CurrentRow.Cells[this.ColNetPcs.Name].Value.ToDouble() > 0)
+                            if (this.ColNetPcs.Visible && this.grdPurc.CurrentRow.Cells[this.ColNetPcs.Name].Value.ToDouble() > 0 && nPcsPerBox > 0)
                             {
                                 this.grdPurc.CurrentRow.Cells[this.colAmt.Name].Value = System.Math.Round((nRate / nPcsPerBox) * this.grdPurc.CurrentRow.Cells[this.ColNetPcs.Name].Value.ToDouble(), 2);
                             }
@@ -244,7 +244,7 @@ namespace Transaction
                     if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColDiscAmt.Name)
                     {
                         double ndAmt = this.grdPurc.CurrentRow.Cells[this.ColDiscAmt.Name].Value.ToDouble();
-                        if (ndAmt > 0)
+                        if (ndAmt > 0 && nAmt > 0)
                         {
                             ((Models.IssueMst.IssueDet)this.bindingSourceDet.Current).DiscPer = System.Math.Round((ndAmt * 100) / nAmt, 2);
                         }
@@ -267,11 +267,11 @@ namespace Transaction
                     }
                     // The second discount applies to the amount left after the main discount. For
                     // example, 5% of (1000 − 100) gives 45. A typed Disc1Amt is turned back into a
-                    // percentage of that same base. If neither a percentage nor an edited amount
-                    // is present, Disc1Amt keeps its value.
+                    // percentage of that same base. If neither a percentage (nor its edit) nor an
+                    // edited amount is present, Disc1Amt keeps its value.
                     double nDisc1Per = this.grdPurc.CurrentRow.Cells[this.ColDisc1Per.Name].Value.ToDouble();
                     double nDisc1Amt = this.grdPurc.CurrentRow.Cells[this.ColDisc1Amt.Name].Value.ToDouble();
-                    if (nDisc1Per > 0 && this.grdPurc.CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)
+                    if ((nDisc1Per > 0 || this.grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Per.Name) && this.grdPurc.CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)
                     {
                         if (nAmt > 0 && nDisc1Per > 0)
                         {
@@ -298,7 +298,7 @@ namespace Transaction
                     // amount-or-percentage rule.
                     double nDisc2Per = this.grdPurc.CurrentRow.Cells[this.ColDisc2Per.Name].Value.ToDouble();
                     double nDisc2Amt = this.grdPurc.CurrentRow.Cells[this.ColDisc2Amt.Name].Value.ToDouble();
-                    if (nDisc2Per > 0 && this.grdPurc.CurrentCell.OwningColumn.Name != ColDisc2Amt.Name)
+                    if ((nDisc2Per > 0 || this.grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Per.Name) && this.grdPurc.CurrentCell.OwningColumn.Name != ColDisc2Amt.Name)
                     {
                         if (nAmt > 0 && nDisc2Per > 0)
                         {
@@ -329,14 +329,14 @@ namespace Transaction
                     // In inclusive mode the net amount already contains tax, so VAT and cess are
                     // taken out first and then any GST. For example, with 5% VAT and 1% cess the
                     // divisor is 1.06, and 1060 / 1.06 gives 1000. A GST total of 18% then divides
-                    // by 1.18. Each divisor is rounded to two decimals.
+                    // by 1.18.
                     if (lInclusiveVat && nAmt > 0)
                     {
-                        double vDisc = System.Math.Round((100 + this.grdPurc.CurrentRow.Cells[this.ColVatPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                        double vDisc = (100 + this.grdPurc.CurrentRow.Cells[this.ColVatPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCessPer.Name].Value.ToDouble()) / 100;
                         nAmt = System.Math.Round(nAmt / vDisc, 2);
                         if (this.grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble() > 0)
                         {
-                            vDisc = System.Math.Round((100 + this.grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                            vDisc = (100 + this.grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble()) / 100;
                             nAmt = System.Math.Round(nAmt / vDisc, 2);
                             nRateDiff = System.Math.Round(nRateDiff / vDisc, 2);
                         }
