@@ -73,7 +73,7 @@ namespace Transaction
 
             // An SMS is considered only when a party row is selected, the message text is not
             // blank and the party's IsDnd flag is not "Y".
-            if (drv != null && SmsMsg.Trim() != "" && drv["IsDnd"].Tostring().Trim() != "Y")
+            if (drv != null && SmsMsg.Trim() != "" && drv["IsDnd"].Tostring().Trim().ToUpper() != "Y")
             {
                 string MobNo = drv["MobNo"].Tostring().Trim();
 
@@ -99,7 +99,7 @@ namespace Transaction
         {
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (bindingSourceSubDet.Current != null)
+                if (bindingSourceDet.Current != null)
                 {
                     e.Cancel = true;
 
@@ -238,6 +238,8 @@ namespace Transaction
                 {
                     nSearchId = NewList.Result[0]["IssueId"].ToInt32();
                 }
+
+                NewList.Dispose();
             }
             // After the issue loads, focus moves to Edit and the grid is enabled but read-only
             // until editing begins.
