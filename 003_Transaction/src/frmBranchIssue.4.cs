@@ -246,7 +246,7 @@ namespace Transaction
                 // when BookWise_InvNo is "Y", so each book keeps its own sequence.
                 string sCondition = " where isnull(Entry,'') = " + BaseClass.v2c(this.Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(this.Code, "C");
                 if (BookWise_InvNo == "Y")
-                    sCondition += " And isnull(BookId,0) = " + this.cboBookId.SelectedValue;
+                    sCondition += " And isnull(BookId,0) = " + this.cboBookId.SelectedValue.ToInt32();
 
                 // The result is shown in the textbox and then parsed back into the master's
                 // SerialNo, so the box and the bound record hold the same number.
@@ -276,8 +276,8 @@ namespace Transaction
                     // In book-wise mode, the duplicate check is limited to the selected book, in
                     // line with the numbering in txtSerialChr_Enter.
                     if (BookWise_InvNo == "Y")
-                        sCondition += " And isnull(BookId,0) = " + this.cboBookId.SelectedValue;
-                    var Nbr = BaseClass.FindByPrimKey("IssueMst", "SerialNo", Extension.ToInt32(this.txtChlNo.Text), GlobalVars.gCurDatabase, sCondition);
+                        sCondition += " And isnull(BookId,0) = " + this.cboBookId.SelectedValue.ToInt32();
+                    var Nbr = BaseClass.FindByPrimKey("IssueMst", "SerialNo", sNo, GlobalVars.gCurDatabase, sCondition);
                     if (Nbr != null)
                     {
                         MessageBox.Show("This number alreay Exists", "Sample Traders : Alert box");
