@@ -183,7 +183,7 @@ namespace Transaction
                 string cDefaultFilter = " Where 1 = 1 And isnull(AccMst.AccType,'') = 'SALES BOOK'";
                 frmPrintOption frmPrnOption = new frmPrintOption(sender, txtSerialNo.Text.ToInt32(), txtSerialNo.Text.ToInt32(), cBookChr, "", nCopy, nBookId, cDefaultFilter);
                 frmPrnOption.ShowDialog();
-                if (frmPrnOption.Tag.Tostring().Trim() == "" || frmPrnOption.Tag.Tostring().Trim() == "Cancel") { return; }
+                if (frmPrnOption.Tag.Tostring().Trim() == "" || frmPrnOption.Tag.Tostring().Trim() == "Cancel") { frmPrnOption.Dispose(); return; }
                 bool IsPreview = false;
                 if (frmPrnOption.Tag.Tostring().Trim() == "Preview") { IsPreview = true; }
                 int nCpy = frmPrnOption.nCopy;
@@ -192,8 +192,10 @@ namespace Transaction
                 DataTable dt = GetPrintTable(frmPrnOption.nFInvNo, frmPrnOption.nTInvNo, frmPrnOption.cInvChr, frmPrnOption.cTaxType);
                 if (frmPrnOption.Tag.Tostring().Trim() == "Mail")
                 {
-                    frmeMailStatus f1 = new frmeMailStatus(dt, cPrintFile, "IssueId");
-                    f1.ShowDialog();
+                    using (frmeMailStatus f1 = new frmeMailStatus(dt, cPrintFile, "IssueId"))
+                    {
+                        f1.ShowDialog();
+                    }
                 }
                 else
                 {
@@ -201,6 +203,7 @@ namespace Transaction
                     if (frmPrnOption.Tag.Tostring().Trim() == "PDF") { IsPdfFile = true; }
                     PrintExcelFile.OpenExcelPrint(dt, cPrintFile, "IssueId", IsPreview, nCpy, false, cPrintFile, cPrinterName, true, IsPdfFile, false, false, false, "", "");
                 }
+                frmPrnOption.Dispose();
             }
         }
 
