@@ -215,7 +215,7 @@ namespace Transaction
                             // shown and positive, the rate is spread over PcsPerBox and charged on
                             // net pieces. With rate 60, PcsPerBox 6 and 33 pieces: 10 * 33 = 330.
                             grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round((grdPurc.CurrentRow.Cells[ColBox.Name].Value.ToDouble() / pcs1) * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
-                            if (ColNetPcs.Visible == true && grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble() > 0)
+                            if (ColNetPcs.Visible == true && grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble() > 0 && dPcsBox > 0)
                             {
                                 grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(rate / dPcsBox * grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble(), 2);
                             }
@@ -239,7 +239,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         var dDiscamt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (dDiscamt > 0) ((RcvdDet)bindingSourceDet.Current).DiscPer = Math.Round((dDiscamt * 100) / amt1, 2); else ((RcvdDet)bindingSourceDet.Current).DiscPer = 0;
+                        if (dDiscamt > 0 && amt1 > 0) ((RcvdDet)bindingSourceDet.Current).DiscPer = Math.Round((dDiscamt * 100) / amt1, 2); else ((RcvdDet)bindingSourceDet.Current).DiscPer = 0;
                     }
                     else
                     {
@@ -250,8 +250,9 @@ namespace Transaction
                     var dDisc1Amt = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
                     // The second discount applies to the amount left after the first. With amount
                     // 1000, first discount 100 and 5%, it is 5% of 900 = 45. When both fields are
-                    // zero, neither branch runs and the stored values are kept.
-                    if (dDisc1Per > 0 && grdPurc.CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)
+                    // zero and the percent was not edited, neither branch runs and the stored
+                    // values are kept.
+                    if ((dDisc1Per > 0 || grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Per.Name) && grdPurc.CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)
                     {
                         if (amt1 > 0 && dDisc1Per > 0) ((RcvdDet)bindingSourceDet.Current).Disc1Amt = Math.Round(((amt1 - ((RcvdDet)bindingSourceDet.Current).DiscAmt.ToDouble()) * dDisc1Per) / 100, 2); else ((RcvdDet)bindingSourceDet.Current).Disc1Amt = 0;
                     }
@@ -264,7 +265,7 @@ namespace Transaction
                     // The third discount applies to the amount left after the first two.
                     // Continuing the example, 2% of (1000 - 100 - 45) = 17.1, leaving 837.9 as the
                     // taxable amount.
-                    if (dDisc2Per > 0 && grdPurc.CurrentCell.OwningColumn.Name != ColDisc2Amt.Name)
+                    if ((dDisc2Per > 0 || grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Per.Name) && grdPurc.CurrentCell.OwningColumn.Name != ColDisc2Amt.Name)
                     {
                         if (amt1 > 0 && dDisc2Per > 0) ((RcvdDet)bindingSourceDet.Current).Disc2Amt = Math.Round(((amt1 - (((RcvdDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((RcvdDet)bindingSourceDet.Current).Disc1Amt.ToDouble())) * dDisc2Per) / 100, 2); else ((RcvdDet)bindingSourceDet.Current).Disc2Amt = 0;
                     }
@@ -284,11 +285,11 @@ namespace Transaction
                     // GST rate is set.
                     if (lInclusiveVat == true && amt1 > 0)
                     {
-                        double iResult = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble()+grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble())/100, 2);
+                        double iResult = (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble()+grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble())/100;
                         amt1 = Math.Round(amt1 / iResult, 2);
                         if (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble()+grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble()+grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()> 0)
                         {
-                            iResult = Math.Round((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                            iResult = (100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100;
                             amt1 = Math.Round(amt1 / iResult, 2);
                             dGrossAmt = Math.Round(dGrossAmt / iResult, 2);
                         }
