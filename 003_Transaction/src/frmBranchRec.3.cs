@@ -45,7 +45,7 @@ namespace Transaction
 
             string vPartyMsg = BaseClass.GetSMSMsg(nAddEditMode, this, SmsMsgAddNew, SmsMsgModify); ;
             DataRowView drow = cboAccId.SelectedItem as DataRowView;
-            if (drow != null && vPartyMsg.Trim() != "" && drow["IsDnd"].Tostring().Trim() != "Y")
+            if (drow != null && vPartyMsg.Trim() != "" && drow["IsDnd"].Tostring().Trim().ToUpper() != "Y")
             {
                 string vMobNo = drow["MobNo"].Tostring().Trim(); ;
                 if (lSMSAlert && MessageBox.Show(this, "Send SMS ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
@@ -62,7 +62,7 @@ namespace Transaction
         {
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (bindingSourceSubDet.Current != null)
+                if (bindingSourceDet.Current != null)
                 {
                     e.Cancel = true;
                     RcvdmstService.DeleteRcvdDet(bindingSourceDet.Current as RcvdDet);
@@ -161,6 +161,7 @@ namespace Transaction
                 {
                     nSearchId = frm.Result[0]["RcvdId"].ToInt32();
                 }
+                frm.Dispose();
             }
             await FilterRcvdMst();
             bindingNavigator.Focus();
