@@ -22,6 +22,11 @@ namespace Transaction
 {
     public partial class frmBranchRec : frmNavigation
     {
+        private static string SqlText(object value)
+        {
+            return Extension.Tostring(value).Replace("'", "''");
+        }
+
         /// <summary>
         /// Returns one row per receipt detail line for challans from nFInvNo to nTInvNo, limited to
         /// the given serial character, tax type and the form's Entry and Code values. Every row
@@ -91,12 +96,12 @@ namespace Transaction
                 // transport names, each defaulting to an empty string or 0. The SumDet subquery
                 // adds per-receipt quantity and amount totals and the linked sale bill number.
                 // Rows are ordered by challan number, serial character and detail serial number.
-                string Qry = " Select isnull(RcvdMst.RcvdId,0) RcvdId, '" + GlobalVars.gcCompName + "' as CompanyName,'" + GlobalVars.gcCompAdd1 + "' as CompAdd1,'" + GlobalVars.gcCompAdd2 + "' as CompAdd2,'" +
-                            GlobalVars.gcCompAdd3 + "' as CompAdd3,'" + GlobalVars.gcCompCity + "' as CompCity,'" + GlobalVars.gcCompState + "' as CompState,'" + GlobalVars.gcCompRemarks + "' as CompRemarks,'" +
-                            GlobalVars.gcCompCaption + "' as CompCaption,'" + GlobalVars.gcCompCountry + "' as CompCountry,'" + GlobalVars.gcCompBankName + "' as CompBankName,'" + GlobalVars.gcCompBankBranch + "' as CompBankBranch,'" +
-                            GlobalVars.gcCompBankAcNo + "' as CompBankAcNo,'" + GlobalVars.gcCompBankIFSC + "' as CompBankIFSC,'" + GlobalVars.gcCompPhoneNo + "' as CompPhone,'" + GlobalVars.gcCompCstNo + "' as CompCstNo, convert(varchar(10),'" + Extension.ToDateTime(GlobalVars.gcCompCstDate).ToShortDateString() + "',3) as CompCstDt,'" +
-                            GlobalVars.gcCompGstNo + "' as CompGstNo, convert(varchar(10),'" + Extension.ToDateTime(GlobalVars.gcCompGstDate).ToShortDateString() + "',3) as CompGstDt,'" + GlobalVars.gcCompNewGstNo + "' as NewCompGstNo, convert(varchar(10),'" + Extension.ToDateTime(GlobalVars.gcCompNewGstDate).ToShortDateString() + "',3) as NewCompGstDt,'" +
-                            GlobalVars.gcCompPAN + "' as CompPAN,'" + GlobalVars.gcCompEmail + "' as CompeMail,'" + GlobalVars.gcCompMobNo + "' as CompMobNo, ( select CompLogo from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompLogo, ( select CompStamp from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " +
+                string Qry = " Select isnull(RcvdMst.RcvdId,0) RcvdId, '" + SqlText(GlobalVars.gcCompName) + "' as CompanyName,'" + SqlText(GlobalVars.gcCompAdd1) + "' as CompAdd1,'" + SqlText(GlobalVars.gcCompAdd2) + "' as CompAdd2,'" +
+                            SqlText(GlobalVars.gcCompAdd3) + "' as CompAdd3,'" + SqlText(GlobalVars.gcCompCity) + "' as CompCity,'" + SqlText(GlobalVars.gcCompState) + "' as CompState,'" + SqlText(GlobalVars.gcCompRemarks) + "' as CompRemarks,'" +
+                            SqlText(GlobalVars.gcCompCaption) + "' as CompCaption,'" + SqlText(GlobalVars.gcCompCountry) + "' as CompCountry,'" + SqlText(GlobalVars.gcCompBankName) + "' as CompBankName,'" + SqlText(GlobalVars.gcCompBankBranch) + "' as CompBankBranch,'" +
+                            SqlText(GlobalVars.gcCompBankAcNo) + "' as CompBankAcNo,'" + SqlText(GlobalVars.gcCompBankIFSC) + "' as CompBankIFSC,'" + SqlText(GlobalVars.gcCompPhoneNo) + "' as CompPhone,'" + SqlText(GlobalVars.gcCompCstNo) + "' as CompCstNo, convert(varchar(10),'" + Extension.ToDateTime(GlobalVars.gcCompCstDate).ToShortDateString() + "',3) as CompCstDt,'" +
+                            SqlText(GlobalVars.gcCompGstNo) + "' as CompGstNo, convert(varchar(10),'" + Extension.ToDateTime(GlobalVars.gcCompGstDate).ToShortDateString() + "',3) as CompGstDt,'" + SqlText(GlobalVars.gcCompNewGstNo) + "' as NewCompGstNo, convert(varchar(10),'" + Extension.ToDateTime(GlobalVars.gcCompNewGstDate).ToShortDateString() + "',3) as NewCompGstDt,'" +
+                            SqlText(GlobalVars.gcCompPAN) + "' as CompPAN,'" + SqlText(GlobalVars.gcCompEmail) + "' as CompeMail,'" + SqlText(GlobalVars.gcCompMobNo) + "' as CompMobNo, ( select CompLogo from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompLogo, ( select CompStamp from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " +
                             GlobalVars.gnCompId.ToString() + ") as CompStamp, ( select isnull(CIN,'') From  " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompCIN, isnull(UserMst.UserName,'') UserName, isnull(RcvdMst.ChlNo,0) ChlNo,isnull(RcvdMst.ChlChr,'') ChlChr, convert(varchar(10),RcvdMst.ChlDt,3) ChlDt, convert(char(5),RcvdMst.ChlTime,108) ChlTime, isnull(Rcvdmst.Dimension,'') ChlNoStr,isnull(SumDet.BillNoStr,'') BillNoStr, " +
                             "isnull(RcvdMst.OrderNo,'') OrderNo, isnull(RcvdMst.TaxType,'') TaxType, isnull(BookMst.AccName,'') BookName," +
                             "isnull(AccMst.AccName,'') AccName, isnull(AccMst.CategoryType,'') CategoryType," +
@@ -159,14 +164,14 @@ namespace Transaction
                             "left join " + GlobalVars.gCurDatabase + ".dbo.VehicleMst VehicleMst on VehicleMst.VehicleId = RcvdMst.VehicleId " +
                             "left join " + GlobalVars.gCurDatabase + ".dbo.DriverMst DriverMst on DriverMst.DriverId = RcvdMst.DriverId " +
                             "left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst TransportMst on TransportMst.TransportId = RcvdMst.TransportId " +
-                            "left join ( select isnull(SaleMst.BillNoStr,'') BillNoStr,sumDet.RcvdId,isnull(sum(SumDet.PCase),0) TotPCase,isnull(Sum(SumDet.Box),0) TotBox,isnull(Sum(SumDet.Pcs),0) TotPcs,isnull(Sum(SumDet.NetPcs),0) TotNetPcs, " +
+                            "left join ( select max(isnull(SaleMst.BillNoStr,'')) BillNoStr,sumDet.RcvdId,isnull(sum(SumDet.PCase),0) TotPCase,isnull(Sum(SumDet.Box),0) TotBox,isnull(Sum(SumDet.Pcs),0) TotPcs,isnull(Sum(SumDet.NetPcs),0) TotNetPcs, " +
                                          "   isnull(sum(SumDet.FCase),0) TotFCase,isnull(Sum(SumDet.FBox),0) TotFBox,isnull(Sum(SumDet.FPcs),0) TotFPcs,isnull(Sum(SumDet.FNetPcs),0) TotFNetPcs,isnull(Sum(SumDet.Amt),0) TotAmt " +
                                          "  From " + GlobalVars.gCurDatabase + ".dbo.RcvdDet SumDet " +
                                          "  left join " + GlobalVars.gCurDatabase + ".dbo.RcvdMst on RcvdMst.RcvdId = SumDet.RcvdId " +
                                          "  left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet on SaleDet.RcvdDetId = SumDet.RcvdDetId " +
                                          "  left join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = SaleDet.SaleId " +
                                          "  where SumDet.RcvdId = RcvdMst.RcvdId " +
-                                         "  group by SumDet.RcvdId,isnull(SaleMst.BillNoStr,''))  " +
+                                         "  group by SumDet.RcvdId)  " +
                                          "  SumDet on SumDet.RcvdId = RcvdMst.RcvdId where isnull(RcvdMst.ChlNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() +
                                          " And isnull(RcvdMst.ChlChr,'') = " + BaseClass.v2c(cInvChr, "C") +
                                          " And isnull(RcvdMst.Entry,'') = " + BaseClass.v2c(Entry, "C") +
@@ -278,8 +283,10 @@ namespace Transaction
                     {
                         // The mail option passes the whole table and RcvdId as the key column to
                         // the mail status screen.
-                        frmeMailStatus frm1 = new frmeMailStatus(myDataTable, PrintFile, "RcvdId");
-                        frm1.ShowDialog();
+                        using (frmeMailStatus frm1 = new frmeMailStatus(myDataTable, PrintFile, "RcvdId"))
+                        {
+                            frm1.ShowDialog();
+                        }
                     }
                     else
                     {
