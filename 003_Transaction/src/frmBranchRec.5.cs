@@ -265,6 +265,8 @@ namespace Transaction
                 }
 
 
+                double dOldDisc = ((Models.RcvdMst.RcvdDet) bindingSourceDet.Current).DiscPer.ToDouble();
+
                 // Takes the cash or credit discount from the item only when the line has no
                 // discount yet.
                 if (rView != null && ((Models.RcvdMst.RcvdDet) bindingSourceDet.Current).DiscPer.ToDouble() == 0)
@@ -282,20 +284,21 @@ namespace Transaction
                     }
                 }
 
-                // Sets DiscPer from the item by cash or credit account type again, then lets a
-                // positive party DiscPer replace it. A positive party Interest goes into Disc1Per.
+                // When the line had no discount, sets DiscPer from the item by cash or credit
+                // account type again, then lets a positive party DiscPer replace it. A positive
+                // party Interest goes into Disc1Per.
                 if (rView != null && bindingSourceDet.Current != null)
                 {
                     if (rView["AccType"].Tostring().Trim().ToUpper() == "CASH")
                     {
-                        ((Models.RcvdMst.RcvdDet) bindingSourceDet.Current).DiscPer = oDRV["CashDisc"].ToDouble();
+                        ((Models.RcvdMst.RcvdDet) bindingSourceDet.Current).DiscPer = dOldDisc == 0 ? oDRV["CashDisc"].ToDouble() : dOldDisc;
                     }
                     else
                     {
-                        ((Models.RcvdMst.RcvdDet) bindingSourceDet.Current).DiscPer = oDRV["CreditDisc"].ToDouble();
+                        ((Models.RcvdMst.RcvdDet) bindingSourceDet.Current).DiscPer = dOldDisc == 0 ? oDRV["CreditDisc"].ToDouble() : dOldDisc;
                     }
 
-                    if (rView["DiscPer"].ToDouble() > 0)
+                    if (rView["DiscPer"].ToDouble() > 0 && dOldDisc == 0)
                     {
                         ((Models.RcvdMst.RcvdDet) bindingSourceDet.Current).DiscPer = rView["DiscPer"].ToDouble();
                     }
