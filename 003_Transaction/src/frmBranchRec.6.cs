@@ -40,7 +40,7 @@ namespace Transaction
             // lines are now received.
             if (nAddEditMode == 2 && bindingSource.Current != null)
             {
-                if (((RcvdDet)bindingSourceDet.Current).IssueDet != null)
+                if (bindingSourceDet.Current != null && ((RcvdDet)bindingSourceDet.Current).IssueDet != null)
                 {
                     using (DataTable dt = new DataTable())
                     {
@@ -244,7 +244,7 @@ namespace Transaction
                     + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                 if (BookWise_InvNo == "Y")
                 {
-                    strFilter += " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    strFilter += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
                 int maxSerial = BaseClass.GetMaxNumber("RcvdMst", "SerialNo", strFilter);
                 // Written both to the text box and to the bound RcvdMst, so the record has the
@@ -284,9 +284,9 @@ namespace Transaction
                         + " And isnull(RcvdId,0) <> " + ((RcvdMst)bindingSource.Current).RcvdId.ToInt32();
                     if (BookWise_InvNo == "Y")
                     {
-                        strFilter += " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                        strFilter += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                     }
-                    var mRet = BaseClass.FindByPrimKey("RcvdMst", "SerialNo", txtChlNo.Text.ToInt32(), GlobalVars.gCurDatabase, strFilter);
+                    var mRet = BaseClass.FindByPrimKey("RcvdMst", "SerialNo", TxtSerNo, GlobalVars.gCurDatabase, strFilter);
                     // A non-null result means another receipt has the number. Setting e.Cancel
                     // keeps focus in the box until the number changes.
                     if (mRet != null)
