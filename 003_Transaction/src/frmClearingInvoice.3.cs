@@ -407,7 +407,7 @@ namespace Transaction
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                 {
                     double nSGstAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                    if (nSGstAmt != 0)
+                    if (vAmt != 0 && nSGstAmt != 0)
                     {
                         ((SaleDet)bindingSourceDet.Current).SGstPer = Math.Round((nSGstAmt * 100 / vAmt), 3);
                     }
@@ -431,7 +431,7 @@ namespace Transaction
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                 {
                     double nCGstAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                    if (nCGstAmt != 0)
+                    if (vAmt != 0 && nCGstAmt != 0)
                     {
                         ((SaleDet)bindingSourceDet.Current).CGstPer = Math.Round((nCGstAmt * 100 / vAmt), 3);
                     }
@@ -455,7 +455,7 @@ namespace Transaction
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                 {
                     double nIGstAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                    if (nIGstAmt != 0)
+                    if (vAmt != 0 && nIGstAmt != 0)
                     {
                         ((SaleDet)bindingSourceDet.Current).IGstPer = Math.Round((nIGstAmt * 100 / vAmt), 3);
                     }
