@@ -39,7 +39,8 @@ namespace Transaction
             double nSumIGstAmt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()));
             double nTGAmt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColGAmt.Name].Value.ToDouble()));
 
-            double gAmt0 = 0, gAmt4 = 0, gAmt12 = 0, gAmt5 = 0, gAmt18 = 0, gAmt28 = 0;
+            Func<double, double> amtAtRate = r => ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() + p.Cells[ColCGstPer.Name].Value.ToDouble() + p.Cells[ColIGstPer.Name].Value.ToDouble() == r).Sum(p => p.Cells[colAmt.Name].Value.ToDouble());
+            double gAmt0 = amtAtRate(0), gAmt4 = amtAtRate(4), gAmt12 = amtAtRate(12), gAmt5 = amtAtRate(5), gAmt18 = amtAtRate(18), gAmt28 = amtAtRate(28);
             // Per-rate buckets: a row's tax amount is added to a bucket only when its percentage
             // cell equals that bucket's rate exactly, so a row at any other percentage, such as 3,
             // lands in none of them.
