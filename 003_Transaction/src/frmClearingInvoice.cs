@@ -418,6 +418,7 @@ namespace Transaction
             // excludes the current SaleId so a record never matches itself. For example, editing
             // SaleId 9 to number 15 while SaleId 7 already holds 15 in the same mode and branch
             // triggers the prompt.
+            bool lNewNumber = false;
             if (txtInvNo.Text.ToInt32() > 0)
             {
                 string Str = " And isnull(Entry,'') = " + v2c(Entry, "C") + " And isnull(Code,'') = " + v2c(Code, "C") + " And isnull(Mode,'') = " + v2c(cboMode.Text.Tostring(), "C") + " And isnull(InvNo,0) = " + txtInvNo.Text.ToInt32().ToString() + " And isnull(InvChr,'') = " + v2c(txtInvChr.Text.Tostring(), "C") + " And isnull(BranchId,0) = " + GlobalVars.gnBranchId.ToString() + " And isnull(SaleId,0) <> " + ((Models.SaleMst.SaleMst)bindingSource.Current).SaleId.ToInt32().ToString();
@@ -429,6 +430,7 @@ namespace Transaction
                     if (MessageBox.Show(this, "This number already Exists. \n Generate New Number ?", "Alert Message!", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         txtInvNo.Text = "";
+                        lNewNumber = true;
                     }
                     else
                     {
@@ -438,9 +440,9 @@ namespace Transaction
                 }
             }
 
-            // Numbering on add is scoped to Entry, Code, Mode and branch, not to the suffix. The
-            // value from GetMaxNumber goes to both the model and the textbox.
-            if (nAddEditMode == 1 && txtInvNo.Text.ToInt32() == 0)
+            // Numbering on add, or after choosing a new number, is scoped to Entry, Code, Mode and
+            // branch, not to the suffix. The value from GetMaxNumber goes to both the model and the textbox.
+            if ((nAddEditMode == 1 || lNewNumber) && txtInvNo.Text.ToInt32() == 0)
             {
                 string strWhereClause = " where isnull(Entry,'') = " + v2c(Entry, "C") + " And isnull(Code,'') = " + v2c(Code, "C") + " And isnull(Mode,'') = " + v2c(cboMode.Text.Trim(), "C") + " And isnull(BranchId,0) = " + GlobalVars.gnBranchId.ToString();
                 int nMaxNumber = GetMaxNumber("SaleMst", "InvNo", strWhereClause);
