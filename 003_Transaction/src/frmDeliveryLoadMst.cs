@@ -130,14 +130,14 @@ namespace Transaction
 		private void DisplayUnBindFields(int nRow)
 		{
 			grdPurc.CurrentCell = grdPurc[colSrNo.Name, nRow];
-			if (((LRLoadDet)bindingSourceDet.Current).SaleChln != null || ((LRLoadDet)bindingSourceDet.Current).Sale != null)
+			if (((LRLoadDet)bindingSourceDet.Current).SaleChlnId.ToInt32() > 0 || ((LRLoadDet)bindingSourceDet.Current).SaleId.ToInt32() > 0)
 			{
 				if (this.grdPurc.Rows[nRow].Cells[colSrNo.Name].Value.ToInt32() == 0)
 				{
 					this.grdPurc.Rows[nRow].Cells[colSrNo.Name].Value = (nRow + 1);
 					((LRLoadDet)bindingSourceDet.Current).SrNo = (nRow + 1);
 				}
-				if (((LRLoadDet)bindingSourceDet.Current).SaleChln != null)
+				if (((LRLoadDet)bindingSourceDet.Current).SaleChlnId.ToInt32() > 0)
 				{
 					using (DataTable TblSaleChln = new DataTable())
 					{
@@ -294,6 +294,7 @@ namespace Transaction
             // controls keep showing what was bound before.
             if (GlobalVars.gnBranchId.ToInt32() > 0 && LRLoadmst != null && LRLoadmst.BranchId.ToInt32() > 0 && LRLoadmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
+                LRLoadmst = (LRLoadMst)bindingSource.Current;
                 MessageBox.Show("Branch differ", "Alert Message!"); return;
             }
             // Positions are reset before the sources are swapped. The child DataMember must match
@@ -355,9 +356,9 @@ namespace Transaction
 					}
 				}
 			}
-			// Only in insert mode does a zero number get the next number of this Entry and Code
+			// In insert or edit mode a zero number gets the next number of this Entry and Code
 			// series. It is written to the record, not the text box.
-			if (nAddEditMode == 1 && this.txtChlNo.Text.ToInt32() == 0)
+			if ((nAddEditMode == 1 || nAddEditMode == 2) && this.txtChlNo.Text.ToInt32() == 0)
 			{
 				string xSqlStrg = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 				int MaxCode = BaseClass.GetMaxNumber("LRLoadMst", "ChlNo", xSqlStrg);
@@ -471,6 +472,7 @@ namespace Transaction
 				{
 					nSearchId = objSearch.Result[0]["LRLoadId"].ToInt32(); // there is only one(at most) selected item in the list.
 				}
+				objSearch.Dispose();
 			}
 			await FilterLRLoadMst();
             this.bindingNavigator.Focus();
@@ -588,7 +590,7 @@ namespace Transaction
 				// "PDF" exports, and anything else prints.
 				frmPrintOption frmPrtOpt = new frmPrintOption(sender, xChlNo, xChlNo, "", "", nCopies, 0, cInvChr);
 				frmPrtOpt.ShowDialog();
-				if (frmPrtOpt.Tag.Tostring().Trim() == "" || frmPrtOpt.Tag.Tostring().Trim() == "Cancel") return;
+				if (frmPrtOpt.Tag.Tostring().Trim() == "" || frmPrtOpt.Tag.Tostring().Trim() == "Cancel") { frmPrtOpt.Dispose(); return; }
 				bool lPreview = false;
 				if (frmPrtOpt.Tag.Tostring().Trim() == "Preview") lPreview = true;
 				int nCopy = frmPrtOpt.nCopy;
@@ -599,6 +601,7 @@ namespace Transaction
 
 					frmeMailStatus frm = new frmeMailStatus(PrintTbl, cFileName, "LRLoadId");
 					frm.ShowDialog();
+					frm.Dispose();
 				}
 				else
 				{
@@ -606,6 +609,7 @@ namespace Transaction
 					if (frmPrtOpt.Tag.Tostring().Trim() == "PDF") xlPDF = true;
 					PrintExcelFile.OpenExcelPrint(PrintTbl, cFileName, "LRLoadId", lPreview, nCopy, false, cFileName, cDefPrinterName, true, xlPDF);
 				}
+				frmPrtOpt.Dispose();
 			}
 		}
 		/// <summary>
@@ -867,6 +871,7 @@ namespace Transaction
 				CallFooterTotal();
 
 			}
+			frm.Dispose();
 			return lRetResult;
 		}
 		/// <summary>
