@@ -263,21 +263,25 @@ namespace Transaction
                 if (nRow > -1)
                     nSearchId = TblSaleMst.Rows[nRow]["SaleId"].ToInt32();
             }
+            Models.SaleMst.SaleMst oSaleMst = null;
+            var oPrevSaleMst = oSaleMst;
             if (nSearchId > 0)
-                Salemst = await SalemstService.Details(nSearchId);
+                oSaleMst = await SalemstService.Details(nSearchId);
 
             // Covers both a load that returned nothing and the -1 used by the insert handler to
             // ask for a blank record.
-            if (Salemst == null || nSearchId < 1)
-                Salemst = new Models.SaleMst.SaleMst();
+            if (oSaleMst == null || nSearchId < 1)
+                oSaleMst = new Models.SaleMst.SaleMst();
 
-            if (GlobalVars.gnBranchId.ToInt32() > 0 && Salemst != null &&
-                   Salemst.BranchId.ToInt32() > 0 &&
-                   Salemst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
+            if (GlobalVars.gnBranchId.ToInt32() > 0 && oSaleMst != null &&
+                   oSaleMst.BranchId.ToInt32() > 0 &&
+                   oSaleMst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                oSaleMst = oPrevSaleMst;
                 return;
             }
+            Salemst = oSaleMst;
 
             // Rebinding the navigator after replacing the data source makes Current point at the
             // newly loaded or created record.
@@ -364,7 +368,7 @@ namespace Transaction
             {
                 string GenWhere = " Where isnull(Entry,'') = " + Entry.v2c() + " And isnull(Code,'') = " + Code.v2c();
                 if (BookWise_InvNo == "Y")
-                    GenWhere += " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    GenWhere += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 int nGenInvNo = BaseClass.GetMaxNumber("SaleMst", "InvNo", GenWhere);
                 ((Models.SaleMst.SaleMst)bindingSource.Current).InvNo = nGenInvNo;
             }
@@ -466,7 +470,7 @@ namespace Transaction
                                 // it: 40 typed against a formula result of 1000 gives 40 × 100 /
                                 // 1000 = 4, rounded to five places. A result of exactly 100 is
                                 // stored as a zero percent.
-                                dr.Cells["ColPerc"].Value = Math.Round((dr.Cells["ColAmount"].Value.ToDouble() * 100) / nAmount, 5, MidpointRounding.AwayFromZero);
+                                dr.Cells["ColPerc"].Value = nAmount == 0 ? 0 : Math.Round((dr.Cells["ColAmount"].Value.ToDouble() * 100) / nAmount, 5, MidpointRounding.AwayFromZero);
                                 if (dr.Cells["ColPerc"].Value.ToDouble() == 100)
                                     dr.Cells["ColPerc"].Value = 0;
                                 nAmount = dr.Cells["ColAmount"].Value.ToDouble();
@@ -763,7 +767,7 @@ namespace Transaction
                 if (nAcId > 0 && nAmount > 0)
                 {
                     if (sSign == "+")
-                        BaseClass.AddToJournal(((Models.SaleMst.SaleMst)bindingSource.Current).SaleId.ToInt32(), 0, Entry,Code, ((Models.SaleMst.SaleMst)bindingSource.Current).InvNo.ToInt32(), "", ((Models.SaleMst.SaleMst)bindingSource.Current).InvDt.ToDateTime(), ((Models.SaleMst.SaleMst)bindingSource.Current).BookId.ToInt32(), nAcId, nAmount, "", "", "Transaction.frmSaleGenMst");
+                        BaseClass.AddToJournal(((Models.SaleMst.SaleMst)bindingSource.Current).SaleId.ToInt32(), 0, Entry,Code, ((Models.SaleMst.SaleMst)bindingSource.Current).InvNo.ToInt32(), "", ((Models.SaleMst.SaleMst)bindingSource.Current).InvDt.ToDateTime(), ((Models.SaleMst.SaleMst)bindingSource.Current).BookId.ToInt32(), nAcId, nAmount, "", "", "Transaction.frmGenSaleMst");
                     else
                         BaseClass.AddToJournal(((Models.SaleMst.SaleMst)bindingSource.Current).SaleId.ToInt32(), 0, Entry,Code, ((Models.SaleMst.SaleMst)bindingSource.Current).InvNo.ToInt32(), "", ((Models.SaleMst.SaleMst)bindingSource.Current).InvDt.ToDateTime(), nAcId, ((Models.SaleMst.SaleMst)bindingSource.Current).BookId.ToInt32(), nAmount, "", "", "Transaction.frmGenSaleMst");
                 }
@@ -776,7 +780,7 @@ namespace Transaction
             DataRowView dRow = ((DataRowView)cboAccId.SelectedItem);
             // Sends only when a customer row is selected, the text is not blank, and the
             // customer's IsDnd flag is not "Y".
-            if (dRow != null && MsgText.Trim() != "" && dRow["IsDnd"].Tostring().Trim() != "Y")
+            if (dRow != null && MsgText.Trim() != "" && dRow["IsDnd"].Tostring().Trim().ToUpper() != "Y")
             {
                 string MobileNo = dRow["MobNo"].Tostring().Trim();
                 await OnlineFunc.SendSMS(MsgText, MobileNo, "", CrAcId, Entry, Code, nPrimkey, (nAddEditMode == 1 ? "Add" : "Edit"), (nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify));
@@ -841,7 +845,7 @@ namespace Transaction
                             BranchWhere += " And isnull(SaleMst.BranchId,0) = " + GlobalVars.gnBranchId.ToInt32().ToString();
 
                         string GenSql = "Select isnull(SaleMst.SaleId,0) SaleId From " + GlobalVars.gCurDatabase + ".dbo.SaleMst" +
-                                           " Where 1 = 1 " + " And isnull(SaleMst.Code,'') = " + Code.v2c() + BranchWhere + sViewSql + " Order By isnull(SaleMst.InvNo,0)";
+                                           " Where 1 = 1 " + " And isnull(SaleMst.Entry,'') = " + Entry.v2c() + " And isnull(SaleMst.Code,'') = " + Code.v2c() + BranchWhere + sViewSql + " Order By isnull(SaleMst.InvNo,0)";
                         BaseClass.FillTable(dt, GenSql);
                         if (dt.Rows.Count > 0)
                             nSearchId = dt.Rows[0]["SaleId"].ToInt32();
@@ -855,11 +859,12 @@ namespace Transaction
                 string Crt = "";
                 string ButtonName = ((ToolStripButton)sender).Name;
                 char SearchType = '\0';
-                frmSelectionList frm = new frmSelectionList(Title, FormName, Crt, ButtonName, null, SearchType, new Point(), null, TblSaleMst);
-
-                frm.ShowDialog();
-                if (frm.Result != null && frm.Result.Count > 0)
-                    nSearchId = frm.Result[0]["SaleId"].ToInt32();
+                using (frmSelectionList frm = new frmSelectionList(Title, FormName, Crt, ButtonName, null, SearchType, new Point(), null, TblSaleMst))
+                {
+                    frm.ShowDialog();
+                    if (frm.Result != null && frm.Result.Count > 0)
+                        nSearchId = frm.Result[0]["SaleId"].ToInt32();
+                }
             }
             await FilterSaleMst();
             bindingNavigator.Focus();
@@ -913,7 +918,7 @@ namespace Transaction
             {                
                     string GenWhere = " Where isnull(Entry,'') = " + Entry.v2c() + " And isnull(Code,'') = " + Code.v2c();
                     if (BookWise_InvNo == "Y")
-                        GenWhere += " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                        GenWhere += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                     int nGenInvNo = BaseClass.GetMaxNumber("SaleMst", "InvNo", GenWhere);
                     txtInvNo.Text = nGenInvNo.Tostring();
                     ((Models.SaleMst.SaleMst)bindingSource.Current).InvNo = txtInvNo.Text.ToInt32();
@@ -939,7 +944,7 @@ namespace Transaction
                                     " And isnull(InvChr,'') = " + sInvChr.v2c() + " And isnull(InvNo,0) =   " +
                                  txtInvNo.Text.ToInt32().ToString() + " And isnull(SaleId,0) <> " + ((Models.SaleMst.SaleMst)bindingSource.Current).SaleId.ToInt32().ToString();
                 if (BookWise_InvNo == "Y")
-                    sGenWhere += " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    sGenWhere += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
 
                 object dbRow = BaseClass.FindByPrimKey("SaleMst", "InvNo", txtInvNo.Text.ToInt32(), GlobalVars.gCurDatabase, sGenWhere);
                 if (dbRow != null)
