@@ -470,7 +470,7 @@ namespace Transaction
             this.ColLrDt.DataPropertyName = "LrDt";
             this.ColLrDt.DataType = Liabrary.enumDataType.AllChar;
             this.ColLrDt.HeaderText = "LrDt";
-            this.ColLrDt.MaxInputLength = 5;
+            this.ColLrDt.MaxInputLength = 10;
             this.ColLrDt.MinimumWidth = 6;
             this.ColLrDt.Name = "ColLrDt";
             this.ColLrDt.SumThisColumn = false;
