@@ -263,14 +263,14 @@ namespace Transaction
             // Setting -1 makes FilterLRLoadMst build a fresh master instead of reloading the last
             // record.
             nSearchId = -1;
-            // The first insurer is preselected, and its id is written to whichever record is
-            // current before FilterLRLoadMst swaps in the blank master.
+            // The first insurer is preselected, and its id is written to the blank master after
+            // FilterLRLoadMst swaps it in.
+            await FilterLRLoadMst();
             if(cboInsCompId.Items.Count>0)
             {
                 cboInsCompId.SelectedIndex = 0;
                 ((LRLoadMst)bindingSource.Current).InsCompId = Convert.ToInt32(cboInsCompId.SelectedValue);
             }    
-            await FilterLRLoadMst();
             CallFooterTotal();
             txtChlNo.Focus();
         }
@@ -379,8 +379,8 @@ namespace Transaction
                     e.Cancel = true;
                     LRLoadmstService.DeleteLRLoadDet((LRLoadDet)bindingSourceDet.Current);
                     bindingSourceDet.RemoveCurrent();
-                    // Totals are recomputed only while at least one row remains.
-                    if (grdPurc.Rows.Count > 0)
+                    // Totals are recomputed while a master is current, even when no rows remain.
+                    if (bindingSource.Current != null)
                     {
                         UpdateValues();
                         CallFooterTotal();
@@ -432,7 +432,7 @@ namespace Transaction
                         cBranchCondition = " And isnull(LRLoadMst.BranchId,0) = " + GlobalVars.gnBranchId.ToInt32();
                     // Results are ordered by ChlNo, and the first row is taken, so the lowest
                     // matching number wins when several records match.
-                    string cStr = "Select isnull(LRLoadMst.LRLoadId,0) LRLoadId From " + GlobalVars.gCurDatabase + ".dbo.LRLoadMst Where 1 = 1  And isnull(LRLoadMst.Code,'') = " + BaseClass.v2c(Code, "C") + cBranchCondition + cCondition + " Order By isnull(LRLoadMst.ChlNo,0)";
+                    string cStr = "Select isnull(LRLoadMst.LRLoadId,0) LRLoadId From " + GlobalVars.gCurDatabase + ".dbo.LRLoadMst Where 1 = 1  And isnull(LRLoadMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(LRLoadMst.Code,'') = " + BaseClass.v2c(Code, "C") + cBranchCondition + cCondition + " Order By isnull(LRLoadMst.ChlNo,0)";
                     BaseClass.FillTable(dtTable, cStr);
                     if (dtTable.Rows.Count > 0)
                     {
@@ -476,9 +476,9 @@ namespace Transaction
             // Company details are spliced in as literal values. The left join to LRLoadDet means a
             // master with no lines still yields one row, with empty detail columns. The string
             // ends at "between <from>", and the caller supplies the upper bound.
-            string cStr = "Select isnull(LRLoadMst.LRLoadId,0) LRLoadId, '" + GlobalVars.gcCompName + "' as CompanyName,'" + GlobalVars.gcCompAdd1 + "' as CompAdd1,'" + GlobalVars.gcCompAdd2 + "' as CompAdd2,'" + GlobalVars.gcCompAdd3
-                        + "' as CompAdd3,'" + GlobalVars.gcCompCity + "' as CompCity,'" + GlobalVars.gcCompState + "' as CompState,'" + GlobalVars.gcCompRemarks + "' as CompRemarks,'" + GlobalVars.gcCompCaption + "' as CompCaption,'" + GlobalVars.gcCompCountry + "' as CompCountry,'" + GlobalVars.gcCompBankName + "' as CompBankName,'"
-                        + GlobalVars.gcCompBankBranch + "' as CompBankBranch,'" + GlobalVars.gcCompBankAcNo + "' as CompBankAcNo,'" + GlobalVars.gcCompBankIFSC + "' as CompBankIFSC,'" + GlobalVars.gcCompPhoneNo + "' as CompPhone,'" + GlobalVars.gcCompCstNo
+            string cStr = "Select isnull(LRLoadMst.LRLoadId,0) LRLoadId, '" + GlobalVars.gcCompName.Tostring().Replace("'", "''") + "' as CompanyName,'" + GlobalVars.gcCompAdd1.Tostring().Replace("'", "''") + "' as CompAdd1,'" + GlobalVars.gcCompAdd2.Tostring().Replace("'", "''") + "' as CompAdd2,'" + GlobalVars.gcCompAdd3.Tostring().Replace("'", "''")
+                        + "' as CompAdd3,'" + GlobalVars.gcCompCity.Tostring().Replace("'", "''") + "' as CompCity,'" + GlobalVars.gcCompState.Tostring().Replace("'", "''") + "' as CompState,'" + GlobalVars.gcCompRemarks.Tostring().Replace("'", "''") + "' as CompRemarks,'" + GlobalVars.gcCompCaption.Tostring().Replace("'", "''") + "' as CompCaption,'" + GlobalVars.gcCompCountry.Tostring().Replace("'", "''") + "' as CompCountry,'" + GlobalVars.gcCompBankName.Tostring().Replace("'", "''") + "' as CompBankName,'"
+                        + GlobalVars.gcCompBankBranch.Tostring().Replace("'", "''") + "' as CompBankBranch,'" + GlobalVars.gcCompBankAcNo + "' as CompBankAcNo,'" + GlobalVars.gcCompBankIFSC + "' as CompBankIFSC,'" + GlobalVars.gcCompPhoneNo + "' as CompPhone,'" + GlobalVars.gcCompCstNo
                         + "' as CompCstNo, convert(varchar(10),'" + GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString() + "',3) as CompCstDt" + ",'" + GlobalVars.gcCompGstNo 
                         + "' as CompGstNo,isnull(UserMst.UserName,'') UserName, convert(varchar(10),'" + GlobalVars.gcCompGstDate.ToDateTime().ToShortDateString() + "',3) as CompGstDt,'" + GlobalVars.gcCompPAN + "' as CompPAN,'" + GlobalVars.gcCompNewGstNo
                         + "' as NewCompGstNo, '" + GlobalVars.gcCompPinCode + "' as CompPinCode," + GlobalVars.FinYear + "as FinYear, '" + GlobalVars.FyStartDate.Date.ToString("yyyy") + "-" + GlobalVars.FyEndDate.Date.ToString("yyyy") + "' as InvYear,'" + GlobalVars.FyStartDate.Date.ToString("yy") + "' as FinStart, '" + GlobalVars.FyEndDate.Date.ToString("yy") + "' as EinStart, '" + GlobalVars.FyStartDate.Date.ToString("yy") + "' as FStart, '" + GlobalVars.FyEndDate.Date.ToString("yy") + "' as EStart, " 
@@ -983,6 +983,10 @@ namespace Transaction
                     {
                         txtInsBalAmt.Text = dtTable.Rows[0]["BalAmt"].Tostring();
                         ((LRLoadMst)bindingSource.Current).InsBalAmt = (dtTable.Rows[0]["BalAmt"]).ToDouble();
+                    }
+                    else
+                    {
+                        txtInsBalAmt.Text = "";
                     }
                 }
                 // The full policy Amount is used only when the balance box is still empty and an
