@@ -29,7 +29,7 @@ namespace Transaction
                     txtChlNo.Text = "";
                 }
             }
-            if (nAddEditMode == 1 && txtChlNo.Text.ToInt32() == 0)
+            if ((nAddEditMode == 1 || nAddEditMode == 2) && txtChlNo.Text.ToInt32() == 0)
             {
                 var nnnn = " Where isnull(Entry,'') = " + Entry.v2c() + " And isnull(Code,'') = " + Code.v2c();
                 var nMaxNo = BaseClass.GetMaxNumber("LRLoadMst", "ChlNo", nnnn);
@@ -248,11 +248,13 @@ namespace Transaction
                 var sTag = "";
                 var sControlName = ((ToolStripButton)sender).Name;
                 var nClosingStock = 0;
-                Liabrary.frmSelectionList frm = new Liabrary.frmSelectionList(cnd, sFormName, sTag, sControlName, null, (char)nClosingStock, new Point(), null, TblLRLoadMst, null, "", null, true);
-                frm.ShowDialog();
-                if (frm.Result != null && frm.Result.Count > 0)
+                using (Liabrary.frmSelectionList frm = new Liabrary.frmSelectionList(cnd, sFormName, sTag, sControlName, null, (char)nClosingStock, new Point(), null, TblLRLoadMst, null, "", null, true))
                 {
-                    nSearchId = frm.Result[0]["LRLoadId"].ToInt32();
+                    frm.ShowDialog();
+                    if (frm.Result != null && frm.Result.Count > 0)
+                    {
+                        nSearchId = frm.Result[0]["LRLoadId"].ToInt32();
+                    }
                 }
             }
             await FilterLRLoadMst();
