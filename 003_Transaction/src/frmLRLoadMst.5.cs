@@ -93,6 +93,7 @@ namespace Transaction
                 CallFooterTotal();
                 dt.Dispose();
             }
+            frm.Dispose();
         }
         private void cboDriverId_Validated(object sender, EventArgs e)
         {
