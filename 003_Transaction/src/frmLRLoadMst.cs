@@ -576,7 +576,7 @@ namespace Transaction
                                 // A typed amount sets the percent: base 2000 and amount 50 give
                                 // 2.5. A result of exactly 100 means amount equals base, and the
                                 // percent is stored as 0. The typed amount is kept.
-                                row.Cells["ColPerc"].Value = (Math.Round(row.Cells["ColAmount"].Value.ToDouble() * 100 / AddLessAmt, 5, MidpointRounding.AwayFromZero));
+                                row.Cells["ColPerc"].Value = AddLessAmt == 0 ? 0d : (Math.Round(row.Cells["ColAmount"].Value.ToDouble() * 100 / AddLessAmt, 5, MidpointRounding.AwayFromZero));
                                 if (row.Cells["ColPerc"].Value.ToDouble() == 100)
                                 {
                                     row.Cells["ColPerc"].Value = 0;
