@@ -344,11 +344,12 @@ namespace Transaction
             }
 
             // Applies only when both the user's branch and the record's branch are set and they
-            // differ. The method returns before rebinding, so the form still shows the previously
-            // bound record while LRUnLoadmst already holds the fetched one.
+            // differ. The method puts back the previously bound record and returns before
+            // rebinding, so the form and LRUnLoadmst keep showing that record.
             if (GlobalVars.gnBranchId.ToInt32() > 0 && LRUnLoadmst != null && LRUnLoadmst.BranchId.ToInt32() > 0 && LRUnLoadmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                LRUnLoadmst = bindingSource.DataSource as LRUnLoadMst;
                 return;
             }
 
@@ -401,7 +402,7 @@ namespace Transaction
 
         /// <summary>
         /// Runs before the record is stored. A typed number already used by another entry with the
-        /// same Entry and Code can be blanked on request; a blank number in add mode then gets the
+        /// same Entry and Code can be blanked on request; a blank number in add or edit mode gets the
         /// next number from GetMaxNumber. Entry and Code are stamped, and EndEdit pushes pending
         /// control values into the bound master.
         /// </summary>
@@ -422,9 +423,8 @@ namespace Transaction
                 }
             }
 
-            // nAddEditMode 1 is add, matching the save-after handler; an edited entry with a blank
-            // number is not renumbered.
-            if (nAddEditMode == 1 && txtChlNo.Text.ToInt32() == 0)
+            // In add or edit mode a blank number gets the next number.
+            if ((nAddEditMode == 1 || nAddEditMode == 2) && txtChlNo.Text.ToInt32() == 0)
             {
                 var cConSql = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                 var nMaxNo = BaseClass.GetMaxNumber("LRUnLoadMst", "ChlNo", cConSql);
@@ -624,6 +624,7 @@ namespace Transaction
                     // Closing the dialog without a choice leaves nSearchId as it was.
                     nSearchId = frmselectionlist.Result[0]["LRUnLoadId"].ToInt32();
                 }
+                frmselectionlist.Dispose();
             }
             else
             {
@@ -809,6 +810,7 @@ namespace Transaction
 
                 if (td.Tag.Tostring().Trim() == "" || td.Tag.Tostring().Trim() == "Cancel")
                 {
+                    td.Dispose();
                     return;
                 }
 
@@ -828,11 +830,13 @@ namespace Transaction
                 {
                     frmeMailStatus f = new frmeMailStatus(dtbl, cFileName, "LRUnLoadId");
                     f.ShowDialog();
+                    f.Dispose();
                 }
                 else
                 {
                     PrintExcelFile.OpenExcelPrint(dtbl, cFileName, "LRUnLoadId", isPreview, nCopyNo, false, "", cPrinter, true, false, false, false, false, "", "");
                 }
+                td.Dispose();
             }
         }
 
