@@ -185,8 +185,10 @@ namespace Transaction {
 
                 // The dialog reports the user's choice only through its Tag, compared here after
                 // trimming. A Tag that was never set counts as a cancel.
-                if (fPrintOpt.Tag.Tostring().Trim() == "" || fPrintOpt.Tag.Tostring().Trim() == "Cancel")
+                if (fPrintOpt.Tag.Tostring().Trim() == "" || fPrintOpt.Tag.Tostring().Trim() == "Cancel") {
+                    fPrintOpt.Dispose();
                     return;
+                }
                 bool bPreview = false;
                 if (fPrintOpt.Tag.Tostring().Trim() == "Preview") { bPreview = true; }
 
@@ -201,6 +203,7 @@ namespace Transaction {
                 if (fPrintOpt.Tag.Tostring().Trim() == "Mail") {
                     frmeMailStatus frmMailSts = new frmeMailStatus(dtDetail, PrintCode, "SaleChlnId");
                     frmMailSts.ShowDialog();
+                    frmMailSts.Dispose();
                 }
                 else {
                     if (dtDetail.Rows.Count > 0) {
@@ -229,6 +232,7 @@ namespace Transaction {
                             else
                             {
                                 MessageBox.Show("Mobile Number not found. ");
+                                fPrintOpt.Dispose();
                                 return;
                             }
                             // A ten-digit number gets the 91 prefix and becomes twelve digits.
@@ -248,6 +252,7 @@ namespace Transaction {
                         MessageBox.Show("Record Not Found", "Alert Message!");
                     }
                 }
+                fPrintOpt.Dispose();
             }
         }
 
@@ -469,7 +474,7 @@ namespace Transaction {
                     " And isnull(ChlChr,'') = " + BaseClass.v2c(txtChlChr.Text.Tostring().Trim(), "C") +
                     " And isnull(SaleChlnId,0) <> " + ((Transaction.Models.SaleChlnMst.SaleChlnMst)bindingSource.Current).SaleChlnId.ToInt32().ToString();
                     if (BookWise_InvNo == "Y") {
-                        cCond += " And isnull(HasteId,0) = " + cboHasteId.SelectedValue?.ToString();
+                        cCond += " And isnull(HasteId,0) = " + Extension.ToInt32(cboHasteId.SelectedValue).ToString();
                     }
                     // A non-null result means another note already uses the number, so the focus
                     // stays on the field.
@@ -499,7 +504,7 @@ namespace Transaction {
                 " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") +
                 " And isnull(ChlChr,'') = " + BaseClass.v2c(txtChlChr.Text.Trim(), "C");
                 if (BookWise_InvNo == "Y") {
-                    cCond += " And isnull(HasteId,0) = " + cboHasteId.SelectedValue?.ToString();
+                    cCond += " And isnull(HasteId,0) = " + Extension.ToInt32(cboHasteId.SelectedValue).ToString();
                 }
                 int Max = BaseClass.GetMaxNumber("SaleChlnMst", "ChlNo", cCond);
                 txtChlNo.Text = Max.Tostring();
