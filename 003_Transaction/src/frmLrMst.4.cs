@@ -325,6 +325,7 @@ namespace Transaction
                             MessageBox.Show("No Order pending for this Origin", "Alert Message!");
                             txtOrderNo.Text = "";
                         }
+                        fSelectionList.Dispose();
 
                     }
 
