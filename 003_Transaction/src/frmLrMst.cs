@@ -420,6 +420,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && SaleChlnmst != null && SaleChlnmst.BranchId.ToInt32() > 0 && SaleChlnmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                SaleChlnmst = bindingSource.DataSource as SaleChlnMst;
                 return;
             }
 
@@ -488,6 +489,7 @@ namespace Transaction
                 if (cboUnitId.SelectedValue != null) ((SaleChlnMst)bindingSource.Current).UnitId = nLastUnitId;
             }
 
+            if (LastLocalOgs.Tostring().Trim() == "")
             {
                 LastLocalOgs = "TBB";
             }
@@ -557,7 +559,7 @@ namespace Transaction
                      + " And isnull(ChlChr,'') = " + BaseClass.v2c(txtChlChr.Text.Trim(), "C");
                 if (BookWise_InvNo == "Y")
                 {
-                    whr = whr + " And isnull(HasteId,0) = " + cboHasteId.SelectedValue;
+                    whr = whr + " And isnull(HasteId,0) = " + cboHasteId.SelectedValue.ToInt32();
                 }
 
                 int nNo = BaseClass.GetMaxNumber("SaleChlnMst", "ChlNo", whr);
