@@ -81,7 +81,7 @@ namespace Transaction
                         {
                             if (grdAdLsRow.Cells["ColAmount"].Value.ToDouble() > 0)
                             {
-                                grdAdLsRow.Cells["ColPerc"].Value = Math.Round(grdAdLsRow.Cells["ColAmount"].Value.ToDouble() * 100 / AddLess, 5, MidpointRounding.AwayFromZero);
+                                grdAdLsRow.Cells["ColPerc"].Value = AddLess == 0 ? 0.0 : Math.Round(grdAdLsRow.Cells["ColAmount"].Value.ToDouble() * 100 / AddLess, 5, MidpointRounding.AwayFromZero);
                                 if (grdAdLsRow.Cells["ColPerc"].Value.ToDouble() == 100.0)
                                 {
                                     grdAdLsRow.Cells["ColPerc"].Value = 0;
