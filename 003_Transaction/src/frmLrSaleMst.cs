@@ -202,7 +202,8 @@ namespace Transaction
             {
                 // Reads one SaleMst row to seed the Add defaults; a zero book or haste id is
                 // ignored, and Mode is kept even when empty.
-                string sSQL = "Select top 1 isnull(SaleMst.BookId,0) BookId,isnull(SaleMst.HasteId,0) HasteId,isnull(SaleMst.Mode,'') Mode from " + GlobalVars.gCurDatabase + ".dbo.SaleMst";
+                string sPreBranch = GlobalVars.gnBranchId.ToInt32() > 0 ? " And SaleMst.BranchId = " + GlobalVars.gnBranchId.ToString() : "";
+                string sSQL = "Select top 1 isnull(SaleMst.BookId,0) BookId,isnull(SaleMst.HasteId,0) HasteId,isnull(SaleMst.Mode,'') Mode from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where isnull(SaleMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") + sPreBranch + " Order By SaleMst.InvDt desc, isnull(SaleMst.InvNo,0) desc";
                 BaseClass.FillTable(TblPreValues, sSQL);
                 if (TblPreValues.Rows.Count > 0)
                 {
@@ -276,6 +277,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Salemst != null && Salemst.BranchId.ToInt32() > 0 && Salemst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                Salemst = bindingSource.DataSource as Transaction.Models.SaleMst.SaleMst;
                 return;
             }
            
@@ -457,8 +459,8 @@ namespace Transaction
                 object isValue = BaseClass.FindByPrimKey("SaleMst", "InvNo", txtInvNo.Text.ToInt32(), GlobalVars.gCurDatabase, sEntryWhere);
                 if (isValue != null)
                 {
-                    // Choosing Yes clears the number; the replacement below is assigned only when
-                    // nAddEditMode is 1.
+                    // Choosing Yes clears the number; the replacement below is assigned in add or
+                    // edit mode.
                     if (MessageBox.Show(this, "This number alreay Exists. \n Generate New Number ?", "Alert Message!", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         txtInvNo.Text = "";
@@ -466,7 +468,7 @@ namespace Transaction
                 }
             }
 
-            if (nAddEditMode == 1)
+            if (nAddEditMode == 1 || nAddEditMode == 2)
             {
                 if (txtInvNo.Text.ToInt32() == 0)
                 {
