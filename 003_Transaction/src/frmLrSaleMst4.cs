@@ -56,7 +56,7 @@ namespace Transaction
                                     where p.Row["RateApp"].Tostring().Trim().ToUpper() == RateApp.ToUpper()
                                     select p).SingleOrDefault();
                 // The matched entry's FldName tells which column the rate is applied to. The
-                // column value is read as Int32 and multiplied by Rate, then rounded to 2 places.
+                // column value is multiplied by Rate, then rounded to 2 places.
                 // For example, 12 pieces at rate 45.5 give 546. If nothing matches, colAmt keeps
                 // its current value.
                 if (data != null)
@@ -72,11 +72,11 @@ namespace Transaction
                     }
                     else if (FldName == ColQty.Name.ToUpper())
                     {
-                        grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(grdPurc.CurrentRow.Cells[ColQty.Name].Value.ToInt32() * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
+                        grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(grdPurc.CurrentRow.Cells[ColQty.Name].Value.ToDouble() * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
                     }
                     else if (FldName == ColWt.Name.ToUpper())
                     {
-                        grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(grdPurc.CurrentRow.Cells[ColWt.Name].Value.ToInt32() * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
+                        grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(grdPurc.CurrentRow.Cells[ColWt.Name].Value.ToDouble() * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
                     }
                 }
 
@@ -132,11 +132,11 @@ namespace Transaction
 
                 // The second discount is charged on the amount left after the first one. With Amt
                 // 1000, DiscAmt 50 and Disc1Per 2, Disc1Amt becomes 19. Editing Disc1Amt instead
-                // back-calculates Disc1Per on that same 950 base. When both the percent and amount
-                // are zero, neither is touched.
+                // back-calculates Disc1Per on that same 950 base. Editing Disc1Amt to zero leaves
+                // Disc1Per untouched.
                 double Disc1Per = grdPurc.CurrentRow.Cells[ColDisc1Per.Name].Value.ToDouble();
                 double Disc1Amt = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                if (Disc1Per != 0 && grdPurc.CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)
+                if (grdPurc.CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)
                 {
                     if (Amt != 0 && Disc1Per != 0)
                     {
@@ -332,7 +332,8 @@ namespace Transaction
                         string Formula1 = tuple.Item3.Trim();
                         while (true)
                         {
-                            string FieldName = Formula1.Between("#", "#").Trim();
+                            string RawName = Formula1.Between("#", "#");
+                            string FieldName = RawName.Trim();
                             if (FieldName == "") { break; }
                             string FieldValue = "";
                             // Names starting with "txt" are read from form controls, and all other
@@ -343,7 +344,7 @@ namespace Transaction
                             }
                             else
                             { FieldValue = grdPurc.CurrentRow.Cells[FieldName].Value.ToDouble().ToString("0.0000"); }
-                            Formula1 = Formula1.Replace("#" + FieldName + "#", FieldValue);
+                            Formula1 = Formula1.Replace("#" + RawName + "#", FieldValue);
                         }
                         // The evaluated result goes into the column named by the tuple's first
                         // item, and both format branches store it as a double.
