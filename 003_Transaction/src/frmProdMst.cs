@@ -260,6 +260,7 @@ namespace Transaction
 
                 }
             }
+            Models.ProdMst.ProdMst oPrevProdmst = Prodmst;
             if (nSearchId > 0)
             {
                 Prodmst = await ProdmstService.Details(nSearchId);
@@ -283,6 +284,7 @@ namespace Transaction
                     if (Prodmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
                     {
                         MessageBox.Show("Branch differ", "Alert Message!");
+                        Prodmst = oPrevProdmst;
                         return;
                     }
                 }
