@@ -213,7 +213,7 @@ namespace Transaction
                         if (!ColType.Visible)
                         {
                             grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round(nNetPcs * nCase + nPcsPerBox * nBox + nPcs, 2);
-                            if (nFPcs > 0)
+                            if (nFCase > 0 || nFBox > 0 || nFPcs > 0 || grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value.ToDouble() != 0)
                             {
                                 grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round(nNetPcs * nFCase + nPcsPerBox * nFBox + nFPcs, 2);
                             }
@@ -283,7 +283,7 @@ namespace Transaction
                             grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(grdPurc.CurrentRow.Cells[colPCase.Name].Value.ToDouble() / nRatePerUnit * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
                             nFAmt = Math.Round(grdPurc.CurrentRow.Cells[ColFCase.Name].Value.ToDouble() / nRatePerUnit * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
 
-                            if (ColNetPcs.Visible)
+                            if (ColNetPcs.Visible && nNetPcs != 0)
                             {
                                 grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(nRate / nNetPcs * grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble(), 2);
                             }
@@ -293,7 +293,7 @@ namespace Transaction
                             grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(grdPurc.CurrentRow.Cells[ColBox.Name].Value.ToDouble() / nRatePerUnit * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
                             nFAmt = Math.Round(grdPurc.CurrentRow.Cells[ColFBox.Name].Value.ToDouble() / nRatePerUnit * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
 
-                            if (ColNetPcs.Visible)
+                            if (ColNetPcs.Visible && nPcsPerBox != 0)
                             {
                                 grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(nRate / nPcsPerBox * grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble(), 2);
                             }
@@ -318,7 +318,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double nAmount = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (nAmount > 0)
+                        if (nAmount > 0 && nAmt != 0)
                         {
                             ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).DiscPer = Math.Round(nAmount * 100 / (nAmt), 2);
                         }
@@ -343,7 +343,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         double nAmount = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                        if (nAmount != 0)
+                        if (nAmount != 0 && nAmt - ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).DiscAmt.ToDouble() != 0)
                         {
                             ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Disc1Per = Math.Round(nAmount * 100 / (nAmt - ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                         }
@@ -368,7 +368,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
                         double nAmount = grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-                        if (nAmount != 0)
+                        if (nAmount != 0 && nAmt - (((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Disc1Amt.ToDouble()) != 0)
                         {
                             ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Disc2Per = Math.Round(nAmount * 100 / (nAmt - (((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Disc1Amt.ToDouble())), 2);
                         }
@@ -401,7 +401,7 @@ namespace Transaction
                         double nDividend = 0;
                         if (!lPetrolCess)
                         {
-                            nDividend = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                            nDividend = (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                             nAmt = Math.Round(nAmt / nDividend, 2);
                         }
                         else
@@ -415,7 +415,7 @@ namespace Transaction
 
                         if (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble() > 0)
                         {
-                            nDividend = Math.Round((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                            nDividend = (100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100;
                             nAmt = Math.Round(nAmt / nDividend, 2);
                             nFAmt = Math.Round(nFAmt / nDividend, 2);
                         }
@@ -424,7 +424,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                     {
                         double nAmount = grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                        if (nAmount > 0)
+                        if (nAmount > 0 && nAmt != 0)
                         {
                             ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).VatPer = Math.Round(nAmount * 100 / nAmt, 2);
                         }
@@ -449,7 +449,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                     {
                         double nAmount = grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                        if (nAmount > 0)
+                        if (nAmount > 0 && nAmt != 0)
                         {
                             ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).CessPer = Math.Round(nAmount * 100 / nAmt, 2);
                         }
@@ -474,7 +474,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double nAmount = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (nAmount > 0)
+                        if (nAmount > 0 && nAmt != 0)
                         {
                             ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).SGstPer = Math.Round(nAmount * 100 / nAmt, 3);
                         }
@@ -508,7 +508,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double nAmount = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (nAmount > 0)
+                        if (nAmount > 0 && nAmt != 0)
                         {
                             ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).CGstPer = Math.Round(nAmount * 100 / nAmt, 3);
                         }
@@ -542,7 +542,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double nAmount = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (nAmount > 0)
+                        if (nAmount > 0 && nAmt != 0)
                         {
                             ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).IGstPer = Math.Round(nAmount * 100 / nAmt, 3);
                         }
