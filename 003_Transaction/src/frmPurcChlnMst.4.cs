@@ -73,11 +73,11 @@ namespace Transaction
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)
                == DialogResult.Yes)
             {
-                if (bindingSourceSubDet.Current != null)
+                if (bindingSourceDet.Current != null)
                 {
                     e.Cancel = true;
-                    PurcChlnmstService.DeletePurcChlnDet((PurcChlnDet)(bindingSourceDet.Current));
-                    bindingSourceDet.RemoveCurrent();
+                    PurcChlnmstService.DeletePurcChlnDet((PurcChlnDet)(e.Row.DataBoundItem));
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     if (grdPurc.Rows.Count > 0)
                     {
                         UpdateValues();
