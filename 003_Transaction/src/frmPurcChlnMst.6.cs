@@ -186,7 +186,7 @@ namespace Transaction
 
                 if (BookWise_InvNo == "Y")
                 {
-                    tmpstrSql = tmpstrSql + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    tmpstrSql = tmpstrSql + " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue);
                 }
 
                 // These scope filters must stay in step with those in txtSerialNo_Enter, or a
@@ -224,7 +224,7 @@ namespace Transaction
 
                 if (BookWise_InvNo == "Y")
                 {
-                    tmpstrSql = tmpstrSql + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    tmpstrSql = tmpstrSql + " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue);
                 }
 
                 int tmpMaxNo = BaseClass.GetMaxNumber("PurcChlnMst", "SerialNo", tmpstrSql);
@@ -326,7 +326,7 @@ namespace Transaction
                                        "isnull(AM.AccCode,'') AccCode from " + GlobalVars.gCurDatabase +
                                        ".dbo.AccMst AM  " +
                                        "left join " + GlobalVars.gCurDatabase + ".dbo.CityMst CM on AM.CityId = CM.CityId " +
-                                       "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AccId " +
+                                       "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AgentId " +
                                        "left join " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst AcGrpMst on AcGrpMst.AcGrpId = AM.AcGrpId " +
                                        "left join " + GlobalVars.gCurDatabase + ".dbo.CategoryMst on CategoryMst.CategoryId = AM.CategoryId " +
                                        "left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst on TransportMst.TransportId = AM.TransportId " +
