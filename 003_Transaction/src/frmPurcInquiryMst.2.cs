@@ -184,9 +184,9 @@ namespace Transaction
                         double nPcs1 = ((DataGridView)grdPurc).CurrentRow.Cells[ColPcs.Name].Value.ToDouble();
                         double nFPcs1 = ((DataGridView)grdPurc).CurrentRow.Cells[ColFPcs.Name].Value.ToDouble();
                         ((DataGridView)grdPurc).CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round((nNetPcs * nPcs) + (nPcPerBox * nBox) + (nPcs1), 2);
-                        // ColFNetPcs is rewritten only when ColFPcs is above zero; otherwise it
-                        // keeps its earlier value.
-                        if(nFPcs1 > 0)
+                        // ColFNetPcs is rewritten when any free quantity is above zero or the cell
+                        // already holds a value.
+                        if(nFPcs > 0 || nFBox > 0 || nFPcs1 > 0 || ((DataGridView)grdPurc).CurrentRow.Cells[ColFNetPcs.Name].Value.ToDouble() != 0)
                         {
                             ((DataGridView)grdPurc).CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round((nNetPcs * nFPcs) + (nPcPerBox * nFBox) + (nFPcs1), 2);
                         }
@@ -286,6 +286,7 @@ namespace Transaction
                         }
                         else if (FldName == ColNetPcs.Name.ToUpper())
                         {
+                            ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).RateAppOnField = ColNetPcs.DataPropertyName.Tostring();
                             ((DataGridView)grdPurc).CurrentRow.Cells[colAmount.Name].Value = Math.Round((((DataGridView)grdPurc).CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble() / nPerUnit) * ((DataGridView)grdPurc).CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
                         }
                     }
@@ -310,7 +311,7 @@ namespace Transaction
                     if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double nPer = ((DataGridView)grdPurc).CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (nPer > 0)
+                        if (nPer > 0 && nIAmt > 0)
                         {
                             ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).SGstPer = Math.Round(nPer * 100 / nIAmt, 2);
                         }
@@ -338,7 +339,7 @@ namespace Transaction
                     if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double nPer = ((DataGridView)grdPurc).CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (nPer > 0)
+                        if (nPer > 0 && nIAmt > 0)
                         {
                             ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).CGstPer = Math.Round(nPer * 100 / nIAmt, 2);
                         }
@@ -366,7 +367,7 @@ namespace Transaction
                     if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double nPer = ((DataGridView)grdPurc).CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (nPer > 0)
+                        if (nPer > 0 && nIAmt > 0)
                         {
                             ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).IGstPer = Math.Round(nPer * 100 / nIAmt, 2);
                         }
