@@ -239,7 +239,7 @@ namespace Transaction
                 int lnFromExpYr = GlobalVars.FyStartDate.Year - 2000 - 1;
                 int lnToExpYr = lnFromExpYr + 20;
 
-                if (txt.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12)
+                if (txt.Text.Tostring().Trim().Substring(0, 2).ToInt32() < 1 || txt.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12)
                 {
                     MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true;
