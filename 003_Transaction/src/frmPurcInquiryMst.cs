@@ -340,6 +340,7 @@ namespace Transaction
             if (nSearchId == 0)
             { int n = TblPurcInqMst.Rows.Count - 1; if (n > -1) { nSearchId = Extension.ToInt32(TblPurcInqMst.Rows[n]["PurcInqId"]); } }
 
+            var oPrevPurcInqmst = PurcInqmst;
             if (nSearchId > 0)
             { PurcInqmst = await PurcInqmstService.Details(Extension.ToInt32(nSearchId)); }
             // A failed fetch or a non-positive id both give a fresh header with one empty line.
@@ -349,7 +350,7 @@ namespace Transaction
             // already holds that order, while the bindings still show the previous one.
             if (Extension.ToInt32(GlobalVars.gnBranchId) > 0 && PurcInqmst!=null && Extension.ToInt32(PurcInqmst.BranchId) > 0 && Extension.ToInt32(PurcInqmst.BranchId) != Extension.ToInt32(GlobalVars.gnBranchId))
             {
-                MessageBox.Show("Branch differ", "Alert Message!"); ; return;
+                MessageBox.Show("Branch differ", "Alert Message!"); PurcInqmst = oPrevPurcInqmst; return;
             }
 
             bindingSource.Position = -1;
@@ -509,10 +510,10 @@ namespace Transaction
                 }
             }
             {
-                // The month abbreviation follows the current culture. The year range is the order
-                // date's year and the next year, for every month.
+                // The month abbreviation follows the current culture. The year range is the
+                // April-to-March financial year that holds the order date.
                 sMonth = Extension.ToDateTime(txtOrdDt.Text).ToString("MMM");
-                sFinYr = Extension.Tostring(Extension.ToDateTime(txtOrdDt.Text).Year).Trim() + "-" + Extension.Tostring(Extension.ToDateTime(txtOrdDt.Text).AddYears(1).Year).Trim();
+                sFinYr = Extension.Tostring(Extension.ToDateTime(txtOrdDt.Text).AddMonths(-3).Year).Trim() + "-" + Extension.Tostring(Extension.ToDateTime(txtOrdDt.Text).AddMonths(-3).AddYears(1).Year).Trim();
                 sItemNo = "";
                 // Numbers shorter than five characters are zero-padded to five, and longer ones
                 // are used as they are. For example, 42 becomes 00042 and 123456 stays 123456.
