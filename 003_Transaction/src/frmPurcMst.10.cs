@@ -27,7 +27,7 @@ namespace Transaction
         /// <summary>
         /// Returns invoices whose SerialNo lies between nFInvNo and nTInvNo inclusive, whose
         /// SerialChr equals cInvChr exactly, and whose Entry and Code match this form's values. The
-        /// rows are ordered by SerialNo, and the view filter is cleared before returning.
+        /// rows are ordered by SerialNo and line SrNo, and the view filter is cleared before returning.
         /// </summary>
         private DataTable GetPrintTable(int nFInvNo, int nTInvNo, string cInvChr, string cTaxType = "")
         {
@@ -127,12 +127,12 @@ namespace Transaction
             // item fields. The SumDet derived table adds per-invoice totals of Pcs, Box, PCase and
             // Amt to each line.
             string cQry = "Select isnull(PurcMst.PurcId,0) PurcId, " +
-                    "'" + GlobalVars.gcCompName + "' as CompanyName,'" + GlobalVars.gcCompAdd1 + "' as CompAdd1," +
-                    "'" + GlobalVars.gcCompAdd2 + "' as CompAdd2,'" + GlobalVars.gcCompAdd3 + "' as CompAdd3," +
-                    "'" + GlobalVars.gcCompCity + "' as CompCity,'" + GlobalVars.gcCompState + "' as CompState," +
-                    "'" + GlobalVars.gcCompRemarks + "' as CompRemarks,'" + GlobalVars.gcCompCaption + "' as CompCaption," +
-                    "'" + GlobalVars.gcCompCountry + "' as CompCountry,'" + GlobalVars.gcCompBankName + "' as CompBankName," +
-                    "'" + GlobalVars.gcCompBankBranch + "' as CompBankBranch,'" + GlobalVars.gcCompBankAcNo + "' as CompBankAcNo," +
+                    "'" + SqlText(GlobalVars.gcCompName) + "' as CompanyName,'" + SqlText(GlobalVars.gcCompAdd1) + "' as CompAdd1," +
+                    "'" + SqlText(GlobalVars.gcCompAdd2) + "' as CompAdd2,'" + SqlText(GlobalVars.gcCompAdd3) + "' as CompAdd3," +
+                    "'" + SqlText(GlobalVars.gcCompCity) + "' as CompCity,'" + SqlText(GlobalVars.gcCompState) + "' as CompState," +
+                    "'" + SqlText(GlobalVars.gcCompRemarks) + "' as CompRemarks,'" + SqlText(GlobalVars.gcCompCaption) + "' as CompCaption," +
+                    "'" + SqlText(GlobalVars.gcCompCountry) + "' as CompCountry,'" + SqlText(GlobalVars.gcCompBankName) + "' as CompBankName," +
+                    "'" + SqlText(GlobalVars.gcCompBankBranch) + "' as CompBankBranch,'" + GlobalVars.gcCompBankAcNo + "' as CompBankAcNo," +
                     "'" + GlobalVars.gcCompBankIFSC + "' as CompBankIFSC," +
                     "'" + GlobalVars.gcCompPhoneNo + "' as CompPhone,'" + GlobalVars.gcCompCstNo + "' as CompCstNo, " +
                     "convert(varchar(10),'" + (GlobalVars.gcCompCstDate).ToDateTime().ToShortDateString() + "',3) as CompCstDt," +
@@ -226,7 +226,7 @@ namespace Transaction
                     "where SumDet.PurcId = PurcMst.PurcId group by SumDet.PurcId)              " +
                     "SumDet on SumDet.PurcId = PurcMst.PurcId " +
                    "where isnull(PurcMst.SerialNo,0) between " + nFInvNo + " And " + nTInvNo + " And isnull(PurcMst.SerialChr,'') = " + BaseClass.v2c(cInvChr, "C") + "" +
-                   " And isnull(PurcMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(PurcMst.Code,'') = " + BaseClass.v2c(Code, "C") + " order by isnull(PurcMst.SerialNo,0)";
+                   " And isnull(PurcMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(PurcMst.Code,'') = " + BaseClass.v2c(Code, "C") + " order by isnull(PurcMst.SerialNo,0), isnull(PurcDet.SrNo,0)";
            // The filled table keeps the column names from the select, including the dynamic
            // per-rate and Sum placeholder columns.
            BaseClass.FillTable(dtVatGST, cQry);
