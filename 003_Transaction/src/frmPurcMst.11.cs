@@ -162,6 +162,7 @@ namespace Transaction
 									cPurcSubDetId = cPurcSubDetId.Substring(0, cPurcSubDetId.Length - 1);
 							}
 						}
+						pList1.Dispose();
 					}
 					string cWhere = "";
 					if (cPurcSubDetId != "")
@@ -314,6 +315,7 @@ namespace Transaction
 				}
 				#endregion
 			}
+			pList.Dispose();
 			return oTable;
 		}
 		#endregion
@@ -421,7 +423,7 @@ namespace Transaction
 					" left join " + GlobalVars.gCurDatabase + ".dbo.CityMst CM on AM.CityId = CM.CityId" +
 					" left join " + GlobalVars.gCurDatabase + ".dbo.TdsTypeMst on TdsTypeMst.TdsTypeId = AM.TdsTypeId " +
 					" left join " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst AcGrpMst on AcGrpMst.AcGrpId = AM.AcGrpId" +
-					" left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AccId" +
+					" left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AgentId" +
 					" left join " + GlobalVars.gCurDatabase + ".dbo.CategoryMst on CategoryMst.CategoryId = AM.CategoryId" +
 					" left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst on TransportMst.TransportId = AM.TransportId" +
 					" left join " + GlobalVars.gCurDatabase + ".dbo.CityMst StationMst on StationMst.CityId = AM.StationId" +
