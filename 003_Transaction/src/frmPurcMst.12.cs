@@ -208,7 +208,7 @@ namespace Transaction
         }
 
         /// <summary>
-        /// Accepts an empty value or an MM/YY value whose month is not above 12 and whose year lies
+        /// Accepts an empty value or an MM/YY value whose month lies from 1 to 12 and whose year lies
         /// in a window built from the financial year start.
         /// </summary>
         private void TxtGridExpDt_Validating(object sender, CancelEventArgs e)
@@ -236,7 +236,7 @@ namespace Transaction
                 int nFrm = GlobalVars.FyStartDate.Year - 2000 - 1;
                 int nTo = nFrm + 20;
 
-                if (txt.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12)
+                if (txt.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12 || txt.Text.Tostring().Trim().Substring(0, 2).ToInt32() < 1)
                 {
                     MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true;
