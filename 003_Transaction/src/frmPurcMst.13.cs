@@ -35,10 +35,12 @@ namespace Transaction
         {
             frmMsgBox frmMsg = new frmMsgBox("VatSummary", "GstSummary", "PayRec", "");
             frmMsg.ShowDialog();
+            string sChoice = Extension.Tostring(frmMsg.Tag).Trim();
+            frmMsg.Dispose();
 
             // The message box puts the chosen option's text in its `Tag`, so a dismissed box
             // leaves `Tag` matching no branch and nothing further happens.
-            if (Extension.Tostring(frmMsg.Tag).Trim() == "GstSummary")
+            if (sChoice == "GstSummary")
             {
                 // With inclusive VAT the taxable base is the stored gross amount; otherwise it is
                 // the line amount minus all three discounts. For example, Amt 1000 with DiscAmt
@@ -60,9 +62,10 @@ namespace Transaction
                 // a read-only summary, and its result is ignored.
                 frmSelectionList frmSel = new frmSelectionList(sSql, this.Name, Code, ((ToolStripButton)sender).Name, null, '\0', new Point(), null, null, null, "", null, true);
                 frmSel.ShowDialog();
+                frmSel.Dispose();
                 return;
             }
-            if (Extension.Tostring(frmMsg.Tag).Trim() == "VatSummary")
+            if (sChoice == "VatSummary")
             {
                 string sInclPerc = "N";
                 if (lInclusiveVat == true)
@@ -77,10 +80,11 @@ namespace Transaction
                               "isnull(PurcDet.VatPer,0) order by isnull(PurcDet.VatPer,0)";
                 frmSelectionList frmSel = new frmSelectionList(sSql, this.Name, Code, ((ToolStripButton)sender).Name, null, '\0', new Point(), null, null, null, "", null, true);
                 frmSel.ShowDialog();
+                frmSel.Dispose();
                 return;
             }
 
-            if (Extension.Tostring(frmMsg.Tag).Trim() == "PayRec")
+            if (sChoice == "PayRec")
             {
                 // Payment details are looked up by the bill's serial number and trimmed suffix
                 // within Entry and Code, passing the "PMNT" label and 0.
@@ -124,7 +128,7 @@ namespace Transaction
                     // inside the book selected in `cboBookId`.
                     if (BookWise_InvNo == "Y")
                     {
-                        sWhere += " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                        sWhere += " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue);
                     }
                     var obj = BaseClass.FindByPrimKey("PurcMst", "SerialNo", Extension.ToInt32(txtSerialNo.Text), GlobalVars.gCurDatabase, sWhere);
                     if (obj != null)
@@ -285,12 +289,11 @@ namespace Transaction
                     vTaxAmt = Extension.ToDouble(txtNetAmt.Text);
                 }
 
-                if (Extension.ToDouble(txtNetAmt.Text) > 0)
+                if (Extension.ToDouble(txtNetAmt.Text) > 0 && vTaxAmt != 0)
                 {
-                    // The percentage is also rounded to a whole number. For example, 247 on a base
-                    // of 12,345 gives 2.0008, which becomes "2.00"; a typed rate such as 1.5
-                    // cannot survive this path.
-                    txtTDSPer.Text = (Math.Round(Extension.ToDouble(txtTDSAmt.Text) * 100 / vTaxAmt, 0, MidpointRounding.AwayFromZero).ToString("0.00"));
+                    // The percentage is rounded to two decimals. For example, 247 on a base
+                    // of 12,345 gives 2.0008, which becomes "2.00".
+                    txtTDSPer.Text = (Math.Round(Extension.ToDouble(txtTDSAmt.Text) * 100 / vTaxAmt, 2, MidpointRounding.AwayFromZero).ToString("0.00"));
                     ((Models.PurcMst.PurcMst)bindingSource.Current).TDSPer = Extension.ToDouble(txtTDSPer.Text);
                 }
                 UpdateValues();
@@ -316,9 +319,9 @@ namespace Transaction
                     vTaxAmt = Extension.ToDouble(txtNetAmt.Text);
                 }
 
-                if (Extension.ToDouble(txtNetAmt.Text) > 0)
+                if (Extension.ToDouble(txtNetAmt.Text) > 0 && vTaxAmt != 0)
                 {
-                    txtTDSPer.Text = (Math.Round(Extension.ToDouble(txtTDSAmt.Text) * 100 / vTaxAmt, 0, MidpointRounding.AwayFromZero).ToString("0.00"));
+                    txtTDSPer.Text = (Math.Round(Extension.ToDouble(txtTDSAmt.Text) * 100 / vTaxAmt, 2, MidpointRounding.AwayFromZero).ToString("0.00"));
                     ((Models.PurcMst.PurcMst)bindingSource.Current).TDSPer = Extension.ToDouble(txtTDSPer.Text);
                 }
                 UpdateValues();
