@@ -529,7 +529,7 @@ namespace Transaction
             ColGAmt.TabStop = true;
             ColGAmt.Width = 70;
             ColRemarks.DataPropertyName = "Remarks";
-            ColRemarks.DataType = Liabrary.enumDataType.Date;
+            ColRemarks.DataType = Liabrary.enumDataType.Text;
             ColRemarks.HeaderText = "Remarks";
             ColRemarks.MaxInputLength = 2000;
             ColRemarks.MinimumWidth = 6;
