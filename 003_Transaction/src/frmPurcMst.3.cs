@@ -283,6 +283,7 @@ namespace Transaction
             // A typed serial already used by another record with the same Entry, Code and
             // SerialChr, and the same BookId when BookWise_InvNo is Y, prompts the user; Yes
             // blanks the serial, No keeps it and the save continues.
+            bool lGenerateNew = false;
             if (((TextBox)this.txtSerialNo).Text.ToInt32() > 0)
             {
                 string cCondt = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(SerialNo,0) = " + ((TextBox)this.txtSerialNo).Text.ToInt32() + " And isnull(SerialChr,'') = " + BaseClass.v2c(this.txtSerialChr.Text.Tostring().Trim(), "C") + " And isnull(PurcId,0) <> " + ((PurcMst)bindingSource.Current).PurcId.ToInt32();
@@ -296,13 +297,14 @@ namespace Transaction
                     if (MessageBox.Show(this, "This number alreay Exists. \n Generate New Number ?", "Alert Message!", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         this.txtSerialNo.Text = "";
+                        lGenerateNew = true;
                     }
                 }
             }
-            // When nAddEditMode is 1 and the serial is 0 or blank, GetMaxNumber on SerialMst
-            // supplies it, filtered by Entry and Code and, when BookWise_InvNo is Y, by the
-            // selected book.
-            if (nAddEditMode == 1 && ((TextBox)this.txtSerialNo).Text.ToInt32() == 0)
+            // When nAddEditMode is 1 or a new number was asked for above, and the serial is 0 or
+            // blank, GetMaxNumber on SerialMst supplies it, filtered by Entry and Code and, when
+            // BookWise_InvNo is Y, by the selected book.
+            if ((nAddEditMode == 1 || lGenerateNew) && ((TextBox)this.txtSerialNo).Text.ToInt32() == 0)
             {
                 string cCondition = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 
