@@ -141,10 +141,10 @@ namespace Transaction
         || p.Cells[ColCGstPer.Name].Value.ToDouble() == 14 || p.Cells[ColIGstPer.Name.ToString()].Value.ToDouble() == 28 select p.Cells[colAmt.Name.ToString()]
         .Value.ToDouble() - (p.Cells[ColDiscAmt.Name.ToString()].Value.ToDouble() + p.Cells[ColDisc1Amt.Name.ToString()].Value.ToDouble() + p.Cells[ColDisc2Amt.Name.ToString()].Value.ToDouble())).Sum();
 
-                // Here the 40 bucket sums the raw line amount, with no discounts subtracted,
-                // unlike the other buckets in this branch.
+                // Here the 40 bucket sums the line amount less the three discounts, like the
+                // other buckets in this branch.
                 sumgAmt40 = (from DataGridViewRow p in grdPurc.Rows where p.Cells[ColSGstPer.Name].Value.ToDouble() == 20
-           || p.Cells[ColCGstPer.Name].Value.ToDouble() == 20 || p.Cells[ColIGstPer.Name.ToString()].Value.ToDouble() == 40 select p.Cells[colAmt.Name.ToString()].Value.ToDouble()).Sum();
+           || p.Cells[ColCGstPer.Name].Value.ToDouble() == 20 || p.Cells[ColIGstPer.Name.ToString()].Value.ToDouble() == 40 select p.Cells[colAmt.Name.ToString()].Value.ToDouble() - (p.Cells[ColDiscAmt.Name.ToString()].Value.ToDouble() + p.Cells[ColDisc1Amt.Name.ToString()].Value.ToDouble() + p.Cells[ColDisc2Amt.Name.ToString()].Value.ToDouble())).Sum();
             }
 
 
