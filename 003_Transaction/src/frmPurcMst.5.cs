@@ -99,7 +99,7 @@ namespace Transaction {
                                 // Back-calculates the percentage from the typed amount, for
                                 // example 150 typed against a formula result of 2000 gives 150 ×
                                 // 100 / 2000 = 7.5, kept to five decimals.
-                                dr.Cells["ColPerc"].Value = Math.Round(dr.Cells["ColAmount"].Value.ToDouble() * 100 / dAmount, 5, MidpointRounding.AwayFromZero);
+                                dr.Cells["ColPerc"].Value = dAmount != 0 ? Math.Round(dr.Cells["ColAmount"].Value.ToDouble() * 100 / dAmount, 5, MidpointRounding.AwayFromZero) : 0d;
                                 // An amount equal to the whole base is stored as percentage 0
                                 // rather than 100.
                                 if (dr.Cells["ColPerc"].Value.ToDouble() == 100) { dr.Cells["ColPerc"].Value = 0; }
