@@ -144,16 +144,16 @@ namespace Transaction
                         string sSQL = "Update " + GlobalVars.gCurDatabase + ".dbo.PurcMst set RndOffAmt = " + diffamt.ToString() + " where isnull(PurcId,0) = " + ((PurcMst)bindingSource.Current).PurcId.ToInt32().ToString();
                         BaseClass.ExecuteSQL(sSQL);
                     }
-                    // A positive difference puts the round-off account first. Zero or negative
+                    // A positive difference puts the round-off account first. A negative one
                     // falls to the else branch, which swaps the accounts and posts the absolute
-                    // value, so a zero difference is also posted there as 0.
+                    // value, and a zero difference posts nothing.
                     if (diffamt > 0)
                     {
                         BaseClass.AddToJournal(((PurcMst)bindingSource.Current).PurcId, 0, Entry, Code, ((PurcMst)bindingSource.Current).SerialNo.ToInt32(), ((PurcMst)bindingSource.Current).SerialChr.Tostring().Trim(),
                                           ((PurcMst)bindingSource.Current).SerialDt.ToDateTime(),
                                           RoAccId, ((PurcMst)bindingSource.Current).BookId.ToInt32(), diffamt, "", "", "Transaction.frmPurcMst");
                     }
-                    else
+                    else if (diffamt < 0)
                     {
                         // Math.Abs keeps the posted amount positive. The direction is carried only
                         // by the account order.
@@ -439,8 +439,8 @@ namespace Transaction
             #endregion
             #region delete empty rows
             // The condition has no PurcId filter, so it removes every PurcDet row in the current
-            // database whose Rate, Pcs, PCase, Box and Amt are all zero or null.
-            string  sSQL1 = "Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcDet  Where isnull(Rate,0) = 0 And isnull(Pcs,0) = 0 And isnull(PCase,0) = 0 And isnull(Box,0) = 0 And isnull(Amt,0) = 0";
+            // database whose Rate, Pcs, PCase, Box, Amt and free quantities are all zero or null.
+            string  sSQL1 = "Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcDet  Where isnull(Rate,0) = 0 And isnull(Pcs,0) = 0 And isnull(PCase,0) = 0 And isnull(Box,0) = 0 And isnull(Amt,0) = 0 And isnull(FPcs,0) = 0 And isnull(FCase,0) = 0 And isnull(FBox,0) = 0";
             BaseClass.ExecuteSQL(sSQL1);
             #endregion
             #region Last Entry Dt
