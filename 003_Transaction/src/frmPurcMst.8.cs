@@ -24,11 +24,11 @@ namespace Transaction
 			DialogResult dialogResult = MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 			if (dialogResult == DialogResult.Yes)
 			{
-				if (bindingSourceDet.Current != null)
+				if (e.Row.DataBoundItem != null)
 				{
 					e.Cancel = true;
-					PurcmstService.DeletePurcDet((PurcDet)bindingSourceDet.Current);
-					bindingSourceDet.RemoveCurrent();
+					PurcmstService.DeletePurcDet((PurcDet)e.Row.DataBoundItem);
+					bindingSourceDet.Remove(e.Row.DataBoundItem);
 					if (grdPurc.Rows.Count > 0)
 					{
 						UpdateValues();
@@ -201,7 +201,7 @@ namespace Transaction
 			string _Condition = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 			if (BookWise_InvNo == "Y")
 			{
-				_Condition = _Condition + " And isnull(BookId,0) = " + ((ListControl)cboBookId).SelectedValue;
+				_Condition = _Condition + " And isnull(BookId,0) = " + ((ListControl)cboBookId).SelectedValue.ToInt32().ToString();
 			}
 			_SerialNo = BaseClass.GetMaxNumber("PurcMst", "SerialNo", _Condition);
 			((Control)txtSerialNo).Text = _SerialNo.Tostring();
@@ -252,7 +252,7 @@ namespace Transaction
 		{
 			if (e.KeyCode != Keys.Escape && !(((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked))
 			{
-				int _RowIndex = grdPurc.CurrentRow.Index;
+				int _RowIndex = grdPurc.CurrentRow?.Index ?? -1;
 				if (_RowIndex > 0 && e.KeyCode == Keys.Up && ((DataGridView)grdPurc).CurrentRow.IsNewRow)
 				{
 					PurcmstService.DeletePurcDet((PurcDet)bindingSourceDet.Current);
