@@ -227,6 +227,7 @@ namespace Transaction
                     dt.Dispose();
                 }
             }
+            frmSelectionList.Dispose();
             return chk;
         }
 
@@ -249,6 +250,7 @@ namespace Transaction
                                               "From " + GlobalVars.gCurDatabase + ".dbo.PurcOrdDet " +
                                               "left join " + GlobalVars.gCurDatabase + ".dbo.PurcOrdMst on PurcOrdMst.PurcOrdId = PurcOrdDet.PurcOrdId " +
                                               "left join " + GlobalVars.gCurDatabase + ".dbo.PurcDet on PurcDet.PurcOrdDetId = PurcOrdDet.PurcOrdDetId " +
+                                              (((nAddEditMode == (int)EnumAddEditMode.Edit) && (bindingSource.Current != null)) ? "And isnull(PurcDet.PurcId,0) <> " + ((PurcMst)bindingSource.Current).PurcId.ToInt32() + " " : "") +
                                               "left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnDet on PurcChlnDet.PurcOrdDetId = PurcOrdDet.PurcOrdDetId " +
                                               "left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = PurcOrdDet.ItemId " +
                                               "where isnull(PurcOrdMst.AccId,0) = " + cboAccId.SelectedValue.ToInt32() + " And isnull(PurcChlnDet.PurcOrdDetId,0) = 0 " +
@@ -360,6 +362,7 @@ namespace Transaction
                     UpdateValues();
                 }
             }
+            frmSelectionList.Dispose();
             return chk;
         }
     }
