@@ -302,14 +302,14 @@ namespace Transaction
             {
                 this.Text = "Product Serial Number Opening";
             }
-            // Removes detail rows in which Rate, Pcs, PCase, Box and Amt are all zero, with isnull
-            // counting NULL as zero. A row with a rate but no quantity is kept, because every one
-            // of the five must be zero. The table is qualified with the current database name, so
+            // Removes detail rows in which Rate, Pcs, PCase, Box, Amt and the free pieces, cases and
+            // boxes are all zero, with isnull counting NULL as zero. A row with a rate but no
+            // quantity is kept, because every one of them must be zero. The table is qualified with the current database name, so
             // this runs over all stored invoices, not only the one on screen, and it runs on every
             // load before any record is bound.
             string lsSql = "Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcDet " +
                                             " Where isnull(Rate,0) = 0 And isnull(Pcs,0) = 0 And " +
-                                            " isnull(PCase,0) = 0 And isnull(Box,0) = 0 And isnull(Amt,0) = 0";
+                                            " isnull(PCase,0) = 0 And isnull(Box,0) = 0 And isnull(Amt,0) = 0 And isnull(FPcs,0) = 0 And isnull(FCase,0) = 0 And isnull(FBox,0) = 0";
             BaseClass.ExecuteSQL(lsSql);
 
             // Starts disabled; nothing in this handler enables it.
@@ -410,6 +410,7 @@ namespace Transaction
             // Collects the widths of the optional engine, chassis, colour and key columns so the
             // grid can be widened to fit them.
             int TotalColWidth = 0;
+            grdSubDet.DataSource = bindingSourceSubDet;
             // Only the seven listed column names stay visible; every other column on the grid at
             // this point is hidden.
             foreach (DataGridViewColumn col in grdSubDet.Columns)
@@ -426,7 +427,6 @@ namespace Transaction
             // Once bound, columns are reached by name. The collection's string indexer returns
             // null for a missing name, so each name used below must exist or the next member
             // access throws.
-            grdSubDet.DataSource = bindingSourceSubDet;
             // ProdNo comes first and SrNo second, although SrNo is listed first in the visibility
             // check above.
             grdSubDet.Columns["ProdNo"].DisplayIndex = 0;
@@ -479,10 +479,14 @@ namespace Transaction
 
             // Validation, row entry and row deletion on the serial grid go to handlers of their
             // own.
+            grdSubDet.CellValidated -= new DataGridViewCellEventHandler(grdSubDet_CellValidated);
             grdSubDet.CellValidated += new DataGridViewCellEventHandler(grdSubDet_CellValidated);
+            grdSubDet.CellValidating -= new DataGridViewCellValidatingEventHandler(GrdSubDet_CellValidating);
             grdSubDet.CellValidating += new DataGridViewCellValidatingEventHandler(GrdSubDet_CellValidating);
 
+            grdSubDet.RowEnter -= new DataGridViewCellEventHandler(grdSubDet_RowEnter);
             grdSubDet.RowEnter += new DataGridViewCellEventHandler(grdSubDet_RowEnter);
+            grdSubDet.UserDeletingRow -= new DataGridViewRowCancelEventHandler(GrdSubDet_UserDeletingRow);
             grdSubDet.UserDeletingRow += new DataGridViewRowCancelEventHandler(GrdSubDet_UserDeletingRow);
         }
         
