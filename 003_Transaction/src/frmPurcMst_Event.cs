@@ -252,7 +252,7 @@ namespace Transaction
                 // number may appear once in each book.
                 if (this.BookWise_InvNo == "Y")
                 {
-                    strFilter += " And isnull(BookId,0) = " + ((System.Windows.Forms.ListControl)this.cboBookId).SelectedValue;
+                    strFilter += " And isnull(BookId,0) = " + Extension.ToInt32(((System.Windows.Forms.ListControl)this.cboBookId).SelectedValue).ToString();
                 }
 
                 // Any non-null result from BaseClass.FindByPrimKey is treated as an existing bill
