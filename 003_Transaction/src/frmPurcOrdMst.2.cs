@@ -59,9 +59,9 @@ namespace Transaction
             }
             {
                 string monthCode = txtOrdDt.Text.ToDateTime().ToString("MMM");
-                // This uses calendar years, not the order's month: an order dated in year N gives
-                // "N-(N+1)".
-                string finYear = txtOrdDt.Text.ToDateTime().Year.Tostring().Trim() + "-" + txtOrdDt.Text.ToDateTime().AddYears(1).Year.Tostring().Trim();
+                // The financial year starts in April: an order dated April to December of year N
+                // gives "N-(N+1)", and one dated January to March gives "(N-1)-N".
+                string finYear = txtOrdDt.Text.ToDateTime().AddMonths(-3).Year.Tostring().Trim() + "-" + txtOrdDt.Text.ToDateTime().AddMonths(-3).AddYears(1).Year.Tostring().Trim();
                 string xNo = "";
                 // Numbers shorter than five digits are zero-padded, so 42 becomes "00042". Longer
                 // numbers are kept as they are.
