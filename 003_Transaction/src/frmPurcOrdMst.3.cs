@@ -235,6 +235,7 @@ namespace Transaction
                         }
                         else if (fldName == ((DataGridViewColumn)ColNetPcs).Name.ToUpper())
                         {
+                            ((PurcOrdDet)bindingSourceDet.Current).RateAppOnField = Extension.Tostring(((DataGridViewColumn)ColNetPcs).DataPropertyName);
                             ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColNetPcs).Name].Value) / ratePerUnit * Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value), 2);
                         }
                     }
@@ -257,7 +258,7 @@ namespace Transaction
                     if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name == ((DataGridViewColumn)ColSGstAmt).Name)
                     {
                         double sGstAmt = Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColSGstAmt).Name].Value);
-                        if (sGstAmt > 0.0)
+                        if (sGstAmt > 0.0 && amount > 0.0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).SGstPer = Math.Round(sGstAmt * 100.0 / amount, 2);
                         }
@@ -283,7 +284,7 @@ namespace Transaction
                     if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name == ((DataGridViewColumn)ColCGstAmt).Name)
                     {
                         double cGstAmt = Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColCGstAmt).Name].Value);
-                        if (cGstAmt > 0.0)
+                        if (cGstAmt > 0.0 && amount > 0.0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).CGstPer = Math.Round(cGstAmt * 100.0 / amount, 2);
                         }
@@ -309,7 +310,7 @@ namespace Transaction
                     if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name == ((DataGridViewColumn)ColIGstAmt).Name)
                     {
                         double iGstAmt = Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColIGstAmt).Name].Value);
-                        if (iGstAmt > 0.0)
+                        if (iGstAmt > 0.0 && amount > 0.0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).IGstPer = Math.Round(iGstAmt * 100.0 / amount, 2);
                         }
@@ -530,6 +531,7 @@ namespace Transaction
                 {
                     nSearchId = Extension.ToInt32(frmSelectionList.Result[0]["PurcOrdId"]);
                 }
+                frmSelectionList.Dispose();
             }
             // The lookup is awaited before the form is switched to browse mode, so the controls
             // below act on the loaded order.
