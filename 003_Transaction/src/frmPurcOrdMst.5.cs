@@ -57,7 +57,7 @@ namespace Transaction
                     "from " + GlobalVars.gCurDatabase + ".dbo.AccMst AM " +
                     " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst CM on AM.CityId = CM.CityId" +
                     " left join " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst AcGrpMst on AcGrpMst.AcGrpId = AM.AcGrpId" +
-                    " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AccId" +
+                    " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AgentId" +
                     " left join " + GlobalVars.gCurDatabase + ".dbo.CategoryMst on CategoryMst.CategoryId = AM.CategoryId" +
                     " left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst on TransportMst.TransportId = AM.TransportId" +
                     " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst StationMst on StationMst.CityId = AM.StationId" +
@@ -72,10 +72,10 @@ namespace Transaction
                 cboAccId.ValueMember = "AccId";
                 cboAccId.DataSource = dtbl;
 
-                // The earlier AccId is restored only when one was chosen and the box's text still
-                // matches an entry in the new list. Otherwise whatever the new binding selects is
+                // The earlier AccId is restored only when one was chosen and it is still present
+                // in the new list. Otherwise whatever the new binding selects is
                 // left as it is.
-                if (nAccId > 0 && cboAccId.FindString(cboAccId.Text.Trim(), 0) > -1)
+                if (nAccId > 0 && dtbl.Select("AccId = " + nAccId.ToString()).Length > 0)
                 {
                     cboAccId.SelectedValue = nAccId;
                 }
@@ -152,8 +152,8 @@ namespace Transaction
                 // is rejected.
                 int nFy = GlobalVars.FyStartDate.Year - 2001;
                 int nFy1 = nFy + 20;
-                // Only a month part above 12 is caught here.
-                if (txtTemp.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12)
+                // A month part below 1 or above 12 is caught here.
+                if (txtTemp.Text.Tostring().Trim().Substring(0, 2).ToInt32() < 1 || txtTemp.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12)
                 {
                     MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true;
