@@ -45,17 +45,17 @@ namespace Transaction
                     {
                         string[] Lines = System.Text.RegularExpressions.Regex.Split(dt.GetData(DataFormats.Text).ToString().TrimEnd("\r\n".ToCharArray()), "\r\n");
                         // Writing starts at the current row and moves down. For each line a new
-                        // record is added to bindingSourceSubDet, then SrNo k+1 and the trimmed
+                        // record is added to bindingSourceProdDet, then SrNo k+1 and the trimmed
                         // text go to the grid cell and to the bound PurcRtnSubDet. Starting at row
                         // index 2 with three lines gives SrNo 3, 4 and 5.
                         int k = grdSubDet.CurrentRow.Index;
                         foreach (string s in Lines)
                         {
-                            bindingSourceSubDet.AddNew();
+                            bindingSourceProdDet.AddNew();
                             grdSubDet.Rows[k].Cells["SrNo"].Value = k + 1;
                             grdSubDet.CurrentCell = grdSubDet["ProdNo", k];
                             grdSubDet.Rows[k].Cells["ProdNo"].Value = Extension.Tostring(s).Trim();
-                            ((PurcRtnSubDet)bindingSourceSubDet.Current).ProdNo = Extension.Tostring(s).Trim();
+                            ((PurcRtnSubDet)bindingSourceProdDet.Current).ProdNo = Extension.Tostring(s).Trim();
                             k += 1;
                         }
 
@@ -140,7 +140,7 @@ namespace Transaction
 
                 if (grdSubDet.Columns[e.ColumnIndex].Name == "ProdNo")
                     {
-                        if(bindingSourceSubDet.Current != null)
+                        if(bindingSourceProdDet.Current != null)
                         {
                             // The row's own PurcRtnSubDetId is excluded from the lookup, so
                             // re-validating a saved unit does not match itself.
@@ -473,6 +473,7 @@ namespace Transaction
                     nSearchId = Extension.ToInt32(TblPurcRtnMst.Rows[RowCount]["PurcRtnId"]);
                 }
             }
+            var oPrevPurcRtnmst = PurcRtnmst;
             if (nSearchId > 0)
             {
                 PurcRtnmst = await PurcRtnmstService.Details(nSearchId);
@@ -491,6 +492,7 @@ namespace Transaction
             if (Extension.ToInt32(GlobalVars.gnBranchId) > 0 && PurcRtnmst != null && Extension.ToInt32(PurcRtnmst.BranchId) > 0 && Extension.ToInt32(PurcRtnmst.BranchId) != Extension.ToInt32(GlobalVars.gnBranchId))
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                PurcRtnmst = oPrevPurcRtnmst;
                 return;
             }
             // Positions are reset before the sources are swapped. The master is bound first, the
