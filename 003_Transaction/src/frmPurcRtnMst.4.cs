@@ -100,6 +100,7 @@ namespace Transaction
                 }
                 lgAmt18 = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 9 || p.Cells[ColCGstPer.Name].Value.ToDouble() == 9 || p.Cells[ColIGstPer.Name].Value.ToDouble() == 18).Sum(p => p.Cells[colAmt.Name].Value.ToDouble() + p.Cells[ColAddAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble())).ToDouble();
                 lgAmt28 = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 14 || p.Cells[ColCGstPer.Name].Value.ToDouble() == 14 || p.Cells[ColIGstPer.Name].Value.ToDouble() == 28).Sum(p => p.Cells[colAmt.Name].Value.ToDouble() + p.Cells[ColAddAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble())).ToDouble();
+                lgAmt40 = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 20 || p.Cells[ColCGstPer.Name].Value.ToDouble() == 20 || p.Cells[ColIGstPer.Name].Value.ToDouble() == 40).Sum(p => p.Cells[colAmt.Name].Value.ToDouble() + p.Cells[ColAddAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble())).ToDouble();
             }
             // VAT and cess are bucketed by the row's VAT rate. So a row with VAT 4% and cess 10
             // adds 10 to the 4 slab of cess, whatever its GST rates are.
@@ -168,26 +169,25 @@ namespace Transaction
             ((PurcRtnMst)bindingSource.Current).IGst40Amt = Math.Round(lIGst40Amt, 2, MidpointRounding.AwayFromZero);
             ((PurcRtnMst)bindingSource.Current).gAmt0 = Math.Round(lgAmt0, 0, MidpointRounding.AwayFromZero);
             // The GST slab fields above are stored at 2 decimals. The zero, 4 and 12 bases and the
-            // VAT and cess slabs are stored at whole units, rounding midpoints away from zero. The
-            // box text uses Math.Round without a mode, which sends a midpoint to the even
-            // neighbour, e.g. 12.5 shows as 12.00 and 13.5 as 14.00.
-            txtgAmt0.Text = Math.Round(lgAmt0, 0).ToString("0.00");
+            // VAT and cess slabs are stored at whole units, rounding midpoints away from zero, and
+            // their boxes show the same value, e.g. 12.5 shows as 13.00.
+            txtgAmt0.Text = Math.Round(lgAmt0, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((PurcRtnMst)bindingSource.Current).gAmt4 = Math.Round(lgAmt4, 0, MidpointRounding.AwayFromZero);
-            txtgAmt4.Text = Math.Round(lgAmt4, 0).ToString("0.00");
+            txtgAmt4.Text = Math.Round(lgAmt4, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((PurcRtnMst)bindingSource.Current).gAmt12 = Math.Round(lgAmt12, 0, MidpointRounding.AwayFromZero);
-            txtgAmt12.Text = Math.Round(lgAmt12, 0).ToString("0.00");
+            txtgAmt12.Text = Math.Round(lgAmt12, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((PurcRtnMst)bindingSource.Current).Vat0Amt = Math.Round(lVat0Amt, 0, MidpointRounding.AwayFromZero);
-            txtVat0Amt.Text = Math.Round(lVat0Amt, 0).ToString("0.00");
+            txtVat0Amt.Text = Math.Round(lVat0Amt, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((PurcRtnMst)bindingSource.Current).Vat4Amt = Math.Round(lVat4Amt, 0, MidpointRounding.AwayFromZero);
-            txtVat4Amt.Text = Math.Round(lVat4Amt, 0).ToString("0.00");
+            txtVat4Amt.Text = Math.Round(lVat4Amt, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((PurcRtnMst)bindingSource.Current).Vat12Amt = Math.Round(lVat12Amt, 0, MidpointRounding.AwayFromZero);
-            txtVat12Amt.Text = Math.Round(lVat12Amt, 0).ToString("0.00");
+            txtVat12Amt.Text = Math.Round(lVat12Amt, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((PurcRtnMst)bindingSource.Current).Cess0Amt = Math.Round(lCess0Amt, 0, MidpointRounding.AwayFromZero);
-            txtCess0Amt.Text = Math.Round(lCess0Amt, 0).ToString("0.00");
+            txtCess0Amt.Text = Math.Round(lCess0Amt, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((PurcRtnMst)bindingSource.Current).Cess4Amt = Math.Round(lCess4Amt, 0, MidpointRounding.AwayFromZero);
-            txtCess4Amt.Text = Math.Round(lCess4Amt, 0).ToString("0.00");
+            txtCess4Amt.Text = Math.Round(lCess4Amt, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((PurcRtnMst)bindingSource.Current).Cess12Amt = Math.Round(lCess12Amt, 0, MidpointRounding.AwayFromZero);
-            txtCess12Amt.Text = Math.Round(lCess12Amt, 0).ToString("0.00");
+            txtCess12Amt.Text = Math.Round(lCess12Amt, 0, MidpointRounding.AwayFromZero).ToString("0.00");
             ((PurcRtnMst)bindingSource.Current).TAmt = lTAmt;
             ((PurcRtnMst)bindingSource.Current).AddAmt = lAddAmt;
             // Document totals are stored unrounded and only formatted to two places in their
@@ -258,12 +258,11 @@ namespace Transaction
                 lFinalAmt = Math.Round(((TextBox)txtNetAmt).Text.ToDouble(), 2).ToDouble();
                 ((PurcRtnMst)bindingSource.Current).FinalAmt = lFinalAmt;
             }
-            // When TDS-on-net is "Y", the base becomes the final-amount box as it stands at this
-            // point. That is still the text from an earlier run, because this run rewrites that
-            // box only further down.
+            // When TDS-on-net is "Y", the base becomes the final amount just computed from the
+            // net amount of this run.
             if (((TextBox)txtTdsOnNetAmt).Text.ToString().Trim().ToUpper() == "Y")
             {
-                lDiffAmt = ((TextBox)txtFinalAmt).Text.ToDouble();
+                lDiffAmt = lFinalAmt;
             }
             // TDS is computed only when the amount box is zero and a percentage is set, so a typed
             // or previously computed amount is left alone. The result is rounded to whole units
