@@ -96,7 +96,7 @@ namespace Transaction
                                 // The percentage is derived back from the typed amount. For
                                 // example, a base of 2000 with 50 typed gives 50*100/2000 = 2.5,
                                 // kept to 5 decimals.
-                                currRow.Cells["ColPerc"].Value = Math.Round((currRow.Cells["ColAmount"].Value.ToDouble() * 100) / Amt, 5, MidpointRounding.AwayFromZero);
+                                currRow.Cells["ColPerc"].Value = Amt != 0 ? Math.Round((currRow.Cells["ColAmount"].Value.ToDouble() * 100) / Amt, 5, MidpointRounding.AwayFromZero) : 0;
                                 // A typed amount equal to the whole base gives 100%, which is
                                 // stored as 0 so that the row keeps no percentage.
                                 if (currRow.Cells["ColPerc"].Value.ToDouble() == 100)
