@@ -160,7 +160,7 @@ namespace Transaction
                     AddToJournal(((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).PurcRtnId, 0, Entry, Code, BaseClass.Toint(((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).SerialNo), ((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).SerialChr.Tostring().Trim(), BaseClass.ToDateTime(((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).SerialDt), BaseClass.Toint(((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).BookId), nLedId, BaseClass.Todouble(((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).TSGstAmt), "", "", "Transaction.frmPurcRtnMst");
                 }
             }
-            if (BaseClass.Todouble(((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).TSGstAmt) > 0 && lVatAcEffect && ((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).IsRcm.Tostring().Trim().ToUpper() == "N")//GST
+            if (BaseClass.Todouble(((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).TCGstAmt) > 0 && lVatAcEffect && ((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).IsRcm.Tostring().Trim().ToUpper() == "N")//GST
             {
                 int nLedId = BaseClass.AddNewAccount("C-GST A/C", "EXPENSE", "P & L EXPENSE", "");
                 if (nLedId > 0)
@@ -198,7 +198,7 @@ namespace Transaction
                     {
                         AddToJournal(((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).PurcRtnId, 0, Entry, Code, BaseClass.Toint(((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).SerialNo), ((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).SerialChr.Tostring().Trim(), BaseClass.ToDateTime(((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).SerialDt), BaseClass.Toint(((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).BookId), nLedId, RndOffAmt, "", "", "Transaction.frmPurcRtnMst");
                     }
-                    else
+                    else if (RndOffAmt < 0)
                     {
                         // A negative difference, say -0.40, is posted as 0.40 with the two
                         // accounts in the opposite order. A difference of exactly 0 also takes
