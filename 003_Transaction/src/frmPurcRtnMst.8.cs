@@ -129,7 +129,7 @@ namespace Transaction
                 {
                     // With book-wise numbering, the selected book is also part of the filter, so
                     // each book numbers its returns separately.
-                    Filter += " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    Filter += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
                 int Maxserialno = BaseClass.GetMaxNumber("PurcRtnMst", "SerialNo", Filter);
                 txtSerialNo.Text = Maxserialno.Tostring();
@@ -370,8 +370,8 @@ namespace Transaction
                     grdPurc.Enabled = false;
                     foreach (DataRowView DR in chldSelection.Result)
                     {
-                        // New lines are added only when nAddEditMode is 1.
-                        if (nAddEditMode == 1)
+                        // New lines are added in add and edit modes, not in view mode.
+                        if (nAddEditMode != 0)
                         {
                             // Each pick becomes a new line. Rate and PRate both take the purchase
                             // rate, PTR takes PSaleRate and PTS takes MstRate. Subgroup and lot
@@ -411,11 +411,13 @@ namespace Transaction
                     grdPurc.Focus();
                     grdPurc.AllowUserToAddRows = true;
                 }
+                chldSelection.Dispose();
                 // Runs whenever at least one bill was chosen, even when the item dialog was
                 // cancelled.
                 UpdateValues();
             }
 
+            Selection.Dispose();
             return ChallanListing;
         }
         /// <summary>
