@@ -204,7 +204,7 @@ namespace Transaction
                     }
                     if (BookWise_InvNo == "Y")
                     {
-                        cWhere = cWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                        cWhere = cWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                     }
                     Object obj = BaseClass.FindByPrimKey("SaleMst", "InvNo", txtInvNo.Text.ToInt32(), GlobalVars.gCurDatabase, cWhere);
                     // Any match blocks the field. For example, number 15 with character A already
@@ -455,7 +455,7 @@ namespace Transaction
                 return;
             }
 
-            if (grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].GetType().Equals(typeof(ZalverioComboColumn)) || grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].GetType().Equals(typeof(DataGridViewComboBoxColumn)))
+            if (grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].GetType().Equals(typeof(ZalverioTextBoxColumn)) || grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].GetType().Equals(typeof(DataGridViewTextBoxColumn)))
             {
                 if (grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].GetType().Equals(typeof(ZalverioTextBoxColumn)))
                 {
@@ -527,8 +527,8 @@ namespace Transaction
                 int nMaxYear;
                 nMaxYear = nMinYear + 10 - 1 + 1;
                 // The month is the first two characters and the year is characters 4 and 5. A
-                // month above 12 is rejected before the year is checked.
-                if (txtBox.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12)
+                // month below 1 or above 12 is rejected before the year is checked.
+                if (txtBox.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12 || txtBox.Text.Tostring().Trim().Substring(0, 2).ToInt32() < 1)
                 {
                     MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true;
