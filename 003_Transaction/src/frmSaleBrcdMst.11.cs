@@ -224,6 +224,7 @@ namespace Transaction
                 // toolbar button, and the button's name is passed to the list.
                 frmSelectionList oselection = new frmSelectionList(sql, this.Name, Code, ((ToolStripButton)sender).Name, null, '\0', new System.Drawing.Point(), null, null, null, "", null, true);
                 oselection.ShowDialog();
+                oselection.Dispose();
             }
             else if (Liabrary.Extension.Tostring(oMsg.Tag).Trim() == GlobalVars.DetailType.VatSummary.ToString())
             {
@@ -256,6 +257,7 @@ namespace Transaction
 
                 frmSelectionList oselection = new frmSelectionList(sql, this.Name, Code, ((ToolStripButton)sender).Name, null, '\0', new System.Drawing.Point(), null, null, null, "", null, true);
                 oselection.ShowDialog();
+                oselection.Dispose();
 
             }
             else if (Liabrary.Extension.Tostring(oMsg.Tag).Trim() == GlobalVars.DetailType.PayRec.ToString())
@@ -265,6 +267,7 @@ namespace Transaction
                 BaseClass.GetPayRecDet(this, Liabrary.Extension.ToInt32(txtInvNo.Text),
                      Liabrary.Extension.Tostring(txtInvChr.Text).Trim(), Entry, Code, GlobalVars.CodeType.RCPT.ToString(), 0);
             }
+            oMsg.Dispose();
         }
 
         private void DelUnUsedRecs()
