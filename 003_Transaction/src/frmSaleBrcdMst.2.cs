@@ -133,21 +133,25 @@ namespace Transaction
                     f1.ShowDialog();
 
                     // Only the first selected row is used. Only the id that is above zero is
-                    // written, and the other id cell keeps whatever value it had before.
+                    // written, and the other id cell is reset to 0.
                     if (f1.Result != null && f1.Result.Count > 0)
                     {
                         // SrNo follows the row position, so a pick on the third row stores 3.
                         grdSubDet.CurrentRow.Cells["SrNo"].Value = grdSubDet.CurrentRow.Index + 1;
+                        Int32 nPcs = grdSubDet.Rows.Cast<DataGridViewRow>().Where(p => p.Cells["SrNo"].Value.ToInt32() > 0).Count();
+                        grdPurc.CurrentRow.Cells[this.ColPcs.Name].Value = nPcs.ToDouble();
                         grdSubDet.CurrentRow.Cells["ProdNo"].Value = f1.Result[0]["ProdNo"].Tostring().Trim();
                         grdSubDet.CurrentRow.Cells["Remarks"].Value = f1.Result[0]["Remarks"].Tostring().Trim();
                         if (f1.Result[0]["PurcSubDetId"].ToInt32() > 0)
                         {
                             grdSubDet.CurrentRow.Cells["PurcSubDetId"].Value = BaseClass.v2c(f1.Result[0]["PurcSubDetId"].ToString(), "N");
+                            grdSubDet.CurrentRow.Cells["PurcChlnSubDetId"].Value = 0;
 
                         }
                         if (f1.Result[0]["PurcChlnSubDetId"].ToInt32() > 0)
                         {
                             grdSubDet.CurrentRow.Cells["PurcChlnSubDetId"].Value = BaseClass.v2c(f1.Result[0]["PurcChlnSubDetId"].ToString(), "N");
+                            grdSubDet.CurrentRow.Cells["PurcSubDetId"].Value = 0;
 
                         }
                     }
