@@ -95,7 +95,10 @@ namespace Transaction
                 // of the listed values falls into no slab, though it still counts in the overall
                 // sums above.
                 vatAmt0 = grdPurc.Rows.Cast<DataGridViewRow>()
-                  .Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0)
+                  .Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0
+                  && p.Cells[ColSGstPer.Name].Value.ToDouble() == 0
+                  && p.Cells[ColCGstPer.Name].Value.ToDouble() == 0
+                  && p.Cells[ColIGstPer.Name].Value.ToDouble() == 0)
                   .Sum(p => p.Cells[ColVatGAmt.Name].Value.ToDouble());
 
                 // The GST zero-rate rows are used only when the VAT 0% sum is exactly zero. If VAT
@@ -157,7 +160,10 @@ namespace Transaction
                 // Each row's taxable value is amount minus the sum of its three discounts. For
                 // example, amount 1000 with discounts 50, 20 and 30 gives 900.
                 vatAmt0 = grdPurc.Rows.Cast<DataGridViewRow>()
-                    .Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0)
+                    .Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0
+                    && p.Cells[ColSGstPer.Name].Value.ToDouble() == 0
+                    && p.Cells[ColCGstPer.Name].Value.ToDouble() == 0
+                    && p.Cells[ColIGstPer.Name].Value.ToDouble() == 0)
                     .Sum(p => p.Cells[colAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble()
                     + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble()));
 
