@@ -112,7 +112,7 @@ namespace Transaction
                                 // The percentage is derived from the typed amount against the
                                 // formula base. For example, 50 typed against a base of 1000 gives
                                 // 5.
-                                row.Cells["ColPerc"].Value = Math.Round( row.Cells["ColAmount"].Value.ToDouble() * 100 / xp,5,MidpointRounding.AwayFromZero);
+                                row.Cells["ColPerc"].Value = xp == 0 ? 0 : Math.Round( row.Cells["ColAmount"].Value.ToDouble() * 100 / xp,5,MidpointRounding.AwayFromZero);
                                 // An amount equal to the whole base, which works out to 100
                                 // percent, is stored with percentage 0 so the row keeps the typed
                                 // amount and is not later recalculated as a percentage.
