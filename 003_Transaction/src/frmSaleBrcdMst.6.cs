@@ -99,7 +99,7 @@ namespace Transaction
                     // gives month 3 and year 2025.
                     if (grdPurc.Columns[nC].Name == ColExpDt.Name)
                     {
-                        if (grdPurc.CurrentRow.Cells[ColExpDt.Name].Value.Tostring().Trim() != "")
+                        if (grdPurc.CurrentRow.Cells[ColExpDt.Name].Value.Tostring().Trim().Length >= 5)
                         {
                             string XYZ = grdPurc.CurrentRow.Cells[ColExpDt.Name].Value.Tostring().Trim();
                             int nM = XYZ.Tostring().Trim().Substring(0, 2).ToInt32();
@@ -315,9 +315,8 @@ namespace Transaction
                         grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round(nNetPcs * nCases + nPcsPerBox * nBoxes + nPcs, 2);
                         ((Models.SaleMst.SaleDet)bindingSourceDet.Current).NetPcs = Math.Round(nNetPcs * nCases + nPcsPerBox * nBoxes + nPcs, 2);
                         // Free net pieces use the same conversion on the free columns, but only
-                        // when free pieces are positive. With free pieces at zero, the old FNetPcs
-                        // value is kept even if free cases or boxes changed.
-                        if (nFPcs > 0)
+                        // when free pieces are not negative.
+                        if (nFPcs >= 0)
                         {
                             grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round(nNetPcs * nFCases + nPcsPerBox * nFBoxes + nFPcs, 2);
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).FNetPcs = Math.Round(nNetPcs * nFCases + nPcsPerBox * nFBoxes + nFPcs, 2);
@@ -448,7 +447,7 @@ namespace Transaction
                             {
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).CessAmt = Math.Round(Spcess * grdPurc.CurrentRow.Cells[colPCase.Name].Value.ToDouble(), 2);
                             }
-                            if (ColNetPcs.Visible)
+                            if (ColNetPcs.Visible && nNetPcs != 0)
                             {
                                 grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(nRate / nNetPcs * grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble(), 2);
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Amt = Math.Round(nRate / nNetPcs * grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble(), 2);
@@ -467,7 +466,7 @@ namespace Transaction
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).RateAppOnField = ColBox.DataPropertyName.Tostring().Trim();
                             grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(grdPurc.CurrentRow.Cells[ColBox.Name].Value.ToDouble() / nRPU * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
                             FTotalAmt = Math.Round(grdPurc.CurrentRow.Cells[ColFBox.Name].Value.ToDouble() / nRPU * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
-                            if (ColNetPcs.Visible)
+                            if (ColNetPcs.Visible && nPcsPerBox != 0)
                             {
                                 grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(nRate / nPcsPerBox * grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble(), 2);
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Amt = Math.Round(nRate / nPcsPerBox * grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble(), 2);
@@ -540,7 +539,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double nDiscAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (nDiscAmt != 0)
+                        if (nDiscAmt != 0 && gAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscPer = Math.Round((nDiscAmt * 100) / gAmt, 2);
                         }
@@ -578,7 +577,7 @@ namespace Transaction
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Amt = 0;
                         }
                     }
-                    else if (nDisc1Amt != 0 && grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
+                    else if (nDisc1Amt != 0 && grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name && gAmt != ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble())
                     {
                         ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Per = Math.Round((nDisc1Amt * 100) / (gAmt - ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                     }
@@ -598,7 +597,7 @@ namespace Transaction
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc2Amt = 0;
                         }
                     }
-                    else if (nDisc2Amt != 0 && grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
+                    else if (nDisc2Amt != 0 && grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name && gAmt != (((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Amt.ToDouble()))
                     {
                         ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc2Per = Math.Round((nDisc2Amt * 100) / (gAmt - (((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Amt.ToDouble())), 2);
                     }
@@ -611,19 +610,19 @@ namespace Transaction
                     {
                         FTotalAmt = 0;
                     }
-                    // For tax-inclusive rates, VAT and cess are backed out first, then GST. Each
-                    // divisor is rounded to 2 places: VAT 5 and cess 1 give 1.06, so 1060 becomes
+                    // For tax-inclusive rates, VAT and cess are backed out first, then GST. VAT 5
+                    // and cess 1 give 1.06, so 1060 becomes
                     // 1000; 18% total GST gives 1.18, so 1180 becomes 1000. The free value is
                     // divided by the GST divisor only.
                     if (lInclusiveVat)
                     {
                         if (gAmt > 0)
                         {
-                            double nDivisor = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                            double nDivisor = (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                             gAmt = Math.Round(gAmt / nDivisor, 2);
                             if (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble() > 0)
                             {
-                                nDivisor = Math.Round((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                                nDivisor = (100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100;
                                 gAmt = Math.Round(gAmt / nDivisor, 2);
                                 FTotalAmt = Math.Round(FTotalAmt / nDivisor, 2);
                             }
@@ -637,7 +636,7 @@ namespace Transaction
                         if (grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                         {
                             double nVatAmt = grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                            if (nVatAmt != 0)
+                            if (nVatAmt != 0 && gAmt != 0)
                             {
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).VatPer = Math.Round((nVatAmt * 100) / gAmt, 2);
                             }
@@ -665,7 +664,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name && nSpCess == 0)
                     {
                         double nCessAmt = grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                        if (nCessAmt != 0)
+                        if (nCessAmt != 0 && gAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).CessPer = Math.Round((nCessAmt * 100) / gAmt, 2);
                         }
@@ -692,7 +691,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double nSGSTAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (nSGSTAmt != 0)
+                        if (nSGSTAmt != 0 && gAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).SGstPer = Math.Round((nSGSTAmt * 100) / gAmt, 3);
                         }
@@ -729,7 +728,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double nCGSTAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (nCGSTAmt != 0)
+                        if (nCGSTAmt != 0 && gAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).CGstPer = Math.Round((nCGSTAmt * 100) / gAmt, 3);
                         }
@@ -762,7 +761,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double nIGSTAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (nIGSTAmt != 0)
+                        if (nIGSTAmt != 0 && gAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).IGstPer = Math.Round((nIGSTAmt * 100) / gAmt, 3);
                         }
