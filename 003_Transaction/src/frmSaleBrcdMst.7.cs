@@ -84,7 +84,7 @@ namespace Transaction
                         // the read-back below use the company database (gComDatabase).
                         string str = "Select isnull(HasteMst.HasteId,0) HasteId from " +
                                      GlobalVars.gCurDatabase + ".dbo.HasteMst Where isnull(HasteMst.HasteName,'') = " +
-                                     BaseClass.v2c(txtRefName.Text.Tostring(), "C");
+                                     BaseClass.v2c(txtRefName.Text.Tostring().Trim(), "C");
                         BaseClass.FillTable(dt, str);
                         if (dt.Rows.Count > 0)
                         {
@@ -136,6 +136,7 @@ namespace Transaction
                 }
             }
 
+            bool GenNewNumber = false;
             if (txtInvNo.Text.ToInt32() > 0)
             {
                 // Limits the duplicate search to this Entry, Code, InvNo and InvChr. It also
@@ -162,7 +163,7 @@ namespace Transaction
                 {
                     // The book id is appended without quoting, so when BookWise_InvNo is "Y" each
                     // book keeps its own number series.
-                    Cond = Cond + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    Cond = Cond + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
 
                 object obj = BaseClass.FindByPrimKey("SaleMst", "InvNo", txtInvNo.Text.ToInt32(),
@@ -175,15 +176,16 @@ namespace Transaction
                             MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         txtInvNo.Text = "";
+                        GenNewNumber = true;
                     }
                 }
             }
 
 
-            // A number is generated only in add mode (nAddEditMode 1) and only when the number is
-            // zero or was cleared above. The same series filters are used, so the number from
+            // A number is generated in add mode (nAddEditMode 1) when the number is zero, or in
+            // any mode when it was cleared above. The same series filters are used, so the number from
             // GetMaxNumber belongs to the same series the duplicate check used.
-            if (nAddEditMode == 1 && txtInvNo.Text.ToInt32() == 0)
+            if ((nAddEditMode == 1 || GenNewNumber) && txtInvNo.Text.ToInt32() == 0)
             {
                 string Cond = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " +
                               BaseClass.v2c(Code, "C");
@@ -196,7 +198,7 @@ namespace Transaction
 
                 if (BookWise_InvNo == "Y")
                 {
-                    Cond = Cond + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    Cond = Cond + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
 
                 int Num = BaseClass.GetMaxNumber("SaleMst", "InvNo", Cond);
