@@ -125,10 +125,10 @@ namespace Transaction
 						// Example: NetAmt 1000 and TGAmt 999.62 give 0.38, posted with the book id
 						// before the round-off account. TGAmt 1000.40 gives -0.40, which reaches
 						// the else branch and is posted as 0.40 with the two accounts swapped. A
-						// difference of exactly zero also takes the else branch.
+						// difference of exactly zero posts nothing.
 						if (dNetAmt > 0) {
 							BaseClass.AddToJournal(((SaleMst)this.bindingSource.Current).SaleId, 0, Entry, Code, Extension.ToInt32(((SaleMst)this.bindingSource.Current).InvNo), Extension.Tostring(((SaleMst)this.bindingSource.Current).InvChr).Trim(), Extension.ToDateTime(((SaleMst)this.bindingSource.Current).InvDt), Extension.ToInt32(((SaleMst)this.bindingSource.Current).BookId), AccRndOffId, dNetAmt, "", "", "Transaction.frmSaleBrcdMst");
-						} else {
+						} else if (dNetAmt < 0) {
 							dNetAmt = Math.Abs(dNetAmt);
 							BaseClass.AddToJournal(((SaleMst)this.bindingSource.Current).SaleId, 0, Entry, Code, Extension.ToInt32(((SaleMst)this.bindingSource.Current).InvNo), Extension.Tostring(((SaleMst)this.bindingSource.Current).InvChr).Trim(), Extension.ToDateTime(((SaleMst)this.bindingSource.Current).InvDt), AccRndOffId, Extension.ToInt32(((SaleMst)this.bindingSource.Current).BookId), dNetAmt, "", "", "Transaction.frmSaleBrcdMst");
 
@@ -234,7 +234,7 @@ namespace Transaction
 				if (GlobalVars.IsWhatsAppLicense == "N") {
 					return;
 				}
-				if (MobNo == "") {
+				if (lWhatsAppAlert & MobNo == "") {
 					MessageBox.Show("Customer Mobile Number not found. ");
 				}
 				if (lWhatsAppAlert & MobNo != "") {
@@ -250,7 +250,7 @@ namespace Transaction
 			}
 
 			//To delete Blank Sale Dets
-            string stSqlRec = "Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleDet  Where isnull(Rate,0) = 0 And isnull(Pcs,0) = 0 And isnull(PCase,0) = 0 And isnull(Box,0) = 0 And isnull(Amt,0) = 0";
+            string stSqlRec = "Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleDet  Where isnull(Rate,0) = 0 And isnull(Pcs,0) = 0 And isnull(PCase,0) = 0 And isnull(Box,0) = 0 And isnull(Amt,0) = 0 And isnull(FPcs,0) = 0 And isnull(FCase,0) = 0 And isnull(FBox,0) = 0";
 			BaseClass.ExecuteSQL(stSqlRec);
             // Runs after the blank-row delete, so purchase sub-details linked to rows it just
             // removed are cleared too. Any SaleDetId with no matching SaleDet row is set to null.
