@@ -248,10 +248,11 @@ namespace Transaction
                 Code = ParamCombo.Items[1].Tostring().Trim();
             }
             // Removes item lines in every invoice, not only the current one, whose rate, pieces,
-            // cases, boxes and amount are all zero or null; a line with any one of them non-zero
-            // stays.
+            // cases, boxes, free pieces, free cases, free boxes and amount are all zero or null; a
+            // line with any one of them non-zero stays.
             string DeleteSQL = "Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleDet "
-                 + " Where isnull(Rate,0) = 0 And isnull(Pcs,0) = 0 And isnull(PCase,0) = 0 And isnull(Box,0) = 0 And isnull(Amt,0) = 0";
+                 + " Where isnull(Rate,0) = 0 And isnull(Pcs,0) = 0 And isnull(PCase,0) = 0 And isnull(Box,0) = 0 And isnull(Amt,0) = 0"
+                 + " And isnull(FPcs,0) = 0 And isnull(FCase,0) = 0 And isnull(FBox,0) = 0";
             BaseClass.ExecuteSQL(DeleteSQL);
             // Gives invoices that have both Entry and Code blank the current pair, so they pass
             // the list filter in FillViewTable; a row with only one of the two blank is left
