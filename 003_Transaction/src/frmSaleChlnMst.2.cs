@@ -265,6 +265,7 @@ namespace Transaction
                 }
             }
 
+            var oPrevSaleChlnmst = SaleChlnmst;
             if (nSearchId > 0)
             {
                 SaleChlnmst = await SaleChlnmstService.Details(nSearchId);
@@ -283,6 +284,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && SaleChlnmst != null && SaleChlnmst.BranchId.ToInt32() > 0 && SaleChlnmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                SaleChlnmst = oPrevSaleChlnmst;
                 return;
             }
 
@@ -466,7 +468,7 @@ namespace Transaction
                 }
                 if (BookWise_InvNo == "Y")
                 {
-                    sCondt = sCondt + " And isnull(BookId,0) = " + cboBookId.SelectedValue + "";
+                    sCondt = sCondt + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32() + "";
                 }
 
                 int nInvNo = BaseClass.GetMaxNumber("SaleChlnMst", "ChlNo", sCondt);
@@ -485,12 +487,12 @@ namespace Transaction
             }
 
             // Builds the reference as [CompSymbol/]Mon/Number/Year-Year+1. For example, symbol
-            // "AB", date 15-Jan-2023 and number 42 give "AB/Jan/00042/2023-2024". The years come
-            // from the calendar year of the note date, and the month name follows the current
+            // "AB", date 15-Jan-2023 and number 42 give "AB/Jan/00042/2022-2023". The years are the financial year of
+            // the note date, which starts in April, and the month name follows the current
             // culture.
             string sMonth = txtChlDt.Text.ToDateTime().ToString("MMM");
-            string nFYearFrom = txtChlDt.Text.ToDateTime().Year.Tostring().Trim(); string sSpcae = "-";
-            string nFYearTo = nFYearFrom + sSpcae + txtChlDt.Text.ToDateTime().AddYears(1).Year.Tostring().Trim();
+            string nFYearFrom = txtChlDt.Text.ToDateTime().AddMonths(-3).Year.Tostring().Trim(); string sSpcae = "-";
+            string nFYearTo = nFYearFrom + sSpcae + txtChlDt.Text.ToDateTime().AddMonths(-3).AddYears(1).Year.Tostring().Trim();
 
             string sChlNo = "";
             // Numbers shorter than five digits are zero-padded to five, so 42 becomes "00042".
