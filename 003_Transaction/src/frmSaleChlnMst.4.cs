@@ -250,9 +250,9 @@ namespace Transaction
 						{
 							this.grdPurc.CurrentRow.Cells[this.ColNetPcs.Name].Value = Math.Round((BNetPcs * dPCase) + (BPcsPerBox * dBox) + dPcs, 2);
 
-							// Free net pieces are refreshed only when FPcs > 0. Otherwise the cell
-							// keeps its earlier value.
-							if (dFPcs > 0)
+							// Free net pieces are refreshed when any free quantity is above zero or
+							// the cell already holds a value.
+							if (dFCase > 0 || dFBox > 0 || dFPcs > 0 || this.grdPurc.CurrentRow.Cells[this.ColFNetPcs.Name].Value.ToDouble() != 0)
 							{
 								this.grdPurc.CurrentRow.Cells[this.ColFNetPcs.Name].Value = Math.Round((BNetPcs * dFCase) + (BPcsPerBox * dFBox) + dFPcs, 2);
 							}
@@ -329,7 +329,7 @@ namespace Transaction
 							// With NetPcs shown, the case amount is recalculated per piece, and
 							// RatePerUnit is not applied. Example: Rate 600, 120 pcs per case and
 							// 281 net pcs give 600/120*281 = 1405.
-							if (this.ColNetPcs.Visible)
+							if (this.ColNetPcs.Visible && BNetPcs > 0)
 							{
 								this.grdPurc.CurrentRow.Cells[this.colAmt.Name].Value = Math.Round((Rate / BNetPcs) * this.grdPurc.CurrentRow.Cells[this.ColNetPcs.Name].Value.ToDouble(), 2);
 							}
@@ -338,7 +338,7 @@ namespace Transaction
 						{
 							this.grdPurc.CurrentRow.Cells[this.colAmt.Name].Value = Math.Round(this.grdPurc.CurrentRow.Cells[this.ColBox.Name].Value.ToDouble() / dConvFact * this.grdPurc.CurrentRow.Cells[this.ColRate.Name].Value.ToDouble(), 2);
 							FAmt = Math.Round(this.grdPurc.CurrentRow.Cells[this.ColFBox.Name].Value.ToDouble() / dConvFact * this.grdPurc.CurrentRow.Cells[this.ColRate.Name].Value.ToDouble(), 2);
-							if (this.ColNetPcs.Visible)
+							if (this.ColNetPcs.Visible && BPcsPerBox > 0)
 							{
 								this.grdPurc.CurrentRow.Cells[this.colAmt.Name].Value = Math.Round((Rate / BPcsPerBox) * this.grdPurc.CurrentRow.Cells[this.ColNetPcs.Name].Value.ToDouble(), 2);
 							}
@@ -364,7 +364,7 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColDiscAmt.Name)
 					{
 						double dDiscAmt = this.grdPurc.CurrentRow.Cells[this.ColDiscAmt.Name].Value.ToDouble();
-						if (dDiscAmt > 0)
+						if (dDiscAmt > 0 && dAmt != 0)
 						{
 							((SaleChlnMst.SaleChlnDet)this.bindingSourceDet.Current).DiscPer = Math.Round((dDiscAmt * 100) / dAmt, 2);
 						}
@@ -389,7 +389,7 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColDisc1Amt.Name)
 					{
 						double ddisc1amt = this.grdPurc.CurrentRow.Cells[this.ColDisc1Amt.Name].Value.ToDouble();
-						if (ddisc1amt != 0)
+						if (ddisc1amt != 0 && dAmt != ((SaleChlnMst.SaleChlnDet)this.bindingSourceDet.Current).DiscAmt.ToDouble())
 						{
 							((SaleChlnMst.SaleChlnDet)this.bindingSourceDet.Current).Disc1Per = Math.Round((ddisc1amt * 100) / (dAmt - ((SaleChlnMst.SaleChlnDet)this.bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
 						}
@@ -416,7 +416,7 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColDisc2Amt.Name)
 					{
 						double ddisc2amt = this.grdPurc.CurrentRow.Cells[this.ColDisc2Amt.Name].Value.ToDouble();
-						if (ddisc2amt != 0)
+						if (ddisc2amt != 0 && dAmt != (((SaleChlnMst.SaleChlnDet)this.bindingSourceDet.Current).DiscAmt.ToDouble() + ((SaleChlnMst.SaleChlnDet)this.bindingSourceDet.Current).Disc1Amt.ToDouble()))
 						{
 							((SaleChlnMst.SaleChlnDet)this.bindingSourceDet.Current).Disc2Per = Math.Round((ddisc2amt * 100) / (dAmt - (((SaleChlnMst.SaleChlnDet)this.bindingSourceDet.Current).DiscAmt.ToDouble() + ((SaleChlnMst.SaleChlnDet)this.bindingSourceDet.Current).Disc1Amt.ToDouble())), 2);
 						}
@@ -449,14 +449,14 @@ namespace Transaction
 					}
 
 					// Inclusive pricing takes the taxes back out of the net amount. Without petrol
-					// cess, VAT and cess share one factor rounded to 2 decimals: 5% and 1% give
+					// cess, VAT and cess share one factor: 5% and 1% give
 					// 1.06, so 1060 becomes 1000.
 					if (this.lInclusiveVat && dAmt > 0)
 					{
 						double Notax = 0;
 						if (!this.lPetrolCess)
 						{
-							Notax = Math.Round((100 + this.grdPurc.CurrentRow.Cells[this.ColVatPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCessPer.Name].Value.ToDouble()) / 100, 2);
+							Notax = (100 + this.grdPurc.CurrentRow.Cells[this.ColVatPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCessPer.Name].Value.ToDouble()) / 100;
 							dAmt = Math.Round(dAmt / Notax, 2);
 						}
 						else
@@ -474,7 +474,7 @@ namespace Transaction
 						// Example: 9% + 9% gives 1.18, so 1180 becomes 1000.
 						if ((this.grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble()) > 0)
 						{
-							Notax = Math.Round((100 + this.grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+							Notax = (100 + this.grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble()) / 100;
 							dAmt = Math.Round(dAmt / Notax, 2);
 							FAmt = Math.Round(FAmt / Notax, 2);
 						}
@@ -483,7 +483,7 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColVatAmt.Name)
 					{
 						var Vatamt = this.grdPurc.CurrentRow.Cells[this.ColVatAmt.Name].Value.ToDouble();
-						if (Vatamt > 0)
+						if (Vatamt > 0 && dAmt != 0)
 						{
 							((SaleChlnMst.SaleChlnDet)this.bindingSourceDet.Current).VatPer = Math.Round((Vatamt * 100) / dAmt, 2);
 						}
@@ -515,7 +515,7 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColCessAmt.Name)
 					{
 						var Cessamt = this.grdPurc.CurrentRow.Cells[this.ColCessAmt.Name].Value.ToDouble();
-						if (Cessamt > 0)
+						if (Cessamt > 0 && dComVat != 0)
 						{
 							((SaleChlnMst.SaleChlnDet)this.bindingSourceDet.Current).CessPer = Math.Round((Cessamt * 100) / dComVat, 2);
 						}
@@ -542,7 +542,7 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColSGstAmt.Name)
 					{
 						double dSGstAmt = this.grdPurc.CurrentRow.Cells[this.ColSGstAmt.Name].Value.ToDouble();
-						if (dSGstAmt > 0)
+						if (dSGstAmt > 0 && dAmt != 0)
 						{
 							((SaleChlnMst.SaleChlnDet)this.bindingSourceDet.Current).SGstPer = Math.Round((dSGstAmt * 100) / dAmt, 3);
 						}
@@ -576,7 +576,7 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColCGstAmt.Name)
 					{
 						var dCGstAmt = this.grdPurc.CurrentRow.Cells[this.ColCGstAmt.Name].Value.ToDouble();
-						if (dCGstAmt > 0)
+						if (dCGstAmt > 0 && dAmt != 0)
 						{
 							((SaleChlnMst.SaleChlnDet)this.bindingSourceDet.Current).CGstPer = Math.Round((dCGstAmt * 100) / dAmt, 3);
 						}
@@ -610,7 +610,7 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColIGstAmt.Name)
 					{
 						var dIGstAmt = this.grdPurc.CurrentRow.Cells[this.ColIGstAmt.Name].Value.ToDouble();
-						if (dIGstAmt > 0)
+						if (dIGstAmt > 0 && dAmt != 0)
 						{
 							((SaleChlnMst.SaleChlnDet)this.bindingSourceDet.Current).IGstPer = Math.Round((dIGstAmt * 100) / dAmt, 3);
 						}
