@@ -68,9 +68,9 @@ namespace Transaction
             //** For SMS Integration **//
             string Msg = BaseClass.GetSMSMsg(nAddEditMode, this, SmsMsgAddNew, SmsMsgModify);
             // The party SMS is skipped when no party is selected, the message is blank, or IsDnd
-            // is exactly "Y". This check does not upper-case IsDnd.
+            // is "Y" in any letter case.
             DataRowView Row1 = (DataRowView)((ZalverioComboBox)cboAccId).SelectedItem;
-            if (Row1 != null && Msg.Trim() != "" && Row1["IsDnd"].Tostring().Trim() != "Y")
+            if (Row1 != null && Msg.Trim() != "" && Row1["IsDnd"].Tostring().Trim().ToUpper() != "Y")
             {
                 String MNo = Row1["MobNo"].Tostring().Trim();
                 // Mode 1 sends with the Add template and any other mode with the Modify template.
@@ -98,14 +98,14 @@ namespace Transaction
 
         /// <summary>
         /// On Yes, e.Cancel is set so the grid does not delete the row itself. The row is removed
-        /// through the service and the detail binding source instead. When bindingSourceSubDet has
+        /// through the service and the detail binding source instead. When bindingSourceDet has
         /// no current item, e.Cancel stays false and the grid deletes the row on its own.
         /// </summary>
         private void grdPurc_UserDeletingRow(object sender, System.Windows.Forms.DataGridViewRowCancelEventArgs e)
         {
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (bindingSourceSubDet.Current != null)
+                if (bindingSourceDet.Current != null)
                 {
                     e.Cancel = true;
 
@@ -518,7 +518,7 @@ namespace Transaction
                             " isnull(StationMst.CityId,0) StationId" +
                             " from " + GlobalVars.gCurDatabase + ".dbo.AccMst AM" +
                             " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst CM on CM.CityId = AM.CityId" +
-                            " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AccId" +
+                            " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AgentId" +
                             " left join " + GlobalVars.gCurDatabase + ".dbo.CategoryMst on CategoryMst.CategoryId = AM.CategoryId" +
                             " left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst on TransportMst.TransportId = AM.TransportId" +
                             " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst StationMst on StationMst.CityId = AM.StationId" +
