@@ -269,17 +269,17 @@ namespace Transaction
                 " left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst TransportMst on TransportMst.TransportId = SaleChlnMst.TransportId" +
 
                 " left join (" +
-                " select isnull(SaleMst.BillNoStr,'') BillNoStr,"+
+                " select max(isnull(SaleMst.BillNoStr,'')) BillNoStr,"+
                 "sumDet.SaleChlnId,"+
 
                 " isnull(sum(SumDet.PCase),0) TotPCase,isnull(Sum(SumDet.Box),0) TotBox,isnull(Sum(SumDet.Pcs),0) TotPcs,isnull(Sum(SumDet.NetPcs),0) TotNetPcs, " +
                 " isnull(sum(SumDet.FCase),0) TotFCase,isnull(Sum(SumDet.FBox),0) TotFBox,isnull(Sum(SumDet.FPcs),0) TotFPcs,isnull(Sum(SumDet.FNetPcs),0) TotFNetPcs,isnull(Sum(SumDet.Amt),0) TotAmt "+
                 " From " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet SumDet " + 
                 " left join " + GlobalVars.gCurDatabase + ".dbo.SaleChlnMst on SaleChlnMst.SaleChlnId = SumDet.SaleChlnId" + 
-                " left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet on SaleDet.SaleChlnDetId = SumDet.SaleChlnDetId" + 
+                " left join (select SaleChlnDetId, max(SaleId) SaleId From " + GlobalVars.gCurDatabase + ".dbo.SaleDet group by SaleChlnDetId) SaleDet on SaleDet.SaleChlnDetId = SumDet.SaleChlnDetId" + 
                 " left join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = SaleDet.SaleId" + 
                 " where SumDet.SaleChlnId = SaleChlnMst.SaleChlnId" + 
-                " group by SumDet.SaleChlnId,isnull(SaleMst.BillNoStr,''))" + 
+                " group by SumDet.SaleChlnId)" + 
                 " SumDet on SumDet.SaleChlnId = SaleChlnMst.SaleChlnId" +
                 " where isnull(SaleChlnMst.ChlNo,0) between " + nFInvNo + " And " + nTInvNo + 
                 " And isnull(SaleChlnMst.ChlChr,'') = " + BaseClass.v2c(cInvChr,"C") + 
@@ -385,7 +385,7 @@ namespace Transaction
                 
                 // A dialog closed with no choice or with Cancel also stops the remaining file
                 // names.
-                if (Extension.Tostring(Box.Tag).Trim() == "" || Extension.Tostring(Box.Tag).Trim() == "Cancel") { return; }
+                if (Extension.Tostring(Box.Tag).Trim() == "" || Extension.Tostring(Box.Tag).Trim() == "Cancel") { Box.Dispose(); return; }
 
                 bool nPreview = false;
                 if (Extension.Tostring(Box.Tag).Trim() == "Preview") { nPreview = true; }
@@ -400,8 +400,10 @@ namespace Transaction
 
                 if (Extension.Tostring(Box.Tag).Trim() == "Mail")
                 {
-                    var MBox = new frmeMailStatus(Dt, FileName, "SaleChlnId");
-                    MBox.ShowDialog();
+                    using (var MBox = new frmeMailStatus(Dt, FileName, "SaleChlnId"))
+                    {
+                        MBox.ShowDialog();
+                    }
                 }
                 else
                 {
@@ -411,6 +413,7 @@ namespace Transaction
 
                     PrintExcelFile.OpenExcelPrint(Dt, FileName, "SaleChlnId", nPreview, disPrintCnt, false,@FileName, PrintName,true,nPdf );
                 }
+                Box.Dispose();
             }
         }
         #endregion
