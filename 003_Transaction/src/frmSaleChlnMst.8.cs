@@ -41,7 +41,7 @@ namespace Transaction
                 // With book-wise numbering, the same number may exist once in each sales book.
                 if (BookWise_InvNo == "Y")
                 {
-                    str_where += " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    str_where += " And isnull(BookId,0) = " + Liabrary.Extension.ToInt32(cboBookId.SelectedValue).ToString();
                 }
                 var vDub = Liabrary.BaseClass.FindByPrimKey("SaleChlnMst", "ChlNo", Liabrary.Extension.ToInt32(txtChlNo.Text), Liabrary.GlobalVars.gCurDatabase, str_where);
                 if (vDub != null)
@@ -302,7 +302,7 @@ namespace Transaction
                                        + " isnull(StateMst.StateName,'') StateName,isnull(AM.Range,'') Range "
                                        + " from " + Liabrary.GlobalVars.gCurDatabase + ".dbo.AccMst AM "
                                        + " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.CityMst CM on AM.CityId = CM.CityId"
-                                       + " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AccId "
+                                       + " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AgentId "
                                        + " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.AcGrpMst AcGrpMst on AcGrpMst.AcGrpId = AM.AcGrpId "
                                        + " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.CategoryMst on CategoryMst.CategoryId = AM.CategoryId "
                                        + " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.TransportMst on TransportMst.TransportId = AM.TransportId"
@@ -449,7 +449,7 @@ namespace Transaction
                 curryear = Liabrary.GlobalVars.FyStartDate.Year - 2000 - 1;
                 prevyear = Liabrary.GlobalVars.FyStartDate.Year - 2000 - 1;
                 maxdate = prevyear + 10;
-                if (Liabrary.Extension.ToInt32(Liabrary.Extension.Tostring(txt.Text).Trim().Substring(0, 2)) > 12)
+                if (Liabrary.Extension.ToInt32(Liabrary.Extension.Tostring(txt.Text).Trim().Substring(0, 2)) > 12 || Liabrary.Extension.ToInt32(Liabrary.Extension.Tostring(txt.Text).Trim().Substring(0, 2)) < 1)
                 {
                     MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true; blnactive = false;
