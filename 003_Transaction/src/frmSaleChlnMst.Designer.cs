@@ -193,7 +193,8 @@ namespace Transaction
                                     {
                                         double dScmDiscAmt = Math.Round(dDiscAmt * nPcs, 2);
                                         double dColAmt = grdPurc.CurrentRow.Cells[colAmt.Name].Value.ToDouble();
-                                        ((Transaction.Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).Disc1Per = Math.Round(dScmDiscAmt * 100 / dColAmt, 2);
+                                        if (dColAmt != 0)
+                                            ((Transaction.Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).Disc1Per = Math.Round(dScmDiscAmt * 100 / dColAmt, 2);
                                         ((Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).Disc1Amt = dScmDiscAmt;
                                     }
 
@@ -206,8 +207,11 @@ namespace Transaction
                                 }
                             }
 
-                            ((Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).VatPer = dataRow["VatPer"].ToDouble();
-                            ((Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).CessPer = dataRow["CessPer"].ToDouble();
+                            if (txtChlDt.Text.ToDateTime() >= VatFDate && txtChlDt.Text.ToDateTime() <= VatTDate)
+                            {
+                                ((Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).VatPer = dataRow["VatPer"].ToDouble();
+                                ((Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).CessPer = dataRow["CessPer"].ToDouble();
+                            }
                         }
                     }
 
@@ -324,7 +328,7 @@ namespace Transaction
                     str = str + " And isnull(TaxType,'') = " + Liabrary.BaseClass.v2c(cboTaxType.Text.Trim(), "C");
 
                 if (BookWise_InvNo == "Y")
-                    str = str + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    str = str + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
 
                 int nMaxNumber = Liabrary.BaseClass.GetMaxNumber("SaleChlnMst", "ChlNo", str);
                 txtChlNo.Text = nMaxNumber.Tostring();
