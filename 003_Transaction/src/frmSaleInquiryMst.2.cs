@@ -34,6 +34,7 @@ namespace Transaction
                     }
                 }
             }
+            bool bNewNo = false;
             if (txtOrdNo.Text.ToInt32() > 0)
             {
                 // The inquiry's own SaleInqId is excluded, so editing a saved inquiry does not
@@ -46,12 +47,13 @@ namespace Transaction
                     if (MessageBox.Show(this, "This number alreay Exists. \n Generate New Number ?", "Alert Message!", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         txtOrdNo.Text = "";
+                        bNewNo = true;
                     }
                 }
             }
-            // The value from GetMaxNumber is written to OrdNo only in mode 1, within the same
-            // Entry and Code scope used by the duplicate check.
-            if (nAddEditMode == 1 && txtOrdNo.Text.ToInt32() == 0)
+            // The value from GetMaxNumber is written to OrdNo only in mode 1 or when a new number
+            // was requested, within the same Entry and Code scope used by the duplicate check.
+            if ((nAddEditMode == 1 || bNewNo) && txtOrdNo.Text.ToInt32() == 0)
             {
                 string substr = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                 int maxValue = BaseClass.GetMaxNumber("SaleInqMst", "OrdNo", substr);
@@ -96,10 +98,10 @@ namespace Transaction
             }
 
             var dateym1 = txtOrdDt.Text.ToDateTime().ToString("MMM");
-            var year1 = txtOrdDt.Text.ToDateTime().Year.Tostring().Trim();
-            // The year span always runs from the order date's year to the next one, whatever the
-            // month, e.g. YYYY-(YYYY+1).
-            var fullyear = year1 + "-" + txtOrdDt.Text.ToDateTime().AddYears(1).Year.Tostring().Trim();
+            var year1 = txtOrdDt.Text.ToDateTime().AddMonths(-3).Year.Tostring().Trim();
+            // The year span is the April-to-March financial year that holds the order date,
+            // e.g. YYYY-(YYYY+1).
+            var fullyear = year1 + "-" + txtOrdDt.Text.ToDateTime().AddMonths(-3).AddYears(1).Year.Tostring().Trim();
             string num = "";
             // Numbers shorter than five characters are zero-padded, so 42 becomes 00042, while
             // 123456 is kept as is.
