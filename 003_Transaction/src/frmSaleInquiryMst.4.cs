@@ -87,7 +87,7 @@ namespace Transaction
                 "isnull(AM.DrLimit,0) DrLimit,isnull(AM.CrLimit,0) CrLimit,isnull(AM.BlackList,'') BlackList, isnull(StateMst.StateName,'') StateName,isnull(AM.Range,'') Range " +
                 "from " + GlobalVars.gCurDatabase + ".dbo.AccMst AM  " +
                 "left join " + GlobalVars.gCurDatabase + ".dbo.CityMst CM on AM.CityId = CM.CityId " +
-                "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AccId " +
+                "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AgentId " +
                 "left join " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst AcGrpMst on AcGrpMst.AcGrpId = AM.AcGrpId " +
                 "left join " + GlobalVars.gCurDatabase + ".dbo.CategoryMst on CategoryMst.CategoryId = AM.CategoryId " +
                 "left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst on TransportMst.TransportId = AM.TransportId " +
@@ -208,7 +208,7 @@ namespace Transaction
         }
 
         /// <summary>
-        /// Accepts an empty value or a five-character MM/YY whose month is at most 12 and whose
+        /// Accepts an empty value or a five-character MM/YY whose month is 1 to 12 and whose
         /// year lies in a window around the financial year.
         /// </summary>
         private void TxtGridExpDt_Validating(object sender, CancelEventArgs e)
@@ -231,7 +231,7 @@ namespace Transaction
             // branch as invalid.
             if (txtCaption.Text.Tostring().Trim().Length == 5)
             {
-                if (txtCaption.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12)
+                if (txtCaption.Text.Tostring().Trim().Substring(0, 2).ToInt32() < 1 || txtCaption.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12)
                 {
                     MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true;
@@ -334,7 +334,6 @@ namespace Transaction
                         ((SaleInqDet)bindingSourceDet.Current).SGstPer = 0.0;
                         ((SaleInqDet)bindingSourceDet.Current).CGstPer = 0.0;
                         ((SaleInqDet)bindingSourceDet.Current).IGstPer = 0.0;
-                        ((SaleInqDet)bindingSourceDet.Current).Rate = DrIemid["SaleRate"].ToDouble();
 
                         // Grid cells are written only when they differ, so unchanged values don't
                         // re-raise cell change events.
