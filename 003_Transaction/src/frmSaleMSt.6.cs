@@ -124,7 +124,7 @@ namespace Transaction
             if (grdPurc.Columns[g].Name == ColExpDt.Name && Tostring(grdPurc.CurrentRow.Cells[ColExpDt.Name].Value).Trim() != "")
             {
                 string strExpiryDate = Tostring(grdPurc.CurrentRow.Cells[ColExpDt.Name].Value).Trim();
-                int nMM = ToInt32(Tostring(strExpiryDate).Trim().Substring(0, 2));
+                int nMM = strExpiryDate.Length > 1 ? ToInt32(Tostring(strExpiryDate).Trim().Substring(0, 2)) : 0;
 
                 // The year is read only when the text is longer than four characters; shorter text
                 // raises no alert.
@@ -533,7 +533,7 @@ namespace Transaction
                     {
                         // With case and expiry visible but package date hidden, the case count is
                         // derived instead: PCase = Pcs / PackPer, e.g. 36 / 12 = 3.
-                        if (ToDouble(grdPurc.CurrentRow.Cells[ColPcs.Name].Value) > 0 && ToDouble(grdPurc.CurrentRow.Cells[colPCase.Name].Value) > 0)
+                        if (ToDouble(grdPurc.CurrentRow.Cells[ColPcs.Name].Value) > 0 && ToDouble(grdPurc.CurrentRow.Cells[ColPackPer.Name].Value) > 0)
                         {
                             grdPurc.CurrentRow.Cells[colPCase.Name].Value = Math.Round(ToDouble(grdPurc.CurrentRow.Cells[ColPcs.Name].Value) / ToDouble(grdPurc.CurrentRow.Cells[ColPackPer.Name].Value), 6);
                             ((SaleDet)bindingSourceDet.Current).PCase = Math.Round(ToDouble(grdPurc.CurrentRow.Cells[ColPcs.Name].Value) / ToDouble(grdPurc.CurrentRow.Cells[ColPackPer.Name].Value), 6);
@@ -627,9 +627,9 @@ namespace Transaction
                             grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round(((nPcsPerBox * aaa21) + (nBoxPerCase * aaa22) + aaa25), 2);
                             ((SaleDet)bindingSourceDet.Current).NetPcs = Math.Round(((nPcsPerBox * aaa21) + (nBoxPerCase * aaa22) + aaa25), 2);
 
-                            // FNetPcs is computed the same way from the F columns, and only when
-                            // FPcs is positive.
-                            if (aaa26 > 0)
+                            // FNetPcs is computed the same way from the F columns, when any free
+                            // quantity is positive or FNetPcs already holds a value.
+                            if (aaa23 > 0 || aaa24 > 0 || aaa26 > 0 || ToDouble(grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value) != 0)
                             {
                                 grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round(((nPcsPerBox * aaa23) + (nBoxPerCase * aaa24) + aaa26), 2);
                                 ((SaleDet)bindingSourceDet.Current).FNetPcs = Math.Round(((nPcsPerBox * aaa23) + (nBoxPerCase * aaa24) + aaa26), 2);
@@ -970,11 +970,11 @@ namespace Transaction
                         {
                             double nFac2 = 0;
                             // Without petrol cess, VAT and cess come out together through one
-                            // factor rounded to two places: 1060 with VAT 5 and cess 1 uses 1.06
+                            // factor: 1060 with VAT 5 and cess 1 uses 1.06
                             // and gives 1000.
                             if (!lPetrolCess)
                             {
-                                nFac2 = Math.Round((100 + ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value) + ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100, 2);
+                                nFac2 = (100 + ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value) + ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100;
                                 nAmt1 = Math.Round(nAmt1 / nFac2, 2);
                             }
                             else
@@ -993,7 +993,7 @@ namespace Transaction
                             // the VAT or cess factor.
                             if (ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value) > 0)
                             {
-                                nFac2 = Math.Round((100 + ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value)) / 100, 2);
+                                nFac2 = (100 + ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value)) / 100;
                                 nAmt1 = Math.Round(nAmt1 / nFac2, 2);
                                 nAmt = Math.Round(nAmt / nFac2, 2);
                             }
@@ -1074,9 +1074,9 @@ namespace Transaction
                     else
                     {
                         // When the cess amount column is a NOCHANGE target, CessAmt is taken
-                        // straight from the SpCessPer value of the list row matching the current
-                        // cell's value.
-                        int nItemId = ToInt32(grdPurc.CurrentCell.Value);
+                        // straight from the SpCessPer value of the list row matching the line's
+                        // item id.
+                        int nItemId = ToInt32(grdPurc.CurrentRow.Cells[ColItemId.Name].Value);
                         DataGridViewComboBoxCell atc = grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell;
                         DataRowView row = null;
                         try
