@@ -280,6 +280,7 @@ namespace Transaction
                 this.CallFooterTotal();
                 objSelect.Dispose();
             }
+            objCSL.Dispose();
             return ret;
         }
 
@@ -328,6 +329,7 @@ namespace Transaction
                 + ".dbo.SaleOrdMst on SaleOrdMst.SaleOrdId = SaleOrdDet.SaleOrdId "
                 + " left join " + Liabrary.GlobalVars.gCurDatabase
                 + ".dbo.SaleDet on SaleDet.SaleOrdDetId = SaleOrdDet.SaleOrdDetId "
+                + ((this.nAddEditMode == 2 && this.bindingSource.Current != null) ? " and isnull(SaleDet.SaleId,0) <> " + ((Models.SaleMst.SaleMst)this.bindingSource.Current).SaleId.ToInt32().ToString() + " " : "")
                 + " left join " + Liabrary.GlobalVars.gCurDatabase
                 + ".dbo.SaleChlnDet on SaleChlnDet.SaleOrdDetId = SaleOrdDet.SaleOrdDetId "
                 + " left join " + Liabrary.GlobalVars.gCurDatabase
@@ -450,6 +452,7 @@ namespace Transaction
                 this.bindingSourceDet.EndEdit();
                 this.UpdateValues();
             }
+            objCSL.Dispose();
             return ret;
         }
     }
