@@ -60,6 +60,7 @@ namespace Transaction
                 // compares against that text.
                 if (objfrmPrintOption.Tag.Tostring().Trim() == "" || objfrmPrintOption.Tag.Tostring().Trim() == "Cancel")
                 {
+                    objfrmPrintOption.Dispose();
                     return;
                 }
                 bool pdf = false;
@@ -79,6 +80,7 @@ namespace Transaction
                 {
                     frmeMailStatus objfrm = new frmeMailStatus(dt, filename,"SaleId");
                     objfrm.ShowDialog();
+                    objfrm.Dispose();
                 }
                 else if (objfrmPrintOption.Tag.Tostring().Trim() == "eWayBill")
                 {
@@ -86,6 +88,7 @@ namespace Transaction
                     // outcome was.
                     frmeWayBillStatus objfrm = new frmeWayBillStatus(objfrmPrintOption.nFInvNo, objfrmPrintOption.nTInvNo, objfrmPrintOption.cInvChr, objfrmPrintOption.nBookId, filename, "SaleId",this.Code);
                     objfrm.ShowDialog();
+                    objfrm.Dispose();
                     // The screen's invoice holds the e-way bill the step stored, so a later save keeps it.
                     SaleMst mstEwb = (SaleMst)bindingSource.Current;
                     foreach (DataRow drEwb in BaseClass.FillTable("Select eBillNo, eBillDt From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = @SaleId",
@@ -100,6 +103,7 @@ namespace Transaction
                 {
                     frmeInvoiceBillStatus objfrm = new frmeInvoiceBillStatus(objfrmPrintOption.nFInvNo, objfrmPrintOption.nTInvNo, objfrmPrintOption.cInvChr, objfrmPrintOption.nBookId, filename, "SaleId",this.Code);
                     objfrm.ShowDialog();
+                    objfrm.Dispose();
                     // The screen's invoice holds the IRN and acknowledgement the e-invoice step stored.
                     SaleMst mstEInv = (SaleMst)bindingSource.Current;
                     foreach (DataRow drEInv in BaseClass.FillTable("Select eInvoiceIrn, eInvoiceAckNo, eInvoiceAckDt From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = @SaleId",
@@ -161,6 +165,7 @@ namespace Transaction
                         else
                         {
                             MessageBox.Show("Mobile Number not found. ");
+                            objfrmPrintOption.Dispose();
                             return;
                         }
                         // A 10-character number gets 91 put in front of it, making 12 characters.
@@ -196,6 +201,7 @@ namespace Transaction
                 {
                     MessageBox.Show("Record Not Found", "Alert Message!");
                 }
+                objfrmPrintOption.Dispose();
             }
         }
         /// <summary>
@@ -211,7 +217,7 @@ namespace Transaction
                 string strSql = " Select top 1  ltrim(convert(nvarChar(20), SaleMst.InvNo)) + case when ltrim(isnull(SaleMst.InvChr,'')) <> '' then '-' + ltrim(isnull(SaleMst.InvChr, '')) else '' end InvNoChr, isnull(SaleMst.eInvoiceAckNo, '') eInvoiceAckNo " +
                                   " From " + GlobalVars.gCurDatabase + ".dbo.SaleMst where isnull(SaleMst.SaleId,0) = " + nSearchId.ToString();
                 BaseClass.FillTable(dtInvNo, strSql);
-                if (nSearchId > 0 && dtInvNo.Rows[0]["eInvoiceAckNo"].Tostring() != "")
+                if (nSearchId > 0 && dtInvNo.Rows.Count > 0 && dtInvNo.Rows[0]["eInvoiceAckNo"].Tostring() != "")
                 {
                     string qrstrInvNo = dtInvNo.Rows[0]["InvNoChr"].Tostring();
                     // The default button is No, so pressing Enter keeps the form out of edit mode.
@@ -305,7 +311,7 @@ namespace Transaction
                 }
                 if ((BookWise_InvNo == "Y"))
                 {
-                    strCheck += " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    strCheck += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
 
                 // A non-null result is treated as an existing row. Cancelling the event then keeps
@@ -575,8 +581,8 @@ namespace Transaction
                                     string strUpdt = "";
                                     // Yes logs the bill in SaleMst_EInvDel, using values from the
                                     // form and the bound record; No cancels the delete. The log
-                                    // row is written before the linked-data check below, so it
-                                    // stays even when that check cancels the delete.
+                                    // row is written only when no linked records would cancel
+                                    // the delete in the check below.
                                     if (MessageBox.Show(this, "EInvoice already genetared for this Bill ? \n\nBefore Delete this Bill Please Cancel this Bill on your EInvoice Portal.", "Brightline Systems", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                                     {
                                         strUpdt = "Insert into " + GlobalVars.gCurDatabase + ".dbo.SaleMst_EInvDel(" +
@@ -584,11 +590,17 @@ namespace Transaction
                                                   "Values(" + ((SaleMst)bindingSource.Current).SaleId.ToInt32().ToString() + "," + txtInvChr.Text.Tostring().v2c("C") + "," + txtInvNo.Text.ToInt32().ToString() + "," +
                                                    txtInvDt.Text.Tostring().v2c("D") + "," + ((SaleMst)bindingSource.Current).eInvoiceAckNo.Tostring().v2c("C") + "," +
                                                   Convert.ToString(((SaleMst)bindingSource.Current).eInvoiceAckDt.ToDateTime()).Tostring().v2c("D") + "," + ((SaleMst)bindingSource.Current).eInvoiceIrn.Tostring().v2c("C") + ")";
+                                        if (BaseClass.FindRelatedData(((SaleMst)bindingSource.Current).SaleId.ToInt32(), "SALEMST", Entry, Code))
+                                        {
+                                            e.Cancel = true;
+                                            return;
+                                        }
                                         BaseClass.ExecuteSQL(strUpdt);
                                     }
                                     else 
                                     {
                                         e.Cancel = true;
+                                        return;
                                     }
                                 }
                             }
