@@ -283,7 +283,7 @@ namespace Transaction
                 int mindt = GlobalVars.FyStartDate.Year - 2000 - 1;
                 int maxdt = mindt + 20;
 
-                if (tb.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12)
+                if (tb.Text.Tostring().Trim().Substring(0, 2).ToInt32() < 1 || tb.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12)
                 {
                     MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true;
