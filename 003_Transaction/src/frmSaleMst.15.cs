@@ -249,7 +249,7 @@ namespace Transaction
                                 // Disc1Per is 20*100/400 = 5.
                                 double T = Math.Round(DiscAmt * Pcs, 2);
                                 double dAmt = grdPurc.CurrentRow.Cells[colAmt.Name].Value.ToDouble();
-                                ((SaleDet)bindingSourceDet.Current).Disc1Per = Math.Round(T * 100 / dAmt, 2);
+                                if (dAmt != 0) ((SaleDet)bindingSourceDet.Current).Disc1Per = Math.Round(T * 100 / dAmt, 2);
                                 ((SaleDet)bindingSourceDet.Current).Disc1Amt = T;
                             }
                             ((SaleDet)bindingSourceDet.Current).ScmDiscPer = DiscPer;
