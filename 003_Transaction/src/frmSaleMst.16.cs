@@ -318,6 +318,7 @@ namespace Transaction
                     " isnull(SaleMst.InvNo,0) = " + Liabrary.Extension.ToInt32(txtInvNo.Text).ToString() + " And isnull(SaleMst.InvChr,'') = " + BaseClass.v2c(txtInvChr.Text.ToString(), "C") + " And isnull(SaleMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") + " Group by isnull(SaleDet.SGstPer,0),isnull(SaleDet.CGstPer,0),isnull(SaleDet.IGstPer,0) order by isnull(SaleDet.SGstPer,0)";
                 Liabrary.frmSelectionList frmSelectionListObj = new Liabrary.frmSelectionList(lSql, this.Name, this.Code, ((ToolStripButton)sender).Name, null, default(char), default(Point), null, null, null, "", null, true);
                 frmSelectionListObj.ShowDialog();
+                frmSelectionListObj.Dispose();
             }
             else if (Liabrary.Extension.Tostring(frmMsgBoxObj.Tag).Trim() == "VatSummary")
             {
@@ -343,6 +344,7 @@ namespace Transaction
                     " isnull(SaleMst.InvNo,0) = " + Liabrary.Extension.ToInt32(txtInvNo.Text).ToString() + " And isnull(SaleMst.InvChr,'') = " + BaseClass.v2c(txtInvChr.Text.ToString(), "C") + " And isnull(SaleMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") + " Group by isnull(SaleDet.VatPer,0) order by isnull(SaleDet.VatPer,0)";
                 Liabrary.frmSelectionList frmSelectionListObj = new Liabrary.frmSelectionList(lSql, this.Name, this.Code, ((ToolStripButton)sender).Name, null, default(char), default(Point), null, null, null, "", null, true);
                 frmSelectionListObj.ShowDialog();
+                frmSelectionListObj.Dispose();
             }
             else if (Liabrary.Extension.Tostring(frmMsgBoxObj.Tag).Trim() == "PayRec")
             {
@@ -350,6 +352,7 @@ namespace Transaction
                 // Code, passing the type RCPT.
                 Liabrary.BaseClass.GetPayRecDet(this, Liabrary.Extension.ToInt32(txtInvNo.Text), Liabrary.Extension.Tostring(txtInvChr.Text).Trim(), Entry, Code, "RCPT", 0);
             }
+            frmMsgBoxObj.Dispose();
         }
 
         #endregion
