@@ -205,7 +205,7 @@ namespace Transaction
                     while (true)
                     {
                         string sSql = "Select isnull(HasteMst.HasteId,0) HasteId from " + GlobalVars.gCurDatabase + ".dbo.HasteMst" +
-                            " Where isnull(HasteMst.HasteName,'') = " + BaseClass.v2c(Extension.Tostring(txtRefName.Text), "C");
+                            " Where isnull(HasteMst.HasteName,'') = " + BaseClass.v2c(Extension.Tostring(txtRefName.Text).Trim(), "C");
                         
                         BaseClass.FillTable(dtGetData1, sSql);
                         if (dtGetData1.Rows.Count > 0)
@@ -242,6 +242,7 @@ namespace Transaction
             // and InvChr, excluding this SaleId. Tax type is added to the match when TaxWise_InvNo
             // is "Y" or blank, and BookId when BookWise_InvNo is "Y". Answering Yes clears the
             // number so the next block assigns one, and No keeps it.
+            bool lNewInvNo = false;
             if (Extension.ToInt32(txtInvNo.Text) > 0)
             {
                 string sAppCondStr = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") +
@@ -263,15 +264,17 @@ namespace Transaction
                     if (MessageBox.Show(this, "This number alreay Exists. \n Generate New Number ?", "Alert Message!", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         txtInvNo.Text = "";
+                        lNewInvNo = true;
                     }
                 }
 
             }
 
-            // New invoices without a number get GetMaxNumber for InvNo. It is scoped by the same
+            // New invoices without a number, and invoices whose number was cleared above, get
+            // GetMaxNumber for InvNo. It is scoped by the same
             // Entry, Code, tax type and book rules as the duplicate check, so each scope keeps its
             // own series.
-            if (nAddEditMode == EnumData.enumAddEditMode.AddMode && Extension.ToInt32(txtInvNo.Text) == 0)
+            if ((nAddEditMode == EnumData.enumAddEditMode.AddMode || lNewInvNo) && Extension.ToInt32(txtInvNo.Text) == 0)
             {
                 string sSql = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") +
                     " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
