@@ -196,7 +196,10 @@ namespace Transaction
 
                 TVat18PerAmt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[this.ColSGstPer.Name].Value) == 20 ||
                                                                                 Extension.ToDouble(p.Cells[this.ColCGstPer.Name].Value) == 20 ||
-                                                                                Extension.ToDouble(p.Cells[this.ColIGstPer.Name].Value) == 40).Sum(p => Extension.ToDouble(p.Cells[this.colAmt.Name].Value));
+                                                                                Extension.ToDouble(p.Cells[this.ColIGstPer.Name].Value) == 40).Sum(p => Extension.ToDouble(p.Cells[this.colAmt.Name].Value) -
+                                                                                (Extension.ToDouble(p.Cells[this.ColDiscAmt.Name].Value)
+                                                                                + Extension.ToDouble(p.Cells[this.ColDisc1Amt.Name].Value)
+                                                                                + Extension.ToDouble(p.Cells[this.ColDisc2Amt.Name].Value)));
             }
 
             // VAT amounts are split only by ColVatPer at 0, 4 and 12.5. VAT on any other
