@@ -228,8 +228,7 @@ namespace Transaction
                         }
                         // A positive gap passes BookId before the round-off account. A negative
                         // gap is made positive and passes the account first, so the sign decides
-                        // the argument order. A gap of exactly zero takes the else branch and is
-                        // posted with amount 0.
+                        // the argument order. A gap of exactly zero posts nothing.
                         if (rnd > 0)
                         {
                             AddToJournal(((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).SaleId, //nAutoId
@@ -241,7 +240,7 @@ namespace Transaction
                             nRfdAccId, rnd, "", "", "Transaction.frmSaleMst", "", "");
 
                         }
-                        else
+                        else if (rnd < 0)
                         {
                             rnd = Math.Abs(rnd);
                             AddToJournal(((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).SaleId,
@@ -447,7 +446,7 @@ namespace Transaction
                             var strSql1 = " Where isnull(Entry,'') = " + sEntry.v2c("C") + " And isnull(Code,'') = " + sCode.v2c("C");
                             if (BookWise_InvNo == "Y")
                             {
-                                strSql1 = strSql1 + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                                strSql1 = strSql1 + " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue);
                             }
                             var nInvNo = BaseClass.GetMaxNumber("SaleMst", "InvNo", strSql1);
 
@@ -529,11 +528,11 @@ namespace Transaction
 
             row1 = (DataRowView)cboAccId.SelectedItem;
             // The party's SelectedItem must be a DataRowView with MobNo and IsDnd columns. IsDnd
-            // is compared as stored, so only an uppercase "Y" blocks the SMS.
+            // is upper-cased before the compare, so "Y" in either case blocks the SMS.
             if (((row1 != null) && (Msg.Trim() != "")))
             {
                 var AccMobNo = row1["MobNo"].Tostring().Trim();
-                var IsDnd = row1["IsDnd"].Tostring().Trim();
+                var IsDnd = row1["IsDnd"].Tostring().Trim().ToUpper();
                 if (lSMSAlert && (IsDnd != "Y"))
                 {
                     if ((MessageBox.Show(this, "Send SMS ?", "Alert Message!", MessageBoxButtons.YesNo,
@@ -628,9 +627,9 @@ namespace Transaction
             }
 
             // The filter has no SaleId condition, so every SaleDet row in the current database
-            // whose Rate, Pcs, PCase, Box and Amt are all null or zero is deleted, not only this
+            // whose Rate, Pcs, PCase, Box, Amt and free quantities are all null or zero is deleted, not only this
             // invoice's rows.
-            string strDelSql = "Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleDet  Where isnull(Rate,0) = 0 And isnull(Pcs,0) = 0 And isnull(PCase,0) = 0 And isnull(Box,0) = 0 And isnull(Amt,0) = 0";
+            string strDelSql = "Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleDet  Where isnull(Rate,0) = 0 And isnull(Pcs,0) = 0 And isnull(PCase,0) = 0 And isnull(Box,0) = 0 And isnull(Amt,0) = 0 And isnull(FPcs,0) = 0 And isnull(FCase,0) = 0 And isnull(FBox,0) = 0";
             BaseClass.ExecuteSQL(strDelSql);
 
 
