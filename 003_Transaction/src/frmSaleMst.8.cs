@@ -186,7 +186,7 @@ namespace Transaction
 
 
                 }
-
+                frm.Dispose();
             }
             else if ((ParamCombo != null))
             {
@@ -209,6 +209,7 @@ namespace Transaction
                     string lCols = "Select isnull(SaleMst.SaleId,0) SaleId " +
                         " From " + GlobalVars.gCurDatabase + ".dbo.SaleMst" +
                         " Where 1 = 1 " +
+                        " And isnull(SaleMst.Entry,'') = " + BaseClass.v2c(Entry, "C") +
                         " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") + "" + lBrh + "" + whereClause + "" +
                         " Order By isnull(SaleMst.InvNo,0)";
                     BaseClass.FillTable(TmpTbl, lCols);
@@ -419,7 +420,7 @@ namespace Transaction
                 }
                 if (BookWise_InvNo == "Y")
                 {
-                    whrcls = whrcls + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    whrcls = whrcls + " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue);
                 }
                 int IytNo = BaseClass.GetMaxNumber("SaleMst", "InvNo", whrcls);
                 txtInvNo.Text = Extension.Tostring(IytNo);
