@@ -246,7 +246,7 @@ namespace Transaction
             if (bindingNavigator != null && ((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             // Pressing Up on the grid's new row (not the first row) deletes the current detail
             // through SalemstService and then removes it from bindingSourceDet.
-            if (grdPurc.CurrentRow.Index > 0 && e.KeyCode == Keys.Up && grdPurc.CurrentRow.IsNewRow)
+            if (grdPurc.CurrentRow != null && grdPurc.CurrentRow.Index > 0 && e.KeyCode == Keys.Up && grdPurc.CurrentRow.IsNewRow)
             {
                 SalemstService.DeleteSaleDet((Transaction.Models.SaleMst.SaleDet)bindingSourceDet.Current);
                 bindingSourceDet.RemoveCurrent();
@@ -280,7 +280,9 @@ namespace Transaction
                         grdPurc.CurrentRow.Cells[ColMrp.Name].Value = frmSelect.Result[0]["Mrp"].ToDouble();
                         grdPurc.CurrentRow.Cells[ColRate.Name].Value = frmSelect.Result[0]["Rate"].ToDouble();
                     }
+                    frmSelect.Dispose();
                 }
+                frm.Dispose();
             }
             if (grdPurc.CurrentRow != null)
             {
