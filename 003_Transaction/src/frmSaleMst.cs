@@ -308,9 +308,10 @@ namespace Transaction
             {
                 MenuName = "MNUSALEINVOICE";
             }
-            // Removes invoice lines in which Rate, Pcs, PCase, Box and Amt are all zero or null. A
-            // line with any one of these non-zero, for example Pcs 0 and Amt 150, is kept.
-            string sSql = "Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleDet  Where isnull(Rate,0) = 0 And isnull(Pcs,0) = 0 And isnull(PCase,0) = 0 And isnull(Box,0) = 0 And isnull(Amt,0) = 0";
+            // Removes invoice lines in which Rate, Pcs, PCase, Box, Amt and the free pieces, cases and
+            // boxes are all zero or null. A line with any one of these non-zero, for example Pcs 0
+            // and Amt 150, is kept.
+            string sSql = "Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleDet  Where isnull(Rate,0) = 0 And isnull(Pcs,0) = 0 And isnull(PCase,0) = 0 And isnull(Box,0) = 0 And isnull(Amt,0) = 0 And isnull(FPcs,0) = 0 And isnull(FCase,0) = 0 And isnull(FBox,0) = 0";
             BaseClass.ExecuteSQL(sSql);
             // Gives this form's Entry and Code to master rows where both columns are null or
             // blank. A row with Entry set but Code blank is left unchanged, because both
@@ -421,6 +422,7 @@ namespace Transaction
         {
             // Only serial, product number, remarks, engine, chassis, colour and key columns stay
             // visible; every other bound column is hidden.
+            grdSubDet.DataSource = bindingSourceSubDet;
             foreach (DataGridViewColumn col in grdSubDet.Columns)
             {
                 if (col.Name == "SrNo" || col.Name == "ProdNo" || col.Name == "Remarks" || col.Name == "EngineNo" || col.Name == "ChasisNo" || col.Name == "Colour" || col.Name == "KeyNo")
@@ -432,7 +434,6 @@ namespace Transaction
                     col.Visible = false;
                 }
             }
-            grdSubDet.DataSource = bindingSourceSubDet;
             // Display order puts ProdNo first and SrNo second, whatever order the columns bind in.
             grdSubDet.Columns["ProdNo"].DisplayIndex = 0;
             grdSubDet.Columns["SrNo"].DisplayIndex = 1;
@@ -489,7 +490,7 @@ namespace Transaction
             // is then cancelled.
             if ((MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)) == DialogResult.Yes)
             {
-                if (this.bindingSourceDet.Current != null)
+                if (this.bindingSourceDet.Current == null)
                 {
                     e.Cancel = true;
                 }
