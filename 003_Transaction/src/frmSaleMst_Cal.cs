@@ -101,7 +101,7 @@ namespace Transaction
                             {
                                 // Percentage equals typed amount over base; for example 50 typed
                                 // on a base of 2000 gives 2.5, kept to five decimals.
-                                AdLsRow.Cells["ColPerc"].Value = Math.Round(AdLsRow.Cells["ColAmount"].Value.ToDouble() * 100 / amount, 5, MidpointRounding.AwayFromZero);
+                                AdLsRow.Cells["ColPerc"].Value = amount == 0 ? 0 : Math.Round(AdLsRow.Cells["ColAmount"].Value.ToDouble() * 100 / amount, 5, MidpointRounding.AwayFromZero);
                                 // An amount equal to the whole base stores a percentage of 0, so
                                 // later recalculations go through the zero-percentage branch,
                                 // which zeroes the row unless it is the focus row or its ColPerc
