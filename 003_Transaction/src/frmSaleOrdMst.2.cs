@@ -36,6 +36,7 @@ namespace Transaction
                 }
             }
 
+            bool llNewOrdNo = false;
             if (txtOrdNo.Text.ToInt32() > 0)
             {
                 // Excluding the current SaleOrdId keeps an order being edited from matching
@@ -48,15 +49,15 @@ namespace Transaction
                 {
                     if (MessageBox.Show(this, "This number alreay Exists. \n Generate New Number ?", "Alert Message!", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        // Clearing the number lets the next block assign one, but only in add mode
-                        // (nAddEditMode 1). Answering No, or clearing while editing, lets the save
-                        // go on with the number as it stands.
+                        // Clearing the number lets the next block assign one, in add or edit mode.
+                        // Answering No lets the save go on with the number as it stands.
                         txtOrdNo.Text = "";
+                        llNewOrdNo = true;
                     }
                 }
             }
 
-            if (nAddEditMode == 1 && txtOrdNo.Text.ToInt32() == 0)
+            if ((nAddEditMode == 1 || llNewOrdNo) && txtOrdNo.Text.ToInt32() == 0)
             {
                 string lcWhere = " Where isnull(Entry,'') = " + Entry.v2c("C") + " And isnull(Code,'') = " + Code.v2c("C");
                 // The GetMaxNumber result is written straight to OrdNo, within the same Entry and
@@ -110,9 +111,9 @@ namespace Transaction
 
             string lcMonth = txtOrdDt.Text.ToDateTime().ToString("MMM");
 
-            // The year part is the order date's calendar year joined by a dash to the next year,
-            // whatever the month.
-            string lcFinYear = txtOrdDt.Text.ToDateTime().Year.Tostring().Trim() + "-" + txtOrdDt.Text.ToDateTime().AddYears(1).Year.Tostring().Trim();
+            // The year part is the financial year starting in April of the order date, joined by a
+            // dash to the next year.
+            string lcFinYear = txtOrdDt.Text.ToDateTime().AddMonths(-3).Year.Tostring().Trim() + "-" + txtOrdDt.Text.ToDateTime().AddMonths(-3).AddYears(1).Year.Tostring().Trim();
 
             string lcOrdNo = "";
             // Numbers shorter than five characters are zero-padded, so 42 becomes "00042"; longer
