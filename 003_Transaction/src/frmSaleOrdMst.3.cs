@@ -136,9 +136,9 @@ namespace Transaction
                         // With 24 pieces per case, 6 per box, 2 cases, 3 boxes and 4 pieces, the
                         // result is 48 + 18 + 4 = 70.
                         grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round(((nNetPcs * nCase) + (nPcsPerBox * nBox) + nPcs), 2);
-                        // Free net pieces are written only when free loose pieces are above zero,
-                        // so free cases or boxes on their own leave that cell unchanged.
-                        if (nFPcs > 0)
+                        // Free net pieces are written when any free quantity is above zero or the
+                        // cell already holds a value.
+                        if (nFCase > 0 || nFBox > 0 || nFPcs > 0 || grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value.ToDouble() != 0)
                         {
                             grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round(((nNetPcs * nFCase) + (nPcsPerBox * nFBox) + nFPcs), 2);
                         }
@@ -226,7 +226,7 @@ namespace Transaction
                         if (FName == colPCase.Name.ToUpper())
                         {
                             grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round((grdPurc.CurrentRow.Cells[colPCase.Name].Value.ToDouble() / nPerUnit * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble()), 2);
-                            if (ColNetPcs.Visible)
+                            if (ColNetPcs.Visible && nNetPcs != 0)
                             {
                                 grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round(((nRate / nNetPcs) * grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble()), 2);
                             }
@@ -236,7 +236,7 @@ namespace Transaction
                             // For a rate per box with net pieces shown, the amount is likewise
                             // rate ÷ PcsPerBox × net pieces.
                             grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round((grdPurc.CurrentRow.Cells[ColBox.Name].Value.ToDouble() / nPerUnit * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble()), 2);
-                            if (ColNetPcs.Visible)
+                            if (ColNetPcs.Visible && nPcsPerBox != 0)
                             {
                                 grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round(((nRate / nPcsPerBox) * (grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble())), 2);
                             }
@@ -261,7 +261,7 @@ namespace Transaction
                     {
                         if (Amt > 0)
                         {
-                            double nfact = Math.Round((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                            double nfact = (100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100;
                             Amt = Math.Round(Amt / nfact, 2);
                         }
                     }
@@ -269,7 +269,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double nSgstAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (nSgstAmt > 0)
+                        if (nSgstAmt > 0 && Amt > 0)
                         {
                             ((SaleOrdDet)bindingSourceDet.Current).SGstPer = Math.Round(nSgstAmt * 100 / Amt, 2);
                         }
@@ -295,7 +295,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double nCGstAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (nCGstAmt > 0)
+                        if (nCGstAmt > 0 && Amt > 0)
                         {
                             ((SaleOrdDet)bindingSourceDet.Current).CGstPer = Math.Round(nCGstAmt * 100 / Amt, 2);
                         }
@@ -321,7 +321,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double nIGstAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (nIGstAmt > 0)
+                        if (nIGstAmt > 0 && Amt > 0)
                         {
                             ((SaleOrdDet)bindingSourceDet.Current).IGstPer = Math.Round(nIGstAmt * 100 / Amt, 2);
                         }
@@ -347,7 +347,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double nDiscAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (nDiscAmt != 0)
+                        if (nDiscAmt != 0 && Amt != 0)
                         {
                             ((SaleOrdDet)bindingSourceDet.Current).DiscPer = Math.Round((nDiscAmt * 100) / Amt, 5);
                         }
@@ -373,7 +373,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         double ndtldiscamt1 = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                        if (ndtldiscamt1 != 0)
+                        if (ndtldiscamt1 != 0 && Amt - ((SaleOrdDet)bindingSourceDet.Current).DiscAmt.ToDouble() != 0)
                         {
                             ((SaleOrdDet)bindingSourceDet.Current).Disc1Per = Math.Round((ndtldiscamt1 * 100) / (Amt - ((SaleOrdDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 5);
                         }
@@ -480,8 +480,8 @@ namespace Transaction
                     // removes the row itself.
                     e.Cancel = true;
                     e.Cancel = true;
-                    SaleOrdmstService.DeleteSaleOrdDet((SaleOrdDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    SaleOrdmstService.DeleteSaleOrdDet((SaleOrdDet)e.Row.DataBoundItem);
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     // Totals are recomputed only when rows remain in the grid after the removal.
                     if (grdPurc.Rows.Count > 0)
                     {
