@@ -320,7 +320,8 @@ namespace Transaction
                      + "             where SumDet.SaleOrdId = SaleOrdMst.SaleOrdId group by SumDet.SaleOrdId)"
                      + "             SumDet on SumDet.SaleOrdId = SaleOrdMst.SaleOrdId "
                      + "where isnull(SaleOrdMst.OrdNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() + " And isnull(SaleOrdMst.Entry,'') = " + BaseClass.v2c(Entry, "C")
-                     + " And isnull(SaleOrdMst.Code,'') = " + BaseClass.v2c(Code, "C");
+                     + " And isnull(SaleOrdMst.Code,'') = " + BaseClass.v2c(Code, "C")
+                     + " And isnull(SaleOrdMst.OrdChr,'') = " + BaseClass.v2c(Extension.Tostring(cInvChr).Trim(), "C");
             BaseClass.FillTable(tbl, cStr);
             return tbl;
         }
@@ -345,7 +346,7 @@ namespace Transaction
 
                 int nBookId = Extension.ToInt32(((SaleOrdMst)bindingSource.Current).BookId);
                 string cmbFilter = " Where 1 = 1 And isnull(AccMst.AccType,'') = 'SALES BOOK'";
-                frmPrintOption oPrint = new frmPrintOption(sender, Extension.ToInt32(txtOrdNo.Text), Extension.ToInt32(txtOrdNo.Text), "", "", nCopy, nBookId, cmbFilter, 0, 0, "", "", 0, 0, 0, 0);
+                frmPrintOption oPrint = new frmPrintOption(sender, Extension.ToInt32(txtOrdNo.Text), Extension.ToInt32(txtOrdNo.Text), Extension.Tostring(txtOrdChr.Text).Trim(), "", nCopy, nBookId, cmbFilter, 0, 0, "", "", 0, 0, 0, 0);
                 oPrint.ShowDialog();
                 if (Extension.Tostring(oPrint.Tag).Trim() == "" || Extension.Tostring(oPrint.Tag).Trim() == "Cancel")
                 {
