@@ -144,7 +144,7 @@ namespace Transaction
                             "isnull(AM.Range,'') Range " +
                             "from " + GlobalVars.gCurDatabase + ".dbo.AccMst AM " +
                             " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst CM on AM.CityId = CM.CityId" +
-                            " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AccId" +
+                            " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AgentId" +
                             " left join " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst AcGrpMst on AcGrpMst.AcGrpId = AM.AcGrpId" +
                             " left join " + GlobalVars.gCurDatabase + ".dbo.CategoryMst on CategoryMst.CategoryId = AM.CategoryId" +
                             " left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst on TransportMst.TransportId = AM.TransportId" +
@@ -303,7 +303,7 @@ namespace Transaction
                 // 05/22 is rejected and 05/30 is accepted.
                 int StartYear = GlobalVars.FyStartDate.Year - 2000 - 1;
                 int EndYear = StartYear + 10;
-                if ((mTb.Text.Tostring().Trim().Substring(0, 2).ToInt32()) > 12)
+                if ((mTb.Text.Tostring().Trim().Substring(0, 2).ToInt32()) > 12 || (mTb.Text.Tostring().Trim().Substring(0, 2).ToInt32()) < 1)
                 {
                     MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true;
@@ -413,7 +413,6 @@ namespace Transaction
                     ((SaleOrdDet)bindingSourceDet.Current).SGstPer = 0;
                     ((SaleOrdDet)bindingSourceDet.Current).CGstPer = 0;
                     ((SaleOrdDet)bindingSourceDet.Current).IGstPer = 0;
-                    ((SaleOrdDet)bindingSourceDet.Current).Rate = DRV["SaleRate"].ToDouble();
 
 
                     // Grid cells are written directly as well as through the bound object, and
