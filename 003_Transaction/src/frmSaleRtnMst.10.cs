@@ -72,10 +72,10 @@ namespace Transaction
 
                         // Each column is selected as the constant 0.00 so that it exists in every
                         // row of the result; the real values are filled in after the fill.
-                        cAddQry1 += "0.00 as [" + cFieldName + "]," +
-                            "0.00 as [" + cFieldName1 + "]," +
-                            "0.00 as [" + cFieldName2 + "]," +
-                            "0.00 as [" + cFieldName3 + "],";
+                        if (!cAddQry1.Contains("[" + cFieldName + "]")) cAddQry1 += "0.00 as [" + cFieldName + "],";
+                        if (!cAddQry1.Contains("[" + cFieldName1 + "]")) cAddQry1 += "0.00 as [" + cFieldName1 + "],";
+                        if (!cAddQry1.Contains("[" + cFieldName2 + "]")) cAddQry1 += "0.00 as [" + cFieldName2 + "],";
+                        if (!cAddQry1.Contains("[" + cFieldName3 + "]")) cAddQry1 += "0.00 as [" + cFieldName3 + "],";
 
                         // One tuple per column: its name, the return it belongs to, and the
                         // percent or summed amount to write into that return's rows.
@@ -95,7 +95,9 @@ namespace Transaction
                 // three rates and limited to the serial range and the form's Entry and Code.
                 string cSaleRtnCaptSql = "Select isnull(SaleRtnDet.SaleRtnId,0) SaleRtnId,isnull(SGstPer,0) SGstPer,isnull(sum(SGstAmt),0) SGstAmt, " +
                     "isnull(CGstPer,0) CGstPer,isnull(sum(CGstAmt),0) CGstAmt, isnull(IGstPer,0) IGstPer,isnull(sum(IGstAmt),0) IGstAmt " +
-                    "From " + GlobalVars.gCurDatabase + ".dbo.SaleRtnDet where isnull(SaleRtnMst.SerialNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() + " And " +
+                    "From " + GlobalVars.gCurDatabase + ".dbo.SaleRtnDet " +
+                    "left join " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst on SaleRtnMst.SaleRtnId = SaleRtnDet.SaleRtnId " +
+                    "where isnull(SaleRtnMst.SerialNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() + " And " +
                     "isnull(SaleRtnMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleRtnMst.Code,'') = " + BaseClass.v2c(Code, "C") + " " +
                     "group by isnull(SaleRtnDet.SaleRtnId,0),isnull(SGstPer,0),isnull(CGstPer,0),isnull(IGstPer,0)";
 
@@ -431,7 +433,7 @@ namespace Transaction
                 // repeat across different books.
                 if (BookWise_InvNo == "Y")
                 {
-                    cCondt += " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    cCondt += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
 
                 // A non-null result means a matching row exists; setting Cancel keeps focus in the
