@@ -44,12 +44,12 @@ namespace Transaction
                     int i = grdSubDet.CurrentRow.Index;
                     foreach (string aRec in aRecs)
                     {
-                        bindingSourceSubDet.AddNew();
+                        bindingSourceProdDet.AddNew();
                         grdSubDet.Rows[i].Cells["SrNo"].Value = i + 1;
 
                         grdSubDet.CurrentCell = grdSubDet["ProdNo", i];
                         grdSubDet.Rows[i].Cells["ProdNo"].Value = aRec.Tostring().Trim();
-                        ((Transaction.Models.SaleRtnMst.SaleRtnSubDet)bindingSourceSubDet.Current).ProdNo = aRec.Tostring().Trim();
+                        ((Transaction.Models.SaleRtnMst.SaleRtnSubDet)bindingSourceProdDet.Current).ProdNo = aRec.Tostring().Trim();
                         i++; ;
                     }
                     // The piece count is the number of rows with a positive SrNo. It is written to
@@ -138,7 +138,7 @@ namespace Transaction
                 }
                 if (grdSubDet.Columns[e.ColumnIndex].Name == "ProdNo")
                 {
-                    if (bindingSourceSubDet.Current != null)
+                    if (bindingSourceProdDet.Current != null)
                     {
                         // The row id is taken so the duplicate check below can leave the row
                         // itself out.
@@ -486,6 +486,7 @@ namespace Transaction
                     nSearchId = TblSaleRtnMst.Rows[i]["SaleRtnId"].ToInt32();
                 }
             }
+            var oPrevSaleRtnmst = SaleRtnmst;
             if (nSearchId > 0)
             {
 
@@ -505,6 +506,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && SaleRtnmst != null && SaleRtnmst.BranchId.ToInt32() > 0 && SaleRtnmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                SaleRtnmst = oPrevSaleRtnmst;
                 return;
             }
             // All positions are reset before the data sources change, so no handler works on a
