@@ -95,7 +95,7 @@ namespace Transaction
                             // 2000 = 18 percent, and the typed amount is kept.
                             if (AdLsGrdRow.Cells["ColAmount"].Value.ToDouble() > 0) // update percentage only in case of focus is on amount column and amount value is greater than zero
                             {
-                                AdLsGrdRow.Cells["ColPerc"].Value = Math.Round(AdLsGrdRow.Cells["ColAmount"].Value.ToDouble() * 100 / Value, 5, MidpointRounding.AwayFromZero);
+                                AdLsGrdRow.Cells["ColPerc"].Value = Value == 0 ? 0 : Math.Round(AdLsGrdRow.Cells["ColAmount"].Value.ToDouble() * 100 / Value, 5, MidpointRounding.AwayFromZero);
                                 // A percentage of exactly 100 means the typed amount equals the
                                 // formula result, so no percentage is stored for that row.
                                 if (AdLsGrdRow.Cells["ColPerc"].Value.ToDouble() == 100)
