@@ -251,7 +251,7 @@ namespace Transaction
                 String strFilter = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                 // With book-wise invoice numbering, the selected book is added to the filter, so
                 // each book has its own series.
-                if (BookWise_InvNo == "Y") strFilter = strFilter + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString() + "";
+                if (BookWise_InvNo == "Y") strFilter = strFilter + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString() + "";
 
                 Int32 MaxNumber = BaseClass.GetMaxNumber("SaleRtnMst", "SerialNo", strFilter);
 
