@@ -59,7 +59,7 @@ namespace Transaction {
                 if (Extension.Tostring(oSelectionList.Result[0]["InvChr"]).Trim() != "") {
                     ((Models.SaleRtnMst.SaleRtnMst)bindingSource.Current).DocNo = ((Models.SaleRtnMst.SaleRtnMst)bindingSource.Current).DocNo + "-" + Extension.Tostring(oSelectionList.Result[0]["InvChr"]).Trim();
                 }
-                txtDocNo.Text = Extension.Tostring(oSelectionList.Result[0]["InvNo"]).Trim() + "-" + Extension.Tostring(oSelectionList.Result[0]["InvChr"]).Trim();
+                txtDocNo.Text = ((Models.SaleRtnMst.SaleRtnMst)bindingSource.Current).DocNo;
                 ((Models.SaleRtnMst.SaleRtnMst)bindingSource.Current).DocDt = Extension.ToDateTime(oSelectionList.Result[0]["InvDate"]);
                 txtDocDt.Text = Extension.ToDateTime(oSelectionList.Result[0]["InvDate"]).ToShortDateString();
 
@@ -115,9 +115,8 @@ namespace Transaction {
                     bool Flag = grdPurc.Enabled;
                     grdPurc.Enabled = false;
                     foreach (DataRowView dr in oSelectionListDet.Result) {
-                        // New rows are added only when nAddEditMode is 1; in any other mode the
-                        // old rows are still deleted above and nothing replaces them.
-                        if (nAddEditMode == 1) {
+                        // New rows are added in add and edit modes, not in view mode.
+                        if (nAddEditMode != 0) {
                             bindingSourceDet.AddNew();                            
 
                             // Ids are copied only when positive, so a zero from isnull leaves the
@@ -155,11 +154,13 @@ namespace Transaction {
                     grdPurc.Focus();
                     grdPurc.AllowUserToAddRows = true;
                 }
+                oSelectionListDet.Dispose();
                 // Runs whenever bills were picked, even if the item dialog was closed without a
                 // choice.
                 UpdateValues();
             }
 
+            oSelectionList.Dispose();
             grdPurc.AllowUserToAddRows = true;
             return IsCell;
         }
