@@ -4,7 +4,7 @@
  * GetPrintTable first gets GST column fragments from BaseClass and turns each visible add/less
  * grid row into four extra columns. It then builds a single SQL text, fills the table through
  * BaseClass.FillTable and reworks the rows in memory. SqlText quotes the company values that are
- * embedded in that text. The add/less grid, Entry, Code and bindingSource.Current must be set
+ * embedded in that text. The add/less grid, Entry and Code must be set
  * before printing, because the query reads all of them.
  */
 #region Namespace
@@ -72,9 +72,8 @@ namespace Transaction
             }
             DataTable oDT = new DataTable();
             // Company details from GlobalVars are embedded as literals, and logo, stamp and CIN
-            // come from subqueries on CompMst by gnCompId. eInvoiceImg is read for the SaleRtnId
-            // of bindingSource.Current, which must be a SaleRtnMst or the cast throws, so every
-            // row gets that one invoice's image. NewGstNo is filled only when the invoice date is
+            // come from subqueries on CompMst by gnCompId. eInvoiceImg is read for each row's own
+            // SaleRtnId, so every row gets its own invoice's image. NewGstNo is filled only when the invoice date is
             // on or after the customer's NewGstDate; a null NewGstDate makes the test unknown and
             // gives ''. The SumDet derived table totals quantities, Amt and GstGAmt per SaleRtnId
             // and is joined back so each line carries its invoice's totals. Dates use style 105.
@@ -83,7 +82,7 @@ namespace Transaction
                 "'" + SqlText(GlobalVars.gcCompEmail) + "' as CompeMail,'" + SqlText(GlobalVars.gcCompPhoneNo) + "' as CompPhone,'" + SqlText(GlobalVars.gcCompCstNo) + "' as CompCstNo, convert(varchar(10),'" + GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString() + "',105) as CompCstDt," +
                 "'" + SqlText(GlobalVars.gcCompGstNo) + "' as CompGstNo, convert(varchar(10),'" + GlobalVars.gcCompGstDate.ToDateTime().ToShortDateString() + "',105) as CompGstDt,'" + SqlText(GlobalVars.gcCompNewGstNo) + "' as NewCompGstNo, '" + SqlText(GlobalVars.gcCompPinCode) + "' as CompPinCode," + GlobalVars.FinYear + "as FinYear, '" + GlobalVars.FyStartDate.Date.ToString("yyyy") + "-" + GlobalVars.FyEndDate.Date.ToString("yyyy") + "' as InvYear," +
                 "'" + GlobalVars.FyStartDate.Date.ToString("yy") + "' as FinStart, '" + GlobalVars.FyEndDate.Date.ToString("yy") + "' as EinStart, '" + GlobalVars.FyStartDate.Date.ToString("yy") + "' as FStart, '" + GlobalVars.FyEndDate.Date.ToString("yy") + "' as EStart,  convert(varchar(10),'" + GlobalVars.gcCompNewGstDate.ToDateTime().ToShortDateString() + "',105) as NewCompGstDt," +
-                "'" + SqlText(GlobalVars.gcCompPAN) + "' as CompPAN,isnull(UserMst.UserName,'') UserName, ( select CompLogo from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompLogo, ( select CompStamp from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompStamp, ( select isnull(CIN,'') From  " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompCIN, ( select eInvoiceImg from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where SaleRtnMst.SaleRtnId = " + ((SaleRtnMst)bindingSource.Current).SaleRtnId.ToInt32() + ") as eInvoiceImg," +
+                "'" + SqlText(GlobalVars.gcCompPAN) + "' as CompPAN,isnull(UserMst.UserName,'') UserName, ( select CompLogo from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompLogo, ( select CompStamp from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompStamp, ( select isnull(CIN,'') From  " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompCIN, ( select ImgMst.eInvoiceImg from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst ImgMst where ImgMst.SaleRtnId = SaleRtnMst.SaleRtnId) as eInvoiceImg," +
                 "isnull(SaleRtnMst.eInvoiceAckNo,'') eInvoiceAckNo,convert(varchar(10),SaleRtnMst.eInvoiceAckDt,105) eInvoiceAckDt,isnull(SaleRtnMst.eInvoiceIrn,'') eInvoiceIrn, " +
                 "isnull(SaleRtnMst.SerialNo,0) SerialNo,convert(varchar(10),SaleRtnMst.SerialDt,105) SerialDt," +
                 "isnull(SaleRtnMst.DocNo,'') DocNo,convert(varchar(10),SaleRtnMst.DocDt,105) DocDt," +
