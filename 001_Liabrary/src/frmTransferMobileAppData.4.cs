@@ -114,7 +114,7 @@ namespace Liabrary
                                                     // the two were already found equal after trimming
                                                     // and ignoring case.
                                                     string DSQry = "Delete From itemmst Where entryemail = " + ToMySqlLiteral(Entryemail) + " and compid = " + EmailCompId.ToString();
-                                                    ExecutePHPSwift(DSQry);
+                                                    if (!ExecutePHPSwift(DSQry)) return;
 
                                                     // MySQL never sets AUTO_INCREMENT below the table's
                                                     // current highest id, so while other companies' rows
@@ -131,6 +131,7 @@ namespace Liabrary
                                         catch (Exception ex1)
                                         {
                                             MessageBox.Show(ex1.Message);
+                                            return;
                                         }
 
 
@@ -328,7 +329,7 @@ namespace Liabrary
                                                 if (DtData.Rows.Count > 0)
                                                 {
                                                     string DSQry = "Delete From itemmst Where entryemail = " + ToMySqlLiteral(Entryemail) + " and compid = " + EmailCompId.ToString();
-                                                    ExecutePHPSwift(DSQry);
+                                                    if (!ExecutePHPSwift(DSQry)) return;
 
                                                     string IRsql = "ALTER TABLE itemmst AUTO_INCREMENT = 1";
 
@@ -340,6 +341,7 @@ namespace Liabrary
                                         catch (Exception ex1)
                                         {
                                             MessageBox.Show(ex1.Message);
+                                            return;
                                         }
 
 
