@@ -177,9 +177,8 @@ namespace Liabrary
                                     // the email and the year database name agree.
                                     if (exrcontactEmailIds == EntryEmailId.ToString().Trim().ToUpper() && GCurDb == compyeardbname.ToString().Trim().ToUpper())
                                     {
-                                        // A failure in the check or delete is only shown to the
-                                        // user. The insert below still runs, so any rows that were
-                                        // not deleted remain alongside the new ones.
+                                        // A failure in the check or delete is shown to the user
+                                        // and ends the upload before the insert below.
                                         try
                                         {
                                             using (DataTable dtPSwift = new DataTable())
@@ -193,13 +192,14 @@ namespace Liabrary
                                                     // email and company id, so each run replaces the
                                                     // earlier upload rather than adding to it.
                                                     String DSql = "Delete From coldmst Where entryemail = '" + EntryEmailId.Replace("'", "''") + "' and  compid = " + CompId.ToString();
-                                                    ExecutePHPSwift(DSql);
+                                                    if (!ExecutePHPSwift(DSql)) return;
                                                 }
                                             }
                                         }
                                         catch (Exception Ex)
                                         {
                                             MessageBox.Show(Ex.Message);
+                                            return;
                                         }
 
                                         // All rows go into one multi-row INSERT statement. The
