@@ -105,11 +105,11 @@ namespace Liabrary
                 }
                 // Company details are embedded as literal columns, so every row carries them for
                 // the print layout.
-                strCmd = "Select BankMst.BankId, '" + GlobalVars.gcCompName + "' as CompanyName," +
-                "'" + GlobalVars.gcCompAdd1 + "' as CompAdd1,'" + GlobalVars.gcCompAdd2 + "' as CompAdd2,'" + GlobalVars.gcCompAdd3 + "' as CompAdd3," +
-                "'" + GlobalVars.gcCompCity + "' as CompCity,'" + GlobalVars.gcCompState + "' as CompState,'" + GlobalVars.gcCompRemarks + "' as CompRemarks," +
-                "'" + GlobalVars.gcCompCaption + "' as CompCaption,'" + GlobalVars.gcCompCountry + "' as CompCountry," +
-                "'" + GlobalVars.gcCompBankName + "' as CompBankName,'" + GlobalVars.gcCompBankBranch + "' as CompBankBranch," +
+                strCmd = "Select BankMst.BankId, '" + GlobalVars.gcCompName.Tostring().Replace("'", "''") + "' as CompanyName," +
+                "'" + GlobalVars.gcCompAdd1.Tostring().Replace("'", "''") + "' as CompAdd1,'" + GlobalVars.gcCompAdd2.Tostring().Replace("'", "''") + "' as CompAdd2,'" + GlobalVars.gcCompAdd3.Tostring().Replace("'", "''") + "' as CompAdd3," +
+                "'" + GlobalVars.gcCompCity.Tostring().Replace("'", "''") + "' as CompCity,'" + GlobalVars.gcCompState.Tostring().Replace("'", "''") + "' as CompState,'" + GlobalVars.gcCompRemarks.Tostring().Replace("'", "''") + "' as CompRemarks," +
+                "'" + GlobalVars.gcCompCaption.Tostring().Replace("'", "''") + "' as CompCaption,'" + GlobalVars.gcCompCountry.Tostring().Replace("'", "''") + "' as CompCountry," +
+                "'" + GlobalVars.gcCompBankName.Tostring().Replace("'", "''") + "' as CompBankName,'" + GlobalVars.gcCompBankBranch.Tostring().Replace("'", "''") + "' as CompBankBranch," +
                 "'" + GlobalVars.gcCompBankAcNo + "' as CompBankAcNo,'" + GlobalVars.gcCompBankIFSC + "' as CompBankIFSC," +
                 "'" + GlobalVars.gcCompPhoneNo + "' as CompPhone,'" + GlobalVars.gcCompCstNo + "' as CompCstNo, convert(varchar(10),'" + GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString() + "',3) as CompCstDt," +
                 "'" + GlobalVars.gcCompPAN + "' as CompPAN," +
@@ -167,11 +167,11 @@ namespace Liabrary
                 {
                     invCond = " where isnull(BankMst.Voucher,0) In (" + billNoStr + ")";
                 }
-                strCmd = "Select BankMst.BankId, '" + GlobalVars.gcCompName + "' as CompanyName," +
-                "'" + GlobalVars.gcCompAdd1 + "' as CompAdd1,'" + GlobalVars.gcCompAdd2 + "' as CompAdd2,'" + GlobalVars.gcCompAdd3 + "' as CompAdd3," +
-                "'" + GlobalVars.gcCompCity + "' as CompCity,'" + GlobalVars.gcCompState + "' as CompState,'" + GlobalVars.gcCompRemarks + "' as CompRemarks," +
-                "'" + GlobalVars.gcCompCaption + "' as CompCaption,'" + GlobalVars.gcCompCountry + "' as CompCountry," +
-                "'" + GlobalVars.gcCompBankName + "' as CompBankName,'" + GlobalVars.gcCompBankBranch + "' as CompBankBranch," +
+                strCmd = "Select BankMst.BankId, '" + GlobalVars.gcCompName.Tostring().Replace("'", "''") + "' as CompanyName," +
+                "'" + GlobalVars.gcCompAdd1.Tostring().Replace("'", "''") + "' as CompAdd1,'" + GlobalVars.gcCompAdd2.Tostring().Replace("'", "''") + "' as CompAdd2,'" + GlobalVars.gcCompAdd3.Tostring().Replace("'", "''") + "' as CompAdd3," +
+                "'" + GlobalVars.gcCompCity.Tostring().Replace("'", "''") + "' as CompCity,'" + GlobalVars.gcCompState.Tostring().Replace("'", "''") + "' as CompState,'" + GlobalVars.gcCompRemarks.Tostring().Replace("'", "''") + "' as CompRemarks," +
+                "'" + GlobalVars.gcCompCaption.Tostring().Replace("'", "''") + "' as CompCaption,'" + GlobalVars.gcCompCountry.Tostring().Replace("'", "''") + "' as CompCountry," +
+                "'" + GlobalVars.gcCompBankName.Tostring().Replace("'", "''") + "' as CompBankName,'" + GlobalVars.gcCompBankBranch.Tostring().Replace("'", "''") + "' as CompBankBranch," +
                 "'" + GlobalVars.gcCompBankAcNo + "' as CompBankAcNo,'" + GlobalVars.gcCompBankIFSC + "' as CompBankIFSC," +
                 "'" + GlobalVars.gcCompPhoneNo + "' as CompPhone,'" + GlobalVars.gcCompCstNo + "' as CompCstNo, convert(varchar(10),'" + GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString() + "',3) as CompCstDt," +
                 "'" + GlobalVars.gcCompPAN + "' as CompPAN," +
@@ -343,6 +343,7 @@ namespace Liabrary
                 if (pForm.Tag.Tostring().Trim() == "" ||
                     pForm.Tag.Tostring().Trim() == "Cancel")
                 {
+                    pForm.Dispose();
                     return;
                 }
                 bool flPreview = false;
@@ -360,6 +361,7 @@ namespace Liabrary
                     // Mail sends the table even when it is empty, and it never sets IsPrint.
                     frmeMailStatus frm = new frmeMailStatus(dataTablePrint, cFileName, "BankId");
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
                 else
                 {
@@ -417,6 +419,7 @@ namespace Liabrary
                         }
                     }
                 }
+                pForm.Dispose();
             }
         }
         private void frmBankEntry_Print_Click(System.Object sender, CancelEventArgs e)
