@@ -667,5 +667,126 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Bank receipt (BVR) against a sale bill, with a discount on its line (the add/less
+        /// setting names the discount account): the discount's journal row names the bill in
+        /// BillNoChr, as the voucher's own row does.
+        /// </summary>
+        [Fact]
+        public void BankReceiptDiscountRowNamesTheBill()
+        {
+            OpenTestCompany();
+            int nBank = NewAccount("LIAB BANK DISC", "BANK");
+            int nParty = NewAccount("LIAB DISC CUSTOMER", "CUSTOMER");
+            int nDisc = NewAccount("LIAB DISCOUNT", "EXPENSE");
+            BaseClass.AddToAdjBillMst(9201, "SALE", "SALE", "RCPT", 21, "", new DateTime(2025, 6, 10), nParty, 0, 1000, "", "", "", "S-21", "frmSaleMst");
+            string cSetting = "Update " + ComDb + ".dbo.UserFormXml set XmlData = '<AddLess><Row Caption=\"DISCOUNT\" Sign=\"-\"{0}/></AddLess>' where FormName = 'frmBankEntry' and UserId = 0";
+            BaseClass.ExecuteSQL(string.Format(cSetting, " AccId=\"" + nDisc + "\""));
+            Timer answering = ScreenTestHelpers.StartAnswering(Messages, Answer, () => 1);
+            try
+            {
+                using (Form mdi = OpenMdi())
+                {
+                    var frm = OpenFromMenu<frmBankEntry>(mdi, "mnuBankReceive");
+                    Click(frm, "btnAdd");
+                    Pick(frm, "cboBookId", nBank);
+                    Pick(frm, "cboAccId", nParty);
+                    Type(frm, "txtDate", "30/03/2026");
+                    Type(frm, "txtChqNo", "778800");
+                    Type(frm, "txtChqDate", "30/03/2026");
+                    Type(frm, "txtAmount", "950");
+                    Type(frm, "txtAdjBill", "Y");
+                    var grd = Ctl<DataGridView>(frm, "grdBankDet");
+                    int nRow = grd.NewRowIndex;
+                    grd.CurrentCell = grd["ColBillNo", nRow];
+                    Press(grd, Keys.F4);
+                    GridType(grd, nRow, "ColAdjAmt", 950);
+                    GridType(grd, nRow, "ColFld1Amount", 50);
+                    Click(frm, "btnSave");
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                BaseClass.ExecuteSQL(string.Format(cSetting, ""));
+            }
+            DataTable journal = Rows("Select JournalMst.CrAcId,JournalMst.Amount,JournalMst.BillNoChr from " + GlobalVars.gCurDatabase + ".dbo.JournalMst " +
+                "join " + GlobalVars.gCurDatabase + ".dbo.BankMst on BankMst.BankId = JournalMst.RecordId where JournalMst.Code = 'BVR' and BankMst.AccId = " + nParty + " and JournalMst.DrAcId = " + nDisc);
+            Assert.Equal(1, journal.Rows.Count);
+            Assert.Equal(nParty, Extension.ToInt32(journal.Rows[0]["CrAcId"]));
+            Assert.Equal(50d, Extension.ToDouble(journal.Rows[0]["Amount"]));
+            Assert.Equal("S-21", Extension.Tostring(journal.Rows[0]["BillNoChr"]).Trim());
+        }
+
+        /// <summary>
+        /// Data Transfer on Mobile: a customer with an agent of its own, billed through two others,
+        /// has one ledger row (annexure) with all its sales and its own agent; an account hidden
+        /// from lists (ShowAc N) is not sent, and an inward challan's summary row carries the
+        /// challan's date, not its serial date.
+        /// </summary>
+        [Fact]
+        public void TransferSendsOneLedgerRowPerAccountAndTheChallanDate()
+        {
+            Process.Start("bash", Path.Combine(RepoRoot(), "stubs", "mobileapp", "start.sh")).WaitForExit();
+            OpenTestCompany();
+            string D = GlobalVars.gCurDatabase + ".dbo.";
+            Func<string, int> Id = cSql => Extension.ToInt32(BaseClass.ExecScalar(cSql));
+            int nAgent = NewAccount("LIAB OWN AGENT", "AGENT");
+            int nAgent1 = NewAccount("LIAB SALE AGENT 1", "AGENT");
+            int nAgent2 = NewAccount("LIAB SALE AGENT 2", "AGENT");
+            int nCust = NewAccount("LIAB AGENT CUSTOMER", "CUSTOMER");
+            int nHidden = NewAccount("LIAB HIDDEN PARTY", "CUSTOMER");
+            int nBook = NewAccount("LIAB SALE BOOK", "SALE");
+            BaseClass.ExecuteSQL("Update " + D + "AccMst set AgentId = " + nAgent + " where AccId = " + nCust);
+            BaseClass.ExecuteSQL("Update " + D + "AccMst set ShowAc = 'N' where AccId = " + nHidden);
+            foreach (int nSaleAgent in new[] { nAgent1, nAgent2 })
+            {
+                BaseClass.ExecuteSQL("Insert into " + D + "SaleMst (InvNo,InvChr,InvDt,AccId,BookId,AgentId,NetAmt,FinalAmt,Code,Entry) " +
+                    "Values (" + (700 + nSaleAgent) + ",'L','20250610'," + nCust + "," + nBook + "," + nSaleAgent + ",300,300,'SALE','SALE')");
+                BaseClass.ExecuteSQL("Insert into " + D + "JournalMst (RecordId,Entry,Code,VouNo,Date,DrAcId,CrAcId,Amount) Values " +
+                    "(" + Id("Select max(SaleId) from " + D + "SaleMst") + ",'SALE','SALE'," + (700 + nSaleAgent) + ",'20250610'," + nCust + "," + nBook + ",300)");
+            }
+            BaseClass.ExecuteSQL("Insert into " + D + "JournalMst (RecordId,Entry,Code,VouNo,Date,DrAcId,CrAcId,Amount) Values (0,'JV','JV',1,'20250610'," + nHidden + "," + nBook + ",100)");
+            BaseClass.ExecuteSQL("Insert into " + D + "PurcChlnMst (SerialNo,SerialChr,SerialDt,ChlNo,ChlDt,AccId,BookId,Code,Entry,NetAmt) Values (905,'L','20250601',77,'20250528'," + nCust + "," + nBook + ",'PCHL','PCHL',0)");
+            BaseClass.ExecuteSQL("Insert into " + D + "PurcChlnDet (PurcChlnId,Pcs,Qty,Weight,Rate) Values (" + Id("Select max(PurcChlnId) from " + D + "PurcChlnMst") + ",10,10,50,0)");
+
+            const string Email = "liabtest@mobile";
+            using (var cn = new MySqlConnection(MySqlConn))
+            {
+                cn.Open();
+                new MySqlCommand("Delete from compmst where entryemail = '" + Email + "'; Delete from annexuremst where entryemail = '" + Email + "'; Delete from coldstksummst where entryemail = '" + Email + "'; " +
+                    "Insert into compmst (entryemail,compname,compyeardbname,compmaindb) Values ('" + Email + "','LIAB TEST CO','" + GlobalVars.gCurDatabase + "','" + ComDb + "')", cn).ExecuteNonQuery();
+            }
+
+            Timer answering = StartAnswering();
+            using (Form mdi = OpenMdi())
+            {
+                var frm = OpenFromMenu<frmTransferMobileAppData>(mdi, "mnuDataTransferOnMobile");
+                Ctl<MaskedTextBox>(frm, "txtFDate").Text = "01/04/2025";
+                Ctl<MaskedTextBox>(frm, "txtTDate").Text = "31/03/2026";
+                Ctl<MaskedTextBox>(frm, "txtAsOnDate").Text = "30/06/2025";
+                Ctl<Button>(frm, "btnTransfer").PerformClick();
+                Pump();
+                Ctl<Button>(frm, "btnClose").PerformClick();
+                Pump();
+            }
+            answering.Stop();
+
+            using (var cn = new MySqlConnection(MySqlConn))
+            {
+                cn.Open();
+                var ledger = new DataTable();
+                new MySqlDataAdapter("Select * from annexuremst where entryemail = '" + Email + "'", cn).Fill(ledger);
+                DataRow cust = ledger.AsEnumerable().Single(r => r["AccName"].ToString() == "LIAB AGENT CUSTOMER");
+                Assert.Equal(600m, Convert.ToDecimal(cust["DrAmt"]));
+                Assert.Equal("LIAB OWN AGENT", cust["AgentName"].ToString());
+                Assert.DoesNotContain(ledger.AsEnumerable(), r => r["AccName"].ToString() == "LIAB HIDDEN PARTY");
+                var summ = new DataTable();
+                new MySqlDataAdapter("Select ChlDt from coldstksummst where entryemail = '" + Email + "' and SrNoChr = '905L'", cn).Fill(summ);
+                Assert.Equal(new DateTime(2025, 5, 28), Convert.ToDateTime(summ.Rows.Cast<DataRow>().Single()["ChlDt"]));
+            }
+        }
+
     }
 }
