@@ -318,6 +318,7 @@ namespace Transaction
                     nSearchId = TblIssueMst.Rows[iLastRow]["IssueId"].ToInt32();
                 }
             }
+            IssueMst oPrevIssuemst = Issuemst;
             if (nSearchId > 0)
             {
                 Issuemst = await IssuemstService.Details(nSearchId);                
@@ -331,10 +332,11 @@ namespace Transaction
 
             // The check applies only when both the user's branch and the record's branch are set.
             // If they differ, the method returns before rebinding, so the form keeps its earlier
-            // binding.
+            // binding and its record.
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Issuemst != null && Issuemst.BranchId.ToInt32() > 0 && Issuemst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                Issuemst = oPrevIssuemst;
                 return;
             }
 
@@ -409,7 +411,7 @@ namespace Transaction
                 var aFilters = " where isnull(Entry,'') = " + Entry.v2c("C") + " And isnull(Code,'') = " + Code.v2c("C");
                 if (BookWise_InvNo == "Y")
                 {
-                    aFilters += " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    aFilters += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }                
                 int nLastInvNo = BaseClass.GetMaxNumber("IssueMst", "SerialNo", aFilters);
                 bindingSource.Current.GetType().GetProperty("SerialNo").SetValue(bindingSource.Current, nLastInvNo);                
