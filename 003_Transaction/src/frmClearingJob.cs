@@ -208,6 +208,7 @@ namespace Transaction
                     nSearchId = TblSaleChlnMst.Rows[nCount]["SaleChlnId"].ToInt32();
                 }
             }
+            Models.SaleChlnMst.SaleChlnMst oPrevSaleChlnmst = SaleChlnmst;
             if (nSearchId > 0)
             {
                 SaleChlnmst = await SaleChlnmstService.Details(nSearchId);
@@ -219,12 +220,13 @@ namespace Transaction
             }
             // A job whose branch differs from the logged-in branch is refused, and both branch ids
             // must be above 0 for the test to apply. The early return skips rebinding, so the
-            // screen keeps its earlier record while SaleChlnmst holds the fetched one.
+            // screen and SaleChlnmst keep their earlier record.
             if (GlobalVars.gnBranchId.ToInt32() > 0 && SaleChlnmst != null &&
                 SaleChlnmst.BranchId.ToInt32() > 0 &&
                 SaleChlnmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                SaleChlnmst = oPrevSaleChlnmst;
                 return;
             }
             // Position is cleared before the new object is set. A BindingSource given a single
@@ -350,7 +352,7 @@ namespace Transaction
             string cSMSMsg = BaseClass.GetSMSMsg(nAddEditMode, this, SmsMsgAddNew, SmsMsgModify);
             DataRowView rowAcc = (DataRowView)cboAccId.SelectedItem;
 
-            if (rowAcc != null && cSMSMsg.Trim() != "" && rowAcc["IsDnd"].Tostring().Trim() != "Y")
+            if (rowAcc != null && cSMSMsg.Trim() != "" && rowAcc["IsDnd"].Tostring().Trim().ToUpper() != "Y")
             {
                 string cMobNo = rowAcc["MobNo"].Tostring().Trim();
                 // Sending also needs lSMSAlert on and a Yes from the user. The template and action
