@@ -291,6 +291,7 @@ static class TSql
 
         Functions(t);
         Top(t);
+        OrderBy(t);
         for (int i = 0; i < t.Count; i++)
         {
             if (t[i].Kind != 'V') continue;
@@ -435,6 +436,30 @@ static class TSql
                 else if (d == 0 && t[j].Is(";")) break;
             }
             t.Insert(j, R("LIMIT " + n));
+        }
+    }
+
+    /// <summary>ORDER BY keys sort NULL as SQL Server does: first when ascending, last when descending.</summary>
+    static void OrderBy(List<Tok> t)
+    {
+        for (int i = t.Count - 2; i >= 0; i--)
+        {
+            if (!t[i].Is("ORDER") || !t[i + 1].Is("BY")) continue;
+            int d = 0, j = i + 2;
+            for (; j < t.Count; j++)
+            {
+                if (t[j].Is("(")) d++;
+                else if (t[j].Is(")") && --d < 0) break;
+                else if (d == 0 && (t[j].Is(";") || t[j].Kind == 'R' && t[j].Text.StartsWith("LIMIT") || t[j].Is("OFFSET") || t[j].Is("FOR")
+                    || t[j].Is("UNION") || t[j].Is("EXCEPT") || t[j].Is("INTERSECT") || t[j].Is("OPTION"))) break;
+            }
+            var keys = Split(t, i + 2, j);
+            for (int k = keys.Count - 1; k >= 0; k--)
+            {
+                int e = keys[k].e;
+                if (t.GetRange(keys[k].s, e - keys[k].s).Exists(x => x.Is("NULLS"))) continue;
+                t.Insert(e, R(t[e - 1].Is("DESC") ? "NULLS LAST" : "NULLS FIRST"));
+            }
         }
     }
 
