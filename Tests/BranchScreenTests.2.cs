@@ -363,5 +363,44 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        /// <summary>
+        /// Production: a line's quantity changed in Edit and then cancelled is not what the screen
+        /// shows afterwards, nor what the next Edit and Save store.
+        /// </summary>
+        [Fact]
+        public void ProductionEditCancelledIsNotSavedByTheNextEdit()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.ProdDet");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.ProdMst");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmProdMst", "PROD", "mnuProdMst");
+                Click(frm, "btnAdd");
+                Type(frm, "txtSerialDt", "10/06/2025");
+                Pick(frm, "cboItemGrpId", nGrp);
+                Pick(frm, "cboItemId", nProduct);
+                Type(frm, "txtNetQty", "250");
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurcChln");
+                TypeCell(grd, "colItemId", 0, nItem);
+                TypeCell(grd, "ColQty", 0, 10d);
+                TypeCell(grd, "ColScreenId", 0, nScreen);
+                Click(frm, "btnSave");
+
+                Click(frm, "btnEdit");
+                TypeCell(grd, "ColQty", 0, 30d);
+                Click(frm, "btnCancel");
+                Assert.Equal(10d, Extension.ToDouble(grd.Rows[0].Cells["ColQty"].Value));
+                Click(frm, "btnEdit");
+                Type(frm, "txtNetQty", "260");
+                Click(frm, "btnSave");
+                Assert.Equal("260:10", string.Join(":", Rows("Select NetQty,Qty from " + Db + ".dbo.ProdMst join " + Db + ".dbo.ProdDet on ProdDet.ProdId = ProdMst.ProdId").Rows[0].ItemArray.Select(o => Extension.ToDouble(o))));
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }
