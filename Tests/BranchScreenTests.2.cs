@@ -402,5 +402,33 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        /// <summary>
+        /// Branch issue: on Add, the serial number of an issue already saved is refused with the
+        /// number message, whatever the Challan No. box holds.
+        /// </summary>
+        [Fact]
+        public void BranchIssueSerialNoTakenIsRefused()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.IssueDet");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.IssueMst");
+            var mst = new Transaction.Models.IssueMst.IssueMst { Entry = "ISSU", Code = "ISSU", SerialNo = 1, ChlDt = new DateTime(2025, 6, 10), BookId = nBook, AccId = nParty, ToBranchId = nBranch, BranchId = GlobalVars.gnBranchId };
+            mst.IssueDet.Add(IssueLine(1, nItem, 10, 100, 0, 5));
+            new Transaction.Models.Services.IssueMstService().Create(mst);
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmBranchIssue", "ISSU", "mnuBranchIssue");
+                Click(frm, "btnAdd");
+                Messages.Clear();
+                Type(frm, "txtSerialNo", "1");
+                Assert.Contains(Messages, m => m.Contains("This number alreay Exists"));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }
