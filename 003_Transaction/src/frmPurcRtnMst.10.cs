@@ -225,7 +225,7 @@ namespace Transaction
                 // is narrowed to the selected book.
                 if (BookWise_InvNo == "Y")
                 {
-                    Cond = Cond + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    Cond = Cond + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
                 // Any non-null result is a clash. Cancelling keeps focus in the serial box until
                 // the number changes.
