@@ -134,7 +134,7 @@ namespace Transaction
                 var SWhere = " Where isnull(Entry,'') = " + Entry.v2c() + " And isnull(Code,'') = " + Code.v2c();
                 if (BookWise_InvNo == "Y")
                 {
-                    SWhere = SWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    SWhere = SWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
                 var serialNo = BaseClass.GetMaxNumber("PurcRtnMst", "SerialNo", SWhere);
                 ((PurcRtnMst)bindingSource.Current).SerialNo = serialNo;
