@@ -164,5 +164,80 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        /// <summary>
+        /// Purchase return From: Bill, adjusted and saved, found again and changed: Edit, From:
+        /// Bill chosen again and the bill's items picked again: the lines are still there, and the
+        /// return saves with them (not refused, no line lost).
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnEditedFromBillKeepsItsLines()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = ReturnFromBill(mdi, new[] { nItem1, 10, 10 }, new[] { nItem2, 2, 25 });
+                int nPurcId = nPickId;
+                Ctl<Button>(frm, "btnAdjust").PerformClick();
+                GridType(Ctl<DataGridView>(frm, "grdAdjBill"), 0, "ColAdjAmt", Ctl<TextBox>(frm, "txtFinalAmt").Text);
+                Click(frm, "btnSave");
+                int nRtnId = Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcRtnId) from " + cDb + "PurcRtnMst where AccId = " + nSupplier));
+
+                cPickKey = "PurcRtnId";
+                nPickId = nRtnId;
+                Click(frm, "btnView");
+                Pump(500);
+                Click(frm, "btnEdit");
+                cPickKey = "PurcId";
+                nPickId = nPurcId;
+                Type(frm, "cboFromOrdChl", "Bill");
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                Assert.Equal(new[] { "10 x 10", "2 x 25" }, grd.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Extension.ToDouble(r.Cells["ColPcs"].Value) + " x " + Extension.ToDouble(r.Cells["ColRate"].Value)).OrderBy(c => c));
+                Click(frm, "btnSave");
+                Assert.DoesNotContain(Messages, m => m.Contains("Difference amount must be zero"));
+                Assert.Equal(new[] { nItem1 + ":10:10", nItem2 + ":2:25" }, Rows("Select ItemId,Pcs,Rate from " + cDb + "PurcRtnDet where PurcRtnId = " + nRtnId + " order by ItemId").AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"]) + ":" + Extension.ToDouble(r["Pcs"]) + ":" + Extension.ToDouble(r["Rate"])));
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Purchase return of an item taxed at GST 40% (20 + 20): saved with the line's amount as
+        /// its 40% slab base (gAmt40), as the other slabs keep theirs.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnKeepsTheGst40Base()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcRtnMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            if (Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cDb + "GstMst where GstName = 'GST 40'")) == 0)
+                BaseClass.ExecuteSQL("Insert into " + cDb + "GstMst (GstName,SGSTPer,CGSTPer,IGSTPer,FDate,TDate) Values ('GST 40',20,20,40,'20170701','20991231')");
+            int nItem = NewItem(cDb, "PURC CAR", "P40", 1000, Extension.ToInt32(BaseClass.ExecScalar("Select max(GstId) from " + cDb + "GstMst where GstName = 'GST 40'")));
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nRtnBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
+                Ctl<TextBox>(frm, "txtSerialNo").Focus();
+                Pump(100);
+                Line(Ctl<DataGridView>(frm, "grdPurc"), 0, nItem, 2, 1000);
+                Click(frm, "btnSave");
+
+                DataTable rtn = Rows("Select TAmt,TSGstAmt,gAmt40 from " + cDb + "PurcRtnMst where AccId = " + nSupplier);
+                Assert.Equal(1, rtn.Rows.Count);
+                Assert.True(Extension.ToDouble(rtn.Rows[0]["TSGstAmt"]) > 0);
+                Assert.Equal(Extension.ToDouble(rtn.Rows[0]["TAmt"]), Extension.ToDouble(rtn.Rows[0]["gAmt40"]));
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }

@@ -747,6 +747,67 @@ namespace Tests
         }
 
         /// <summary>
+        /// Sale return From: Bill, saved, found again and changed: Edit, From: Bill chosen again
+        /// and the bill's item picked again: the line is still there, and the return saves with
+        /// it (not refused, no line lost).
+        /// </summary>
+        [Fact]
+        public void SaleReturnEditedFromBillKeepsItsLine()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SRTN BOOK E", "SALES BOOK");
+            int nParty = NewAccount("SRTN CUSTOMER E", "SALES", "24AAACR2222B1Z5");
+            int nItem = NewItem("SRTN ITEM E", 100);
+            foreach (string cForm in new[] { "frmSaleMst", "frmSaleRtnMst" })
+            {
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = '" + cForm + "' and CtrlName = 'grdPurc'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'" + cForm + "','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
+            }
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var inv = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                Click(inv, "btnAdd");
+                Ctl<ComboBox>(inv, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(inv, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(inv, "txtInvDt").Text = "15/06/2025";
+                GridLine(inv, 0, nItem, 3, 100);
+                Click(inv, "btnSave");
+                Pump(500);
+                inv.Close();
+
+                var frm = OpenFromMenu<frmSaleRtnMst>(mdi, "Transaction.frmSaleRtnMst", "SRTN", "mnuSaleReturn");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
+                ScreenTestHelpers.Type(frm, "cboFromOrdChl", "Bill");
+                Ctl<Button>(frm, "btnAdjust").PerformClick();
+                GridType(Ctl<DataGridView>(frm, "grdAdjBill"), 0, "ColAdjAmt", Ctl<TextBox>(frm, "txtFinalAmt").Text);
+                Click(frm, "btnSave");
+                Pump(500);
+                int nRtnId = Extension.ToInt32(Scalar("Select max(SaleRtnId) from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where AccId = " + nParty));
+
+                Click(frm, "btnAdd");
+                Click(frm, "btnCancel");
+                ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleRtnMst.SaleRtnId,0) = " + nRtnId;
+                Click(frm, "btnView");
+                Click(frm, "btnEdit");
+                ScreenTestHelpers.Type(frm, "cboFromOrdChl", "Bill");
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                Assert.Equal(new[] { "3 x 100" }, grd.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Extension.ToDouble(r.Cells["ColPcs"].Value) + " x " + Extension.ToDouble(r.Cells["ColRate"].Value)));
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.DoesNotContain(Messages, m => m.Contains("xception") || m.Contains("Difference amount must be zero"));
+                DataTable lines = Rows("Select ItemId,Pcs,Rate from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnDet where SaleRtnId = " + nRtnId);
+                Assert.Equal(new[] { nItem + ":3:100" }, lines.AsEnumerable().Select(r => Extension.ToInt32(r["ItemId"]) + ":" + Extension.ToDouble(r["Pcs"]) + ":" + Extension.ToDouble(r["Rate"])));
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
         /// Barcode invoice (mnuSaleInvBarcode): scanning a purchased piece's barcode (its purchase
         /// sub-line id) adds a one-piece line of that item at the purchase line's sale rate; a
         /// second scan of the same piece is refused; an invoice of two scanned pieces is saved
