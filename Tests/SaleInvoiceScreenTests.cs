@@ -927,5 +927,105 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        // A barcode invoice of the party in the book (Credit, 16/06/2025) with the pieces scanned
+        // in, saved; its SaleId.
+        int SaveScannedInvoice(frmSaleBrcdMst frm, int nBook, int nParty, params int[] aBarcodes)
+        {
+            Click(frm, "btnAdd");
+            Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+            Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+            Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "16/06/2025";
+            Ctl<ComboBox>(frm, "cboMode").Text = "Credit";
+            Ctl<DataGridView>(frm, "grdPurc").AllowUserToAddRows = false;
+            TextBox txtBarcode = Ctl<TextBox>(frm, "TextPurcSubDetId");
+            MethodInfo onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (int nBarcode in aBarcodes)
+            {
+                txtBarcode.Text = nBarcode.ToString();
+                onKeyDown.Invoke(txtBarcode, new object[] { new KeyEventArgs(Keys.Return) });
+                Pump(100);
+            }
+            Click(frm, "btnSave");
+            Pump(500);
+            Assert.Empty(Messages.Where(m => m.Contains("xception")));
+            return Extension.ToInt32(Scalar("Select max(SaleId) from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where AccId = " + nParty));
+        }
+
+        // A purchased piece of the item (its purchase line at the sale rate) with its barcode; the
+        // barcode (its purchase sub-line id).
+        static int NewPiece(int nItemId, double nSaleRate, string cProdNo)
+        {
+            int nPurcDet = Insert("PurcDet", "PurcDetId", "PurcId,SrNo,ItemId,Pcs,Rate,SaleRate,Mrp", "0,1," + nItemId + ",1," + nSaleRate + "," + nSaleRate + "," + nSaleRate);
+            return Insert("PurcSubDet", "PurcSubDetId", "PurcDetId,SrNo,ProdNo", nPurcDet + ",1,'" + cProdNo + "'");
+        }
+
+        /// <summary>
+        /// Barcode invoice of pieces at 18% GST: their taxable value is kept in the 18% slab and
+        /// none in the 0% slab.
+        /// </summary>
+        [Fact]
+        public void BarcodeInvoiceKeepsGstPiecesOutOfTheZeroSlab()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("BRCD BOOK S", "SALES BOOK");
+            int nParty = NewAccount("BRCD BANK S", "BANK", "24AAACB3333C1Z5");
+            int nItem = NewItem("BRCD ITEM S", 80);
+            int nBarcode1 = NewPiece(nItem, 75, "S-1"), nBarcode2 = NewPiece(nItem, 25, "S-2");
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmSaleBrcdMst' and CtrlName = 'grdPurc'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmSaleBrcdMst','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleBrcdMst>(mdi, "Transaction.frmSaleBrcdMst", "SALE", "mnuSaleInvBarcode");
+                int nSaleId = SaveScannedInvoice(frm, nBook, nParty, nBarcode1, nBarcode2);
+                DataTable sale = Rows("Select gAmt0,gAmt18,NetAmt from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = " + nSaleId);
+                Assert.Equal(new[] { 0d, 100d, 118d }, sale.Rows[0].ItemArray.Select(Extension.ToDouble));
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Barcode invoice edited to the number of another invoice: Save asks, and on Yes the
+        /// invoice is saved with a new number of its series.
+        /// </summary>
+        [Fact]
+        public void BarcodeInvoiceEditedToATakenNumberGetsANewOne()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("BRCD BOOK N", "SALES BOOK");
+            int nParty = NewAccount("BRCD BANK N", "BANK", "24AAACB3333C1Z5");
+            int nItem = NewItem("BRCD ITEM N", 80);
+            int nBarcode1 = NewPiece(nItem, 75, "N-1"), nBarcode2 = NewPiece(nItem, 25, "N-2");
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmSaleBrcdMst' and CtrlName = 'grdPurc'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmSaleBrcdMst','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
+            Answer = text => text.Contains("Generate New Number") ? DialogResult.Yes : DialogResult.No;
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleBrcdMst>(mdi, "Transaction.frmSaleBrcdMst", "SALE", "mnuSaleInvBarcode");
+                int nSaleId1 = SaveScannedInvoice(frm, nBook, nParty, nBarcode1);
+                int nSaleId2 = SaveScannedInvoice(frm, nBook, nParty, nBarcode2);
+                string cInvNo = "Select InvNo from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = ";
+                int nInvNo2 = Extension.ToInt32(Scalar(cInvNo + nSaleId2));
+                Assert.True(nSaleId2 > nSaleId1 && nInvNo2 > Extension.ToInt32(Scalar(cInvNo + nSaleId1)));
+
+                // The first invoice found again and given the second one's number.
+                ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleMst.SaleId,0) = " + nSaleId1;
+                Click(frm, "btnView");
+                Click(frm, "btnEdit");
+                Type(frm, "txtInvNo", nInvNo2.ToString(), "txtRemarks");
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Contains(Messages, m => m.Contains("Generate New Number"));
+                Assert.Equal(nInvNo2 + 1, Extension.ToInt32(Scalar(cInvNo + nSaleId1)));
+                Assert.Equal(nInvNo2, Extension.ToInt32(Scalar(cInvNo + nSaleId2)));
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }

@@ -383,6 +383,58 @@ namespace Tests
         }
 
         /// <summary>
+        /// Sale challan of an item whose VAT rate ended before the challan's date (its GST rate
+        /// runs): the line takes the GST rate and no VAT or cess, and the note no VAT.
+        /// </summary>
+        [Fact]
+        public void SaleChallanLineTakesNoVatPastItsDates()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Insert into " + CurDb + ".dbo.VatMst (VatPer,CessPer,FDate,TDate) Values (5,1,'20050401','20170630')");
+            int nVat = Id("Select max(VatId) from Cur.VatMst");
+            BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.ItemMst where ItemName = 'OLD VAT SHIRT'");
+            BaseClass.ExecuteSQL("Insert into " + CurDb + ".dbo.ItemMst (ItemName,ItemCode,HsnCode,GstId,VatId,SaleRate,IsActive) Values ('OLD VAT SHIRT','OVS','5208'," +
+                                 Id("Select min(GstId) from Cur.GstMst where GstName = 'GST 5%'") + "," + nVat + ",100,'Y')");
+            Timer answering = StartAnswering();
+            int nSaleChlnId = 0;
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChln");
+                    Pump();
+                    Form frm = mdi.MdiChildren.Last();
+                    Click(frm, "btnAdd");
+                    Ctl<ComboBox>(frm, "cboAccId").SelectedValue = Id("Select AccId from Cur.AccMst where AccName = 'RAMESH TRADERS'");
+                    var txtChlDt = Ctl<MaskedTextBox>(frm, "txtChlDt");
+                    txtChlDt.Text = "19/06/2025";
+                    txtChlDt.DataBindings["Text"].WriteValue();
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    SetCell(grd, 0, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = 'OLD VAT SHIRT'"));
+                    SetCell(grd, 0, "ColRateApp", "Pcs");
+                    SetCell(grd, 0, "ColPcs", 10d);
+                    SetCell(grd, 0, "ColRate", 100d);
+                    Click(frm, "btnSave");
+                    Pump(1000);
+                    nSaleChlnId = Id("Select max(SaleChlnId) from Cur.SaleChlnMst where ChlDt = '20250619'");
+                    Assert.True(nSaleChlnId > 0, string.Join(" | ", Messages));
+                    DataTable det = Rows("Select VatPer,VatAmt,CessPer,CessAmt,SGstPer,CGstPer,GAmt from Cur.SaleChlnDet where isnull(ItemId,0) > 0 and SaleChlnId = " + nSaleChlnId);
+                    // 1000 at 2.5% SGST and 2.5% CGST, no VAT: gross 1050.
+                    Assert.Equal(new[] { 0d, 0d, 0d, 0d, 2.5d, 2.5d, 1050d }, det.Rows[0].ItemArray.Select(Extension.ToDouble));
+                    Assert.Equal(new[] { 0d, 1050d }, Rows("Select TVatAmt,NetAmt from Cur.SaleChlnMst where SaleChlnId = " + nSaleChlnId).Rows[0].ItemArray.Select(o => Math.Round(Extension.ToDouble(o), 2)));
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleChlnDet where SaleChlnId = " + nSaleChlnId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleChlnMst where SaleChlnId = " + nSaleChlnId);
+            }
+        }
+
+        /// <summary>
         /// Sale inquiry from the menu: an inquiry of two lines is saved with its number text and
         /// its lines, found again through View, a line changed and another deleted, printed through
         /// its print file, and deleted with its lines.
