@@ -463,7 +463,7 @@ namespace Transaction
                 var cWhere = " where isnull(Entry,'') = " + Entry.v2c("C") + " And isnull(Code,'') = " + Code.v2c("C");
                 if (BookWise_InvNo == "Y")
                 {
-                    cWhere += " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    cWhere += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
                 var nSerialNo = BaseClass.GetMaxNumber("RcvdMst", "SerialNo", cWhere);
                 ((Transaction.Models.RcvdMst.RcvdMst)bindingSource.Current).SerialNo = nSerialNo;
