@@ -543,6 +543,93 @@ namespace Tests
         }
 
         /// <summary>
+        /// A saved invoice changed to the number of another one: answered Yes to a new number, it
+        /// is saved with the next free number, not without one.
+        /// </summary>
+        [Fact]
+        public void SaleInvoiceEditedToATakenNumberIsSavedWithANewNumber()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SALE BOOK RENUM", "SALES BOOK");
+            int nParty = NewAccount("SALE CUSTOMER RENUM", "SALES", "24AAACT1111A1Z5");
+            int nItem = NewItem("SALE ITEM RENUM", 100);
+            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where Code = 'SALE'");
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmSaleMst' and CtrlName = 'grdPurc'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmSaleMst','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                // Invoices 1 and 2.
+                for (int i = 0; i < 2; i++)
+                {
+                    Click(frm, "btnAdd");
+                    Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                    Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                    Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "15/06/2025";
+                    GridLine(frm, 0, nItem, 10, 100);
+                    Click(frm, "btnSave");
+                    Pump(500);
+                }
+                ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleMst.InvNo,0) = 2";
+                Click(frm, "btnView");
+                Assert.Equal("2", Ctl<TextBox>(frm, "txtInvNo").Text);
+                Click(frm, "btnEdit");
+                Type(frm, "txtInvNo", "1", "txtRemarks");
+                Answer = text => text.Contains("Generate New Number") ? DialogResult.Yes : DialogResult.No;
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Contains(Messages, m => m.Contains("Generate New Number"));
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+                DataTable sale = Rows("Select InvNo from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where Code = 'SALE' and AccId = " + nParty + " order by SaleId");
+                Assert.Equal(new[] { 1, 3 }, sale.AsEnumerable().Select(r => Extension.ToInt32(r["InvNo"])).ToArray());
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// An e-invoiced sale invoice kept at its delete keeps what it has and logs nothing: No to
+        /// the e-invoice warning keeps its service rows; Yes while a lorry load uses it logs no
+        /// deletion of the e-invoice.
+        /// </summary>
+        [Fact]
+        public void EInvoicedSaleInvoiceKeptAtDeleteKeepsItsServiceRowsAndLogsNothing()
+        {
+            OpenTestCompany();
+            int nSale = StoredInvoice(7103, "27AAACX9999Q1Z2");
+            BaseClass.ExecuteSQL("Update " + GlobalVars.gCurDatabase + ".dbo.SaleMst set eInvoiceIrn = 'IRN7103', eInvoiceAckNo = '112510000007103', eInvoiceAckDt = '20251115' where SaleId = " + nSale);
+            Insert("SaleMst", "SaleId", "Entry,Code,InvNo,InvDt,SaleServiceId", "'SRVC','SRVC',7103,'20251215','" + nSale + "'");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "DRCT", "mnuEstSaleMst");
+                ((ToolStrip)frm.Controls.Find("bindingNavigator", true)[0]).Items["btnView"].Tag = " And isnull(SaleMst.InvNo,0) = 7103";
+                Click(frm, "btnView");
+                Assert.Equal("7103", Ctl<TextBox>(frm, "txtInvNo").Text);
+                Answer = text => text.Contains("EInvoice already") ? DialogResult.No : DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Contains(Messages, m => m.Contains("EInvoice already"));
+                Assert.Equal(1, Rows("Select SaleId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = " + nSale).Rows.Count);
+                Assert.Equal(1, Rows("Select SaleId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where Entry = 'SRVC' and SaleServiceId = '" + nSale + "'").Rows.Count);
+
+                Insert("LRLoadDet", "SaleId", "SaleId", nSale.ToString());
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Contains(Messages, m => m.Contains("This entry is used in"));
+                Assert.Equal(1, Rows("Select SaleId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleId = " + nSale).Rows.Count);
+                Assert.Equal(0, Rows("Select SaleId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst_EInvDel where SaleId = " + nSale).Rows.Count);
+                BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.LRLoadDet where SaleId = " + nSale);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
         /// Sale return (SRTN) from the menu: a return of two lines is saved with its serial
         /// number, its lines and its journal (sales book against the customer, the mirror of a
         /// sale), found again, a line changed (the journal follows), printed through its print
