@@ -41,7 +41,7 @@ namespace Transaction
                 }
                 if (BookWise_InvNo == "Y")
                 {
-                    whrcls = whrcls + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    whrcls = whrcls + " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue);
                 }
                 int IytNo = BaseClass.GetMaxNumber("SaleMst", "InvNo", whrcls);
                 txtInvNo.Text = Extension.Tostring(IytNo);
