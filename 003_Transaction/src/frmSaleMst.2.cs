@@ -231,6 +231,7 @@ namespace Transaction
                 }
             }
 
+            var oPrevSalemst = Salemst;
             if (nSearchId > 0)
             {
                 // Fetches the full bill with its item and serial rows through the sale service.
@@ -253,6 +254,7 @@ namespace Transaction
                 if (Salemst != null && Extension.ToInt32(Salemst.BranchId) > 0 && Extension.ToInt32(Salemst.BranchId) != Extension.ToInt32(GlobalVars.gnBranchId))
                 {
                     MessageBox.Show("Branch differ", "Alert Message!");
+                    Salemst = oPrevSalemst;
                     return;
                 }
             }
