@@ -323,11 +323,10 @@ namespace Transaction
                                 // 3 with an item of 12 per case and 6 per box give 24 + 6 + 3 =
                                 // 33.
                                 grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round((m_Qty * m_HeaderPcsPerCase) + (m_PcsPerBox * m_HeaderPcsPerBox) + m_HeaderPcs, 2);
-                                if (m_HeaderFreePcs > 0)
+                                if (m_HeaderFreePcsPerCase > 0 || m_HeaderFreePcsPerBox > 0 || m_HeaderFreePcs > 0 || Extension.ToDouble(grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value) != 0)
                                 {
-                                    // Free net pieces are recomputed only when free loose pieces
-                                    // are above zero; a zero FPcs leaves the previous FNetPcs in
-                                    // place.
+                                    // Free net pieces are recomputed when any free quantity is
+                                    // above zero or FNetPcs already holds a value.
                                     grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round((m_Qty * m_HeaderFreePcsPerCase) + (m_PcsPerBox * m_HeaderFreePcsPerBox) + m_HeaderFreePcs, 2);
                                 }
                             }
@@ -671,8 +670,8 @@ namespace Transaction
                         m_FAmt = 0;
                     }
 
-                    // For tax-inclusive entry the taxes are divided out of m_Amt, with each factor
-                    // rounded to two decimals. Without petrol cess, VAT and cess come out together
+                    // For tax-inclusive entry the taxes are divided out of m_Amt. Without petrol
+                    // cess, VAT and cess come out together
                     // in one divisor; with it, cess and then VAT come out in turn.
                     if (lInclusiveVat)
                     {
@@ -684,15 +683,15 @@ namespace Transaction
                                 // Example: VatPer 12.5 and CessPer 0 give a factor of 1.12 after
                                 // two-place rounding, so 1120 becomes 1000; with both rates zero
                                 // the factor is 1 and m_Amt is unchanged.
-                                nTmpVat = Math.Round((100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100, 2);
+                                nTmpVat = (100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100;
                                 m_Amt = Math.Round(m_Amt / nTmpVat, 2);
                             }
                             else
                             {
-                                nTmpVat = Math.Round((100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100, 2);
+                                nTmpVat = (100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100;
                                 m_Amt = Math.Round(m_Amt / nTmpVat, 2);
 
-                                nTmpVat = Math.Round((100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value)) / 100, 2);
+                                nTmpVat = (100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value)) / 100;
                                 m_Amt = Math.Round(m_Amt / nTmpVat, 2);
                             }
 
@@ -700,7 +699,7 @@ namespace Transaction
                             // For example, rates adding up to 18 make 1180 into 1000.
                             if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value) > 0)
                             {
-                                nTmpVat = Math.Round((100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value)) / 100, 2);
+                                nTmpVat = (100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value)) / 100;
 
                                 m_Amt = Math.Round(m_Amt / nTmpVat, 2);
                                 m_FAmt = Math.Round(m_FAmt / nTmpVat, 2);
