@@ -342,11 +342,11 @@ namespace Transaction
                         // When the type column is hidden, NetPcs = cases × pieces per case + boxes
                         // × pieces per box + loose pieces. Example: item NetPcs 24 and PcsPerBox 6
                         // with PCase 2, Box 3, Pcs 5 give 48 + 18 + 5 = 71. Free net pieces use
-                        // the F columns, but only when free pieces are positive.
+                        // the F columns, when any free quantity is positive or they hold a value.
                         if (!ColType.Visible)
                         {
                             grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round(((dNetPcs * dPCase) + (dPcsPerBox * dBox) + dPcs), 2);
-                            if (dFPcs > 0)
+                            if (dFPCase > 0 || dFBox > 0 || dFPcs > 0 || Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value) != 0)
                             {
                                 grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round(((dNetPcs * dFPCase) + (dPcsPerBox * dFBox) + dFPcs), 2);
                             }
@@ -649,7 +649,7 @@ namespace Transaction
                         dAmt = 0;
                     }
                     // With tax-inclusive rates, the taxes are stripped out of the value by
-                    // dividing it by (100 + rate) / 100. That divisor is rounded to 2 decimals.
+                    // dividing it by (100 + rate) / 100.
                     if (lInclusiveVat && dPrgAmt > 0)
                     {
                         double dPer = 0;
@@ -657,7 +657,7 @@ namespace Transaction
                         // and cess 0 divides by 1.18 to give 1000.
                         if (lPetrolCess == false)
                         {
-                            dPer = Math.Round((100 + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value) + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100, 2);
+                            dPer = (100 + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value) + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100;
                             dPrgAmt = Math.Round(dPrgAmt / dPer, 2);
                         }
                         else
@@ -665,9 +665,9 @@ namespace Transaction
                             // With petrol cess, cess is removed first and VAT second, because cess
                             // is charged on the VAT-inclusive value. Example: 1155 with cess 5
                             // gives 1100, then VAT 10 gives 1000.
-                            dPer = Math.Round((100 + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100, 2);
+                            dPer = (100 + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100;
                             dPrgAmt = Math.Round(dPrgAmt / dPer, 2);
-                            dPer = Math.Round((100 + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value)) / 100, 2);
+                            dPer = (100 + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value)) / 100;
                             dPrgAmt = Math.Round(dPrgAmt / dPer, 2);
                         }
 
@@ -676,7 +676,7 @@ namespace Transaction
                         // free-piece GST is taken on a tax-exclusive base.
                         if (Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value) > 0)
                         {
-                            dPer = Math.Round((100 + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value)) / 100, 2);
+                            dPer = (100 + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value)) / 100;
                             dPrgAmt = Math.Round(dPrgAmt / dPer, 2);
                             dAmt = Math.Round(dAmt / dPer, 2);
 
