@@ -198,12 +198,13 @@ namespace Transaction
 
             // The check applies only when both the signed-in branch and the record's branch are
             // positive. For example, signed-in branch 2 and record BranchId 5 show the alert,
-            // while a record with BranchId 0 passes. On the alert path the method returns before
-            // rebinding. LRLoadmst then already holds the other branch's record, but the binding
-            // sources still show the previous one.
+            // while a record with BranchId 0 passes. On the alert path the method puts back the
+            // previously bound record and returns before rebinding, so LRLoadmst and the binding
+            // sources keep showing that record.
             if (GlobalVars.gnBranchId.ToInt32() > 0 && LRLoadmst != null && LRLoadmst.BranchId.ToInt32() > 0 && LRLoadmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                LRLoadmst = bindingSource.DataSource as LRLoadMst;
                 return;
             }
 
