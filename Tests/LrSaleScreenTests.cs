@@ -200,5 +200,44 @@ namespace Tests
             Assert.Equal(150d, Extension.ToDouble(journal.Rows[0]["Amount"]));
             Assert.Equal(nCash, Extension.ToInt32(BaseClass.ExecScalar("Select DrAcId from " + Db + ".dbo.AdjBillMst where Code = 'LSAL' and RecordId = " + nSaleId)));
         }
+
+        /// <summary>
+        /// An LR invoice line charged by weight: 12.5 kg at 40 comes to 500 (the weight is not cut
+        /// to 12); a second discount of 2% typed and then cleared to 0 takes nothing off.
+        /// </summary>
+        [Fact]
+        public void LrInvoiceLineByWeightWithSecondDiscountCleared()
+        {
+            OpenTestCompany();
+            ClearInvoices();
+            int nOrd = Insert("SaleOrdMst", "OrdNo,OrdDt,AccId", "3,'20250601'," + nParty);
+            Insert("SaleOrdDet", "SaleOrdId,ItemId,Pcs,Rate,RateApp", nOrd + "," + nItem + ",10,40,'Wt'");
+
+            Timer answering = StartAnswering(Messages, t => DialogResult.Yes, () => -1);
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
+            {
+                mdi.Show();
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuLRInvoice");
+                Click(frm, "btnAdd");
+                Pick(frm, "cboBookId", nBook);
+                Type(frm, "txtInvDt", "17/06/2025");
+                Pick(frm, "cboAccId", nParty);
+                Type(frm, "cboFromOrdChl", "Order");
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                GridType(grd, 0, "ColWt", 12.5);
+                GridType(grd, 0, "ColDisc1Per", 2);
+                GridType(grd, 0, "ColDisc1Per", 0);
+                Click(frm, "btnSave");
+                frm.Close();
+            }
+            answering.Stop();
+
+            DataTable sale = Rows("Select SaleId,NetAmt from " + Db + ".dbo.SaleMst where Code = 'LSAL'");
+            Assert.Equal(1, sale.Rows.Count);
+            DataTable line = Rows("Select Wt,Amt,Disc1Amt from " + Db + ".dbo.SaleDet where SaleId = " + Extension.ToInt32(sale.Rows[0]["SaleId"]));
+            Assert.Equal(new[] { 12.5, 500d, 0d }, new[] { "Wt", "Amt", "Disc1Amt" }.Select(c => Extension.ToDouble(line.Rows[0][c])));
+            Assert.Equal(500d, Extension.ToDouble(sale.Rows[0]["NetAmt"]));
+        }
     }
 }
