@@ -575,5 +575,46 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        /// <summary>
+        /// Delivery load edited to a number another sheet has: answering Yes to 'Generate New
+        /// Number ?' saves it with the next number, not with the other sheet's.
+        /// </summary>
+        [Fact]
+        public void DeliveryLoadEditedToTakenNumberGetsNextNumber()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRLoadDet");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRLoadMst");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst");
+            NewLr(401, 700);
+            int nOther = Insert("LRLoadMst", "Entry,Code,ChlNo,ChlChr,ChlDt", "'DLOD','DLOD',1,'','20250611'");
+            Timer answering = StartAnswering();
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
+            {
+                mdi.Show();
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuDeliveryLoad");
+                Click(frm, "btnAdd");
+                Type(frm, "txtChlDt", "13/06/2025");
+                nPickRows = -1;
+                ComboBox cboFrom = Ctl<ComboBox>(frm, "cboFromChl");
+                cboFrom.Focus();
+                cboFrom.Text = "Challan";
+                frm.SelectNextControl(cboFrom, true, true, true, true);
+                Pump(500);
+                Click(frm, "btnSave");
+                string cSheet = "Select ChlNo from " + Db + ".dbo.LRLoadMst where LRLoadId <> " + nOther;
+                Assert.Equal(2, Extension.ToInt32(BaseClass.ExecScalar(cSheet)));
+
+                Click(frm, "btnEdit");
+                Type(frm, "txtChlNo", "1");
+                Click(frm, "btnSave");
+                Assert.Contains(Messages, m => m.Contains("Generate New Number"));
+                Assert.Equal(3, Extension.ToInt32(BaseClass.ExecScalar(cSheet)));
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }
