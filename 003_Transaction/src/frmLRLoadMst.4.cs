@@ -273,6 +273,7 @@ namespace Transaction
                 // every remaining template as well.
                 if (PO.Tag.Tostring().Trim() == "" || PO.Tag.Tostring().Trim() == "Cancel")
                 {
+                    PO.Dispose();
                     return;
                 }
                 bool bPreview = false;
@@ -291,6 +292,7 @@ namespace Transaction
                     // the empty-table check below is not applied.
                     frmeMailStatus frmMail = new frmeMailStatus(dt, cFileName, "LRLoadId");
                     frmMail.ShowDialog();
+                    frmMail.Dispose();
                 }
                 else
                 {
@@ -321,6 +323,7 @@ namespace Transaction
                             else
                             {
                                 MessageBox.Show("Mobile Number not found. ");
+                                PO.Dispose();
                                 return;
                             }
                             // A number of exactly ten characters gets 91 put in front of it, which
@@ -337,6 +340,7 @@ namespace Transaction
                         MessageBox.Show("Record Not Found", "Alert Message!");
                     }
                 }
+                PO.Dispose();
             }
         }
 
