@@ -219,6 +219,7 @@ namespace Transaction
 				{
 					nSearchId = Extension.ToInt32(F.Result[0]["SaleChlnId"]);
 				}
+				F.Dispose();
 			}
 			await FilterSaleChlnMst();
 			bindingNavigator.Focus();
