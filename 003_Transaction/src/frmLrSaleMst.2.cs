@@ -160,6 +160,7 @@ namespace Transaction
                 bindingSourceDet.EndEdit();
                 UpdateValues();
             }
+            frmObj.Dispose();
             return bSave;
         }
 
@@ -386,6 +387,7 @@ namespace Transaction
                     // for all file names.
                     if (frmObj.Tag.Tostring().Trim() == "" || frmObj.Tag.Tostring().Trim() == "Cancel")
                     {
+                        frmObj.Dispose();
                         return;
                     }
 
@@ -409,6 +411,7 @@ namespace Transaction
                     {
                         frmeMailStatus frmMail = new frmeMailStatus(dt, cFileName, "SaleId");
                         frmMail.ShowDialog();
+                        frmMail.Dispose();
                     }
                     else if (dt.Rows.Count > 0)
                     {
@@ -442,6 +445,7 @@ namespace Transaction
                             else
                             {
                                 MessageBox.Show("Mobile Number not found. ");
+                                frmObj.Dispose();
                                 return;
                             }
                             // A 10-digit number gets "91" put in front, for example 9876543210
@@ -465,6 +469,7 @@ namespace Transaction
                         // export.
                         MessageBox.Show("Record Not Found", "Alert Message!");
                     }
+                    frmObj.Dispose();
                 }
             }
         }
