@@ -33,6 +33,7 @@ namespace Transaction
                 {
                     nSearchId = Extension.ToInt32(frm.Result[0]["SaleId"]);
                 }
+                frm.Dispose();
             }
             else if (ParamCombo != null)
             {
