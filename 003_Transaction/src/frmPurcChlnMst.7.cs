@@ -110,7 +110,7 @@ namespace Transaction
         }
 
         /// <summary>
-        /// Accepts an empty value or an MM/YY value whose month is not above 12 and whose year lies
+        /// Accepts an empty value or an MM/YY value whose month is 1 to 12 and whose year lies
         /// in a window built from the financial year start; anything else is cleared.
         /// </summary>
         private void TxtGridExpDt_Validating(object sender, CancelEventArgs e)
@@ -129,7 +129,7 @@ namespace Transaction
             if (cExp.Length == 5)
             {
                 int nFrm = GlobalVars.FyStartDate.Year - 2000 - 1;
-                if (cExp.Substring(0, 2).ToInt32() > 12)
+                if (cExp.Substring(0, 2).ToInt32() < 1 || cExp.Substring(0, 2).ToInt32() > 12)
                 {
                     cMsg = "Invalid Month of expiry date";
                 }
