@@ -120,9 +120,9 @@ namespace Transaction
                         double t_FMixpcs = grdPurc.CurrentRow.Cells[ColFPcs.Name].Value.ToDouble();
                         grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round(((nNetPcs * t_Mixcase) + (nPcsPerBox * t_Mixbox) + t_Mixpcs), 2);
 
-                        // Free net pieces are written only when free pieces are above 0. The free
-                        // case and box counts alone leave ColFNetPcs unchanged.
-                        if (t_FMixpcs > 0)
+                        // Free net pieces are written when any free quantity is above 0 or the
+                        // cell already holds a value.
+                        if (t_FMixcase > 0 || t_FMixbox > 0 || t_FMixpcs > 0 || grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value.ToDouble() != 0)
                         {
                             grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round((nNetPcs * t_FMixcase) + (nPcsPerBox * t_FMixbox) + t_FMixpcs, 2);
                         }
@@ -208,7 +208,7 @@ namespace Transaction
                             // With net pieces shown, the case rate is turned into a per-piece rate
                             // over the item's NetPcs. Example: rate 240 with NetPcs 24 and 71 net
                             // pieces gives 10 × 71 = 710, which replaces the case-count amount.
-                            if (ColNetPcs.Visible)
+                            if (ColNetPcs.Visible && nNetPcs != 0)
                             {
                                 grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round(((nRate / nNetPcs) * grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble()), 2);
                             }
@@ -218,7 +218,7 @@ namespace Transaction
                             grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round(((grdPurc.CurrentRow.Cells[ColBox.Name].Value.ToDouble() / nRatePerUnit) * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble()), 2);
                             // The box rate is likewise spread over PcsPerBox. Example: rate 60
                             // with PcsPerBox 6 and 71 net pieces gives 710.
-                            if (ColNetPcs.Visible)
+                            if (ColNetPcs.Visible && nPcsPerBox != 0)
                             {
                                 grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round(((nRate / nPcsPerBox) * grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble()), 2);
                             }
@@ -241,10 +241,10 @@ namespace Transaction
                     double nGAmt = 0;
                     // For GST-inclusive rates, the combined tax is taken out of the amount.
                     // Example: 1180 with SGST 9 and CGST 9 gives a factor of 1.18, so 1180 / 1.18
-                    // = 1000. The factor is rounded to two decimals first.
+                    // = 1000.
                     if (lInclusiveVat && nTAmt > 0)
                     {
-                        double nVatPer = Math.Round((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                        double nVatPer = (100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100;
                         nTAmt = Math.Round(nTAmt / nVatPer, 2);
                     }
 
@@ -255,7 +255,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double nAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (nAmt > 0)
+                        if (nAmt > 0 && nTAmt > 0)
                         {
                             ((Transaction.Models.SaleInqMst.SaleInqDet)bindingSourceDet.Current).SGstPer = Math.Round(nAmt * 100 / nTAmt, 2);
                         }
@@ -282,7 +282,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double nAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (nAmt > 0)
+                        if (nAmt > 0 && nTAmt > 0)
                         {
                             ((Transaction.Models.SaleInqMst.SaleInqDet)bindingSourceDet.Current).CGstPer = Math.Round(nAmt * 100 / nTAmt, 2);
                         }
@@ -308,7 +308,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double nAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (nAmt > 0)
+                        if (nAmt > 0 && nTAmt > 0)
                         {
                             ((Transaction.Models.SaleInqMst.SaleInqDet)bindingSourceDet.Current).IGstPer = Math.Round(nAmt * 100 / nTAmt, 2);
                         }
@@ -336,7 +336,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double nAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (nAmt != 0)
+                        if (nAmt != 0 && nTAmt != 0)
                         {
                             ((Transaction.Models.SaleInqMst.SaleInqDet)bindingSourceDet.Current).DiscPer = Math.Round(nAmt * 100 / nTAmt, 5);
                         }
@@ -364,7 +364,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         double nAmt = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                        if (nAmt != 0)
+                        if (nAmt != 0 && nTAmt - ((Transaction.Models.SaleInqMst.SaleInqDet)bindingSourceDet.Current).DiscAmt.ToDouble() != 0)
                         {
                             ((Transaction.Models.SaleInqMst.SaleInqDet)bindingSourceDet.Current).Disc1Per = Math.Round(nAmt * 100 / (nTAmt - ((Transaction.Models.SaleInqMst.SaleInqDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 5);
                         }
@@ -478,9 +478,9 @@ namespace Transaction
                     // SaleInqmstService and removed from bindingSourceDet, which takes the row off
                     // the grid.
                     e.Cancel = true;
-                    SaleInqmstService.DeleteSaleInqDet(((Transaction.Models.SaleInqMst.SaleInqDet)(bindingSourceDet.Current)));
+                    SaleInqmstService.DeleteSaleInqDet(((Transaction.Models.SaleInqMst.SaleInqDet)(e.Row.DataBoundItem)));
                     
-                    bindingSourceDet.RemoveCurrent();
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     // Totals are recomputed only while rows remain. Deleting the last line leaves
                     // the footer values as they were.
                     if (grdPurc.Rows.Count > 0)
