@@ -100,6 +100,7 @@ namespace Transaction
                           + " left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst TransportMst on TransportMst.TransportId = SaleInqMst.TransportId"
                           + " where isnull(SaleInqMst.OrdNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() + " And isnull(SaleInqMst.Entry,'') = " + BaseClass.v2c(Entry, "C")
                           + " And isnull(SaleInqMst.Code,'') = " + BaseClass.v2c(Code, "C")
+                          + " And isnull(SaleInqMst.OrdChr,'') = " + BaseClass.v2c(Extension.Tostring(cInvChr).Trim(), "C")
                           + " Order By isnull(SaleInqMst.OrdNo,0), isnull(SaleInqDet.SrNo,0)";
             BaseClass.FillTable(tbl, cStr);
             return tbl;
@@ -125,7 +126,7 @@ namespace Transaction
 
                 int nBookId = Extension.ToInt32(((SaleInqMst)bindingSource.Current).BookId);
                 string cmbFilter = " Where 1 = 1 And isnull(AccMst.AccType,'') = 'SALES BOOK'";
-                frmPrintOption oPrint = new frmPrintOption(sender, Extension.ToInt32(txtOrdNo.Text), Extension.ToInt32(txtOrdNo.Text), "", "", nCopy, nBookId, cmbFilter, 0, 0, "", "", 0, 0, 0, 0);
+                frmPrintOption oPrint = new frmPrintOption(sender, Extension.ToInt32(txtOrdNo.Text), Extension.ToInt32(txtOrdNo.Text), Extension.Tostring(txtOrdChr.Text).Trim(), "", nCopy, nBookId, cmbFilter, 0, 0, "", "", 0, 0, 0, 0);
                 oPrint.ShowDialog();
                 string cTag = Extension.Tostring(oPrint.Tag).Trim();
                 if (cTag == "" || cTag == "Cancel")
