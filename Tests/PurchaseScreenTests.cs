@@ -439,6 +439,43 @@ namespace Tests
         }
 
         /// <summary>
+        /// A purchase order dated in February: its reference ends with the financial year the
+        /// date falls in (2025-2026), not the calendar year after.
+        /// </summary>
+        [Fact]
+        public void PurchaseOrderReferenceTakesTheFinancialYearOfItsDate()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcOrdMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            Timer answering = StartAnswering();
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    var frm = OpenFromMenu(mdi, "Transaction.frmPurcOrdMst", "PORD", "mnuPurchaseOrder");
+                    Click(frm, "btnAdd");
+                    Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                    Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                    Ctl<MaskedTextBox>(frm, "txtOrdDt").Text = "10/02/2026";
+                    Line(Ctl<DataGridView>(frm, "grdPurc"), 0, nItem1, 5, 10);
+                    Click(frm, "btnSave");
+                    DataTable ord = Rows("Select OrdNo,PtyRefNo from " + cDb + "PurcOrdMst where AccId = " + nSupplier);
+                    Assert.Equal(1, ord.Rows.Count);
+                    Assert.Equal("Feb/" + Extension.ToInt32(ord.Rows[0]["OrdNo"]).ToString("00000") + "/2025-2026", Extension.Tostring(ord.Rows[0]["PtyRefNo"]).Trim());
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                BaseClass.ExecuteSQL("Delete from " + cDb + "PurcOrdDet where PurcOrdId in (Select PurcOrdId from " + cDb + "PurcOrdMst where AccId = " + nSupplier + ")");
+                BaseClass.ExecuteSQL("Delete from " + cDb + "PurcOrdMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            }
+        }
+
+        /// <summary>
         /// Purchase invoice from the menu: without a supplier it is refused; an invoice with two
         /// lines is saved with its serial number, its lines and its journal (the supplier credited
         /// with the bill amount), found again, a line is changed, the invoice is printed, and it

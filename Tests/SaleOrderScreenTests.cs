@@ -778,5 +778,87 @@ namespace Tests
                 BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdMst where SaleOrdId = " + nSaleOrdId);
             }
         }
+
+        /// <summary>
+        /// A sale order for a wholesaler party: the item picked on a line takes the item's
+        /// wholesale rate, and the line is saved at that rate.
+        /// </summary>
+        [Fact]
+        public void SaleOrderForAWholesalerKeepsTheWholesaleRate()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            int nSaleOrdId = 0;
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    Form frm = OpenOrder(mdi, "SORD", "mnuSaleOrder");
+                    DataGridView grd = NewOrder(frm, "MUMBAI FASHIONS", "16/06/2025");
+                    PickItem(grd, 0, Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"));
+                    SetCell(grd, 0, "ColRateApp", "Pcs");
+                    SetCell(grd, 0, "ColPcs", 10d);
+                    Click(frm, "btnSave");
+                    nSaleOrdId = Id("Select max(SaleOrdId) from Cur.SaleOrdMst where Code = 'SORD' and OrdDt = '20250616'");
+                    Assert.True(nSaleOrdId > 0, string.Join(" | ", Messages));
+                    DataTable det = Rows("Select Rate,Amount from Cur.SaleOrdDet where isnull(ItemId,0) > 0 and SaleOrdId = " + nSaleOrdId);
+                    Assert.Equal(new[] { 427.5d, 4275d }, det.Rows[0].ItemArray.Select(Extension.ToDouble));
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdDet where SaleOrdId = " + nSaleOrdId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdMst where SaleOrdId = " + nSaleOrdId);
+            }
+        }
+
+        /// <summary>
+        /// A saved sale order whose number is changed to another order's: asked, the screen gives
+        /// it a new number, and the order is saved with that number.
+        /// </summary>
+        [Fact]
+        public void SaleOrderEditedToATakenNumberGetsANewOne()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            var aIds = new List<int>();
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    Form frm = OpenOrder(mdi, "SORD", "mnuSaleOrder");
+                    foreach (string cDate in new[] { "17/06/2025", "18/06/2025" })
+                    {
+                        NewOrder(frm, "RAMESH TRADERS", cDate, ("COTTON SHIRT", 2, 450));
+                        Click(frm, "btnSave");
+                        aIds.Add(Id("Select max(SaleOrdId) from Cur.SaleOrdMst where Code = 'SORD'"));
+                    }
+                    int nFirstNo = Id("Select OrdNo from Cur.SaleOrdMst where SaleOrdId = " + aIds[0]);
+                    int nSecondNo = Id("Select OrdNo from Cur.SaleOrdMst where SaleOrdId = " + aIds[1]);
+                    Assert.True(nSecondNo > nFirstNo, string.Join(" | ", Messages));
+
+                    Messages.Clear();
+                    Click(frm, "btnEdit");
+                    Ctl<TextBox>(frm, "txtOrdNo").Text = nFirstNo.ToString();
+                    Click(frm, "btnSave");
+                    Assert.Contains(Messages, m => m.Contains("This number alreay Exists"));
+                    Assert.Equal(nSecondNo + 1, Id("Select OrdNo from Cur.SaleOrdMst where SaleOrdId = " + aIds[1]));
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                foreach (int nId in aIds)
+                {
+                    BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdDet where SaleOrdId = " + nId);
+                    BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdMst where SaleOrdId = " + nId);
+                }
+            }
+        }
     }
 }
