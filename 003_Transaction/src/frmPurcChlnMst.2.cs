@@ -57,6 +57,7 @@ namespace Transaction
                     this.nSearchId = this.TblPurcChlnMst.Rows[nlastRw]["PurcChlnId"].ToInt32();
                 }
             }
+            var oPrevPurcChlnmst = this.PurcChlnmst;
             if (this.nSearchId > 0)
             {
                 this.PurcChlnmst = await this.PurcChlnmstService.Details(this.nSearchId);
@@ -77,6 +78,7 @@ namespace Transaction
                 if (PurcChlnmst != null && PurcChlnmst.BranchId.ToInt32() > 0 && PurcChlnmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
                 {
                     MessageBox.Show("Branch differ","Alert Message!");
+                    this.PurcChlnmst = oPrevPurcChlnmst;
                     return;
                 }
             }
