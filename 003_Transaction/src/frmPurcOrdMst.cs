@@ -331,6 +331,7 @@ namespace Transaction
                     nSearchId = Extension.ToInt32(TblPurcOrdMst.Rows[n]["PurcOrdId"]);
                 }
             }
+            var oPrevPurcOrdmst = PurcOrdmst;
             if (nSearchId > 0)
             {
                 PurcOrdmst = await PurcOrdmstService.Details(nSearchId);
@@ -344,11 +345,12 @@ namespace Transaction
                 PurcOrdmst.PurcOrdDet.Add(PurcOrddet);
             }
             // Applies only when both the current branch and the record's branch are set. On a
-            // mismatch it returns before rebinding, so the form keeps its previous binding while
-            // PurcOrdmst already holds the loaded record.
+            // mismatch it returns before rebinding, so the form keeps its previous binding and
+            // PurcOrdmst its previous record.
             if ((Extension.ToInt32(GlobalVars.gnBranchId) > 0) && (PurcOrdmst!=null) && (Extension.ToInt32(PurcOrdmst.BranchId) > 0) && (Extension.ToInt32(PurcOrdmst.BranchId) != Extension.ToInt32(GlobalVars.gnBranchId)))
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                PurcOrdmst = oPrevPurcOrdmst;
                 return;
             }
             bindingSource.Position = -1;
