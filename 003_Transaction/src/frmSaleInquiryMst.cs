@@ -433,6 +433,7 @@ isnull(AM.DrLimit,0) DrLimit,isnull(AM.CrLimit,0) CrLimit,isnull(AM.TaxType,'') 
                 }
             }
 
+            var oPrevSaleInqmst = SaleInqmst;
             if (nSearchId > 0)
             {
                 SaleInqmst = await SaleInqmstService.Details(nSearchId);
@@ -453,6 +454,7 @@ isnull(AM.DrLimit,0) DrLimit,isnull(AM.CrLimit,0) CrLimit,isnull(AM.TaxType,'') 
                 Extension.ToInt32(SaleInqmst.BranchId) != Extension.ToInt32(GlobalVars.gnBranchId))
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                SaleInqmst = oPrevSaleInqmst;
                 return;
             }
 
