@@ -350,6 +350,7 @@ namespace Transaction
                 }
             }
 
+            var oPrevSaleOrdmst = SaleOrdmst;
             if (nSearchId > 0)
                 SaleOrdmst = await SaleOrdmstService.Details(nSearchId);
 
@@ -364,7 +365,7 @@ namespace Transaction
             // branch 2 loading an order of branch 3 alerts. An order with BranchId 0 passes.
             if (GlobalVars.gnBranchId.ToInt32() > 0 && SaleOrdmst != null && SaleOrdmst.BranchId.ToInt32() > 0 && SaleOrdmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
-                MessageBox.Show("Branch differ", "Alert Message!"); return;
+                MessageBox.Show("Branch differ", "Alert Message!"); SaleOrdmst = oPrevSaleOrdmst; return;
             }
 
             bindingSource.Position = -1;
