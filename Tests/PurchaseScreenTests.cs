@@ -869,6 +869,80 @@ namespace Tests
             answering.Stop();
         }
 
+        // A purchase invoice of one line from the local supplier, entered as the user does and
+        // saved; its PurcId.
+        int SaveOneLineInvoice(frmNavigation frm, string cInvNo, int nItemId, double nPcs, double nRate, double nDiscPer)
+        {
+            Click(frm, "btnAdd");
+            Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+            Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+            Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "24/06/2025";
+            Ctl<TextBox>(frm, "txtInvNo").Text = cInvNo;
+            var grd = Ctl<DataGridView>(frm, "grdPurc");
+            PickItem(grd, 0, nItemId);
+            grd.Rows[0].Cells["ColRateApp"].Value = "Pcs";
+            GridType(grd, 0, "ColPcs", nPcs);
+            GridType(grd, 0, "ColRate", nRate);
+            GridType(grd, 0, "ColDiscPer", nDiscPer);
+            Click(frm, "btnSave");
+            return Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcId) from " + GlobalVars.gCurDatabase + ".dbo.PurcMst where AccId = " + nSupplier));
+        }
+
+        /// <summary>
+        /// The 40% GST bucket of a purchase invoice holds the taxable value after discount, as
+        /// the other buckets do: 10 pieces at 10 of a 40% item less 10% are saved with gAmt40 90,
+        /// not the 100 before discount.
+        /// </summary>
+        [Fact]
+        public void PurchaseInvoiceFortyPercentGstBucketIsAfterDiscount()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            if (Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cDb + "GstMst where GstName = 'GST 40'")) == 0)
+                BaseClass.ExecuteSQL("Insert into " + cDb + "GstMst (GstName,SGSTPer,CGSTPer,IGSTPer,FDate,TDate) Values ('GST 40',20,20,40,'20170701','20991231')");
+            int nItem40 = NewItem(cDb, "PURC WATCH", "P40", 10, Extension.ToInt32(BaseClass.ExecScalar("Select max(GstId) from " + cDb + "GstMst where GstName = 'GST 40'")));
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = (frmNavigation)OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                int nPurcId = SaveOneLineInvoice(frm, "81", nItem40, 10, 10, 10);
+                DataTable purc = Rows("Select gAmt40,NetAmt from " + cDb + "PurcMst where PurcId = " + nPurcId);
+                Assert.Equal(1, purc.Rows.Count);
+                Assert.Equal(126d, Extension.ToDouble(purc.Rows[0]["NetAmt"]));
+                Assert.Equal(90d, Extension.ToDouble(purc.Rows[0]["gAmt40"]));
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// A purchase invoice rounded to whole rupees that comes out whole already (10 pieces at
+        /// 10 with 18% GST make 118.00) posts no round-off line: its journal has no line of 0.
+        /// </summary>
+        [Fact]
+        public void PurchaseInvoiceAlreadyWholePostsNoRoundOffLine()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = (frmNavigation)OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                frm.lNetAmtRndOff = true;
+                int nPurcId = SaveOneLineInvoice(frm, "82", nItem1, 10, 10, 0);
+                Assert.Equal(118d, Extension.ToDouble(BaseClass.ExecScalar("Select FinalAmt from " + cDb + "PurcMst where PurcId = " + nPurcId)));
+                DataTable journal = Rows("Select CrAcId,Amount from " + cDb + "JournalMst where Entry = 'PURC' and RecordId = " + nPurcId);
+                Assert.Contains(journal.AsEnumerable(), r => Extension.ToInt32(r["CrAcId"]) == nSupplier && Extension.ToDouble(r["Amount"]) == 118d);
+                Assert.DoesNotContain(journal.AsEnumerable(), r => Extension.ToDouble(r["Amount"]) == 0);
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
         /// <summary>
         /// frmMDI's purchase menus open the purchase screens with their entry codes (the opening
         /// menus with OPEN).
