@@ -944,6 +944,54 @@ namespace Tests
         }
 
         /// <summary>
+        /// Purchase invoice in Edit: From Order again lists the order's lines with their balance
+        /// less other invoices only, so an invoice cut from 10 of the 10 ordered to 6 takes 10
+        /// again, not the 4 left after its own 6.
+        /// </summary>
+        [Fact]
+        public void PurchaseInvoiceEditTakesOrderLinesAgainWithoutItsOwnQuantities()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcOrdMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            int nOrd = Insert("PurcOrdMst", "OrdNo,OrdDt,AccId", "2,'20250610'," + nSupplier);
+            Insert("PurcOrdDet", "PurcOrdId,ItemId,Pcs,Rate,RateApp", nOrd + "," + nItem1 + ",10,12,'Pcs'");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "18/06/2025";
+                Ctl<TextBox>(frm, "txtInvNo").Text = "83";
+                Type(frm, "cboFromOrdChl", "Order");
+                Click(frm, "btnSave");
+                int nPurcId = Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcId) from " + cDb + "PurcMst where AccId = " + nSupplier));
+                string cLines = "Select Pcs from " + cDb + "PurcDet where PurcId = " + nPurcId + " and PurcOrdDetId > 0";
+                Assert.Equal(new[] { 10d }, Rows(cLines).AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
+
+                cPickKey = "PurcId";
+                nPickId = nPurcId;
+                Click(frm, "btnView");
+                Pump(500);
+                Click(frm, "btnEdit");
+                GridType(Ctl<DataGridView>(frm, "grdPurc"), 0, "ColPcs", 6);
+                Click(frm, "btnSave");
+                Assert.Equal(new[] { 6d }, Rows(cLines).AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
+
+                Click(frm, "btnEdit");
+                Type(frm, "cboFromOrdChl", "Order");
+                Click(frm, "btnSave");
+                Assert.Equal(new[] { 10d }, Rows(cLines).AsEnumerable().Select(r => Extension.ToDouble(r["Pcs"])));
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
         /// frmMDI's purchase menus open the purchase screens with their entry codes (the opening
         /// menus with OPEN).
         /// </summary>
