@@ -199,6 +199,7 @@ namespace Transaction
 					nSearchId = TblPurcMst.Rows[rc]["PurcId"].ToInt32();
 				}
 			}
+			var oPrevPurcmst = Purcmst;
 			if (nSearchId > 0)
 			{
 				Purcmst = await PurcmstService.Details(nSearchId);
@@ -217,6 +218,7 @@ namespace Transaction
 			if (GlobalVars.gnBranchId.ToInt32() > 0 && Purcmst != null && Purcmst.BranchId.ToInt32() > 0 && Purcmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
 			{
 				MessageBox.Show("Branch differ", "Alert Message!");
+				Purcmst = oPrevPurcmst;
 				return;
 			}
 
