@@ -350,10 +350,9 @@ namespace Transaction
                             if (ColType.Visible == false)
                             {
                                 grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round((dblPcsPerCase * dblPackVal) + (dblPcsPerBox * dblBox) + dblPcs, 2);
-                                // Free net pieces are only written when free loose pieces are
-                                // positive, so a row with no free pieces keeps whatever FNetPcs it
-                                // had.
-                                if (dblFPcs > 0)
+                                // Free net pieces are written when any free quantity is positive
+                                // or FNetPcs already holds a value.
+                                if (dblFPack > 0 || dblFBox > 0 || dblFPcs > 0 || grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value.ToDouble() != 0)
                                 {
                                     grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round((dblPcsPerCase * dblFPack) + (dblPcsPerBox * dblFBox) + dblFPcs, 2);
                                 }
