@@ -13,7 +13,7 @@ using Liabrary.Models.Services;
 namespace Liabrary
 {
     /// <summary>
-    /// The parts of frmBankEntry that none of its first-commit pieces holds: its fields, its
+    /// The parts of frmBankEntry that none of its other pieces holds: its fields, its
     /// constructor, the handlers its designer wires and the helpers its code calls, written from
     /// those callers.
     /// </summary>

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Liabrary
 {
     /// <summary>
-    /// The parts of frmTransferMobileAppData that its first-commit pieces call but do not hold:
+    /// The parts of frmTransferMobileAppData that its other pieces call but do not hold:
     /// the constructor, the dates and messages shared by the transfers, the connection to the
     /// mobile app's MySQL database and the button that runs the transfers.
     /// </summary>
