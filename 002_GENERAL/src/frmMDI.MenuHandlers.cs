@@ -3,7 +3,7 @@ using Liabrary;
 
 namespace GENERAL
 {
-    // The menu handlers that the designer (frmMDI.2.Designer.cs) wires and no other piece holds,
+    // The menu handlers that the designer (frmMDI.Menus.Designer.cs) wires and no other piece holds,
     // written like their neighbours: the screen's full name, its entry code and the menu name.
     public partial class frmMDI
     {
