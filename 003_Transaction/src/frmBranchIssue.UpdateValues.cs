@@ -1,5 +1,5 @@
-// frmBranchIssue.UpdateValues.cs: UpdateValues, which frmBranchIssue.2.cs (after a line is worked
-// out) and frmBranchIssue.3.cs (after a line is deleted) call before CallFooterTotal, and which no
+// frmBranchIssue.UpdateValues.cs: UpdateValues, which frmBranchIssue.GridLine.cs (after a line is worked
+// out) and frmBranchIssue.SaveAndView.cs (after a line is deleted) call before CallFooterTotal, and which no
 // piece of the screen holds: it carries the lines' totals to the IssueMst header.
 using System;
 using System.Linq;

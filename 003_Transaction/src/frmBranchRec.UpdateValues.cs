@@ -1,5 +1,5 @@
-// frmBranchRec.UpdateValues.cs: UpdateValues, which frmBranchRec.2.cs (after a line is worked
-// out), frmBranchRec.3.cs (after a line is deleted) and frmBranchRec.6.cs (after the issued lines
+// frmBranchRec.UpdateValues.cs: UpdateValues, which frmBranchRec.GridLine.cs (after a line is worked
+// out), frmBranchRec.SaveAndView.cs (after a line is deleted) and frmBranchRec.FromChallan.cs (after the issued lines
 // are taken in) call, and which no piece of the screen holds: it carries the lines' totals to the
 // RcvdMst header.
 using System;
