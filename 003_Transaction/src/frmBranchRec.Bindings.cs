@@ -1,7 +1,7 @@
 /*
  * The header controls of frmBranchRec bound to the document in bindingSource, as the code reads them back
  * from bindingSource.Current: each txt/cbo control to the RcvdMst column of its name (a date box as
- * dd/MM/yyyy, a lookup combo by its value, a list combo by its text). The first-commit pieces hold
+ * dd/MM/yyyy, a lookup combo by its value, a list combo by its text). The other pieces hold
  * no bindings; they are added once the screen's OnLoadNav has run. After a save the controls show
  * the document again, with what the save handlers wrote into it (its serial number).
  */

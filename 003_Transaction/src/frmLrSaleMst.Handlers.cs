@@ -1,5 +1,5 @@
 /*
- * Handlers of the LR sale invoice that its navigator and pieces call but no first-commit piece
+ * Handlers of the LR sale invoice that its navigator and pieces call but no other piece
  * holds, written as the sale invoice (frmSaleMst) has them: View finds an invoice (the selection
  * list of TblSaleMst, or the navigator's where clause) and loads it; SaveAfter stores the invoice
  * through SalemstService and posts it again to the journal (party debited, book credited, a cash

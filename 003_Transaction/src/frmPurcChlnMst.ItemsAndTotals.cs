@@ -1,5 +1,5 @@
 /*
- * Members of the purchase challan form that its pieces call or wire but that no first-commit
+ * Members of the purchase challan form that its pieces call or wire but that no other
  * piece holds, written from their callers and from the purchase invoice form they mirror: the
  * item defaults for a detail line, the header totals, the MM/YY expiry check of the grid editor
  * and the driver refresh after a vehicle is chosen.

@@ -1,5 +1,5 @@
 /*
- * Designer of the purchase inquiry form, which the first commit left without one. Its controls,
+ * Designer of the purchase inquiry form (no other piece holds one). Its controls,
  * columns and lookups are those of the purchase order form it mirrors (less the Pkg.Dt column it
  * does not declare), under the names frmPurcInquiryMst declares, wired to the
  * inquiry's own handlers.

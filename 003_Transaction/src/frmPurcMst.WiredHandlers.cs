@@ -1,5 +1,5 @@
 /*
- * Handlers that the purchase invoice designer wires but that no first-commit piece of the form
+ * Handlers that the purchase invoice designer wires but that no other piece of the form
  * holds, written from their siblings: the edit check matches the delete check, the due-days
  * handler turns the supplier's due days into a due date after the invoice date, and CallPrint
  * prints the invoices the way BarCodeCallPrint prints their labels.

@@ -1,5 +1,5 @@
 /*
- * Handlers that the barcode sale designer wires but no first-commit piece of frmSaleBrcdMst
+ * Handlers that the barcode sale designer wires but no other piece of frmSaleBrcdMst
  * holds. Print, the invoice number proposal, the grid's key press and cell formatting are written
  * as the sale invoice screen has them. The barcode box (TextPurcSubDetId) takes a purchase
  * sub-detail id: Enter, or leaving the box, adds one piece of that purchase line's item to the

@@ -1,6 +1,6 @@
 /*
- * Field declarations of the sale challan form's controls. The first commit's InitializeComponent
- * (frmSaleChlnMst.9.cs) creates and places these controls but no piece declares them; they are
+ * Field declarations of the sale challan form's controls. Its InitializeComponent
+ * (frmSaleChlnMst.Layout.Designer.cs) creates and places these controls but no piece declares them; they are
  * declared here under the names and control classes InitializeComponent creates them with, and
  * its header fields are bound to bindingSource as the code reads them back from
  * bindingSource.Current (the grid columns are bound by their DataPropertyName already).

@@ -2,7 +2,7 @@
  * The header controls of frmSaleMst bound to the document in bindingSource, as the code reads them
  * back from bindingSource.Current: each txt/cbo control to the SaleMst column of its name (a date
  * box as dd/MM/yyyy, a time box as hh:mm tt, a lookup combo by its value, a list combo by its
- * text). The first-commit pieces hold no bindings; they are added once the screen's OnLoadNav has
+ * text). The other pieces hold no bindings; they are added once the screen's OnLoadNav has
  * put its document in bindingSource. After a save the controls show the document again, with what
  * the save handlers wrote into it (its number, totals).
  */

@@ -1,7 +1,7 @@
 namespace Transaction
 {
     // The part of frmSaleMst's designer that InitializeComponent calls between Part2 and Part4
-    // (no first-commit piece holds it): it sets up the controls that InitializeComponent creates
+    // (no other piece holds it): it sets up the controls that InitializeComponent creates
     // and Part5 adds to the form but no other part configures, and wires their handlers.
     public partial class frmSaleMst : Liabrary.frmNavigation
     {

@@ -1,5 +1,5 @@
 /*
- * Handlers that the sale invoice designer wires but no first-commit piece of frmSaleMst holds,
+ * Handlers that the sale invoice designer wires but no other piece of frmSaleMst holds,
  * written as the neighbouring screens have them: Print hands its button to CallPrint, and the
  * source combo defaults to "Direct" when it gets focus. DeleteServiceData removes the service
  * schedule rows (Entry and Code "SRVC", SaleServiceId = this SaleId) that the save writes, before

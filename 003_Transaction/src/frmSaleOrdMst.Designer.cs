@@ -1,5 +1,5 @@
 /*
- * Designer of frmSaleOrdMst, which the first commit left without one: each control its fields declare,
+ * Designer of frmSaleOrdMst (no other piece holds one): each control its fields declare,
  * created and placed in plain rows, its header fields bound to bindingSource as the code reads them
  * back from bindingSource.Current, the grid columns bound to the lines by DataPropertyName, and the
  * handlers its pieces hold wired to their events. The lookups' lists come from the .resx beside it.

@@ -2,7 +2,7 @@
  * The header controls of frmSaleRtnMst bound to the document in bindingSource, as the code reads
  * them back from bindingSource.Current: each txt/cbo control to the SaleRtnMst column of its name
  * (a date box as dd/MM/yyyy, a time box as hh:mm tt, a lookup combo by its value, a list combo by
- * its text). The first-commit pieces hold no bindings; they are added once the screen's OnLoadNav
+ * its text). The other pieces hold no bindings; they are added once the screen's OnLoadNav
  * has put its document in bindingSource.
  */
 using System;

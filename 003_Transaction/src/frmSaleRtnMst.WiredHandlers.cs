@@ -1,5 +1,5 @@
 /*
- * Handlers that the sales-return designer wires but no first-commit piece holds, written as the
+ * Handlers that the sales-return designer wires but no other piece holds, written as the
  * sale invoice and purchase return screens have them. The grid's deleting-row handler deletes the
  * line through the service and recomputes the totals. The save handler stores the return through
  * the service, links the adjusted sale bills to it and sets each bill's ReturnAmt (as the delete
