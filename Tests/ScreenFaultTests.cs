@@ -13,7 +13,7 @@ using static Tests.ScreenTestHelpers;
 namespace Tests
 {
     /// <summary>
-    /// Faults seen on single screens used as a new user would (issue 19), each kept through its
+    /// Faults seen on single screens used as a new user would, each kept through its
     /// screen as frmMDI opens it, on a company made by frmUpdateTables with the sample masters.
     /// </summary>
     [Collection("Screen faults")]
