@@ -142,7 +142,7 @@ namespace Transaction
             {
                 if (grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].Name == ColExpDt.Name)
                 {
-                    TextBox txtExpDt = (object)e.Control as TextBox;
+                    TextBox txtExpDt = e.Control as TextBox;
                     txtExpDt.Name = "txt" + grdPurc.CurrentCell.OwningColumn.Name;
                     txtExpDt.KeyPress -= new KeyPressEventHandler(TxtGridExpDt_KeyPress);
                     txtExpDt.KeyPress += new KeyPressEventHandler(TxtGridExpDt_KeyPress);
@@ -160,7 +160,7 @@ namespace Transaction
         private void TxtGridExpDt_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (grdPurc.CurrentCell.OwningColumn.Name != ColExpDt.Name) return;
-            TextBox txtExpDt = (object)sender as TextBox;
+            TextBox txtExpDt = sender as TextBox;
             String lncText = txtExpDt.Text.Tostring().Trim(); 
             if (!e.KeyChar.IsNumeric() && e.KeyChar != 8)
             {
@@ -181,7 +181,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             if (grdPurc.CurrentCell.OwningColumn.Name != ColExpDt.Name) return;
      
-            TextBox txtExpDt = (object)sender as TextBox;
+            TextBox txtExpDt = sender as TextBox;
             bool blnValidDate = true;
             // Only an empty value or a five-character value is accepted. Any other non-empty
             // length is rejected in the else branch.
