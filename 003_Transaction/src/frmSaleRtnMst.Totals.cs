@@ -31,25 +31,25 @@ namespace Transaction
             // VAT, cess and gross sums feed the T-prefixed fields further down, and the SGST, CGST
             // and IGST sums are also taken off the net amount to form the TDS base. Example: two
             // rows with Amt 1000 and 500 give lAmt 1500.
-            Double lAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[colAmt.Name].Value));
-            Double lDiscAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value));
-            Double lDisc1Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value));
-            Double lDisc2Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value));
-            Double lSGstAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value));
-            Double lCGstAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value));
-            Double lIGstAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value));
+            Double lAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[colAmt.Name].Value));
+            Double lDiscAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value));
+            Double lDisc1Amt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value));
+            Double lDisc2Amt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value));
+            Double lSGstAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value));
+            Double lCGstAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value));
+            Double lIGstAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value));
             // The F-prefixed SGST, CGST and IGST columns are summed separately. They are added to
             // the line tax in TSGstAmt, TCGstAmt and TIGstAmt, but left out of TextGstAmt and out
             // of the TDS base.
-            Double lFSGstAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColFSGstAmt.Name].Value));
-            Double lFCGstAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColFCGstAmt.Name].Value));
-            Double lFIGstAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColFIGstAmt.Name].Value));
-            Double lVatAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColVatAmt.Name].Value));
-            Double lCessAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColCessAmt.Name].Value));
-            Double lGAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColGAmt.Name].Value));
+            Double lFSGstAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColFSGstAmt.Name].Value));
+            Double lFCGstAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColFCGstAmt.Name].Value));
+            Double lFIGstAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColFIGstAmt.Name].Value));
+            Double lVatAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColVatAmt.Name].Value));
+            Double lCessAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColCessAmt.Name].Value));
+            Double lGAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColGAmt.Name].Value));
             // lGstGAmt is used only when the RCM flag is Y, where it replaces lGAmt as the gross
             // total.
-            Double lGstGAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColGstGAmt.Name].Value));
+            Double lGstGAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColGstGAmt.Name].Value));
 
             // The per-slab variable names carry the combined GST rate, while the filters below
             // match SGST and CGST at half that rate and IGST at the full rate; for example the 18
@@ -102,99 +102,99 @@ namespace Transaction
                 // total is exactly 0 does the code fall back to rows with all three GST rates at
                 // 0, summing GstGAmt instead. Example: no VAT lines and one GST-exempt line with
                 // GstGAmt 250 give lgAmt0 of 250.
-                lgAmt0 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
+                lgAmt0 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
                 if (lgAmt0 == 0)
                 {
-                    lgAmt0 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColGstGAmt.Name].Value)));
+                    lgAmt0 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColGstGAmt.Name].Value)));
                 }
                 // The 4 slab has no GST fallback, so it only ever holds the VAT 4 base.
-                lgAmt4 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 4).Sum(p => Extension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
+                lgAmt4 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 4).Sum(p => Extension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
                 // A row joins a GST slab if any one of its three rates matches, so it is counted
                 // once even when both SGST and CGST match. The rates must equal the listed values
                 // exactly, so a rate such as 2.49 falls into no slab.
-                GstGAmt5 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 2.5 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 2.5 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 5).Sum(p => Extension.ToDouble(p.Cells[ColGstGAmt.Name].Value)));
+                GstGAmt5 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 2.5 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 2.5 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 5).Sum(p => Extension.ToDouble(p.Cells[ColGstGAmt.Name].Value)));
                 // gAmt12 holds the VAT 12.5 base when those rows total non-zero, and otherwise the
                 // GST 12 base (SGST 6, CGST 6 or IGST 12). The two are never added together.
-                lgAmt12 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 12.50).Sum(p => Extension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
+                lgAmt12 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 12.50).Sum(p => Extension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
                 if (lgAmt12 == 0)
                 {
-                    lgAmt12 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 6 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 6 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 12).Sum(p => Extension.ToDouble(p.Cells[ColGstGAmt.Name].Value)));
+                    lgAmt12 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 6 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 6 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 12).Sum(p => Extension.ToDouble(p.Cells[ColGstGAmt.Name].Value)));
                 }
                 // The 18, 28 and 40 slabs are GST only and have no VAT counterpart or fallback.
-                GstGAmt18 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 9 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 9 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 18).Sum(p => Extension.ToDouble(p.Cells[ColGstGAmt.Name].Value)));
-                GstGAmt28 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 14 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 14 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 28).Sum(p => Extension.ToDouble(p.Cells[ColGstGAmt.Name].Value)));
-                GstGAmt40 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 20 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 20 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 40).Sum(p => Extension.ToDouble(p.Cells[ColGstGAmt.Name].Value)));
+                GstGAmt18 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 9 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 9 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 18).Sum(p => Extension.ToDouble(p.Cells[ColGstGAmt.Name].Value)));
+                GstGAmt28 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 14 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 14 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 28).Sum(p => Extension.ToDouble(p.Cells[ColGstGAmt.Name].Value)));
+                GstGAmt40 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 20 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 20 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 40).Sum(p => Extension.ToDouble(p.Cells[ColGstGAmt.Name].Value)));
             }
             else
             {
                 // Exclusive mode: each row contributes Amt minus (Disc + Disc1 + Disc2), its value
                 // before tax. Example: Amt 1000 with discounts 50, 20 and 10 contributes 920.
-                lgAmt0 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
+                lgAmt0 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
                 // This is the same fallback as in the inclusive branch. GST-exempt rows are used
                 // only when the VAT-0 rows net to exactly 0, which also happens when their
                 // discounts cancel their amount.
                 if (lgAmt0 == 0)
                 {
-                    lgAmt0 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
+                    lgAmt0 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
                 }
-                lgAmt4 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 4).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
-                GstGAmt5 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 2.5 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 2.5 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 5).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
-                lgAmt12 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 12.50).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
+                lgAmt4 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 4).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
+                GstGAmt5 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 2.5 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 2.5 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 5).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
+                lgAmt12 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 12.50).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
                 // As above, the GST 12 base is used only when the VAT 12.5 base nets to exactly 0.
                 if (lgAmt12 == 0)
                 {
-                    lgAmt12 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 6 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 6 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 12).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
+                    lgAmt12 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 6 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 6 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 12).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
                 }
-                GstGAmt18 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 9 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 9 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 18).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
-                GstGAmt28 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 14 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 14 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 28).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
-                GstGAmt40 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 20 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 20 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 40).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
+                GstGAmt18 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 9 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 9 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 18).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
+                GstGAmt28 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 14 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 14 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 28).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
+                GstGAmt40 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 20 || Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 20 || Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 40).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name.ToString()].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
             }
             //Vat
-            lVat0Amt = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColVatAmt.Name].Value)));
+            lVat0Amt = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColVatAmt.Name].Value)));
             // VAT and cess are bucketed only by the VAT rate column, into the 0, 4 and 12.5 slabs,
             // in both modes. A row with any other VAT rate still counts toward TVatAmt and
             // TCessAmt but toward no slab.
-            lVat4Amt = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 4).Sum(p => Extension.ToDouble(p.Cells[ColVatAmt.Name].Value)));
-            lVat12Amt = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 12.5).Sum(p => Extension.ToDouble(p.Cells[ColVatAmt.Name].Value)));
+            lVat4Amt = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 4).Sum(p => Extension.ToDouble(p.Cells[ColVatAmt.Name].Value)));
+            lVat12Amt = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 12.5).Sum(p => Extension.ToDouble(p.Cells[ColVatAmt.Name].Value)));
             // Cess is split by the row's VAT rate, not its GST rate, so a GST row whose VAT rate
             // is 0 adds its cess to Cess0Amt.
-            lCess0Amt = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColCessAmt.Name].Value)));
-            lCess4Amt = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 4).Sum(p => Extension.ToDouble(p.Cells[ColCessAmt.Name].Value)));
-            lCess12Amt = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 12.5).Sum(p => Extension.ToDouble(p.Cells[ColCessAmt.Name].Value)));
+            lCess0Amt = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColCessAmt.Name].Value)));
+            lCess4Amt = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 4).Sum(p => Extension.ToDouble(p.Cells[ColCessAmt.Name].Value)));
+            lCess12Amt = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 12.5).Sum(p => Extension.ToDouble(p.Cells[ColCessAmt.Name].Value)));
 
 
 
             //Gst
-            SGstAmt0 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value)));
+            SGstAmt0 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value)));
             // Tax per slab is summed per component, each on its own rate, unlike the taxable
             // bases, which match a row on any of the three rates. Example: a row with SGST rate 9
             // and SGST amount 90 adds 90 to SGstAmt18.
-            CGstAmt0 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value)));
-            IGstAmt0 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value)));
+            CGstAmt0 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value)));
+            IGstAmt0 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value)));
             // Half-rate pairs: SGST and CGST at 0.75 belong to the 1.5 slab and at 1.5 to the 3
             // slab, while IGST uses the full 1.5 and 3. These two slabs get tax totals but no
             // taxable-base field.
-            SGstAmt1_5 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0.75).Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value)));
-            CGstAmt1_5 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0.75).Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value)));
-            IGstAmt1_5 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 1.5).Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value)));
-            SGstAmt3 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 1.5).Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value)));
-            CGstAmt3 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 1.5).Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value)));
-            IGstAmt3 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 3).Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value)));
-            SGstAmt5 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 2.5).Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value)));
-            CGstAmt5 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 2.5).Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value)));
-            IGstAmt5 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 5).Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value)));
-            SGstAmt12 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 6).Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value)));
-            CGstAmt12 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 6).Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value)));
-            IGstAmt12 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 12).Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value)));
-            SGstAmt18 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 9).Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value)));
-            CGstAmt18 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 9).Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value)));
-            IGstAmt18 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 18).Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value)));
-            SGstAmt28 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 14).Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value)));
-            CGstAmt28 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 14).Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value)));
-            IGstAmt28 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 28).Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value)));
-            SGstAmt40 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 20).Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value)));
-            CGstAmt40 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 20).Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value)));
-            IGstAmt40 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 40).Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value)));
+            SGstAmt1_5 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0.75).Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value)));
+            CGstAmt1_5 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0.75).Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value)));
+            IGstAmt1_5 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 1.5).Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value)));
+            SGstAmt3 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 1.5).Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value)));
+            CGstAmt3 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 1.5).Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value)));
+            IGstAmt3 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 3).Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value)));
+            SGstAmt5 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 2.5).Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value)));
+            CGstAmt5 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 2.5).Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value)));
+            IGstAmt5 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 5).Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value)));
+            SGstAmt12 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 6).Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value)));
+            CGstAmt12 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 6).Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value)));
+            IGstAmt12 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 12).Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value)));
+            SGstAmt18 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 9).Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value)));
+            CGstAmt18 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 9).Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value)));
+            IGstAmt18 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 18).Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value)));
+            SGstAmt28 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 14).Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value)));
+            CGstAmt28 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 14).Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value)));
+            IGstAmt28 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 28).Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value)));
+            SGstAmt40 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 20).Sum(p => Extension.ToDouble(p.Cells[ColSGstAmt.Name].Value)));
+            CGstAmt40 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 20).Sum(p => Extension.ToDouble(p.Cells[ColCGstAmt.Name].Value)));
+            IGstAmt40 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 40).Sum(p => Extension.ToDouble(p.Cells[ColIGstAmt.Name].Value)));
 
             ((SaleRtnMst)bindingSource.Current).gAmt5 = Math.Round(GstGAmt5, 2, MidpointRounding.AwayFromZero);
             ((SaleRtnMst)bindingSource.Current).gAmt18 = Math.Round(GstGAmt18, 2, MidpointRounding.AwayFromZero);
