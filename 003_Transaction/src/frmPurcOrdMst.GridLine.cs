@@ -35,46 +35,46 @@ namespace Transaction
             // Nothing is recalculated while a save or cancel is under way, when no detail record
             // is current, when the form is not in add or edit mode (mode 0), or when the grid has
             // no current row.
-            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked || bindingSourceDet.Current == null || nAddEditMode == (char)0 || ((DataGridView)grdPurc).CurrentRow == null)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked || bindingSourceDet.Current == null || nAddEditMode == (char)0 || grdPurc.CurrentRow == null)
             {
                 return;
             }
             // A read-only item id or item code cell is passed to `cboGridItemUpdate` before any
             // amounts are worked out.
-            if (((DataGridView)grdPurc).CurrentCell.ReadOnly && (((DataGridView)grdPurc).Columns[e.ColumnIndex].Name == ((DataGridViewColumn)ColItemId).Name || ((DataGridView)grdPurc).Columns[e.ColumnIndex].Name == ((DataGridViewColumn)ColItemCode).Name))
+            if (grdPurc.CurrentCell.ReadOnly && (grdPurc.Columns[e.ColumnIndex].Name == ((DataGridViewColumn)ColItemId).Name || grdPurc.Columns[e.ColumnIndex].Name == ((DataGridViewColumn)ColItemCode).Name))
             {
                 cboGridItemUpdate();
             }
             // The calculation runs only for a read-only cell in an `AarkComboColumn` or for a cell
             // that was being edited; other validated cells leave the line untouched.
-            if ((((DataGridView)grdPurc).CurrentCell.ReadOnly && ((DataGridView)grdPurc).CurrentCell.OwningColumn.GetType() == typeof(AarkComboColumn)) || ((DataGridView)grdPurc).IsCurrentCellInEditMode)
+            if ((grdPurc.CurrentCell.ReadOnly && grdPurc.CurrentCell.OwningColumn.GetType() == typeof(AarkComboColumn)) || grdPurc.IsCurrentCellInEditMode)
             {
                 // Once an item is chosen and the rate-applies-on cell is still blank, the header
                 // text of the grid's default rate column is used. It is written to both the cell
                 // and the bound record so the two agree.
-                if (Extension.ToInt32(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value) > 0 && Extension.Tostring(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRateApp).Name].EditedFormattedValue).Trim() == "" && grdPurc.m_DefRateAppName != "")
+                if (Extension.ToInt32(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value) > 0 && Extension.Tostring(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColRateApp).Name].EditedFormattedValue).Trim() == "" && grdPurc.m_DefRateAppName != "")
                 {
-                    ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRateApp).Name].Value = ((DataGridView)grdPurc).Columns[grdPurc.m_DefRateAppName].HeaderText;
-                    ((PurcOrdDet)bindingSourceDet.Current).RateApp = ((DataGridView)grdPurc).Columns[grdPurc.m_DefRateAppName].HeaderText;
+                    grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColRateApp).Name].Value = grdPurc.Columns[grdPurc.m_DefRateAppName].HeaderText;
+                    ((PurcOrdDet)bindingSourceDet.Current).RateApp = grdPurc.Columns[grdPurc.m_DefRateAppName].HeaderText;
                 }
                 // A line with no serial number takes its row position plus one, so the third row
                 // gets 3.
-                if (Extension.ToInt32(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColSrNo).Name].Value) == 0)
+                if (Extension.ToInt32(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColSrNo).Name].Value) == 0)
                 {
-                    ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColSrNo).Name].Value = ((DataGridView)grdPurc).CurrentRow.Index + 1;
-                    ((PurcOrdDet)bindingSourceDet.Current).SrNo = ((DataGridView)grdPurc).CurrentRow.Index + 1;
+                    grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColSrNo).Name].Value = grdPurc.CurrentRow.Index + 1;
+                    ((PurcOrdDet)bindingSourceDet.Current).SrNo = grdPurc.CurrentRow.Index + 1;
                 }
                 // Pack factors stay zero when no item is selected or found. The net-piece formula
                 // then reduces to the loose pieces alone.
                 double netPcs = 0.0;
                 double pcsPerBox = 0.0;
                 double boxPerCase = 0.0;
-                if (((DataGridView)grdPurc).CurrentRow != null && ((DataGridView)grdPurc).Columns.Count > 0 && Extension.ToInt32(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value) > 0)
+                if (grdPurc.CurrentRow != null && grdPurc.Columns.Count > 0 && Extension.ToInt32(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value) > 0)
                 {
-                    int nItemId = Extension.ToInt32(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value);
+                    int nItemId = Extension.ToInt32(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value);
                     // The item's pack sizes are read from the row of the item combo's own list
                     // that matches the chosen `ItemId`.
-                    DataGridViewComboBoxCell itemCell = ((DataGridView)grdPurc).Rows[((DataGridView)grdPurc).CurrentRow.Index].Cells[((DataGridViewColumn)ColItemId).Name] as DataGridViewComboBoxCell;
+                    DataGridViewComboBoxCell itemCell = grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[((DataGridViewColumn)ColItemId).Name] as DataGridViewComboBoxCell;
                     DataRowView itemRow = null;
                     try
                     {
@@ -103,9 +103,9 @@ namespace Transaction
                 // `colName` stays empty when there is no current cell, which skips the net-piece
                 // step.
                 string colName = "";
-                if (((DataGridView)grdPurc).CurrentCell != null)
+                if (grdPurc.CurrentCell != null)
                 {
-                    colName = ((DataGridView)grdPurc).CurrentCell.OwningColumn.Name;
+                    colName = grdPurc.CurrentCell.OwningColumn.Name;
                 }
                 // Net pieces are recomputed only when the net-pieces column is visible and the
                 // edited column is an item or quantity column, whether paid or free.
@@ -113,18 +113,18 @@ namespace Transaction
                 {
                     // Worked example: with 12 pieces per case and 6 per box, 2 cases, 3 boxes and
                     // 4 pieces give 24 + 18 + 4 = 46 net pieces, rounded to 2 places.
-                    double pCase = Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)colPCase).Name].Value);
-                    double box = Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColBox).Name].Value);
-                    double fCase = Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColFCase).Name].Value);
-                    double fBox = Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColFBox).Name].Value);
-                    double pcs = Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColPcs).Name].Value);
-                    double fPcs = Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColFPcs).Name].Value);
-                    ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColNetPcs).Name].Value = Math.Round(netPcs * pCase + pcsPerBox * box + pcs, 2);
+                    double pCase = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)colPCase).Name].Value);
+                    double box = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColBox).Name].Value);
+                    double fCase = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColFCase).Name].Value);
+                    double fBox = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColFBox).Name].Value);
+                    double pcs = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColPcs).Name].Value);
+                    double fPcs = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColFPcs).Name].Value);
+                    grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColNetPcs).Name].Value = Math.Round(netPcs * pCase + pcsPerBox * box + pcs, 2);
                     // The free net-piece total is written only when free pieces are above zero;
                     // otherwise the cell keeps its earlier value.
                     if (fPcs > 0.0)
                     {
-                        ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColFNetPcs).Name].Value = Math.Round(netPcs * fCase + pcsPerBox * fBox + fPcs, 2);
+                        grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColFNetPcs).Name].Value = Math.Round(netPcs * fCase + pcsPerBox * fBox + fPcs, 2);
                     }
                 }
                 // The formula, amount and tax block runs twice. Formulas that read amount or tax
@@ -159,28 +159,28 @@ namespace Transaction
                             }
                             else
                             {
-                                fieldValue = Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[fieldName].Value).ToString("0.0000");
+                                fieldValue = Extension.ToDouble(grdPurc.CurrentRow.Cells[fieldName].Value).ToString("0.0000");
                             }
                             formula = formula.Replace("#" + fieldName + "#", fieldValue);
                         }
-                        if (Extension.Tostring(((DataGridView)grdPurc).Columns[aFormula.Item1].DefaultCellStyle.Format).Trim() == "N0")
+                        if (Extension.Tostring(grdPurc.Columns[aFormula.Item1].DefaultCellStyle.Format).Trim() == "N0")
                         {
                             // The evaluated expression is converted to a double and stored in the
                             // target column of the current row.
                             double wholeResult = Extension.ToDouble(BaseClass.Evaluate(formula, lMsg: false));
-                            ((DataGridView)grdPurc).CurrentRow.Cells[aFormula.Item1].Value = wholeResult;
+                            grdPurc.CurrentRow.Cells[aFormula.Item1].Value = wholeResult;
                         }
                         else
                         {
                             double result = Extension.ToDouble(BaseClass.Evaluate(formula, lMsg: false));
-                            ((DataGridView)grdPurc).CurrentRow.Cells[aFormula.Item1].Value = result;
+                            grdPurc.CurrentRow.Cells[aFormula.Item1].Value = result;
                         }
                     }
                     // The rate-applies-on text is matched to the combo's list without regard to
                     // case or surrounding spaces. The matched row's `FldName` says which quantity
                     // column the rate is charged on.
-                    string rateApp = Extension.Tostring(((DataGridView)grdPurc).Rows[((DataGridView)grdPurc).CurrentRow.Index].Cells[((DataGridViewColumn)ColRateApp).Name].Value).Trim();
-                    DataGridViewComboBoxCell rateAppCell = ((DataGridView)grdPurc).Rows[((DataGridView)grdPurc).CurrentRow.Index].Cells[((DataGridViewColumn)ColRateApp).Name] as DataGridViewComboBoxCell;
+                    string rateApp = Extension.Tostring(grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[((DataGridViewColumn)ColRateApp).Name].Value).Trim();
+                    DataGridViewComboBoxCell rateAppCell = grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[((DataGridViewColumn)ColRateApp).Name] as DataGridViewComboBoxCell;
                     DataRowView rateAppRow = (from p in rateAppCell.Items.Cast<DataRowView>()
                                               where Extension.Tostring(p.Row["RateApp"]).Trim().ToUpper() == rateApp.ToUpper()
                                               select p).SingleOrDefault();
@@ -201,63 +201,63 @@ namespace Transaction
                         {
                             ratePerUnit = 1.0;
                         }
-                        double rate = Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value);
+                        double rate = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value);
                         // Rate per case: the amount is cases / rate per unit * rate, and the bound
                         // record notes the case column's data property as the field the rate
                         // applies to.
                         if (fldName == ((DataGridViewColumn)colPCase).Name.ToUpper())
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).RateAppOnField = Extension.Tostring(((DataGridViewColumn)colPCase).DataPropertyName);
-                            ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)colPCase).Name].Value) / ratePerUnit * Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value), 2);
+                            grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)colPCase).Name].Value) / ratePerUnit * Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value), 2);
                             // With net pieces shown, the case rate is spread over pieces so loose
                             // boxes and pieces are charged too. For example, 240 per case of 12
                             // pieces on 46 net pieces gives 240 / 12 * 46 = 920.
                             if (((DataGridViewBand)ColNetPcs).Visible && netPcs != 0.0 && rate != 0.0)
                             {
-                                ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(rate / netPcs * Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColNetPcs).Name].Value), 2);
+                                grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(rate / netPcs * Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColNetPcs).Name].Value), 2);
                             }
                         }
                         else if (fldName == ((DataGridViewColumn)ColBox).Name.ToUpper())
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).RateAppOnField = Extension.Tostring(((DataGridViewColumn)ColBox).DataPropertyName);
-                            ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColBox).Name].Value) / ratePerUnit * Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value), 2);
+                            grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColBox).Name].Value) / ratePerUnit * Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value), 2);
                             // The box rate works the same way: rate / pieces per box * net pieces.
                             // For example, 60 per box of 6 on 46 pieces gives 460.
                             if (((DataGridViewBand)ColNetPcs).Visible && pcsPerBox != 0.0)
                             {
-                                ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(rate / pcsPerBox * Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColNetPcs).Name].Value), 2);
+                                grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(rate / pcsPerBox * Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColNetPcs).Name].Value), 2);
                             }
                         }
                         else if (fldName == ((DataGridViewColumn)ColPcs).Name.ToUpper())
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).RateAppOnField = Extension.Tostring(((DataGridViewColumn)ColPcs).DataPropertyName);
-                            ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColPcs).Name].Value) / ratePerUnit * Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value), 2);
+                            grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColPcs).Name].Value) / ratePerUnit * Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value), 2);
                         }
                         else if (fldName == ((DataGridViewColumn)ColNetPcs).Name.ToUpper())
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).RateAppOnField = Extension.Tostring(((DataGridViewColumn)ColNetPcs).DataPropertyName);
-                            ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColNetPcs).Name].Value) / ratePerUnit * Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value), 2);
+                            grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColNetPcs).Name].Value) / ratePerUnit * Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value), 2);
                         }
                     }
                     // The amount is read back from the cell so that the value from the branch
                     // above, or a typed or formula value, becomes the bound `Amount`.
-                    double amount = Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value);
+                    double amount = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value);
                     ((PurcOrdDet)bindingSourceDet.Current).Amount = amount;
                     // With tax-inclusive pricing the amount is reduced to its taxable value. For
                     // example, 1180 with SGST 9 and CGST 9 gives a factor of 1.18 and a taxable
                     // amount of 1000.
                     if (lInclusiveVat && amount > 0.0)
                     {
-                        double taxFactor = Math.Round((100.0 + Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColSGstPer).Name].Value) + Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColCGstPer).Name].Value) + Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColIGstPer).Name].Value)) / 100.0, 2);
+                        double taxFactor = Math.Round((100.0 + Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColSGstPer).Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColCGstPer).Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColIGstPer).Name].Value)) / 100.0, 2);
                         amount = Math.Round(amount / taxFactor, 2);
                     }
                     // When the SGST amount itself was edited, the percentage is worked back from
                     // it (90 * 100 / 1000 = 9). Otherwise the amount is worked out from the
                     // percentage (1000 * 9 / 100 = 90). A zero or negative value clears the other
                     // field.
-                    if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name == ((DataGridViewColumn)ColSGstAmt).Name)
+                    if (grdPurc.CurrentCell.OwningColumn.Name == ((DataGridViewColumn)ColSGstAmt).Name)
                     {
-                        double sGstAmt = Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColSGstAmt).Name].Value);
+                        double sGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColSGstAmt).Name].Value);
                         if (sGstAmt > 0.0 && amount > 0.0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).SGstPer = Math.Round(sGstAmt * 100.0 / amount, 2);
@@ -269,7 +269,7 @@ namespace Transaction
                     }
                     else
                     {
-                        double sGstPer = Math.Round(Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColSGstPer).Name].Value), 2);
+                        double sGstPer = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColSGstPer).Name].Value), 2);
                         if (amount > 0.0 && sGstPer > 0.0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).SGstAmt = Math.Round(amount * sGstPer / 100.0, 2);
@@ -281,9 +281,9 @@ namespace Transaction
                     }
                     // CGST follows the same rule as SGST: an edited amount sets the percentage,
                     // and otherwise the percentage sets the amount.
-                    if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name == ((DataGridViewColumn)ColCGstAmt).Name)
+                    if (grdPurc.CurrentCell.OwningColumn.Name == ((DataGridViewColumn)ColCGstAmt).Name)
                     {
-                        double cGstAmt = Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColCGstAmt).Name].Value);
+                        double cGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColCGstAmt).Name].Value);
                         if (cGstAmt > 0.0 && amount > 0.0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).CGstPer = Math.Round(cGstAmt * 100.0 / amount, 2);
@@ -295,7 +295,7 @@ namespace Transaction
                     }
                     else
                     {
-                        double cGstPer = Math.Round(Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColCGstPer).Name].Value), 2);
+                        double cGstPer = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColCGstPer).Name].Value), 2);
                         if (amount > 0.0 && cGstPer > 0.0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).CGstAmt = Math.Round(amount * cGstPer / 100.0, 2);
@@ -307,9 +307,9 @@ namespace Transaction
                     }
                     // IGST follows the same rule: an edited amount sets the percentage, and
                     // otherwise the percentage sets the amount.
-                    if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name == ((DataGridViewColumn)ColIGstAmt).Name)
+                    if (grdPurc.CurrentCell.OwningColumn.Name == ((DataGridViewColumn)ColIGstAmt).Name)
                     {
-                        double iGstAmt = Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColIGstAmt).Name].Value);
+                        double iGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColIGstAmt).Name].Value);
                         if (iGstAmt > 0.0 && amount > 0.0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).IGstPer = Math.Round(iGstAmt * 100.0 / amount, 2);
@@ -321,7 +321,7 @@ namespace Transaction
                     }
                     else
                     {
-                        double iGstPer = Math.Round(Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColIGstPer).Name].Value), 2);
+                        double iGstPer = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColIGstPer).Name].Value), 2);
                         if (amount > 0.0 && iGstPer > 0.0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).IGstAmt = Math.Round(amount * iGstPer / 100.0, 2);
@@ -331,7 +331,7 @@ namespace Transaction
                             ((PurcOrdDet)bindingSourceDet.Current).IGstAmt = 0.0;
                         }
                     }
-                    ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColGstGAmt).Name].Value = amount;
+                    grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColGstGAmt).Name].Value = amount;
                     ((PurcOrdDet)bindingSourceDet.Current).GstGAmt = amount;
                     // The gross amount is the amount cell as entered for inclusive pricing, since
                     // tax is already inside it. Otherwise the three tax amount cells are added,
@@ -340,13 +340,13 @@ namespace Transaction
                     double grossAmt = 0.0;
                     if (lInclusiveVat)
                     {
-                        grossAmt = Math.Round(Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value), 2);
+                        grossAmt = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value), 2);
                     }
                     else
                     {
-                        grossAmt = Math.Round(Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value) + Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColSGstAmt).Name].Value) + Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColCGstAmt).Name].Value) + Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColIGstAmt).Name].Value), 2);
+                        grossAmt = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColSGstAmt).Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColCGstAmt).Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColIGstAmt).Name].Value), 2);
                     }
-                    ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColGAmt).Name].Value = grossAmt;
+                    grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColGAmt).Name].Value = grossAmt;
                     ((PurcOrdDet)bindingSourceDet.Current).GAmt = grossAmt;
                     // Two passes are always made; the counter is not tied to whether values
                     // changed.
@@ -419,7 +419,7 @@ namespace Transaction
                     PurcOrdmstService.DeletePurcOrdDet((PurcOrdDet)bindingSourceDet.Current);
                     bindingSourceDet.RemoveCurrent();
                     // Totals are refreshed only while at least one row remains.
-                    if (((DataGridView)grdPurc).Rows.Count > 0)
+                    if (grdPurc.Rows.Count > 0)
                     {
                         UpdateValues();
                         CallFooterTotal();
@@ -443,11 +443,11 @@ namespace Transaction
             {
                 return;
             }
-            ((Control)TextAddress).Text = "";
+            TextAddress.Text = "";
             DataRowView dataRowView = (DataRowView)((ComboBox)cboAccId).SelectedItem;
             if (dataRowView != null)
             {
-                ((Control)TextAddress).Text = Extension.Tostring(dataRowView["CityName"]) + Extension.Tostring(dataRowView["BlockNo"]) + Extension.Tostring(dataRowView["Street"]) + Extension.Tostring(dataRowView["LandMark"]);
+                TextAddress.Text = Extension.Tostring(dataRowView["CityName"]) + Extension.Tostring(dataRowView["BlockNo"]) + Extension.Tostring(dataRowView["Street"]) + Extension.Tostring(dataRowView["LandMark"]);
             }
         }
 
@@ -520,7 +520,7 @@ namespace Transaction
             else
             {
                 string s = "";
-                string defaultokkey = ((Control)this).Name;
+                string defaultokkey = this.Name;
                 // The selection list is built over `TblPurcOrdMst`, and the clicked button's name
                 // is passed to it.
                 frmSelectionList frmSelectionList = new frmSelectionList(s, defaultokkey, "", ((ToolStripButton)sender).Name, null, '\0', default(Point), null, TblPurcOrdMst, null, "", null, true);
@@ -540,10 +540,10 @@ namespace Transaction
             // and the totals and address boxes are disabled.
             bindingNavigator.Focus();
             bindingNavigator.Items["btnEdit"].Select();
-            ((Control)grdPurc).Enabled = true;
-            ((DataGridView)grdPurc).ReadOnly = true;
-            ((Control)txtTGAmt).Enabled = (((Control)txtNetAmt).Enabled = false);
-            ((Control)TextAddress).Enabled = false;
+            grdPurc.Enabled = true;
+            grdPurc.ReadOnly = true;
+            txtTGAmt.Enabled = (txtNetAmt.Enabled = false);
+            TextAddress.Enabled = false;
             // Footer totals are recalculated for the order just loaded.
             CallFooterTotal();
         }

@@ -198,7 +198,7 @@ namespace Transaction
             string strExp = txtTemp.Text.Tostring().Trim();
             // Keys that fail the IsNumeric check are swallowed, except backspace (char 8), so only
             // digits reach the box.
-            if (!((object)e.KeyChar).IsNumeric() && !(e.KeyChar == (char)8))
+            if (!e.KeyChar.IsNumeric() && !(e.KeyChar == (char)8))
             {
                 e.Handled = true;
                 return;
