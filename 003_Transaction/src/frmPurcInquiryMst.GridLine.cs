@@ -46,8 +46,8 @@ namespace Transaction
         /// </summary>
         private void UpdateValues()
         {
-            double nPAmt = ((DataGridView)grdPurc).Rows == null ? 0 : ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[colAmount.Name].Value.ToDouble());
-            double nGAmt = ((DataGridView)grdPurc).Rows == null ? 0 : ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColGAmt.Name].Value.ToDouble());
+            double nPAmt = grdPurc.Rows == null ? 0 : grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[colAmount.Name].Value.ToDouble());
+            double nGAmt = grdPurc.Rows == null ? 0 : grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColGAmt.Name].Value.ToDouble());
             // With no current header, both sums are discarded and nothing on screen changes.
             if (bindingSource.Current != null)
             {
@@ -67,7 +67,7 @@ namespace Transaction
         {
             // The total is rounded to a whole number, away from zero, before division, so 1234.5
             // becomes 1235.
-            double TAmt = Math.Round(((DataGridView)grdPurc).Rows == null ? 0 : ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[colAmount.Name].Value.ToDouble()), 0, MidpointRounding.AwayFromZero);
+            double TAmt = Math.Round(grdPurc.Rows == null ? 0 : grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[colAmount.Name].Value.ToDouble()), 0, MidpointRounding.AwayFromZero);
             double CurrAmt = 0;
             // The result stays 0 unless both the total and the rate are positive. For example,
             // 1235 at rate 82 gives 1235 / 82 = 15.0609..., rounded to 15.06.
@@ -93,47 +93,47 @@ namespace Transaction
         {
             // Nothing is recalculated while the navigator's Save or Cancel button is in its
             // checked state.
-            if (((ToolStripButton)((object)bindingNavigator.Items["btnSave"])).Checked || ((ToolStripButton)((object)bindingNavigator.Items["btnCancel"])).Checked) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             // View mode, or a grid with no bound detail line, also skips the whole calculation.
             if (bindingSourceDet.Current == null || nAddEditMode == ADDMODE.VIEW) return;
-            if (((DataGridView)grdPurc).CurrentRow == null) return;
-            if (((DataGridView)grdPurc).CurrentCell.ReadOnly)
+            if (grdPurc.CurrentRow == null) return;
+            if (grdPurc.CurrentCell.ReadOnly)
             {
                 // A read-only item id or item code cell calls cboGridItemUpdate before any
                 // arithmetic.
-                if (((DataGridView)grdPurc).Columns[e.ColumnIndex].Name == ColItemId.Name || ((DataGridView)grdPurc).Columns[e.ColumnIndex].Name == ColItemCode.Name)
+                if (grdPurc.Columns[e.ColumnIndex].Name == ColItemId.Name || grdPurc.Columns[e.ColumnIndex].Name == ColItemCode.Name)
                 {
                     cboGridItemUpdate();
                 }
             }
             // Because && binds tighter than ||, this block runs for a read-only cell in that combo
             // column type, or for any cell still in edit mode.
-            if (((DataGridView)grdPurc).CurrentCell.ReadOnly && ((DataGridView)grdPurc).CurrentCell.OwningColumn.GetType() == typeof(ZalverioComboColumn) || ((DataGridView)grdPurc).IsCurrentCellInEditMode)
+            if (grdPurc.CurrentCell.ReadOnly && grdPurc.CurrentCell.OwningColumn.GetType() == typeof(ZalverioComboColumn) || grdPurc.IsCurrentCellInEditMode)
             {
                 // A line that has an item but no rate basis gets the header text of the column
                 // named by grdPurc.m_DefRateAppName. The text goes to both the cell and the detail
                 // entity, and nothing is set when that name is empty.
-                if (((DataGridView)grdPurc).CurrentRow.Cells[ColItemId.Name].Value.ToInt32() > 0 && ((DataGridView)grdPurc).CurrentRow.Cells[ColRateApp.Name].EditedFormattedValue.Tostring().Trim() == "" && grdPurc.m_DefRateAppName != "")
+                if (grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32() > 0 && grdPurc.CurrentRow.Cells[ColRateApp.Name].EditedFormattedValue.Tostring().Trim() == "" && grdPurc.m_DefRateAppName != "")
                 {
-                    ((DataGridView)grdPurc).CurrentRow.Cells[ColRateApp.Name].Value = ((DataGridView)grdPurc).Columns[grdPurc.m_DefRateAppName].HeaderText;
-                    ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).RateApp = ((DataGridView)grdPurc).Columns[grdPurc.m_DefRateAppName].HeaderText;
+                    grdPurc.CurrentRow.Cells[ColRateApp.Name].Value = grdPurc.Columns[grdPurc.m_DefRateAppName].HeaderText;
+                    ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).RateApp = grdPurc.Columns[grdPurc.m_DefRateAppName].HeaderText;
                 }
                 // A serial number is assigned from the 1-based row position only when the cell is
                 // zero, so numbers already set are kept as they are.
-                if (((DataGridView)grdPurc).CurrentRow.Cells[ColSrNo.Name].Value.ToInt32() == 0)
+                if (grdPurc.CurrentRow.Cells[ColSrNo.Name].Value.ToInt32() == 0)
                 {
-                    ((DataGridView)grdPurc).CurrentRow.Cells[ColSrNo.Name].Value = ((DataGridView)grdPurc).CurrentRow.Index + 1;
-                    ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).SrNo = ((DataGridView)grdPurc).CurrentRow.Index + 1;
+                    grdPurc.CurrentRow.Cells[ColSrNo.Name].Value = grdPurc.CurrentRow.Index + 1;
+                    ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).SrNo = grdPurc.CurrentRow.Index + 1;
                 }
                 #region get Net Pcs
                 // Pack sizes come from the selected item's combo row: NetPcs multiplies the case
                 // count and PcsPerBox multiplies the box count. All stay 0 when the line has no
                 // item or the item is not among the combo items.
                 double nNetPcs = 0, nPcPerBox = 0, nBoxPerCs = 0;
-                if (((DataGridView)grdPurc).CurrentRow != null && ((DataGridView)grdPurc).Columns.Count > 0 && ((DataGridView)grdPurc).CurrentRow.Cells[ColItemId.Name].Value.ToInt32() > 0)
+                if (grdPurc.CurrentRow != null && grdPurc.Columns.Count > 0 && grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32() > 0)
                 {
-                    int nItemId = ((DataGridView)grdPurc).CurrentRow.Cells[ColItemId.Name].Value.ToInt32();
-                    DataGridViewComboBoxCell cboItem = ((DataGridViewComboBoxCell)((DataGridView)grdPurc).Rows[((DataGridView)grdPurc).CurrentRow.Index].Cells[ColItemId.Name]);
+                    int nItemId = grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32();
+                    DataGridViewComboBoxCell cboItem = ((DataGridViewComboBoxCell)grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemId.Name]);
                     DataRowView drItem = null;
                     try
                     {
@@ -155,9 +155,9 @@ namespace Transaction
                 #endregion
                 #region Claculate Net Pcs
                 string strColName = "";
-                if (((DataGridView)grdPurc).CurrentCell != null)
+                if (grdPurc.CurrentCell != null)
                 {
-                    strColName = ((DataGridView)grdPurc).CurrentCell.OwningColumn.Name;
+                    strColName = grdPurc.CurrentCell.OwningColumn.Name;
                 }
                 // Net pieces are recomputed only while ColNetPcs is visible and the cell just left
                 // is an item or quantity column, so editing a rate or tax cell keeps the stored
@@ -177,18 +177,18 @@ namespace Transaction
                         // nPcs holds the case count from colPCase, and nPcs1 holds the loose
                         // pieces from ColPcs. nFPcs and nFPcs1 are their counterparts from
                         // ColFCase and ColFPcs.
-                        double nPcs = ((DataGridView)grdPurc).CurrentRow.Cells[colPCase.Name].Value.ToDouble();
-                        double nBox = ((DataGridView)grdPurc).CurrentRow.Cells[ColBox.Name].Value.ToDouble();
-                        double nFPcs = ((DataGridView)grdPurc).CurrentRow.Cells[ColFCase.Name].Value.ToDouble();
-                        double nFBox = ((DataGridView)grdPurc).CurrentRow.Cells[ColFBox.Name].Value.ToDouble();
-                        double nPcs1 = ((DataGridView)grdPurc).CurrentRow.Cells[ColPcs.Name].Value.ToDouble();
-                        double nFPcs1 = ((DataGridView)grdPurc).CurrentRow.Cells[ColFPcs.Name].Value.ToDouble();
-                        ((DataGridView)grdPurc).CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round((nNetPcs * nPcs) + (nPcPerBox * nBox) + (nPcs1), 2);
+                        double nPcs = grdPurc.CurrentRow.Cells[colPCase.Name].Value.ToDouble();
+                        double nBox = grdPurc.CurrentRow.Cells[ColBox.Name].Value.ToDouble();
+                        double nFPcs = grdPurc.CurrentRow.Cells[ColFCase.Name].Value.ToDouble();
+                        double nFBox = grdPurc.CurrentRow.Cells[ColFBox.Name].Value.ToDouble();
+                        double nPcs1 = grdPurc.CurrentRow.Cells[ColPcs.Name].Value.ToDouble();
+                        double nFPcs1 = grdPurc.CurrentRow.Cells[ColFPcs.Name].Value.ToDouble();
+                        grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round((nNetPcs * nPcs) + (nPcPerBox * nBox) + (nPcs1), 2);
                         // ColFNetPcs is rewritten when any free quantity is above zero or the cell
                         // already holds a value.
-                        if(nFPcs > 0 || nFBox > 0 || nFPcs1 > 0 || ((DataGridView)grdPurc).CurrentRow.Cells[ColFNetPcs.Name].Value.ToDouble() != 0)
+                        if(nFPcs > 0 || nFBox > 0 || nFPcs1 > 0 || grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value.ToDouble() != 0)
                         {
-                            ((DataGridView)grdPurc).CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round((nNetPcs * nFPcs) + (nPcPerBox * nFBox) + (nFPcs1), 2);
+                            grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round((nNetPcs * nFPcs) + (nPcPerBox * nFBox) + (nFPcs1), 2);
                         }
                     }
 
@@ -222,26 +222,26 @@ namespace Transaction
                             }
                             else
                             {
-                                value = ((DataGridView)grdPurc).CurrentRow.Cells[strFld].Value.ToDouble().ToString("0.0000");
+                                value = grdPurc.CurrentRow.Cells[strFld].Value.ToDouble().ToString("0.0000");
                             }
                             strFormula = strFormula.Replace("#" + strFld + "#", value);
                         }
-                        if (((DataGridView)grdPurc).Columns[t.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
+                        if (grdPurc.Columns[t.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
                         {
-                            double nAmt = ((object)BaseClass.Evaluate(strFormula, false)).ToDouble();
-                            ((DataGridView)grdPurc).CurrentRow.Cells[t.Item1].Value = nAmt;
+                            double nAmt = BaseClass.Evaluate(strFormula, false).ToDouble();
+                            grdPurc.CurrentRow.Cells[t.Item1].Value = nAmt;
                         }
                         else
                         {
-                            double nAmt = ((object)BaseClass.Evaluate(strFormula, false)).ToDouble();
-                            ((DataGridView)grdPurc).CurrentRow.Cells[t.Item1].Value = nAmt;
+                            double nAmt = BaseClass.Evaluate(strFormula, false).ToDouble();
+                            grdPurc.CurrentRow.Cells[t.Item1].Value = nAmt;
                         }
                     }
                     // The row's rate basis text is matched case-insensitively against the RateApp
                     // field of its combo items. FldName then names the grid column that the rate
                     // is charged on.
-                    string RateApp = ((DataGridView)grdPurc).Rows[((DataGridView)grdPurc).CurrentRow.Index].Cells[ColRateApp.Name].Value.Tostring().Trim();
-                    var cboRateApp = (DataGridViewComboBoxCell)((DataGridView)grdPurc).Rows[((DataGridView)grdPurc).CurrentRow.Index].Cells[ColRateApp.Name];
+                    string RateApp = grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColRateApp.Name].Value.Tostring().Trim();
+                    var cboRateApp = (DataGridViewComboBoxCell)grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColRateApp.Name];
                     var dRowView = cboRateApp.Items.Cast<DataRowView>().Where(p => p.Row["RateApp"].Tostring().Trim().ToUpper() == RateApp.ToUpper()).SingleOrDefault();
                     if (dRowView != null)
                     {
@@ -255,44 +255,44 @@ namespace Transaction
                             nPerUnit = ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).RatePerUnit.ToDouble();
                         }
                         if (nPerUnit == 0) nPerUnit = 1;
-                        double nRate = ((DataGridView)grdPurc).CurrentRow.Cells[ColRate.Name].Value.ToDouble();
+                        double nRate = grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble();
                         // Case basis first prices cases times rate. When net pieces are shown and
                         // known, it reprices at rate / NetPcs per piece, so loose boxes and pieces
                         // count too: 240 per case, NetPcs 24 and 71 net pieces give 10 * 71 = 710.
                         if (FldName == colPCase.Name.ToUpper())
                         {
                             ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).RateAppOnField = colPCase.DataPropertyName.Tostring();
-                            ((DataGridView)grdPurc).CurrentRow.Cells[colAmount.Name].Value = Math.Round((((DataGridView)grdPurc).CurrentRow.Cells[colPCase.Name].Value.ToDouble() / nPerUnit) * ((DataGridView)grdPurc).CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
+                            grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round((grdPurc.CurrentRow.Cells[colPCase.Name].Value.ToDouble() / nPerUnit) * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
                             if (ColNetPcs.Visible && nNetPcs != 0 && nRate != 0)
                             {
-                                ((DataGridView)grdPurc).CurrentRow.Cells[colAmount.Name].Value = Math.Round((nRate / nNetPcs) * ((DataGridView)grdPurc).CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble(), 2);
+                                grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round((nRate / nNetPcs) * grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble(), 2);
                             }
                         }
                         else if (FldName == ColBox.Name.ToUpper())
                         {
                             ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).RateAppOnField = ColBox.DataPropertyName.Tostring();
-                            ((DataGridView)grdPurc).CurrentRow.Cells[colAmount.Name].Value = Math.Round((((DataGridView)grdPurc).CurrentRow.Cells[ColBox.Name].Value.ToDouble() / nPerUnit) * ((DataGridView)grdPurc).CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
+                            grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round((grdPurc.CurrentRow.Cells[ColBox.Name].Value.ToDouble() / nPerUnit) * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
                             // Box basis reprices the same way at rate / PcsPerBox per piece. For
                             // example, 60 per box with PcsPerBox 6 charges 10 per net piece.
                             if (ColNetPcs.Visible && nPcPerBox != 0)
                             {
-                                ((DataGridView)grdPurc).CurrentRow.Cells[colAmount.Name].Value = Math.Round((nRate / nPcPerBox) * ((DataGridView)grdPurc).CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble(), 2);
+                                grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round((nRate / nPcPerBox) * grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble(), 2);
                             }
                         }
                         else if (FldName == ColPcs.Name.ToUpper())
                         {
                             ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).RateAppOnField = ColPcs.DataPropertyName.Tostring();
-                            ((DataGridView)grdPurc).CurrentRow.Cells[colAmount.Name].Value = Math.Round((((DataGridView)grdPurc).CurrentRow.Cells[ColPcs.Name].Value.ToDouble() / nPerUnit) * ((DataGridView)grdPurc).CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
+                            grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round((grdPurc.CurrentRow.Cells[ColPcs.Name].Value.ToDouble() / nPerUnit) * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
                         }
                         else if (FldName == ColNetPcs.Name.ToUpper())
                         {
                             ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).RateAppOnField = ColNetPcs.DataPropertyName.Tostring();
-                            ((DataGridView)grdPurc).CurrentRow.Cells[colAmount.Name].Value = Math.Round((((DataGridView)grdPurc).CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble() / nPerUnit) * ((DataGridView)grdPurc).CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
+                            grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round((grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble() / nPerUnit) * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
                         }
                     }
                     // nIAmt is the taxable base used for all three tax shares. When no rate basis
                     // matched, it is whatever the amount cell already held after the formulas.
-                    double nIAmt = ((DataGridView)grdPurc).CurrentRow.Cells[colAmount.Name].Value.ToDouble();
+                    double nIAmt = grdPurc.CurrentRow.Cells[colAmount.Name].Value.ToDouble();
                     ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).Amount = nIAmt;
                     #region If Inclusive
                     // For inclusive pricing, the amount is divided by (100 + SGst% + CGst% +
@@ -300,7 +300,7 @@ namespace Transaction
                     // 9% + 9% + 0% gives 1180 / 1.18 = 1000.
                     if (lInclusiveVat && nIAmt > 0)
                     {
-                        double nPer = Math.Round((100.00 + ((DataGridView)grdPurc).CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + ((DataGridView)grdPurc).CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + ((DataGridView)grdPurc).CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                        double nPer = Math.Round((100.00 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
                         nIAmt = Math.Round(nIAmt / nPer, 2);
                     }
                     #endregion
@@ -308,9 +308,9 @@ namespace Transaction
                     // When the tax amount itself was just edited, the percentage is derived back
                     // from it: 90 on a base of 1000 gives 9%. Otherwise the amount comes from the
                     // percentage: 9% of 1000 is 90.
-                    if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
+                    if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
-                        double nPer = ((DataGridView)grdPurc).CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
+                        double nPer = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
                         if (nPer > 0 && nIAmt > 0)
                         {
                             ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).SGstPer = Math.Round(nPer * 100 / nIAmt, 2);
@@ -322,7 +322,7 @@ namespace Transaction
                     }
                     else
                     {
-                        double nPer = Math.Round(((DataGridView)grdPurc).CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble(), 2);
+                        double nPer = Math.Round(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble(), 2);
                         if (nIAmt > 0 && nPer > 0)
                         {
                             ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).SGstAmt = Math.Round(nIAmt * nPer / 100, 2);
@@ -336,9 +336,9 @@ namespace Transaction
                     #region CGst
                     // CGst follows the same rule as SGst: an edited amount sets the percentage,
                     // and otherwise the percentage sets the amount.
-                    if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
+                    if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
-                        double nPer = ((DataGridView)grdPurc).CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
+                        double nPer = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
                         if (nPer > 0 && nIAmt > 0)
                         {
                             ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).CGstPer = Math.Round(nPer * 100 / nIAmt, 2);
@@ -350,7 +350,7 @@ namespace Transaction
                     }
                     else
                     {
-                        double nPer = Math.Round(((DataGridView)grdPurc).CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble(), 2);
+                        double nPer = Math.Round(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble(), 2);
                         if (nIAmt > 0 && nPer > 0)
                         {
                             ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).CGstAmt = Math.Round(nIAmt * nPer / 100, 2);
@@ -364,9 +364,9 @@ namespace Transaction
                     #region IGst
                     // IGst follows the same rule, so a line carries whichever of the three shares
                     // have a non-zero percentage or amount.
-                    if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
+                    if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
-                        double nPer = ((DataGridView)grdPurc).CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
+                        double nPer = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
                         if (nPer > 0 && nIAmt > 0)
                         {
                             ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).IGstPer = Math.Round(nPer * 100 / nIAmt, 2);
@@ -378,7 +378,7 @@ namespace Transaction
                     }
                     else
                     {
-                        double nPer = Math.Round(((DataGridView)grdPurc).CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble(), 2);
+                        double nPer = Math.Round(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble(), 2);
                         if (nIAmt > 0 && nPer > 0)
                         {
                             ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).IGstAmt = Math.Round(nIAmt * nPer / 100, 2);
@@ -389,20 +389,20 @@ namespace Transaction
                         }
                     }
                     #endregion
-                    ((DataGridView)grdPurc).CurrentRow.Cells[ColGstGAmt.Name].Value = nIAmt;
+                    grdPurc.CurrentRow.Cells[ColGstGAmt.Name].Value = nIAmt;
                     ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).GstGAmt = nIAmt;
                     // Inclusive gross is the entered amount unchanged, since tax is already inside
                     // it. Exclusive gross adds the three tax cells: 1000 + 90 + 90 + 0 = 1180.
                     double nGAmt = 0;
                     if (lInclusiveVat)
                     {
-                        nGAmt = Math.Round(((DataGridView)grdPurc).CurrentRow.Cells[colAmount.Name].Value.ToDouble(), 2);
+                        nGAmt = Math.Round(grdPurc.CurrentRow.Cells[colAmount.Name].Value.ToDouble(), 2);
                     }
                     else
                     {
-                        nGAmt = Math.Round(((DataGridView)grdPurc).CurrentRow.Cells[colAmount.Name].Value.ToDouble() + ((DataGridView)grdPurc).CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble() + ((DataGridView)grdPurc).CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble() + ((DataGridView)grdPurc).CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble(), 2);
+                        nGAmt = Math.Round(grdPurc.CurrentRow.Cells[colAmount.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble(), 2);
                     }
-                    ((DataGridView)grdPurc).CurrentRow.Cells[ColGAmt.Name].Value = nGAmt;
+                    grdPurc.CurrentRow.Cells[ColGAmt.Name].Value = nGAmt;
                     ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).GAmt = nGAmt;
                     // GstGAmt, set just above, holds the taxable base rather than the gross.
                     nRow++;
@@ -481,7 +481,7 @@ namespace Transaction
                     bindingSourceDet.RemoveCurrent();
                     // Totals are refreshed only when rows remain. CalcCurrAmt is not called here,
                     // so the currency amount keeps its value until the next cell validation.
-                    if (((DataGridView)grdPurc).Rows.Count > 0)
+                    if (grdPurc.Rows.Count > 0)
                     {
                         UpdateValues();
                         CallFooterTotal();
