@@ -33,37 +33,37 @@ namespace Transaction
             }
             // Column totals over all rows, with no filter by rate; these feed TAmt, TSGstAmt,
             // TCGstAmt, TIGstAmt and TGAmt unrounded.
-            double nSum18Weight = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[colAmt.Name].Value.ToDouble()));
-            double nSumSGstAmt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble()));
-            double nSumCGstAmt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble()));
-            double nSumIGstAmt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()));
-            double nTGAmt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColGAmt.Name].Value.ToDouble()));
+            double nSum18Weight = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[colAmt.Name].Value.ToDouble()));
+            double nSumSGstAmt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble()));
+            double nSumCGstAmt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble()));
+            double nSumIGstAmt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()));
+            double nTGAmt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColGAmt.Name].Value.ToDouble()));
 
-            Func<double, double> amtAtRate = r => ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() + p.Cells[ColCGstPer.Name].Value.ToDouble() + p.Cells[ColIGstPer.Name].Value.ToDouble() == r).Sum(p => p.Cells[colAmt.Name].Value.ToDouble());
+            Func<double, double> amtAtRate = r => grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() + p.Cells[ColCGstPer.Name].Value.ToDouble() + p.Cells[ColIGstPer.Name].Value.ToDouble() == r).Sum(p => p.Cells[colAmt.Name].Value.ToDouble());
             double gAmt0 = amtAtRate(0), gAmt4 = amtAtRate(4), gAmt12 = amtAtRate(12), gAmt5 = amtAtRate(5), gAmt18 = amtAtRate(18), gAmt28 = amtAtRate(28);
             // Per-rate buckets: a row's tax amount is added to a bucket only when its percentage
             // cell equals that bucket's rate exactly, so a row at any other percentage, such as 3,
             // lands in none of them.
-            double SGst0Amt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble()));
-            double CGst0Amt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble()));
-            double IGst0Amt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()));
+            double SGst0Amt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble()));
+            double CGst0Amt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble()));
+            double IGst0Amt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()));
             // SGST and CGST are matched on half the bucket's rate while IGST is matched on the
             // full rate, so for the 5 bucket SGST and CGST rows need 2.5 and IGST rows need 5; the
             // 12, 18 and 28 buckets follow the same pattern with 6, 9 and 14.
-            double SGst5Amt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 2.5).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble()));
-            double CGst5Amt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 2.5).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble()));
-            double IGst5Amt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 5).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()));
-            double SGst12Amt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 6).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble()));
-            double CGst12Amt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 6).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble()));
-            double IGst12Amt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 12).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()));
-            double SGst18Amt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 9).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble()));
-            double CGst18Amt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 9).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble()));
-            double IGst18Amt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 18).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()));
-            double SGst28Amt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 14).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble()));
-            double CGst28Amt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 14).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble()));
+            double SGst5Amt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 2.5).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble()));
+            double CGst5Amt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 2.5).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble()));
+            double IGst5Amt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 5).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()));
+            double SGst12Amt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 6).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble()));
+            double CGst12Amt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 6).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble()));
+            double IGst12Amt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 12).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()));
+            double SGst18Amt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 9).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble()));
+            double CGst18Amt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 9).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble()));
+            double IGst18Amt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 18).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()));
+            double SGst28Amt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 14).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble()));
+            double CGst28Amt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 14).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble()));
             // When stored, each bucket is rounded to two places away from zero, so a sum of 10.125
             // is written as 10.13.
-            double IGst28Amt = Convert.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 28).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()));
+            double IGst28Amt = Convert.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 28).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()));
             ((Models.SaleMst.SaleMst)this.bindingSource.Current).gAmt5 = Math.Round(gAmt5, 2, MidpointRounding.AwayFromZero);
             ((Models.SaleMst.SaleMst)this.bindingSource.Current).gAmt18 = Math.Round(gAmt18, 2, MidpointRounding.AwayFromZero);
             ((Models.SaleMst.SaleMst)this.bindingSource.Current).gAmt28 = Math.Round(gAmt28, 2, MidpointRounding.AwayFromZero);
@@ -219,7 +219,7 @@ namespace Transaction
                             {
                                 ((Models.SaleMst.SaleMst)bindingSource.Current).InvChr = "I";
                             }
-                            txtInvChr.Text = ((object)((Models.SaleMst.SaleMst)bindingSource.Current).InvChr).Tostring().Trim();
+                            txtInvChr.Text = ((Models.SaleMst.SaleMst)bindingSource.Current).InvChr.Tostring().Trim();
                             // A JobDate in year 1911 or earlier is not copied, so ChlDt keeps its
                             // previous value; LrDt below uses the same test.
                             if (dr["JobDate"].ToDateTime().Year > 1911)
