@@ -191,7 +191,7 @@ namespace Transaction
 
                 // These scope filters must stay in step with those in txtSerialNo_Enter, or a
                 // proposed number could be rejected here or a real clash missed.
-                object tmPrimKey = BaseClass.FindByPrimKey("PurcChlnMst", "SerialNo", (object)txtSerialNo.Text.ToInt32(), GlobalVars.gCurDatabase, tmpstrSql);
+                object tmPrimKey = BaseClass.FindByPrimKey("PurcChlnMst", "SerialNo", txtSerialNo.Text.ToInt32(), GlobalVars.gCurDatabase, tmpstrSql);
 
                 if (tmPrimKey != null)
                 {
