@@ -138,7 +138,7 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (((Control)cboAccId).Focused == false)
+            if (cboAccId.Focused == false)
                 return;
 
             TextAddress.Text = "";
@@ -256,10 +256,10 @@ namespace Transaction
 
             ////// Footer Total From Total 
             CallFooterTotal();
-            ((Control)grdPurc).Enabled = true;
+            grdPurc.Enabled = true;
             // After viewing, the grid stays enabled for scrolling but is read-only until Edit.
             grdPurc.ReadOnly = true;
-            ((Control)TextAddress).Enabled = false;
+            TextAddress.Enabled = false;
         }
         
 
@@ -381,13 +381,13 @@ namespace Transaction
 
             if (oSelectedItem != null)
             {
-                if (((Control)cboAccId).Focused)
+                if (cboAccId.Focused)
                 {
                     DataRowView Row1 = ((ZalverioComboBox)cboBookId).SelectedItem as DataRowView;
                     // A non-blank TaxType on the selected book takes priority over the party's GST
                     // number.
                     if (Row1 != null && Row1["TaxType"].Tostring().Trim() != "")
-                        ((Control)cboTaxType).Text = Row1["TaxType"].Tostring().Trim();
+                        cboTaxType.Text = Row1["TaxType"].Tostring().Trim();
                     else
                     {
                         string gstNo = "";
@@ -401,12 +401,12 @@ namespace Transaction
                         
                         }
                         if (gstNo != "")
-                            ((Control)cboTaxType).Text = "TAX INVOICE";
+                            cboTaxType.Text = "TAX INVOICE";
                         else
-                             ((Control)cboTaxType).Text = "TAX INVOICE";
+                             cboTaxType.Text = "TAX INVOICE";
       
                     }
-                    ((SaleChlnMst)this.bindingSource.Current).TaxType = ((Control)cboTaxType).Text.Trim();
+                    ((SaleChlnMst)this.bindingSource.Current).TaxType = cboTaxType.Text.Trim();
                     // The same rule as on selection change applies. Only a positive id on the
                     // party that differs from the current one replaces it.
                     if (cboAgentId.SelectedValue.ToInt32() != oSelectedItem["AgentId"].ToInt32() && oSelectedItem["AgentId"].ToInt32() > 0)
@@ -428,7 +428,7 @@ namespace Transaction
                     }
                 }
 
-                if (((Control)cboAccId).Focused)
+                if (cboAccId.Focused)
                 {
                     // Each reload keeps the previous choice. Rebinding usually selects the first
                     // row, so with no previous choice the first name in the list is kept.
@@ -448,7 +448,7 @@ namespace Transaction
                         cboAgentId.SelectedValue = nAgentId;
                     }
                 }
-                if (((Control)cboAccId).Focused)
+                if (cboAccId.Focused)
                 {
                     int nTransportId = Convert.ToInt32(cboTransportId.SelectedValue);
                     DataTable dt = new DataTable();
@@ -466,7 +466,7 @@ namespace Transaction
                         cboTransportId.SelectedValue = nTransportId;
                     }
                 }
-                if (((Control)cboAccId).Focused)
+                if (cboAccId.Focused)
                 {
                     int nStationId = Convert.ToInt32(cboStationId.SelectedValue);
                     DataTable dt = new DataTable();
@@ -484,7 +484,7 @@ namespace Transaction
                         cboStationId.SelectedValue = nStationId;
                     }
                 }
-                if (((Control)cboAccId).Focused)
+                if (cboAccId.Focused)
                 {
                     int nTStationId = Convert.ToInt32(cboTStationId.SelectedValue);
                     DataTable dt = new DataTable();
@@ -502,7 +502,7 @@ namespace Transaction
                         cboTStationId.SelectedValue = nTStationId;
                     }
                 }
-                if (((Control)cboAccId).Focused)
+                if (cboAccId.Focused)
                 {
                     int nDAccId = Convert.ToInt32(cboDAccId.SelectedValue);
                     DataTable dt = new DataTable();
