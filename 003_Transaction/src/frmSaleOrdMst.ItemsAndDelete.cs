@@ -227,18 +227,18 @@ namespace Transaction
         /// </summary>
         private void grdPurc_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            var comboBox = ((DataGridView)grdPurc).Columns[((DataGridView)grdPurc).CurrentCell.ColumnIndex].GetType().Equals(typeof(AarkComboColumn));
+            var comboBox = grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].GetType().Equals(typeof(AarkComboColumn));
 
-            var textBox = ((DataGridView)grdPurc).Columns[((DataGridView)grdPurc).CurrentCell.ColumnIndex].GetType().Equals(typeof(AarkTextBoxColumn));
+            var textBox = grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].GetType().Equals(typeof(AarkTextBoxColumn));
             if (textBox == true)
             {
-                if (((DataGridView)grdPurc).Columns[((DataGridView)grdPurc).CurrentCell.ColumnIndex].GetType().Equals(typeof(AarkTextBoxColumn)))
+                if (grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].GetType().Equals(typeof(AarkTextBoxColumn)))
                 {
-                    if (((DataGridView)grdPurc).Columns[((DataGridView)grdPurc).CurrentCell.ColumnIndex].Name == ColExpDt.Name)
+                    if (grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].Name == ColExpDt.Name)
                     {
                         TextBox txtbx = null;
                         txtbx = e.Control as TextBox;
-                        txtbx.Name = "txt" + ((DataGridView)grdPurc).CurrentCell.OwningColumn.Name;
+                        txtbx.Name = "txt" + grdPurc.CurrentCell.OwningColumn.Name;
                         // The grid reuses one editing control for many cells, so each handler is
                         // removed before it is added. This keeps it from being attached, and
                         // fired, more than once.
@@ -261,7 +261,7 @@ namespace Transaction
         {
             // The column check is repeated because the handlers stay attached when the reused
             // control edits other columns.
-            if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name != ColExpDt.Name)
+            if (grdPurc.CurrentCell.OwningColumn.Name != ColExpDt.Name)
                 return;
             TextBox txt = (TextBox)sender;
 
@@ -293,7 +293,7 @@ namespace Transaction
             {
                 return;
             }
-            if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name != ColExpDt.Name)
+            if (grdPurc.CurrentCell.OwningColumn.Name != ColExpDt.Name)
                 return;
             TextBox mTb = (TextBox)sender;
             bool mStatus = true;
@@ -326,11 +326,11 @@ namespace Transaction
             // input.
             if (mStatus == false)
             {
-                if (((DataGridView)grdPurc).CurrentCell != null)
+                if (grdPurc.CurrentCell != null)
                 {
-                    if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name == ColExpDt.Name)
+                    if (grdPurc.CurrentCell.OwningColumn.Name == ColExpDt.Name)
                     {
-                        ((DataGridView)grdPurc).CurrentCell.Value = "";
+                        grdPurc.CurrentCell.Value = "";
                     }
                 }
                 mTb.Text = "";
