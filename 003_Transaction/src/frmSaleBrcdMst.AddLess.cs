@@ -50,7 +50,7 @@ namespace Transaction
                 string FldName = t.Item1.Trim();
                 // The matching row has a ColAmount Tag equal to the field name, ignoring case.
                 // SingleOrDefault gives null when no row matches and throws when two rows match.
-                var row = (((DataGridView)grdAdLs).Rows.Cast<DataGridViewRow>().Where(p => p.Cells["ColAmount"].Tag.Tostring().Trim().ToUpper() == FldName.Tostring().Trim().ToUpper())).SingleOrDefault();
+                var row = (grdAdLs.Rows.Cast<DataGridViewRow>().Where(p => p.Cells["ColAmount"].Tag.Tostring().Trim().ToUpper() == FldName.Tostring().Trim().ToUpper())).SingleOrDefault();
                 string f = t.Item2.Trim();
                 // Replaces one #token# per pass until no delimited token remains, which turns the
                 // formula into a plain expression for Evaluate.
@@ -69,7 +69,7 @@ namespace Transaction
                         int index = tn.Substring(10, 1).ToInt32() - 1;
                         // Reads the amount already in that row, which for rows earlier in the list
                         // is the value written in this same pass.
-                        fv = ((DataGridView)grdAdLs).Rows[index].Cells["ColAmount"].Value.ToDouble().ToString("0.00");
+                        fv = grdAdLs.Rows[index].Cells["ColAmount"].Value.ToDouble().ToString("0.00");
                     }
                     else
                         if (Controls[tn] != null)
@@ -170,7 +170,7 @@ namespace Transaction
             }
             ((SaleMst)bindingSource.Current).NetAmt = amt;
 
-            ((Control)txtNetAmt).Text = amt.ToString("0.00");
+            txtNetAmt.Text = amt.ToString("0.00");
 
             // Runs after NetAmt and txtNetAmt are updated, so it sees the new net amount.
             CalcCurrAmt();
@@ -185,7 +185,7 @@ namespace Transaction
         {
             // Rows whose Tag matches none of the nine slot names are skipped. If two rows share a
             // tag, the later row overwrites the earlier one.
-            foreach (DataGridViewRow row in ((DataGridView)grdAdLs).Rows)
+            foreach (DataGridViewRow row in grdAdLs.Rows)
             {
 
                 // The amount is stored exactly as it stands in the grid, already rounded per row

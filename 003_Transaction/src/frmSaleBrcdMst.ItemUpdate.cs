@@ -140,7 +140,7 @@ namespace Transaction
 
                     // The window is inclusive at both ends, so a bill dated on the window's last
                     // day still gets the product's VAT and cess.
-                    if (((Control)txtInvDt).Text.ToDateTime() >= dtVatFDate && ((Control)txtInvDt).Text.ToDateTime() <= dtVatTDate)
+                    if (txtInvDt.Text.ToDateTime() >= dtVatFDate && txtInvDt.Text.ToDateTime() <= dtVatTDate)
                     {
                         ((SaleMst.SaleDet)(bindingSourceDet.Current)).VatPer = drvRow["VatPer"].ToDouble();
                         if (grdPurc.Rows[nRow].Cells[ColVatPer.Name].Value.ToDouble() != drvRow["VatPer"].ToDouble())
@@ -153,7 +153,7 @@ namespace Transaction
 
                     // GST is applied only inside its window and only when lLumSum is false.
                     // Otherwise all three GST rates stay zero on the line object.
-                    if (((Control)txtInvDt).Text.ToDateTime() >= dtGSTFDate && ((Control)txtInvDt).Text.ToDateTime() <= dtGSTTDate && lLumSum == false)
+                    if (txtInvDt.Text.ToDateTime() >= dtGSTFDate && txtInvDt.Text.ToDateTime() <= dtGSTTDate && lLumSum == false)
                     {
                         // Get Party State
                         string cState = GlobalVars.gcCompState.Tostring().Trim().ToUpper();
@@ -161,7 +161,7 @@ namespace Transaction
 
                         // Only Credit bills look up the party's state. Any other mode keeps the
                         // company state, which leads to SGST plus CGST.
-                        if (((Control)cboMode).Text.Tostring().Trim() == "Credit")
+                        if (cboMode.Text.Tostring().Trim() == "Credit")
                         {
                             using (DataTable dtState = new DataTable())
                             {
@@ -169,7 +169,7 @@ namespace Transaction
                                 // joined to its state. An account with no state yields an empty
                                 // StateName.
                                 cSQLCommand = "Select isnull(StateMst.StateName,'') StateName From " + GlobalVars.gCurDatabase + ".dbo.AccMst left join " +
-                                    GlobalVars.gCurDatabase + ".dbo.StateMst on StateMst.StateId = AccMst.StateId Where isnull(AccMst.AccName,'') = " + BaseClass.v2c(((Control)txtRefName).Text.Tostring(), "C");
+                                    GlobalVars.gCurDatabase + ".dbo.StateMst on StateMst.StateId = AccMst.StateId Where isnull(AccMst.AccName,'') = " + BaseClass.v2c(txtRefName.Text.Tostring(), "C");
                                 BaseClass.FillTable(dtState, cSQLCommand);
 
                                 // If no account matches, cState stays as the company state. A

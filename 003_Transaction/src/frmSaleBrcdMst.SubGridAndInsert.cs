@@ -417,8 +417,8 @@ namespace Transaction
             this.bindingSourceSubDet.CurrencyManager.Refresh();
 
 
-            ((DataGridView)grdPurc).Enabled = true;
-            ((DataGridView)grdPurc).ReadOnly =((DataGridView)grdAdLs).ReadOnly= false;
+            grdPurc.Enabled = true;
+            grdPurc.ReadOnly =grdAdLs.ReadOnly= false;
             // Totals, invoice numbering, balance credit and the item detail boxes are disabled and
             // removed from the tab order, so they can only be changed by code.
             txtTGAmt.Enabled = txtNetAmt.Enabled = false;
@@ -538,8 +538,8 @@ namespace Transaction
                 return;
             }
 
-            ((DataGridView)grdPurc).Enabled = true;
-            ((DataGridView)grdPurc).ReadOnly = ((DataGridView)grdAdLs).ReadOnly = false;
+            grdPurc.Enabled = true;
+            grdPurc.ReadOnly = grdAdLs.ReadOnly = false;
             txtTGAmt.Enabled = txtNetAmt.Enabled = false;
             txtTGAmt.TabStop = txtNetAmt.TabStop = false;
 
