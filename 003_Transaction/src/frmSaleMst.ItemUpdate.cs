@@ -166,7 +166,7 @@ namespace Transaction
                 string AccRange = drAcc["Range"].Tostring().Trim().ToUpper();
                 // When cboDAccId is shown and has a row selected, its state and range replace the
                 // billing account's for the GST choice.
-                if (((Control)cboDAccId).Visible)
+                if (cboDAccId.Visible)
                 {
                     if (cboDAccId.SelectedItem is DataRowView DrAcc1)
                     {

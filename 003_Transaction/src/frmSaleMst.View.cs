@@ -385,12 +385,12 @@ namespace Transaction
                             grdSubDet.Visible = true;
                             if (grdSubDet.Rows.Count > 0)
                             {
-                                if (!((DataGridView)grdSubDet).Columns["ProdNo"].Visible)
+                                if (!grdSubDet.Columns["ProdNo"].Visible)
                                 {
-                                    ((DataGridView)grdSubDet).Columns["ProdNo"].Visible = true;
+                                    grdSubDet.Columns["ProdNo"].Visible = true;
                                 }
                                 grdSubDet.Enabled = true;
-                                ((DataGridView)grdSubDet).CurrentCell = ((DataGridView)grdSubDet)["ProdNo", 0];
+                                grdSubDet.CurrentCell = grdSubDet["ProdNo", 0];
                             }
                             grdSubDet.Visible = true;
                             grdSubDet.BringToFront();
