@@ -24,9 +24,9 @@ namespace Transaction
         /// </summary>
         private void grdAdLs_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            if (((DataGridView)grdAdLs).IsCurrentCellInEditMode)
+            if (grdAdLs.IsCurrentCellInEditMode)
             {
-                UpdateAddLessGridValues(((DataGridView)grdAdLs).Columns[e.ColumnIndex].Name,e.RowIndex);
+                UpdateAddLessGridValues(grdAdLs.Columns[e.ColumnIndex].Name,e.RowIndex);
                 UpdateValues();
             }
         }
@@ -55,7 +55,7 @@ namespace Transaction
             BaseClass.SetAddLessGridFromXML(this.Name, grdAdLs.Name, grdAdLs);
 
             aAddLessFormulas.Clear();
-            foreach (DataGridViewRow r in ((DataGridView)grdAdLs).Rows)
+            foreach (DataGridViewRow r in grdAdLs.Rows)
             {
                 string cAddLessCol = r.Cells["ColAmount"].Tag.Tostring().Trim(), cMyFormula = r.Cells["ColFormula"].Value.Tostring().Trim();
                 if (cMyFormula != "")
@@ -106,7 +106,7 @@ namespace Transaction
             this.txtTDisc1Amt.Enabled = this.txtTDisc2Amt.Enabled = this.txtTGAmt.Enabled = false;
             this.ColGAmt.ReadOnly = true;
            
-            if (((DataGridView)grdSubDet).Columns["SrNo"] != null) { ((DataGridView)grdSubDet).Columns["SrNo"].ReadOnly = true; }
+            if (grdSubDet.Columns["SrNo"] != null) { grdSubDet.Columns["SrNo"].ReadOnly = true; }
 
             // First book is a fallback; LastBookId further down replaces it when it is set.
             if (this.cboBookId.Items.Count > 0)
@@ -318,12 +318,12 @@ namespace Transaction
             // Each item row with a positive SrNo is made current so bindingSourceDet.Current
             // points at its PurcDet, which is renumbered to its grid position plus one; the third
             // row gets 3.
-            foreach (DataGridViewRow r in ((DataGridView)grdPurc).Rows)
+            foreach (DataGridViewRow r in grdPurc.Rows)
             {
                 if (!r.IsNewRow && r.Cells[ColSrNo.Name].Value.ToInt32() > 0)
                 {
-                    ((DataGridView)grdPurc).CurrentCell = ((DataGridView)grdPurc)[ColSrNo.Name, r.Index];
-                    ((PurcDet)bindingSourceDet.Current).SrNo = ((DataGridView)grdPurc).CurrentRow.Index + 1;
+                    grdPurc.CurrentCell = grdPurc[ColSrNo.Name, r.Index];
+                    ((PurcDet)bindingSourceDet.Current).SrNo = grdPurc.CurrentRow.Index + 1;
 
                     // When FCase is shown under a header containing PTR, each row's FCase and FBox
                     // overwrite LastPTRPerc and LastPTSPerc, so the last numbered row's values

@@ -57,7 +57,7 @@ namespace Transaction
 
 		private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
 		{
-			string text = ((ToolStripButton)(object)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
+			string text = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
 			if (sender == null || text != "")
 			{
 				if (ParamCombo != null)
@@ -76,7 +76,7 @@ namespace Transaction
 						string text2 = "";
 						if (GlobalVars.gnBranchId > 0)
 						{
-							text2 = text2 + " And isnull(PurcMst.BranchId,0) = " + ((object)GlobalVars.gnBranchId).ToInt32().ToString();
+							text2 = text2 + " And isnull(PurcMst.BranchId,0) = " + GlobalVars.gnBranchId.ToInt32().ToString();
 						}
 						string text3 = "Select isnull(PurcMst.PurcId,0) PurcId From " + GlobalVars.gCurDatabase + ".dbo.PurcMst Where 1 = 1  And isnull(PurcMst.Code,'') = " + BaseClass.v2c(Code, "C") + text2 + text + " Order By isnull(PurcMst.SerialNo,0)";
 						BaseClass.FillTable(dataTable, text3);
@@ -89,7 +89,7 @@ namespace Transaction
 			}
 			else
 			{
-				frmSelectionList frmSelectionList = new frmSelectionList("", ((Control)this).Name, "", ((ToolStripButton)sender).Name, null, '\0', default(Point), null, TblPurcMst, null);
+				frmSelectionList frmSelectionList = new frmSelectionList("", this.Name, "", ((ToolStripButton)sender).Name, null, '\0', default(Point), null, TblPurcMst, null);
 				frmSelectionList.ShowDialog();
 				if (frmSelectionList.Result != null && frmSelectionList.Result.Count > 0)
 				{
@@ -189,11 +189,11 @@ namespace Transaction
 
 		private void txtSerialNo_Enter(object sender, EventArgs e)
 		{
-			if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 			{
 				return;
 			}
-			int _SerialNo = ((Control)txtSerialNo).Text.ToInt32();
+			int _SerialNo = txtSerialNo.Text.ToInt32();
 			if (_SerialNo != 0 && nAddEditMode != 1)
 			{
 				return;
@@ -204,41 +204,41 @@ namespace Transaction
 				_Condition = _Condition + " And isnull(BookId,0) = " + ((ListControl)cboBookId).SelectedValue.ToInt32().ToString();
 			}
 			_SerialNo = BaseClass.GetMaxNumber("PurcMst", "SerialNo", _Condition);
-			((Control)txtSerialNo).Text = _SerialNo.Tostring();
+			txtSerialNo.Text = _SerialNo.Tostring();
 			((PurcMst)bindingSource.Current).SerialNo = _SerialNo;
 		}
 
 		private void grdPurc_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked || nAddEditMode == 0)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked || nAddEditMode == 0)
 			{
 				return;
 			}
-			if (grdPurc.CurrentRow != null && ((DataGridView)grdPurc).CurrentCell.OwningColumn.Name == ((DataGridViewColumn)ColPcs).Name && e.KeyChar == ' ' && ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32() > 0)
+			if (grdPurc.CurrentRow != null && grdPurc.CurrentCell.OwningColumn.Name == ((DataGridViewColumn)ColPcs).Name && e.KeyChar == ' ' && grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32() > 0)
 			{
-				if (((DataGridView)grdPurc).CurrentRow.IsNewRow)
+				if (grdPurc.CurrentRow.IsNewRow)
 				{
 					bindingSourceDet.ResetBindings(false);
 					grdPurc.Focus();
 				}
-				((Control)grdSubDet).Visible = true;
+				grdSubDet.Visible = true;
 				SetSubGrid();
-				BaseClass.SetGridFromXML(((Form)this).Name, ((Control)grdSubDet).Name, grdSubDet);
-				((Control)grdSubDet).Visible = true;
-				if (((DataGridView)grdSubDet).Rows.Count > 0)
+				BaseClass.SetGridFromXML(this.Name, grdSubDet.Name, grdSubDet);
+				grdSubDet.Visible = true;
+				if (grdSubDet.Rows.Count > 0)
 				{
-					if (!((DataGridView)grdSubDet).Columns["ProdNo"].Visible)
+					if (!grdSubDet.Columns["ProdNo"].Visible)
 					{
-						((DataGridView)grdSubDet).Columns["ProdNo"].Visible = true;
+						grdSubDet.Columns["ProdNo"].Visible = true;
 					}
-					((Control)grdSubDet).Enabled = true;
-					grdSubDet.CurrentCell = ((DataGridView)grdSubDet)["ProdNo", 0];
+					grdSubDet.Enabled = true;
+					grdSubDet.CurrentCell = grdSubDet["ProdNo", 0];
 				}
-				((Control)grdSubDet).Visible = true;
-				((Control)grdSubDet).BringToFront();
-				((Control)grdSubDet).Focus();
+				grdSubDet.Visible = true;
+				grdSubDet.BringToFront();
+				grdSubDet.Focus();
 			}
-			else if (grdPurc.CurrentRow != null && ((DataGridView)grdPurc).CurrentCell.OwningColumn.Name == ((DataGridViewColumn)colAmt).Name && e.KeyChar == 'q' && lPrintAlert && MessageBox.Show(this, "BarCode Print for this Item / Product ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+			else if (grdPurc.CurrentRow != null && grdPurc.CurrentCell.OwningColumn.Name == ((DataGridViewColumn)colAmt).Name && e.KeyChar == 'q' && lPrintAlert && MessageBox.Show(this, "BarCode Print for this Item / Product ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
 			{
 				BarCodeCallPrint(sender);
 			}
@@ -250,37 +250,37 @@ namespace Transaction
 
 		private void grdPurc_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode != Keys.Escape && !(((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked))
+			if (e.KeyCode != Keys.Escape && !(((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked))
 			{
 				int _RowIndex = grdPurc.CurrentRow?.Index ?? -1;
-				if (_RowIndex > 0 && e.KeyCode == Keys.Up && ((DataGridView)grdPurc).CurrentRow.IsNewRow)
+				if (_RowIndex > 0 && e.KeyCode == Keys.Up && grdPurc.CurrentRow.IsNewRow)
 				{
 					PurcmstService.DeletePurcDet((PurcDet)bindingSourceDet.Current);
 					bindingSourceDet.RemoveCurrent();
 				}
-				if (((DataGridView)grdPurc).CurrentRow != null && e.Control && e.KeyCode == Keys.R && ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32() > 0)
+				if (grdPurc.CurrentRow != null && e.Control && e.KeyCode == Keys.R && grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32() > 0)
 				{
-					BaseClass.GetLastRateList(((ListControl)cboAccId).SelectedValue.ToInt32(), ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32(), grdPurc, "PurcMst", Code);
+					BaseClass.GetLastRateList(((ListControl)cboAccId).SelectedValue.ToInt32(), grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32(), grdPurc, "PurcMst", Code);
 				}
-				if (((DataGridView)grdPurc).CurrentRow != null && e.KeyCode == Keys.F3 && ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32() > 0)
+				if (grdPurc.CurrentRow != null && e.KeyCode == Keys.F3 && grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32() > 0)
 				{
-					List<DataRowView> itemStock = BaseClass.GetItemStock(((Form)this).Name, Code, ((Control)grdPurc).Name, ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32(), ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemSubGrpId).Name].Value.ToInt32(), ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColLotId).Name].Value.ToInt32());
+					List<DataRowView> itemStock = BaseClass.GetItemStock(this.Name, Code, grdPurc.Name, grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32(), grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemSubGrpId).Name].Value.ToInt32(), grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColLotId).Name].Value.ToInt32());
 				}
 			}
 		}
 
 		private void cboMode_Validated(object sender, EventArgs e)
 		{
-			if (!((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked && !((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked)
+			if (!((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked && !((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 			{
-				if (nAddEditMode == 1 && ((Control)cboMode).Text.Trim().ToUpper() == "CASH")
+				if (nAddEditMode == 1 && cboMode.Text.Trim().ToUpper() == "CASH")
 				{
-					((Control)cboStatus).Text = "C";
+					cboStatus.Text = "C";
 					((PurcMst)bindingSource.Current).Status = "C";
 				}
 				else if (nAddEditMode == 1)
 				{
-					((Control)cboStatus).Text = "P";
+					cboStatus.Text = "P";
 					((PurcMst)bindingSource.Current).Status = "P";
 				}
 			}
