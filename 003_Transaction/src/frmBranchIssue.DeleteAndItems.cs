@@ -28,7 +28,7 @@ namespace Transaction
         /// Runs after a delete and returns early while Save or Cancel is checked, so neither the
         /// delete nor the orphan sweep runs during those actions.
         /// </summary>
-        private async void frmSaleChlnMst_DeleteAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmBranchIssue_DeleteAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked)
                 return;

@@ -27,7 +27,7 @@ namespace Transaction
         /// Runs after the base save: nAddEditMode 1 stamps CrtBy and 2 stamps MdfBy with the
         /// logged-in user id.
         /// </summary>
-        private async void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private async void frmBranchIssue_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if (Issuemst != null && nAddEditMode == 1)
             {
@@ -160,7 +160,7 @@ namespace Transaction
         /// Before a new entry, when lRefreshAllList is set, the item combo columns are reloaded,
         /// and the code column only if it is visible.
         /// </summary>
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmBranchIssue_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             if (lRefreshAllList)
             {
@@ -179,7 +179,7 @@ namespace Transaction
         /// A null sender or a filter in btnView's Tag means a programmatic lookup; otherwise the
         /// user picks from a selection list.
         /// </summary>
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmBranchIssue_View_Click(object sender, CancelEventArgs e)
         {
             string sFilter = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
 
@@ -411,7 +411,7 @@ namespace Transaction
         /// <summary>
         /// The print button uses the same CallPrint path as the prompt after saving.
         /// </summary>
-        private void frmSaleChlnMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmBranchIssue_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }

@@ -132,7 +132,7 @@ namespace Transaction
         /// Entry is fixed as "ISSU". Code comes from Param_NewInstance, and the value "OPEN" also
         /// renames the window for opening-stock entries.
         /// </summary>
-        private void frmPurcOrdMst_OnLoadNav(System.EventArgs e)
+        private void frmBranchIssue_OnLoadNav(System.EventArgs e)
         {
             FillControlCenterArray();
             grdPurc.Enabled = false;
@@ -240,7 +240,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmBranchIssue_Load(object sender, EventArgs e)
         {
             // Falls back to SerialNo when no navigation field was configured.
             if (NavigationField.Tostring().Trim() == "") { NavigationField = "SerialNo"; }
@@ -355,7 +355,7 @@ namespace Transaction
         /// Does nothing while Save or Cancel is checked. Otherwise nSearchId = -1 forces
         /// FilterIssueMst to build a blank entry.
         /// </summary>
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmBranchIssue_InsertAfter_Click(object sender, CancelEventArgs e)
         {            
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -391,7 +391,7 @@ namespace Transaction
         /// Same guard as insert. On edit, the address box is disabled and the gross amount column
         /// stays read-only.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmBranchIssue_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             grdPurc.Enabled = true;
@@ -401,7 +401,7 @@ namespace Transaction
             cboBookId.Focus();
         }
        
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmBranchIssue_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             // Numbering applies only to new entries (mode 1) with no challan number. The filter
             // always limits to this Entry and Code, and adds the selected book when BookWise_InvNo

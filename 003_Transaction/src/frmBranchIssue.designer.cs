@@ -270,7 +270,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleChlnMst_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmBranchIssue_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {
@@ -281,7 +281,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleChlnMst_DeleteBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmBranchIssue_DeleteBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {
