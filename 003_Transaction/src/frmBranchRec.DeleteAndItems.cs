@@ -31,7 +31,7 @@ namespace Transaction
         /// Cancels the delete when BaseClass.FindRelatedData reports that other data refers to the
         /// current master's RcvdId. If there is no current record, the delete is not blocked here.
         /// </summary>
-        private void frmSaleChlnMst_DeleteBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmBranchRec_DeleteBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (bindingSource.Current != null)
                 if (BaseClass.FindRelatedData(((Models.RcvdMst.RcvdMst)bindingSource.Current).RcvdId.ToInt32(), "RcvdMST", Entry, Code) == true) e.Cancel = true;
@@ -95,7 +95,7 @@ namespace Transaction
         /// Async handler: it awaits the service delete on a worker thread and only then refreshes
         /// the view and sweeps orphaned detail rows, so the sweep sees the master already gone.
         /// </summary>
-        async private void frmSaleChlnMst_DeleteAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        async private void frmBranchRec_DeleteAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((System.Windows.Forms.ToolStripButton) bindingNavigator.Items["btnSave"]).Checked == true ||
                ((System.Windows.Forms.ToolStripButton) bindingNavigator.Items["btnCancel"]).Checked == true)

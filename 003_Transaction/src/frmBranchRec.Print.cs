@@ -397,7 +397,7 @@ namespace Transaction
         /// the form's Entry and Code to FindRelatedData. A true result cancels the edit. Nothing is
         /// checked when no record is current.
         /// </summary>
-        private void frmSaleChlnMst_EditBefore_Click(object sender, CancelEventArgs e)
+        private void frmBranchRec_EditBefore_Click(object sender, CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {

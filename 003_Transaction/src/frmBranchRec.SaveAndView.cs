@@ -15,7 +15,7 @@ namespace Transaction
 {
     public partial class frmBranchRec : frmNavigation
     {
-        private async void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private async void frmBranchRec_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if (Rcvdmst != null  && nAddEditMode == 1)
             {
@@ -105,7 +105,7 @@ namespace Transaction
 
         }
 
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmBranchRec_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             if (lRefreshAllList)
             {
@@ -117,7 +117,7 @@ namespace Transaction
                 UOW.FillCombo(null, this.ColItemId);
             }
         }
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmBranchRec_View_Click(object sender, CancelEventArgs e)
         {
             string vWhereclause = ((ToolStripButton)this.bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             if (sender == null || vWhereclause != "")
@@ -289,7 +289,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleChlnMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmBranchRec_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }

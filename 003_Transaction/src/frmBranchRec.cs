@@ -138,7 +138,7 @@ namespace Transaction
             InitializeComponent();
         }
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmBranchRec_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
             grdPurc.Enabled = false;
@@ -257,7 +257,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmBranchRec_Load(object sender, EventArgs e)
         {
             // Falls back to SerialNo when no navigation field has been configured.
             if(this.NavigationField.Tostring().Trim()=="")
@@ -370,7 +370,7 @@ namespace Transaction
             grdPurc.DataSource = bindingSourceDet;
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmBranchRec_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Does nothing while Save or Cancel is checked, so the blank record is not rebuilt
             // during those actions.
@@ -419,7 +419,7 @@ namespace Transaction
             cboBookId.Focus();            
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmBranchRec_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
 
             // Uses the same Save and Cancel guard as insert. Editing unlocks the grid but keeps
@@ -437,7 +437,7 @@ namespace Transaction
             
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmBranchRec_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (this.bindingSource.Current != null)
             {
