@@ -173,7 +173,7 @@ namespace Transaction
         /// data, answering No cancels the edit. Answering Yes disables the party combo so the party
         /// can't be changed.
         /// </summary>
-        private void frmSaleChlnMst_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmClearingInvoice_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {
@@ -197,7 +197,7 @@ namespace Transaction
         /// Deleting is cancelled when FindRelatedData reports data linked to this invoice. The
         /// check is skipped while a save or cancel is in progress.
         /// </summary>
-        private void frmSaleChlnMst_DeleteBefore_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmClearingInvoice_DeleteBefore_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {

@@ -1,5 +1,5 @@
 // frmClearingInvoice.Handlers.cs: the navigator handlers this screen's pieces do not hold, written as
-// its sibling frmClearingJob has them: View (frmPurcMst_View_Click, which the Load handler calls by
+// its sibling frmClearingJob has them: View (frmClearingInvoice_View_Click, which the Load handler calls by
 // name), SaveAfter (writes the invoice through SalemstService) and Print (CallPrint in .2.cs).
 using System.ComponentModel;
 using System.Data;
@@ -11,7 +11,7 @@ namespace Transaction
 {
     public partial class frmClearingInvoice
     {
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmClearingInvoice_View_Click(object sender, CancelEventArgs e)
         {
             string cClickButton = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             if (sender == null || cClickButton != "")

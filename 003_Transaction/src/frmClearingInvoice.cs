@@ -192,7 +192,7 @@ namespace Transaction
         /// Order matters: Entry and Code must be final before FillViewTable, whose query filters on
         /// them, and FilterSaleMst needs that table to choose the latest SaleId.
         /// </summary>
-        private async void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private async void frmClearingInvoice_OnLoadNav(EventArgs e)
         {
             Entry = "SALE";
             Code = Param_NewInstance.Tostring();
@@ -248,7 +248,7 @@ namespace Transaction
         }
 
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmClearingInvoice_Load(object sender, EventArgs e)
         {
             // Two literal rows supply the tax types, with the same text serving as both value and
             // display.
@@ -273,7 +273,7 @@ namespace Transaction
             // on Edit instead of Add.
             if (ParamCombo != null)
             {
-                frmPurcMst_View_Click(null, null);
+                frmClearingInvoice_View_Click(null, null);
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();
             }
@@ -347,7 +347,7 @@ namespace Transaction
         }
 
         //----Model And Service Part-----//
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmClearingInvoice_InsertAfter_Click(object sender, CancelEventArgs e)
         {
 
             (bindingNavigator.Items["btnSave"] as ToolStripButton).Checked = false;
@@ -367,7 +367,7 @@ namespace Transaction
             cboSaleChlnId.Focus();
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmClearingInvoice_EditAfter_Click(object sender, CancelEventArgs e)
         {
             // On edit, the job combo is disabled so an existing invoice keeps its job.
             TextERIRNo.Enabled = cboMode.Enabled = false;
@@ -397,7 +397,7 @@ namespace Transaction
             txtInvNo.Focus();
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmClearingInvoice_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             // A job must be chosen, otherwise the save is cancelled and focus returns to the job
             // combo.
