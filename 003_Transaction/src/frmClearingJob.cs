@@ -70,7 +70,7 @@ namespace Transaction
             InitializeComponent();
         }
 
-        private async void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private async void frmClearingJob_OnLoadNav(EventArgs e)
         {
             Entry = "SCHL";
             // Code takes the form's opening parameter. With OPEN the title becomes Job Opening,
@@ -126,7 +126,7 @@ namespace Transaction
         /// account and adds the hidden text box. It then applies the saved layout from XML and puts
         /// focus on the Add button.
         /// </summary>
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmClearingJob_Load(object sender, EventArgs e)
         {
             // SaleChlnId is used only when no navigation field has been set already.
             if (NavigationField.Tostring().Trim() == "")
@@ -243,7 +243,7 @@ namespace Transaction
         /// selector. Like most handlers here, it returns at once when the navigator's Save or
         /// Cancel item is checked.
         /// </summary>
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmClearingJob_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
             nSearchId = -1;
             await FilterSaleChlnMst();
@@ -253,7 +253,7 @@ namespace Transaction
             cboMode.Focus();
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmClearingJob_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
             // The ERIR number, GSTIN and billing type are not typed in, in either add or edit
             // mode; GSTIN is filled from the customer selection.
@@ -266,7 +266,7 @@ namespace Transaction
         /// from the combo when the record has none. It cancels the save through e.Cancel when the
         /// job number is already used.
         /// </summary>
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmClearingJob_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             ((Models.SaleChlnMst.SaleChlnMst)bindingSource.Current).Entry = Entry;
             ((Models.SaleChlnMst.SaleChlnMst)bindingSource.Current).Code = Code;
@@ -313,7 +313,7 @@ namespace Transaction
         /// and writes the entity. It then offers printing and an SMS before refreshing the job
         /// list.
         /// </summary>
-        private async void frmPurcMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmClearingJob_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // nAddEditMode 1 is add and 2 is edit, the same values that pick the SMS template
             // below.
@@ -368,7 +368,7 @@ namespace Transaction
             FillViewTable();
         }
 
-        private void frmPurcMst_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmClearingJob_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
         }
 
@@ -378,7 +378,7 @@ namespace Transaction
         /// from the first job found by ChlNo. A normal click opens frmSelectionList over
         /// TblSaleChlnMst instead.
         /// </summary>
-        private async void frmPurcMst_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmClearingJob_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             string cClickButton = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             if (sender == null || cClickButton != "")
@@ -444,7 +444,7 @@ namespace Transaction
         {
         }
 
-        private void frmSaleChlnMst_Print_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmClearingJob_Print_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             CallPrint(sender);
         }
@@ -913,7 +913,7 @@ namespace Transaction
         /// quotes the first such invoice number. A record with id 0 has not been stored, so it is
         /// never blocked.
         /// </summary>
-        private void frmSaleChlnMst_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmClearingJob_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {
@@ -938,7 +938,7 @@ namespace Transaction
         /// Uses the same invoice-link test as EditBefore but refuses deletion instead; keep both on
         /// the same rule.
         /// </summary>
-        private void frmSaleChlnMst_DeleteBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmClearingJob_DeleteBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {
@@ -961,7 +961,7 @@ namespace Transaction
 
         // Delete, once DeleteBefore let it pass: the job goes through its service, as the sale
         // challan it is stored as does.
-        private async void frmSaleChlnMst_DeleteAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmClearingJob_DeleteAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             await Task.Run(() => { SaleChlnmstService.Delete(SaleChlnmst.SaleChlnId.ToInt32()); });
             this.FillViewTable();
