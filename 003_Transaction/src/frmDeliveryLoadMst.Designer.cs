@@ -760,17 +760,17 @@ namespace Transaction
 			this.Name = "frmDeliveryLoadMst";
 			this.Text = "Delivery Load Module";
 			this.ViewBoxWidth = 400;
-			this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_InsertBefore_Click);
-			this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_InsertAfter_Click);
-			this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleMst_EditBefore_Click);
-			this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
+			this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmDeliveryLoadMst_InsertBefore_Click);
+			this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmDeliveryLoadMst_InsertAfter_Click);
+			this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmDeliveryLoadMst_EditBefore_Click);
+			this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmDeliveryLoadMst_EditAfter_Click);
 			this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmDeliveryLoadMst_DeleteAfter_Click);
-			this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
+			this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmDeliveryLoadMst_SaveBefore_Click);
 			this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.FrmDeliveryLoadMst_SaveAfter_Click);
-			this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleMst_Print_Click);
-			this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
-			this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
-			this.Load += new System.EventHandler(this.frmPurcChlnMst_Load);
+			this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmDeliveryLoadMst_Print_Click);
+			this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmDeliveryLoadMst_View_Click);
+			this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmDeliveryLoadMst_OnLoadNav);
+			this.Load += new System.EventHandler(this.frmDeliveryLoadMst_Load);
 			// The fields' bindings to the load (the designer had none, so nothing typed reached it),
 			// and the detail source following the line AddNew adds (under Mono too).
 			ScreenBinding.Bind(this.txtChlNo, "Text", this.bindingSource, "ChlNo");

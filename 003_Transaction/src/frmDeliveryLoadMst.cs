@@ -59,7 +59,7 @@ namespace Transaction
 		/// its own sheets and numbering. When opened from a combo, its second item supplies the
 		/// Code.
 		/// </summary>
-		private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+		private void frmDeliveryLoadMst_OnLoadNav(EventArgs e)
 		{
 			Entry = "DLOD";
 			Code = Param_NewInstance.Tostring();
@@ -227,13 +227,13 @@ namespace Transaction
         /// When opened from a combo, the view runs with a null sender and loads that record without
         /// showing the list.
         /// </summary>
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmDeliveryLoadMst_Load(object sender, EventArgs e)
         {
             if (NavigationField.Tostring().Trim() == "") NavigationField = "ChlNo";
             if (txtChlNo.Text.ToInt32() == 0) cboAgentId.SelectedIndex = -1;
             if (ParamCombo != null)
             {
-                frmPurcMst_View_Click(null, null);
+                frmDeliveryLoadMst_View_Click(null, null);
                 this.bindingNavigator.Focus();
                 this.bindingNavigator.Items["btnEdit"].Select();
             }
@@ -312,7 +312,7 @@ namespace Transaction
         /// vehicle and driver picks, so they are not typed. The grid is read-only because rows come
         /// only from the From picker.
         /// </summary>
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmDeliveryLoadMst_InsertAfter_Click(object sender, CancelEventArgs e)
 		{
 			if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
 				return;
@@ -327,7 +327,7 @@ namespace Transaction
 		/// <summary>
 		/// Same locking as insert. Rows can only change through the From picker.
 		/// </summary>
-		private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+		private void frmDeliveryLoadMst_EditAfter_Click(object sender, CancelEventArgs e)
 		{
 			if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
 				return;
@@ -335,7 +335,7 @@ namespace Transaction
 			grdPurc.ReadOnly = true;
 			this.txtChlNo.Focus();
 		}
-		private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+		private void frmDeliveryLoadMst_SaveBefore_Click(object sender, CancelEventArgs e)
 		{
             ((LRLoadMst)bindingSource.Current).AgentId = null;
             ((LRLoadMst)bindingSource.Current).CityId = null;
@@ -412,7 +412,7 @@ namespace Transaction
                 e.Cancel = true;
             }
         }
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmDeliveryLoadMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
 
         }
@@ -423,7 +423,7 @@ namespace Transaction
         /// the lowest matching serial number wins. With neither, the user picks from the view
         /// table.
         /// </summary>
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmDeliveryLoadMst_View_Click(object sender, CancelEventArgs e)
         {
             string cSearchFilter = bindingNavigator.Items["btnView"].Tag.Tostring().Trim();
 			if (sender == null || cSearchFilter != "")
@@ -480,7 +480,7 @@ namespace Transaction
             this.grdPurc.Enabled = true;
             grdPurc.ReadOnly = true;
         }
-		private void frmSaleMst_Print_Click(object sender, CancelEventArgs e)
+		private void frmDeliveryLoadMst_Print_Click(object sender, CancelEventArgs e)
 		{
 			CallPrint(sender);
 		}
@@ -635,7 +635,7 @@ namespace Transaction
 				}
 			}
 		}
-		private void frmSaleMst_EditBefore_Click(object sender, CancelEventArgs e)
+		private void frmDeliveryLoadMst_EditBefore_Click(object sender, CancelEventArgs e)
 		{
 		}
 		/// <summary>
