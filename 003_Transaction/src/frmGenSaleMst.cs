@@ -91,7 +91,7 @@ namespace Transaction
         /// top edge lines up with cboMode and its width is the form width minus 289, so a
         /// 728-pixel-wide form gives a 439-pixel grid.
         /// </summary>
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmGenSaleMst_OnLoadNav(EventArgs e)
         {
             Code = Param_NewInstance.Tostring();
 
@@ -199,7 +199,7 @@ namespace Transaction
         /// Param_NewInstance carries Code. It restores the saved layout and puts focus on Add, or,
         /// when opened with ParamCombo, shows the requested record at once and puts focus on Edit.
         /// </summary>
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmGenSaleMst_Load(object sender, EventArgs e)
         {
             if (NavigationField.Tostring().Trim() == "")
                 NavigationField = "InvNo";
@@ -220,7 +220,7 @@ namespace Transaction
             {
                 // A null sender makes the view handler take its no-dialog path and read the SaleId
                 // from ParamCombo's third item.
-                frmPurcMst_View_Click(null, null);
+                frmGenSaleMst_View_Click(null, null);
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();
             }
@@ -289,7 +289,7 @@ namespace Transaction
             bindingSource.DataSource = Salemst;
             bindingNavigator.BindingSource = bindingSource;
         }
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmGenSaleMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Every edit-time handler here returns at once while the Save or Cancel button is in
             // its checked state.
@@ -342,7 +342,7 @@ namespace Transaction
         /// Entering edit mode applies the same disabled boxes as insert, then enables the charge
         /// grid.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmGenSaleMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
@@ -362,7 +362,7 @@ namespace Transaction
         /// record. LastDt is remembered only in add mode (nAddEditMode 1); LastBookId is remembered
         /// on every save.
         /// </summary>
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmGenSaleMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (txtInvNo.Text.ToInt32() == 0)
             {
@@ -714,7 +714,7 @@ namespace Transaction
         /// deleted before new ones are added, so saving again does not duplicate them. Finally an
         /// optional text message is sent and the list is refreshed.
         /// </summary>
-        private async void frmPurcMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmGenSaleMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (Salemst != null && nAddEditMode == 1)
                 Salemst.CrtBy = GlobalVars.gnUserID.ToInt32();
@@ -809,7 +809,7 @@ namespace Transaction
                 }
             }
         }
-        private void frmPurcMst_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmGenSaleMst_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
 
         }
@@ -820,7 +820,7 @@ namespace Transaction
         /// lists TblSaleMst. When nothing is chosen, nSearchId keeps its old value and that record
         /// is reloaded.
         /// </summary>
-        private async void frmPurcMst_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmGenSaleMst_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             string sViewSql = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
 
