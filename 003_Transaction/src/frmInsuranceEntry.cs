@@ -77,7 +77,7 @@ namespace Transaction
             ParamCombo = MULTICOMBO;
         }
 
-        private void frmPurcOrdMst_OnLoadNav(System.EventArgs e)
+        private void frmInsuranceEntry_OnLoadNav(System.EventArgs e)
         {
             Entry = "INSE";
             // Code defaults to the instance parameter. A parameter combo overrides it, and if no
@@ -169,7 +169,7 @@ namespace Transaction
                 }
             }
         }
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmInsuranceEntry_Load(object sender, EventArgs e)
         {
             // ChlNo becomes the navigation field only when the base form has not set one.
             if ((NavigationField).Tostring().Trim() == "")
@@ -182,7 +182,7 @@ namespace Transaction
             // id from the combo instead of showing the selection list.
             if (ParamCombo != null)
             {
-                frmPurcMst_View_Click(null, null);
+                frmInsuranceEntry_View_Click(null, null);
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();
             }
@@ -254,7 +254,7 @@ namespace Transaction
 
             grdPurc.DataSource = bindingSourceDet;
         }
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmInsuranceEntry_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if ((bindingNavigator.Items["btnSave"] as ToolStripButton).Checked == true)
                 return;
@@ -275,7 +275,7 @@ namespace Transaction
             txtChlNo.Focus();
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmInsuranceEntry_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if ((bindingNavigator.Items["btnSave"] as ToolStripButton).Checked == true)
                 return;
@@ -284,7 +284,7 @@ namespace Transaction
             txtChlNo.Focus();
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmInsuranceEntry_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             ((LRLoadMst)bindingSource.Current).AgentId = null;
             ((LRLoadMst)bindingSource.Current).CityId = null;
@@ -393,7 +393,7 @@ namespace Transaction
             }    
         }
 
-        private void frmPurcMst_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmInsuranceEntry_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
 
         }
@@ -403,7 +403,7 @@ namespace Transaction
         /// condition held in the btnView Tag, or the user's pick from TblLRLoadMst. It then reloads
         /// the form on that id.
         /// </summary>
-        private async void frmPurcMst_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmInsuranceEntry_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             string cCondition = (bindingNavigator.Items["btnView"] as ToolStripButton).Tag.Tostring().Trim();
             // A null sender means the call came from Load. A non-empty Tag holds a ready filter
@@ -460,7 +460,7 @@ namespace Transaction
             grdPurc.Enabled = true;
         }
 
-        private void frmSaleMst_Print_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmInsuranceEntry_Print_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             CallPrint(sender);
         }
@@ -636,7 +636,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleMst_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmInsuranceEntry_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
 
         }
