@@ -278,7 +278,7 @@ namespace Transaction
         /// once while the Save or Cancel button is checked. Because the handler is async void,
         /// everything after the await runs once the blank record is bound.
         /// </summary>
-        private async void frmPurcChlnMst_InsertAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmLRLoadMst_InsertAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             // While either button is in the checked state, the handler does nothing.
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || (((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true))
@@ -438,7 +438,7 @@ namespace Transaction
         /// enabled, and focus moves to the challan number. The bound record and the grid contents
         /// are not reloaded.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmLRLoadMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || (((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true))
             {

@@ -381,7 +381,7 @@ namespace Transaction
         /// Entry and Code has RecAmt above zero. Only that first row is checked; with no rows,
         /// editing is allowed.
         /// </summary>
-        private void frmSaleMst_EditBefore_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_EditBefore_Click(object sender, CancelEventArgs e)
         {
             using (DataTable dt = new DataTable())
             {

@@ -17,7 +17,7 @@ namespace Transaction
 {
     public partial class frmLRLoadMst : Liabrary.frmNavigation
     {
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             var Taxtext = txtChlNo.Text.ToInt32();
             if (Taxtext > 0)
@@ -202,11 +202,11 @@ namespace Transaction
                 e.Cancel = true;
             }
         }
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             
         }
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmLRLoadMst_View_Click(object sender, CancelEventArgs e)
         {
             var nTag = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             if (sender == null || nTag != "")
@@ -270,7 +270,7 @@ namespace Transaction
             CallFooterTotal();
         }
 
-        private void frmSaleMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }

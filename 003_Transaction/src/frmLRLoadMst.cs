@@ -30,7 +30,7 @@ namespace Transaction
         #region Variable Declaration
 
         /// <summary>
-        /// Add/less grid created by BaseClass.CreateAddLessGrid in frmPurcChlnMst_Load and fetched
+        /// Add/less grid created by BaseClass.CreateAddLessGrid in frmLRLoadMst_Load and fetched
         /// by the control name "grdAddLessGrid"; it stays null until that handler has run, and
         /// UpdateAddLessGridValues reads it directly.
         /// </summary>
@@ -154,7 +154,7 @@ namespace Transaction
 
         #region Form Events
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmLRLoadMst_OnLoadNav(EventArgs e)
         {
             Entry = "LOAD";
             Code = (Param_NewInstance).Tostring();
@@ -405,7 +405,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmLRLoadMst_Load(object sender, EventArgs e)
         {
             // Navigation falls back to the ChlNo field when none is set.
             if (NavigationField.Tostring().Trim() == "")
@@ -421,7 +421,7 @@ namespace Transaction
             // button.
             if (ParamCombo != null)
             {
-                frmPurcMst_View_Click(null, null);
+                frmLRLoadMst_View_Click(null, null);
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();
             }
