@@ -123,7 +123,7 @@ namespace Transaction
         /// Runs at navigation load. Entry and Code must be set here before FillViewTable uses them
         /// in its where clause.
         /// </summary>
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmLRUnLoadMst_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
             Entry = "ULOD";
@@ -255,7 +255,7 @@ namespace Transaction
         /// number of 0 clears the From Branch choice. With ParamCombo, the view handler is called
         /// with a null sender, which sends it down the ParamCombo branch to load item 2.
         /// </summary>
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmLRUnLoadMst_Load(object sender, EventArgs e)
         {
             if (NavigationField.Tostring().Trim() == "")
             {
@@ -270,7 +270,7 @@ namespace Transaction
             if (ParamCombo != null)
             {
                 // A null sender routes the view handler past the selection dialog.
-                frmPurcMst_View_Click(null, null);
+                frmLRUnLoadMst_View_Click(null, null);
                 this.bindingNavigator.Focus();
                 this.bindingNavigator.Items["btnEdit"].Select();
             }
@@ -370,7 +370,7 @@ namespace Transaction
         /// totals reset, and focus goes to the serial number, whose Enter handler proposes the next
         /// number.
         /// </summary>
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmLRUnLoadMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -390,7 +390,7 @@ namespace Transaction
         /// <summary>
         /// Leaves owner and licence display-only and starts editing at the serial number.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmLRUnLoadMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -406,7 +406,7 @@ namespace Transaction
         /// next number from GetMaxNumber. Entry and Code are stamped, and EndEdit pushes pending
         /// control values into the bound master.
         /// </summary>
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmLRUnLoadMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             if (txtChlNo.Text.ToInt32() > 0)
             {
@@ -595,7 +595,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmLRUnLoadMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
         }
 
@@ -605,7 +605,7 @@ namespace Transaction
         /// LRUnLoadMst is queried with the Tag text appended as a filter, taking the lowest serial
         /// number. The record is then loaded and the grid left read-only.
         /// </summary>
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmLRUnLoadMst_View_Click(object sender, CancelEventArgs e)
         {
             var tag = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             // A null sender, as from the load handler, always takes the else branch.
@@ -676,7 +676,7 @@ namespace Transaction
             grdPurc.ReadOnly = true;
         }
 
-        private void frmSaleMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmLRUnLoadMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }
@@ -870,7 +870,7 @@ namespace Transaction
         /// Refuses editing when AdjBillMst holds a row for this entry (matched on RecordId, Entry
         /// and Code) with a positive received amount; only the first returned row is examined.
         /// </summary>
-        private void frmSaleMst_EditBefore_Click(object sender, CancelEventArgs e)
+        private void frmLRUnLoadMst_EditBefore_Click(object sender, CancelEventArgs e)
         {
             using (DataTable dtbl = new DataTable())
             {
@@ -1679,17 +1679,17 @@ namespace Transaction
             this.Name = "frmLRUnLoadMst";
             this.Text = "LR UNLoad Module";
             this.ViewBoxWidth = 400;
-            this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_InsertBefore_Click);
-            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_InsertAfter_Click);
-            this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleMst_EditBefore_Click);
-            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
+            this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRUnLoadMst_InsertBefore_Click);
+            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRUnLoadMst_InsertAfter_Click);
+            this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRUnLoadMst_EditBefore_Click);
+            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRUnLoadMst_EditAfter_Click);
             this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRUnLoadMst_DeleteAfter_Click);
-            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
+            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRUnLoadMst_SaveBefore_Click);
             this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.FrmLRUnLoadMst_SaveAfter_Click);
-            this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleMst_Print_Click);
-            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
-            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
-            this.Load += new System.EventHandler(this.frmPurcChlnMst_Load);
+            this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRUnLoadMst_Print_Click);
+            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRUnLoadMst_View_Click);
+            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmLRUnLoadMst_OnLoadNav);
+            this.Load += new System.EventHandler(this.frmLRUnLoadMst_Load);
             // The fields' bindings to the unload (the designer had none, so nothing typed reached it).
             ScreenBinding.Bind(this.txtChlNo, "Text", this.bindingSource, "ChlNo");
             ScreenBinding.Bind(this.txtChlDt, "Text", this.bindingSource, "ChlDt", "dd/MM/yyyy");
