@@ -288,7 +288,7 @@ namespace Transaction {
         /// Before editing, asks FindRelatedData about the note's SaleChlnId for the SALECHLNMST
         /// table with this screen's Entry and Code. A true result cancels the edit.
         /// </summary>
-        private void frmSaleChlnMst_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e) {
+        private void frmLrMst_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e) {
             if (bindingSource.Current != null) {
                 bool bFindResult = BaseClass.FindRelatedData(((Transaction.Models.SaleChlnMst.SaleChlnMst)bindingSource.Current).SaleChlnId.ToInt32(), "SALECHLNMST", Entry, Code);
                 if (bFindResult) {
@@ -302,7 +302,7 @@ namespace Transaction {
         /// Uses the same related-data test as editing; a true result cancels the delete and the
         /// note is kept.
         /// </summary>
-        private void frmSaleChlnMst_DeleteBefore_Click(object sender, System.ComponentModel.CancelEventArgs e) {
+        private void frmLrMst_DeleteBefore_Click(object sender, System.ComponentModel.CancelEventArgs e) {
             if (bindingSource.Current != null) {
                 bool bFindResult = BaseClass.FindRelatedData(((Transaction.Models.SaleChlnMst.SaleChlnMst)bindingSource.Current).SaleChlnId.ToInt32(), "SALECHLNMST", Entry, Code);
                 if (bFindResult) {

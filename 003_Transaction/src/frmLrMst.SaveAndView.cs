@@ -114,7 +114,7 @@ namespace Transaction
 			((SaleChlnMst)bindingSource.Current).RAmt = RateOnAmt;
 			txtRAmt.Text = Extension.ToDouble(RateOnAmt).ToString("0.00");
 		}
-		private async void frmPurcMst_SaveAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+		private async void frmLrMst_SaveAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			if (SaleChlnmst != null && nAddEditMode == 1)
 			{
@@ -169,10 +169,10 @@ namespace Transaction
 
 			FillViewTable();
 		}
-		private void frmPurcMst_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+		private void frmLrMst_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 		}
-		private async void frmPurcMst_View_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+		private async void frmLrMst_View_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
 		{
 
 			string sCaption = Extension.Tostring(bindingNavigator.Items["btnView"].Tag).Trim();
@@ -330,7 +330,7 @@ namespace Transaction
 				bindingNavigator.Items["btnSave"].Select();
 			}
 		}
-		private void frmSaleChlnMst_Print_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+		private void frmLrMst_Print_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			CallPrint(sender);
 		}

@@ -230,7 +230,7 @@ namespace Transaction
         /// numbering both filter on Entry and Code. Code comes from Param_NewInstance, and an empty
         /// value falls back to LRCH.
         /// </summary>
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmLrMst_OnLoadNav(EventArgs e)
         {
             Entry = "LRCH";
             Code = this.Param_NewInstance.Tostring();
@@ -308,7 +308,7 @@ namespace Transaction
         /// Sets ChlNo as the default navigation field and clears the account combo when no number
         /// is shown. It then reads the newest saved receipt to seed the pre-fill values.
         /// </summary>
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmLrMst_Load(object sender, EventArgs e)
         {
             if (NavigationField.Tostring().Trim() == "") NavigationField = "ChlNo";
             if (txtChlNo.Text.ToInt32() == 0)
@@ -433,7 +433,7 @@ namespace Transaction
         /// fills it from the remembered values. Each value is written both to the control and to
         /// the entity, because the entity is what gets saved.
         /// </summary>
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmLrMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             // A negative id makes FilterSaleChlnMst bind a new blank entity instead of reloading
@@ -534,7 +534,7 @@ namespace Transaction
         /// Does nothing while Save or Cancel is checked. Otherwise it locks the same fields as the
         /// insert handler and puts focus on the date box.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmLrMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             TextLoadDt.Enabled = TextUnLoadDt.Enabled = false;
@@ -548,7 +548,7 @@ namespace Transaction
         /// Runs before the save. A number is assigned only when nAddEditMode is 1 and the number
         /// box reads as zero, so a number entered by hand or passed in the grid Tag is kept.
         /// </summary>
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmLrMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             if (nAddEditMode == 1 && txtChlNo.Text.ToInt32() == 0)
             {
