@@ -22,7 +22,7 @@ namespace Transaction
 {
     public partial class frmLrSaleMst
     {
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmLrSaleMst_View_Click(object sender, CancelEventArgs e)
         {
             string whereClause = Extension.Tostring(((ToolStripButton)(bindingNavigator.Items["btnView"])).Tag).Trim();
             if (sender != null && whereClause == "")

@@ -173,7 +173,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_Print_Click(object sender, CancelEventArgs e)
         {
             // Hands the button's sender to CallPrint. e.Cancel is never set here.
             CallPrint(sender);
@@ -483,7 +483,7 @@ namespace Transaction
         /// whether the invoice is linked elsewhere. A linked invoice needs a Yes answer, and the
         /// account and book boxes are then locked for the edit.
         /// </summary>
-        private void frmSaleMst_EditBefore_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_EditBefore_Click(object sender, CancelEventArgs e)
         {
             if (bindingSource.Current != null && BaseClass.FindRelatedData(((SaleMst)bindingSource.Current).SaleId.ToInt32(), "SALEMST", Entry, Code))
             {
@@ -530,7 +530,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleMst_Shown(object sender, EventArgs e)
+        private void frmLrSaleMst_Shown(object sender, EventArgs e)
         {
         }
     }

@@ -73,7 +73,7 @@ namespace Transaction
             ParamCombo = MULTICOMBO;
         }
                 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmLrSaleMst_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
             grdPurc.Enabled = false;
@@ -138,7 +138,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmLrSaleMst_Load(object sender, EventArgs e)
         {
             
             // Navigation falls back to the invoice number when no field is configured.
@@ -194,7 +194,7 @@ namespace Transaction
             // on Edit instead of Add.
             if (ParamCombo != null)
             {
-                this.frmPurcMst_View_Click(null, null);
+                this.frmLrSaleMst_View_Click(null, null);
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();
             }               
@@ -356,7 +356,7 @@ namespace Transaction
         /// Runs after Add unless Save or Cancel is checked: it binds a blank invoice, locks the
         /// computed total fields, and fills book, mode, status and haste defaults.
         /// </summary>
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmLrSaleMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -420,7 +420,7 @@ namespace Transaction
         /// <summary>
         /// Same setup as Add, but it keeps the loaded values and sets no defaults.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -433,7 +433,7 @@ namespace Transaction
             cboBookId.Focus();
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
 
             // Saving is cancelled when the customer or the book has no value above zero.
