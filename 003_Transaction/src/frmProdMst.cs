@@ -85,7 +85,7 @@ namespace Transaction
         /// Runs on the navigator's load hook: sets Entry and Code first, because FillViewTable and
         /// every later query depend on them, then wires the header and detail bindings.
         /// </summary>
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmProdMst_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
             Entry = "PROD";
@@ -160,7 +160,7 @@ namespace Transaction
         /// Form Load: restores grid and form layout, collects column formulas, reads the last used
         /// item and group, and when opened through a combo jumps straight to that record.
         /// </summary>
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmProdMst_Load(object sender, EventArgs e)
         {
             // Percentage column starts hidden; the percentage-to-quantity logic in CellValidated
             // and cboGridItemUpdate only runs when it is made visible.
@@ -208,7 +208,7 @@ namespace Transaction
             // its direct-open branch rather than showing the selection list.
             if (ParamCombo != null)
             {
-                frmPurcChlnMst_View_Click(null, null);
+                frmProdMst_View_Click(null, null);
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();
             }
@@ -306,7 +306,7 @@ namespace Transaction
         /// entry into both the combo and the bound object, since bindingSource.Current is only
         /// valid after the await.
         /// </summary>
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmProdMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             // This guard appears in most handlers: while the Save or Cancel toolbar button is
             // checked, the handler does nothing.
@@ -334,7 +334,7 @@ namespace Transaction
         /// After Edit, focus goes to the serial number, whose Enter handler assigns a number when
         /// it is blank.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmProdMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -346,7 +346,7 @@ namespace Transaction
         /// Before save: fills a missing serial, stamps Entry, Code and branch on the current
         /// record, and remembers its group and item for the next Add.
         /// </summary>
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmProdMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             // A serial of 0 takes the number BaseClass.GetMaxNumber returns for SerialNo within
             // this Entry and Code.
@@ -526,7 +526,7 @@ namespace Transaction
         /// Before Add, reloads the grid's item list when the base form asks for all lists to be
         /// refreshed.
         /// </summary>
-        private void frmPurcChlnMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmProdMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             if (lRefreshAllList)
             {
@@ -540,7 +540,7 @@ namespace Transaction
         /// the View button's Tag) or shows the selection list over TblProdMst, then loads the
         /// chosen record read-only.
         /// </summary>
-        private async void frmPurcChlnMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmProdMst_View_Click(object sender, CancelEventArgs e)
         {
             string cOrigional = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             if (sender == null || cOrigional != "")
@@ -775,7 +775,7 @@ namespace Transaction
         /// After save: stamps creator for mode 1 or modifier for mode 2, then updates when ProdId
         /// is set or creates otherwise, optionally prints, and refreshes the browse list.
         /// </summary>
-        private void frmSaleOrdMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmProdMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if (Prodmst != null && nAddEditMode == 1)
             {
@@ -809,16 +809,16 @@ namespace Transaction
             FillViewTable();
         }
 
-        private void frmSaleOrdMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmProdMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }
 
-        private void frmSaleOrdMst_EditBefore_Click(object sender, CancelEventArgs e)
+        private void frmProdMst_EditBefore_Click(object sender, CancelEventArgs e)
         {
         }
 
-        private void frmSaleOrdMst_DeleteBefore_Click(object sender, CancelEventArgs e)
+        private void frmProdMst_DeleteBefore_Click(object sender, CancelEventArgs e)
         {
 
         }
