@@ -30,7 +30,7 @@ namespace Transaction
 
         #region Page Controls Events
 
-        private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmPurcChlnMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if (PurcChlnmst != null && nAddEditMode == 1)
             {
@@ -91,7 +91,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmPurcChlnMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             if (lRefreshAllList)
             {
@@ -102,7 +102,7 @@ namespace Transaction
             }
         }
 
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmPurcChlnMst_View_Click(object sender, CancelEventArgs e)
         {
             var sFilter = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             if (sender == null || sFilter != "")
@@ -316,7 +316,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleChlnMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmPurcChlnMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }

@@ -157,7 +157,7 @@ namespace Transaction
         /// Runs when the navigation form loads. It builds the hidden sub-detail grid, sets the
         /// entry code, loads the item lookup query and binds the master and detail sources.
         /// </summary>
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmPurcChlnMst_OnLoadNav(EventArgs e)
         {
             // The sub-detail grid is built in code, not in the designer. It starts hidden and is
             // only placed and wired up by SetSubGrid.
