@@ -94,7 +94,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcInqMst_EditBefore_Click(object sender, CancelEventArgs e)
+        private void frmPurcInquiryMst_EditBefore_Click(object sender, CancelEventArgs e)
         {
             // Editing is cancelled when BaseClass.FindRelatedData returns true for this inquiry's
             // id, Entry and Code. With no current record, editing proceeds.
@@ -104,7 +104,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcInqMst_DeleteBefore_Click(object sender, CancelEventArgs e)
+        private void frmPurcInquiryMst_DeleteBefore_Click(object sender, CancelEventArgs e)
         {
             // Same check as before editing, so a delete is refused under the same condition.
             if (bindingSource.Current != null && BaseClass.FindRelatedData(((PurcInqMst)bindingSource.Current).PurcInqId.ToInt32(), "PURCINQMST", Entry, Code))
@@ -398,7 +398,7 @@ namespace Transaction
         /// Deletes the current inquiry through PurcInqmstService on a worker thread. After the
         /// await resumes, FillViewTable reloads the list before the detail cleanup runs.
         /// </summary>
-        private async void frmPurcInqMst_DeleteAfter_Click(object sender, CancelEventArgs e)
+        private async void frmPurcInquiryMst_DeleteAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked)
                 return;

@@ -416,12 +416,12 @@ namespace Transaction
             }
         }
         #endregion void grdPurc_CellValidated(object sender, DataGridViewCellEventArgs e)
-        #region void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        #region void frmPurcInquiryMst_SaveAfter_Click(object sender, CancelEventArgs e)
         /// <summary>
         /// Runs after a save is accepted. It stamps the user and time, writes the header through
         /// the service, may offer printing, and then reloads the view table.
         /// </summary>
-        private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmPurcInquiryMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             #region Set Add Edit Vars
             // Add mode stamps the creator fields and edit mode stamps the modifier fields. Both
@@ -458,7 +458,7 @@ namespace Transaction
             // FillViewTable runs after every save, whatever was answered to the print prompt.
             FillViewTable();
         }
-        #endregion void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        #endregion void frmPurcInquiryMst_SaveAfter_Click(object sender, CancelEventArgs e)
         #region void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         /// <summary>
         /// Asks before a line is removed. No is the default button, and answering No cancels the

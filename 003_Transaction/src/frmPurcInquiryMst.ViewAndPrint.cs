@@ -52,7 +52,7 @@ namespace Transaction
         /// combo columns are refilled through UnitOfWork.FillCombo. The code column is refilled
         /// only when it is visible, but the id column is always refilled within that branch.
         /// </summary>
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmPurcInquiryMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             if (lRefreshAllList)
             {
@@ -70,7 +70,7 @@ namespace Transaction
         /// <summary>
         /// Finds the PurcInqId to show, loads it and switches the form to viewing.
         /// </summary>
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmPurcInquiryMst_View_Click(object sender, CancelEventArgs e)
         {
             // The View button's Tag may carry an extra SQL condition that is appended to the
             // lookup query below.
@@ -318,7 +318,7 @@ namespace Transaction
                 bindingNavigator.Items["btnSave"].Select();
             }
         }
-        private void frmSaleChlnMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmPurcInquiryMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }

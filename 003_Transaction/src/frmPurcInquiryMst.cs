@@ -148,7 +148,7 @@ namespace Transaction
         /// Runs once when navigation loads. Later handlers rely on the bindings, Entry, Code and
         /// nSearchId it sets up here.
         /// </summary>
-        private void frmPurcInqMst_OnLoadNav(EventArgs e)
+        private void frmPurcInquiryMst_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
 
@@ -240,7 +240,7 @@ namespace Transaction
         /// Runs on form Load after the navigation load. It sets defaults, lays out the grid and
         /// limits the book list to the current branch.
         /// </summary>
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmPurcInquiryMst_Load(object sender, EventArgs e)
         {
             // When the navigator has no key field set, it falls back to OrdNo.
             if (Extension.Tostring(this.NavigationField).Trim() == "")
@@ -410,7 +410,7 @@ namespace Transaction
         /// Runs after Add. It loads a blank order and then applies defaults for book, tax scope and
         /// registration.
         /// </summary>
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmPurcInquiryMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             // Does nothing while a save or cancel is in progress, so defaults are not applied
             // again then.
@@ -451,7 +451,7 @@ namespace Transaction
         /// Runs after Edit. It unlocks the grid for the loaded order but keeps totals, currency
         /// amount and address read-only.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmPurcInquiryMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             { return; }
@@ -469,7 +469,7 @@ namespace Transaction
         /// Runs before save and can cancel it. It also completes the header's number, reference,
         /// line serials and stamps.
         /// </summary>
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmPurcInquiryMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {
