@@ -59,19 +59,19 @@ namespace Transaction
             this.Text = "Purchase Invoice Module";
             this.ViewBoxWidth = 400;
             this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_InsertBefore_Click);
-            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_InsertAfter_Click);
+            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_InsertAfter_Click);
             this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_EditBefore_Click);
-            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
+            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_EditAfter_Click);
             this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_DeleteBefore_Click);
             this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_DeleteAfter_Click);
-            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
+            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveBefore_Click);
             this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveAfter_Click);
             this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_Print_Click);
             this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
             this.Detail_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_Detail_Click);
-            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
+            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcMst_OnLoadNav);
             this.FormClosing += new FormClosingEventHandler(frmPurcMst_FormClosing);
-            this.Load += new EventHandler(frmPurcChlnMst_Load);
+            this.Load += new EventHandler(frmPurcMst_Load);
             this.Shown += new EventHandler(frmPurcMst_Shown);
 
             this.Controls.SetChildIndex(this.zalverioLabel1, 0);

@@ -76,7 +76,7 @@ namespace Transaction
         /// Returns at once when the Save or Cancel navigator button is checked, so the presets
         /// below are not applied in those states.
         /// </summary>
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmPurcMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             { return; }
@@ -180,7 +180,7 @@ namespace Transaction
         /// Applies the same enabled and read-only layout as insert but keeps the record's stored
         /// values, with no defaults or last-used ids.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmPurcMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             { return; }
@@ -207,7 +207,7 @@ namespace Transaction
         /// failure shows a message, sets e.Cancel and returns before the record is changed. Serial
         /// numbering, row renumbering and master fields follow.
         /// </summary>
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmPurcMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {

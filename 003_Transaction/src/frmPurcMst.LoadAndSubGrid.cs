@@ -24,7 +24,7 @@ namespace Transaction
 		#region Form Event
 
 		// Form Events
-		void frmPurcChlnMst_Load(object sender, EventArgs e)
+		void frmPurcMst_Load(object sender, EventArgs e)
 		{
 			// An empty navigation field falls back to SerialNo, so record navigation always has a
 			// key to follow.

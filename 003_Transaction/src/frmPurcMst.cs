@@ -276,7 +276,7 @@ namespace Transaction
         #region EventHandlingsArea
 
         //*************************************************************************************************
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmPurcMst_OnLoadNav(EventArgs e)
         {
             #region ReCreate Components as Dynaamic
             // A runtime-built grid gets no designer name, so one is given here.
