@@ -366,7 +366,7 @@ namespace Transaction
         /// stamps the modifying user and time. The header is then updated or created, the user is
         /// asked whether to print, and the view table is refilled.
         /// </summary>
-        private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmPurcOrdMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if (PurcOrdmst != null && nAddEditMode == (char)1)
             {
@@ -455,7 +455,7 @@ namespace Transaction
         /// Before a new order is entered, the item combo lists are reloaded when `lRefreshAllList`
         /// is set; the item code list is reloaded only when its column is visible.
         /// </summary>
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmPurcOrdMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             if (lRefreshAllList)
             {
@@ -473,7 +473,7 @@ namespace Transaction
         /// no sender, or a filter text in the View button's tag, picks the order in code; otherwise
         /// the user picks one from a selection list.
         /// </summary>
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmPurcOrdMst_View_Click(object sender, CancelEventArgs e)
         {
             string q = Extension.Tostring(((ToolStripButton)bindingNavigator.Items["btnView"]).Tag).Trim();
             // The filter text comes from the View button's `Tag`. A null sender always takes this

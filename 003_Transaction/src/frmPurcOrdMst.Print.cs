@@ -170,7 +170,7 @@ namespace Transaction
 			}
 		}
 
-		private void frmSaleChlnMst_Print_Click(object sender, CancelEventArgs e)
+		private void frmPurcOrdMst_Print_Click(object sender, CancelEventArgs e)
 		{
 			// The sender is passed on because GetPrintFileName and frmPrintOption both receive it.
 			CallPrint(sender);

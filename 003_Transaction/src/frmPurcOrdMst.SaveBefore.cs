@@ -21,7 +21,7 @@ namespace Transaction
         /// <summary>
         /// Setting e.Cancel stops the save, and the return skips every later step.
         /// </summary>
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmPurcOrdMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {

@@ -214,7 +214,7 @@ namespace Transaction
             FillViewTable();
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmPurcOrdMst_Load(object sender, EventArgs e)
         {
             // Navigation falls back to the order number when no field has been set.
             if (Extension.Tostring(NavigationField).Trim() == "")
@@ -396,7 +396,7 @@ namespace Transaction
             return;
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmPurcOrdMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             // Does nothing while Save or Cancel is checked on the navigator.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
@@ -429,7 +429,7 @@ namespace Transaction
         /// Enables editing of the order already bound; unlike insert, it leaves nSearchId and the
         /// binding unchanged.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmPurcOrdMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             // Uses the same Save and Cancel guard as the insert handler.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
