@@ -22,7 +22,7 @@ namespace Transaction
     {
         #region Event_Region
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmPurcRtnMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             // Does nothing while the navigator's Save or Cancel button is checked, so these
             // defaults are applied only outside those states.
@@ -78,7 +78,7 @@ namespace Transaction
         /// <summary>
         /// Repeats the insert-time field locks without touching any record values.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmPurcRtnMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             TextGstAmt.Enabled = false;
@@ -96,7 +96,7 @@ namespace Transaction
             cboBookId.Focus();
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmPurcRtnMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             // A mode of 2 is an edit; once an e-invoice exists, editing is refused until the
             // module is reopened.

@@ -297,7 +297,7 @@ namespace Transaction
         }
         #endregion
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmPurcRtnMst_Load(object sender, EventArgs e)
         {
             // Navigation falls back to SerialNo when no navigation field has been set.
             if (Extension.Tostring(NavigationField).Trim() == "")

@@ -229,7 +229,7 @@ namespace Transaction
         System.Windows.Forms.BindingSource bindingSourceProdDet = new System.Windows.Forms.BindingSource();
         #endregion
         protected int nSearchId { get; set; }
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmPurcRtnMst_OnLoadNav(EventArgs e)
         {
             grdSubDet.Name = "grdSubDet";
             this.Controls.Add(grdSubDet);
