@@ -20,7 +20,7 @@ namespace Transaction
 {
     public partial class frmSaleBrcdMst : frmNavigation
     {
-        private void frmSaleMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmSaleBrcdMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }

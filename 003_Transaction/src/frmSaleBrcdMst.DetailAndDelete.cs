@@ -80,7 +80,7 @@ namespace Transaction
             }
         }
 
-        private async void frmSaleMst_DeleteAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleBrcdMst_DeleteAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked
                 || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
@@ -176,7 +176,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleMst_Detail_Click(object sender, CancelEventArgs e)
+        private void frmSaleBrcdMst_Detail_Click(object sender, CancelEventArgs e)
         {
             // Ask which summary to show
             frmMsgBox oMsg = new frmMsgBox(GlobalVars.DetailType.VatSummary.ToString(), GlobalVars.DetailType.GstSummary.ToString(), GlobalVars.DetailType.PayRec.ToString(), string.Empty);

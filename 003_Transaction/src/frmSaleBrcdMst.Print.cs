@@ -113,7 +113,7 @@ namespace Transaction
         /// Runs before edit mode starts; setting e.Cancel keeps the record read-only. The group
         /// column is hidden even when the edit is then cancelled.
         /// </summary>
-        private void frmSaleMst_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleBrcdMst_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             ColItemGrpId.Visible = false;
             // If the invoice has related data, ask the user for confirmation to modify it. If the user selects "No", the operation is cancelled; otherwise the cboBookId control is disabled.
@@ -275,7 +275,7 @@ namespace Transaction
         /// Cancels deletion whenever the invoice has related data. No prompt is shown, so the
         /// delete just does not happen.
         /// </summary>
-        private void frmSaleMst_DeleteBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleBrcdMst_DeleteBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {

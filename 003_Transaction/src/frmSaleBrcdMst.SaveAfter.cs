@@ -23,7 +23,7 @@ namespace Transaction
 {
     public partial class frmSaleBrcdMst : frmNavigation
 	{
-		private async void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+		private async void frmSaleBrcdMst_SaveAfter_Click(object sender, CancelEventArgs e)
 		{
 			// nAddEditMode 1 stamps the creating user and 2 stamps the modifying user; any other
 			// mode stamps neither.
@@ -288,7 +288,7 @@ namespace Transaction
 		/// <summary>
 		/// Before a new entry, the item column's list is reloaded only when lRefreshAllList is set.
 		/// </summary>
-		private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+		private void frmSaleBrcdMst_InsertBefore_Click(object sender, CancelEventArgs e)
 		{
             if (this.lRefreshAllList)
             {
@@ -301,7 +301,7 @@ namespace Transaction
 		/// Resolves one SaleId into nSearchId, loads it through FilterSaleMst, then shows the
 		/// details read-only with the Edit button selected.
 		/// </summary>
-		private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+		private async void frmSaleBrcdMst_View_Click(object sender, CancelEventArgs e)
 		{
 			//Check any unused records and delete to complete
 

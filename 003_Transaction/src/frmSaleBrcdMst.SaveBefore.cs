@@ -28,7 +28,7 @@ namespace Transaction
         /// Runs before the save; setting e.Cancel to true and returning ends the handler and stops
         /// the save, so later steps run only when every earlier check has passed.
         /// </summary>
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleBrcdMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             // A book id of zero counts as no book selected.
             if (cboBookId.SelectedValue.ToInt32() == 0)

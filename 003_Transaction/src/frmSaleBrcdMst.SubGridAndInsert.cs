@@ -399,7 +399,7 @@ namespace Transaction
         /// completes. After that it locks the computed fields, fills the bill defaults and reloads
         /// the add/less rows.
         /// </summary>
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleBrcdMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -531,7 +531,7 @@ namespace Transaction
         /// for editing. It sets no defaults and does not reload the add/less rows, so the saved
         /// values stay as they are.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmSaleBrcdMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked)
             {

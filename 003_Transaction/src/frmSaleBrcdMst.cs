@@ -230,7 +230,7 @@ namespace Transaction
         /// Runs the data clean-up, builds the item query, binds the sources and fills the invoice
         /// list; Load reads the Entry and Code set here.
         /// </summary>
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmSaleBrcdMst_OnLoadNav(EventArgs e)
         {
             // The hidden grid needs this name to be found among the form's controls.
             grdSubDet.Name = "grdSubDet";
@@ -336,7 +336,7 @@ namespace Transaction
         /// Depends on Code being set by the navigation-load handler; if Code is empty,
         /// Param_NewInstance is not changed below.
         /// </summary>
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmSaleBrcdMst_Load(object sender, EventArgs e)
         {
 
             // Navigation falls back to the invoice number when no field is configured.
@@ -472,7 +472,7 @@ namespace Transaction
             // rather than Add.
             if (ParamCombo != null)
             {
-                frmPurcMst_View_Click(null, null);
+                frmSaleBrcdMst_View_Click(null, null);
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();
             }
