@@ -129,7 +129,7 @@ namespace Transaction
 
             return;
         }
-        private void frmPurcChlnMst_Load(System.Object sender, System.EventArgs e)
+        private void frmSaleChlnMst_Load(System.Object sender, System.EventArgs e)
         {
             // ChlNo is the navigation field when none is set.
             if (NavigationField.Tostring().Trim() == "")
@@ -312,7 +312,7 @@ namespace Transaction
             {
             }
         }
-        private async void frmPurcChlnMst_InsertAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmSaleChlnMst_InsertAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Nothing is set up while Save or Cancel is checked.
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked)
@@ -407,7 +407,7 @@ namespace Transaction
 
             cboBookId.Focus();
         }
-        private void frmPurcChlnMst_EditAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleChlnMst_EditAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -435,7 +435,7 @@ namespace Transaction
 
             cboBookId.Focus();
         }
-        private void frmPurcChlnMst_SaveBefore_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleChlnMst_SaveBefore_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {

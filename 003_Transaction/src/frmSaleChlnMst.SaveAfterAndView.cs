@@ -22,7 +22,7 @@ namespace Transaction
         /// Runs after the challan is saved. It stamps the audit fields, writes the record, removes
         /// blank detail lines, offers printing and SMS, then refreshes the view list.
         /// </summary>
-        private async void frmPurcMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmSaleChlnMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Mode 1 stamps only the creation fields and mode 2 only the modification fields. Any
             // other mode stamps neither.
@@ -170,7 +170,7 @@ namespace Transaction
         /// Before an insert, the item lists are reloaded when lRefreshAllList is set. The item-code
         /// list is reloaded only while its column is visible.
         /// </summary>
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleChlnMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             if (lRefreshAllList)
             {
@@ -187,7 +187,7 @@ namespace Transaction
         /// A null sender or a non-blank button Tag means the call came from code, so the record is
         /// picked without the selection list.
         /// </summary>
-        private async void frmPurcMst_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmSaleChlnMst_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             string strTag = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
 

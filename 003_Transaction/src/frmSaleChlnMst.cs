@@ -37,7 +37,7 @@ namespace Transaction
             lEntityCore = true;
             InitializeComponent();
         }
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmSaleChlnMst_OnLoadNav(EventArgs e)
         {
             // The serial grid is created in code and stays hidden until it is shown over the item
             // grid.
