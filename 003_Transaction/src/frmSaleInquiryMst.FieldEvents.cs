@@ -113,7 +113,7 @@ namespace Transaction
         /// Runs the related-data lookup for the current inquiry; its result is not used to stop the
         /// edit.
         /// </summary>
-        private void frmSaleInqMst_EditBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleInquiryMst_EditBefore_Click(object sender, CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {
@@ -124,7 +124,7 @@ namespace Transaction
         /// <summary>
         /// Cancels the delete when FindRelatedData reports rows that depend on this inquiry.
         /// </summary>
-        private void frmSaleInqMst_DeleteBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleInquiryMst_DeleteBefore_Click(object sender, CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {
@@ -372,7 +372,7 @@ namespace Transaction
         /// After a delete, removes the inquiry through the service off the UI thread, refreshes the
         /// view, then clears orphaned detail rows.
         /// </summary>
-        private async void frmSaleInqMst_DeleteAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleInquiryMst_DeleteAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;

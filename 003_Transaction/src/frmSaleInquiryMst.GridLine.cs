@@ -425,7 +425,7 @@ namespace Transaction
         /// the creation stamps, 2 sets the modification stamps, and any other mode leaves the
         /// stamps unchanged.
         /// </summary>
-        private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmSaleInquiryMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if (SaleInqmst != null && (nAddEditMode == 1))
             {

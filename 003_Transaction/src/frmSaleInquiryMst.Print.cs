@@ -16,7 +16,7 @@ namespace Transaction
 {
     public partial class frmSaleInquiryMst
     {
-        private async void frmSaleInqMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmSaleInquiryMst_View_Click(object sender, CancelEventArgs e)
         {
             string cFilterStr = Extension.Tostring(((ToolStripButton)bindingNavigator.Items["btnView"]).Tag).Trim();
             if (sender == null || cFilterStr != "")
@@ -69,7 +69,7 @@ namespace Transaction
             CallFooterTotal();
         }
 
-        private void frmSaleInqMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmSaleInquiryMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }

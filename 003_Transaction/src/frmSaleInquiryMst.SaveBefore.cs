@@ -18,7 +18,7 @@ namespace Transaction
 {
     public partial class frmSaleInquiryMst : Liabrary.frmNavigation
     {
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleInquiryMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {

@@ -147,7 +147,7 @@ namespace Transaction
             InitializeComponent();
         }
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmSaleInquiryMst_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
 
@@ -297,7 +297,7 @@ group by isnull(ItemId,0)
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmSaleInquiryMst_Load(object sender, EventArgs e)
         {
             // Navigation searches on OrdNo unless a field was already set.
             if (Extension.Tostring(NavigationField).Trim() == "")
@@ -471,7 +471,7 @@ isnull(AM.DrLimit,0) DrLimit,isnull(AM.CrLimit,0) CrLimit,isnull(AM.TaxType,'') 
             grdPurc.DataSource = bindingSourceDet;
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleInquiryMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             // Does nothing while the Save or Cancel button is in its checked state.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
@@ -508,7 +508,7 @@ isnull(AM.DrLimit,0) DrLimit,isnull(AM.CrLimit,0) CrLimit,isnull(AM.TaxType,'') 
         /// Does nothing while Save or Cancel is checked; otherwise it opens the grid as insert does
         /// but keeps the current record and disables the address box.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmSaleInquiryMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
