@@ -153,7 +153,7 @@ namespace Transaction
                 txtTCSPer.Focus();
             }
         }
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             // Returns early while the save or cancel button is checked, so the record is not reset
             // during those actions.
@@ -261,7 +261,7 @@ namespace Transaction
         /// Applies the same locking as insert but keeps the record's values and does not rebuild
         /// the add/less grid.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmSaleMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;

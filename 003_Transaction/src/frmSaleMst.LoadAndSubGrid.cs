@@ -29,7 +29,7 @@ namespace Transaction
         /// list and focus before any bill is shown. It ends by setting FinalAmt to NetAmt on every
         /// bill whose FinalAmt is zero or null.
         /// </summary>
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmSaleMst_Load(object sender, EventArgs e)
         {
             // With no navigation field given, records are navigated by invoice number.
             if (NavigationField.Tostring().Trim() == "")
@@ -146,7 +146,7 @@ namespace Transaction
             // instead of Add.
             if (ParamCombo != null)
             {
-                frmPurcMst_View_Click(null, null);
+                frmSaleMst_View_Click(null, null);
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();
             }

@@ -24,7 +24,7 @@ namespace Transaction
         /// goes back to the caller, and the code after each await runs only once that send
         /// finishes.
         /// </summary>
-        private async void frmPurcMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmSaleMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Runs before any field of Salemst is stamped or saved below.
             UpdateValues();

@@ -30,7 +30,7 @@ namespace Transaction
         /// they pass. A cancel after record changes have been made leaves those changes on the
         /// bound object.
         /// </summary>
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             // Only edit mode is blocked once an e-invoice exists; add mode passes this check.
             if (IsEInvGenrated && nAddEditMode == EnumData.enumAddEditMode.EditMode)

@@ -120,8 +120,8 @@ namespace Transaction
             }
         }
         #endregion
-        #region "frmPurcMst_InsertBefore_Click"
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        #region "frmSaleMst_InsertBefore_Click"
+        private void frmSaleMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             if (lRefreshAllList)
             {
@@ -136,8 +136,8 @@ namespace Transaction
             ColItemGrpId.Visible = false;
         }
         #endregion
-        #region "frmPurcMst_View_Click"
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        #region "frmSaleMst_View_Click"
+        private async void frmSaleMst_View_Click(object sender, CancelEventArgs e)
         {
             string whereClause = Extension.Tostring(((ToolStripButton)(bindingNavigator.Items["btnView"])).Tag).Trim();
             if ((sender != null && whereClause == ""))

@@ -279,7 +279,7 @@ namespace Transaction
         /// sub-detail sources in that order, and then call FillViewTable. The detail source can
         /// only take "SaleDet" as its member after the master source already holds Salemst.
         /// </summary>
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmSaleMst_OnLoadNav(EventArgs e)
         {
             grdSubDet.Name = "grdSubDet";
             Controls.Add(grdSubDet);
