@@ -431,7 +431,7 @@ namespace Transaction
         /// Runs as part of saving. nAddEditMode 1 stamps the creating user and time, and 2 stamps
         /// the modifying user and time. Both use GlobalVars.gnUserID and the local clock.
         /// </summary>
-        private void frmPurcMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleOrdMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (SaleOrdmst != null && nAddEditMode == 1)
             {

@@ -47,7 +47,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleOrdMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             if (lRefreshAllList == true)
             {
@@ -60,7 +60,7 @@ namespace Transaction
             }
         }
 
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmSaleOrdMst_View_Click(object sender, CancelEventArgs e)
         {
             string cFilterStr = Extension.Tostring(((ToolStripButton)bindingNavigator.Items["btnView"]).Tag).Trim();
             if (sender == null || cFilterStr != "")
@@ -251,7 +251,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleChlnMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmSaleOrdMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }

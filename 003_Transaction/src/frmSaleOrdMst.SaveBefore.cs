@@ -18,7 +18,7 @@ namespace Transaction
     public partial class frmSaleOrdMst : frmNavigation
 	{
 		#region EventHandles
-		void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+		void frmSaleOrdMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {

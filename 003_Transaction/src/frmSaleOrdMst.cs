@@ -152,7 +152,7 @@ namespace Transaction
         #endregion
 
         #region Events
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmSaleOrdMst_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
 
@@ -249,7 +249,7 @@ namespace Transaction
         /// Finishes setup after the navigation load. Param_NewInstance is restored from Code when
         /// blank, so the opening-order mode set earlier is kept.
         /// </summary>
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmSaleOrdMst_Load(object sender, EventArgs e)
         {
             if (NavigationField.Tostring().Trim() == "")
             {
@@ -381,7 +381,7 @@ namespace Transaction
         /// Skipped while the Save or Cancel button is checked. Otherwise it forces a blank order,
         /// unlocks the grid and fills the defaults.
         /// </summary>
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmSaleOrdMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
@@ -414,7 +414,7 @@ namespace Transaction
         /// Skipped while Save or Cancel is checked. Editing unlocks the grid but keeps the address
         /// box disabled and the amount column read-only.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleOrdMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
