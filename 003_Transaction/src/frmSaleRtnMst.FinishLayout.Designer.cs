@@ -598,19 +598,19 @@ namespace Transaction
 			this.Name = "frmSaleRtnMst";
 			this.Text = "Sale Return Module";
 			this.ViewBoxWidth = 400;
-			this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(frmPurcRtnMst_InsertBefore_Click);
-			this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(frmPurcChlnMst_InsertAfter_Click);
+			this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(frmSaleRtnMst_InsertBefore_Click);
+			this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(frmSaleRtnMst_InsertAfter_Click);
 			this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(frmSaleRtnMst_EditBefore_Click);
-			this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(frmPurcChlnMst_EditAfter_Click);
+			this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(frmSaleRtnMst_EditAfter_Click);
 			this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(frmSaleRtnMst_DeleteBefore_Click);
 			this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(frmSaleRtnMst_DeleteAfter_Click);
-			this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(frmPurcChlnMst_SaveBefore_Click);
-			this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(frmPurcRtnMst_SaveAfter_Click);
-			this.Print_Click += new Liabrary.frmNavigation.eventDelegate(frmPurcRtnMst_Print_Click);
-			this.View_Click += new Liabrary.frmNavigation.eventDelegate(frmPurcRtnMst_View_Click);
+			this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(frmSaleRtnMst_SaveBefore_Click);
+			this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(frmSaleRtnMst_SaveAfter_Click);
+			this.Print_Click += new Liabrary.frmNavigation.eventDelegate(frmSaleRtnMst_Print_Click);
+			this.View_Click += new Liabrary.frmNavigation.eventDelegate(frmSaleRtnMst_View_Click);
 			this.Detail_Click += new Liabrary.frmNavigation.eventDelegate(frmSaleRtnMst_Detail_Click);
-			this.OnLoadNav += new LoadDelegate(frmPurcOrdMst_OnLoadNav);
-			this.Load += new System.EventHandler(frmPurcChlnMst_Load);
+			this.OnLoadNav += new LoadDelegate(frmSaleRtnMst_OnLoadNav);
+			this.Load += new System.EventHandler(frmSaleRtnMst_Load);
 
 			this.Controls.SetChildIndex(this.zalverioLabel1, 0);
 			this.Controls.SetChildIndex(this.zalverioLabel2, 0);

@@ -55,7 +55,7 @@ namespace Transaction
         /// the adjusted-bill grid, then writes defaults to both the controls and the bound
         /// SaleRtnMst so the two agree.
         /// </summary>
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleRtnMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             // Skips all defaults while either the save or the cancel toolbar button is in its
             // checked state.
@@ -118,7 +118,7 @@ namespace Transaction
         /// Applies the same field and column locks as the insert handler but writes no defaults, so
         /// the loaded record's values stay as they are.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmSaleRtnMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
@@ -146,7 +146,7 @@ namespace Transaction
         #endregion
 
         #region SaveBeforeMethods
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleRtnMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             // Editing is refused once an e-invoice exists for the entry, before any other check
             // runs.

@@ -316,7 +316,7 @@ namespace Transaction
         }
 
         #endregion
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmSaleRtnMst_Load(object sender, EventArgs e)
         {
             // Vouchers are navigated by SerialNo unless another field has already been set.
             if (NavigationField.Tostring().Trim() == "")
@@ -399,7 +399,7 @@ namespace Transaction
             // instead of Add.
             if (ParamCombo != null)
             {
-                frmPurcRtnMst_View_Click(null, null);
+                frmSaleRtnMst_View_Click(null, null);
 
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();

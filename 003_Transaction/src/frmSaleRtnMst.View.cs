@@ -51,7 +51,7 @@ namespace Transaction
         /// Before a new record is inserted, the item combo columns are refilled, but only when
         /// lRefreshAllList is set.
         /// </summary>
-        private void frmPurcRtnMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleRtnMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             if (lRefreshAllList == true)
             {
@@ -68,7 +68,7 @@ namespace Transaction
         /// Chooses the return to show in one of three ways, loads it, then leaves the form in view
         /// mode.
         /// </summary>
-        private async void frmPurcRtnMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmSaleRtnMst_View_Click(object sender, CancelEventArgs e)
         {
             // The View button's Tag carries a filter string; an empty Tag means none was set.
             string strFilter = bindingNavigator.Items["btnView"].Tag.Tostring().Trim();

@@ -18,7 +18,7 @@ namespace Transaction
 {
     public partial class frmSaleRtnMst : frmNavigation
     {
-        private void frmPurcRtnMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmSaleRtnMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             UpdateValues();
             if (SaleRtnmst != null && nAddEditMode == 1)

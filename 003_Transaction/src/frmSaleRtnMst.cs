@@ -266,7 +266,7 @@ namespace Transaction
         /// Fixes the screen mode, purges item-less detail rows, attaches the item lookup query to
         /// both item columns, and wires the three-level binding chain before FillViewTable runs.
         /// </summary>
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmSaleRtnMst_OnLoadNav(EventArgs e)
         {
             // The serial-detail grid joins the form hidden and is sized over the item grid by
             // SetSubGrid.
