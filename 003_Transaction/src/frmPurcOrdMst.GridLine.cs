@@ -41,7 +41,7 @@ namespace Transaction
             }
             // A read-only item id or item code cell is passed to `cboGridItemUpdate` before any
             // amounts are worked out.
-            if (grdPurc.CurrentCell.ReadOnly && (grdPurc.Columns[e.ColumnIndex].Name == ((DataGridViewColumn)ColItemId).Name || grdPurc.Columns[e.ColumnIndex].Name == ((DataGridViewColumn)ColItemCode).Name))
+            if (grdPurc.CurrentCell.ReadOnly && (grdPurc.Columns[e.ColumnIndex].Name == ColItemId.Name || grdPurc.Columns[e.ColumnIndex].Name == ColItemCode.Name))
             {
                 cboGridItemUpdate();
             }
@@ -52,16 +52,16 @@ namespace Transaction
                 // Once an item is chosen and the rate-applies-on cell is still blank, the header
                 // text of the grid's default rate column is used. It is written to both the cell
                 // and the bound record so the two agree.
-                if (Extension.ToInt32(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value) > 0 && Extension.Tostring(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColRateApp).Name].EditedFormattedValue).Trim() == "" && grdPurc.m_DefRateAppName != "")
+                if (Extension.ToInt32(grdPurc.CurrentRow.Cells[ColItemId.Name].Value) > 0 && Extension.Tostring(grdPurc.CurrentRow.Cells[ColRateApp.Name].EditedFormattedValue).Trim() == "" && grdPurc.m_DefRateAppName != "")
                 {
-                    grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColRateApp).Name].Value = grdPurc.Columns[grdPurc.m_DefRateAppName].HeaderText;
+                    grdPurc.CurrentRow.Cells[ColRateApp.Name].Value = grdPurc.Columns[grdPurc.m_DefRateAppName].HeaderText;
                     ((PurcOrdDet)bindingSourceDet.Current).RateApp = grdPurc.Columns[grdPurc.m_DefRateAppName].HeaderText;
                 }
                 // A line with no serial number takes its row position plus one, so the third row
                 // gets 3.
-                if (Extension.ToInt32(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColSrNo).Name].Value) == 0)
+                if (Extension.ToInt32(grdPurc.CurrentRow.Cells[ColSrNo.Name].Value) == 0)
                 {
-                    grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColSrNo).Name].Value = grdPurc.CurrentRow.Index + 1;
+                    grdPurc.CurrentRow.Cells[ColSrNo.Name].Value = grdPurc.CurrentRow.Index + 1;
                     ((PurcOrdDet)bindingSourceDet.Current).SrNo = grdPurc.CurrentRow.Index + 1;
                 }
                 // Pack factors stay zero when no item is selected or found. The net-piece formula
@@ -69,12 +69,12 @@ namespace Transaction
                 double netPcs = 0.0;
                 double pcsPerBox = 0.0;
                 double boxPerCase = 0.0;
-                if (grdPurc.CurrentRow != null && grdPurc.Columns.Count > 0 && Extension.ToInt32(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value) > 0)
+                if (grdPurc.CurrentRow != null && grdPurc.Columns.Count > 0 && Extension.ToInt32(grdPurc.CurrentRow.Cells[ColItemId.Name].Value) > 0)
                 {
-                    int nItemId = Extension.ToInt32(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value);
+                    int nItemId = Extension.ToInt32(grdPurc.CurrentRow.Cells[ColItemId.Name].Value);
                     // The item's pack sizes are read from the row of the item combo's own list
                     // that matches the chosen `ItemId`.
-                    DataGridViewComboBoxCell itemCell = grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[((DataGridViewColumn)ColItemId).Name] as DataGridViewComboBoxCell;
+                    DataGridViewComboBoxCell itemCell = grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell;
                     DataRowView itemRow = null;
                     try
                     {
@@ -109,22 +109,22 @@ namespace Transaction
                 }
                 // Net pieces are recomputed only when the net-pieces column is visible and the
                 // edited column is an item or quantity column, whether paid or free.
-                if (colName != "" && ((DataGridViewBand)ColNetPcs).Visible && (colName == ((DataGridViewColumn)colPCase).Name || colName == ((DataGridViewColumn)ColItemCode).Name || colName == ((DataGridViewColumn)ColItemId).Name || colName == ((DataGridViewColumn)ColBox).Name|| colName == ((DataGridViewColumn)ColPcs).Name || colName == ((DataGridViewColumn)ColFBox).Name|| colName == ((DataGridViewColumn)ColFCase).Name || colName == ((DataGridViewColumn)ColFPcs).Name))
+                if (colName != "" && ((DataGridViewBand)ColNetPcs).Visible && (colName == colPCase.Name || colName == ColItemCode.Name || colName == ColItemId.Name || colName == ColBox.Name|| colName == ColPcs.Name || colName == ColFBox.Name|| colName == ColFCase.Name || colName == ColFPcs.Name))
                 {
                     // Worked example: with 12 pieces per case and 6 per box, 2 cases, 3 boxes and
                     // 4 pieces give 24 + 18 + 4 = 46 net pieces, rounded to 2 places.
-                    double pCase = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)colPCase).Name].Value);
-                    double box = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColBox).Name].Value);
-                    double fCase = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColFCase).Name].Value);
-                    double fBox = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColFBox).Name].Value);
-                    double pcs = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColPcs).Name].Value);
-                    double fPcs = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColFPcs).Name].Value);
-                    grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColNetPcs).Name].Value = Math.Round(netPcs * pCase + pcsPerBox * box + pcs, 2);
+                    double pCase = Extension.ToDouble(grdPurc.CurrentRow.Cells[colPCase.Name].Value);
+                    double box = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColBox.Name].Value);
+                    double fCase = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColFCase.Name].Value);
+                    double fBox = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColFBox.Name].Value);
+                    double pcs = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColPcs.Name].Value);
+                    double fPcs = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColFPcs.Name].Value);
+                    grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round(netPcs * pCase + pcsPerBox * box + pcs, 2);
                     // The free net-piece total is written only when free pieces are above zero;
                     // otherwise the cell keeps its earlier value.
                     if (fPcs > 0.0)
                     {
-                        grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColFNetPcs).Name].Value = Math.Round(netPcs * fCase + pcsPerBox * fBox + fPcs, 2);
+                        grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round(netPcs * fCase + pcsPerBox * fBox + fPcs, 2);
                     }
                 }
                 // The formula, amount and tax block runs twice. Formulas that read amount or tax
@@ -179,8 +179,8 @@ namespace Transaction
                     // The rate-applies-on text is matched to the combo's list without regard to
                     // case or surrounding spaces. The matched row's `FldName` says which quantity
                     // column the rate is charged on.
-                    string rateApp = Extension.Tostring(grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[((DataGridViewColumn)ColRateApp).Name].Value).Trim();
-                    DataGridViewComboBoxCell rateAppCell = grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[((DataGridViewColumn)ColRateApp).Name] as DataGridViewComboBoxCell;
+                    string rateApp = Extension.Tostring(grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColRateApp.Name].Value).Trim();
+                    DataGridViewComboBoxCell rateAppCell = grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColRateApp.Name] as DataGridViewComboBoxCell;
                     DataRowView rateAppRow = (from p in rateAppCell.Items.Cast<DataRowView>()
                                               where Extension.Tostring(p.Row["RateApp"]).Trim().ToUpper() == rateApp.ToUpper()
                                               select p).SingleOrDefault();
@@ -201,63 +201,63 @@ namespace Transaction
                         {
                             ratePerUnit = 1.0;
                         }
-                        double rate = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value);
+                        double rate = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColRate.Name].Value);
                         // Rate per case: the amount is cases / rate per unit * rate, and the bound
                         // record notes the case column's data property as the field the rate
                         // applies to.
-                        if (fldName == ((DataGridViewColumn)colPCase).Name.ToUpper())
+                        if (fldName == colPCase.Name.ToUpper())
                         {
-                            ((PurcOrdDet)bindingSourceDet.Current).RateAppOnField = Extension.Tostring(((DataGridViewColumn)colPCase).DataPropertyName);
-                            grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)colPCase).Name].Value) / ratePerUnit * Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value), 2);
+                            ((PurcOrdDet)bindingSourceDet.Current).RateAppOnField = Extension.Tostring(colPCase.DataPropertyName);
+                            grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[colPCase.Name].Value) / ratePerUnit * Extension.ToDouble(grdPurc.CurrentRow.Cells[ColRate.Name].Value), 2);
                             // With net pieces shown, the case rate is spread over pieces so loose
                             // boxes and pieces are charged too. For example, 240 per case of 12
                             // pieces on 46 net pieces gives 240 / 12 * 46 = 920.
                             if (((DataGridViewBand)ColNetPcs).Visible && netPcs != 0.0 && rate != 0.0)
                             {
-                                grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(rate / netPcs * Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColNetPcs).Name].Value), 2);
+                                grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round(rate / netPcs * Extension.ToDouble(grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value), 2);
                             }
                         }
-                        else if (fldName == ((DataGridViewColumn)ColBox).Name.ToUpper())
+                        else if (fldName == ColBox.Name.ToUpper())
                         {
-                            ((PurcOrdDet)bindingSourceDet.Current).RateAppOnField = Extension.Tostring(((DataGridViewColumn)ColBox).DataPropertyName);
-                            grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColBox).Name].Value) / ratePerUnit * Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value), 2);
+                            ((PurcOrdDet)bindingSourceDet.Current).RateAppOnField = Extension.Tostring(ColBox.DataPropertyName);
+                            grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[ColBox.Name].Value) / ratePerUnit * Extension.ToDouble(grdPurc.CurrentRow.Cells[ColRate.Name].Value), 2);
                             // The box rate works the same way: rate / pieces per box * net pieces.
                             // For example, 60 per box of 6 on 46 pieces gives 460.
                             if (((DataGridViewBand)ColNetPcs).Visible && pcsPerBox != 0.0)
                             {
-                                grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(rate / pcsPerBox * Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColNetPcs).Name].Value), 2);
+                                grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round(rate / pcsPerBox * Extension.ToDouble(grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value), 2);
                             }
                         }
-                        else if (fldName == ((DataGridViewColumn)ColPcs).Name.ToUpper())
+                        else if (fldName == ColPcs.Name.ToUpper())
                         {
-                            ((PurcOrdDet)bindingSourceDet.Current).RateAppOnField = Extension.Tostring(((DataGridViewColumn)ColPcs).DataPropertyName);
-                            grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColPcs).Name].Value) / ratePerUnit * Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value), 2);
+                            ((PurcOrdDet)bindingSourceDet.Current).RateAppOnField = Extension.Tostring(ColPcs.DataPropertyName);
+                            grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[ColPcs.Name].Value) / ratePerUnit * Extension.ToDouble(grdPurc.CurrentRow.Cells[ColRate.Name].Value), 2);
                         }
-                        else if (fldName == ((DataGridViewColumn)ColNetPcs).Name.ToUpper())
+                        else if (fldName == ColNetPcs.Name.ToUpper())
                         {
-                            ((PurcOrdDet)bindingSourceDet.Current).RateAppOnField = Extension.Tostring(((DataGridViewColumn)ColNetPcs).DataPropertyName);
-                            grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColNetPcs).Name].Value) / ratePerUnit * Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value), 2);
+                            ((PurcOrdDet)bindingSourceDet.Current).RateAppOnField = Extension.Tostring(ColNetPcs.DataPropertyName);
+                            grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value) / ratePerUnit * Extension.ToDouble(grdPurc.CurrentRow.Cells[ColRate.Name].Value), 2);
                         }
                     }
                     // The amount is read back from the cell so that the value from the branch
                     // above, or a typed or formula value, becomes the bound `Amount`.
-                    double amount = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value);
+                    double amount = Extension.ToDouble(grdPurc.CurrentRow.Cells[colAmount.Name].Value);
                     ((PurcOrdDet)bindingSourceDet.Current).Amount = amount;
                     // With tax-inclusive pricing the amount is reduced to its taxable value. For
                     // example, 1180 with SGST 9 and CGST 9 gives a factor of 1.18 and a taxable
                     // amount of 1000.
                     if (lInclusiveVat && amount > 0.0)
                     {
-                        double taxFactor = Math.Round((100.0 + Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColSGstPer).Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColCGstPer).Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColIGstPer).Name].Value)) / 100.0, 2);
+                        double taxFactor = Math.Round((100.0 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value)) / 100.0, 2);
                         amount = Math.Round(amount / taxFactor, 2);
                     }
                     // When the SGST amount itself was edited, the percentage is worked back from
                     // it (90 * 100 / 1000 = 9). Otherwise the amount is worked out from the
                     // percentage (1000 * 9 / 100 = 90). A zero or negative value clears the other
                     // field.
-                    if (grdPurc.CurrentCell.OwningColumn.Name == ((DataGridViewColumn)ColSGstAmt).Name)
+                    if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
-                        double sGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColSGstAmt).Name].Value);
+                        double sGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value);
                         if (sGstAmt > 0.0 && amount > 0.0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).SGstPer = Math.Round(sGstAmt * 100.0 / amount, 2);
@@ -269,7 +269,7 @@ namespace Transaction
                     }
                     else
                     {
-                        double sGstPer = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColSGstPer).Name].Value), 2);
+                        double sGstPer = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value), 2);
                         if (amount > 0.0 && sGstPer > 0.0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).SGstAmt = Math.Round(amount * sGstPer / 100.0, 2);
@@ -281,9 +281,9 @@ namespace Transaction
                     }
                     // CGST follows the same rule as SGST: an edited amount sets the percentage,
                     // and otherwise the percentage sets the amount.
-                    if (grdPurc.CurrentCell.OwningColumn.Name == ((DataGridViewColumn)ColCGstAmt).Name)
+                    if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
-                        double cGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColCGstAmt).Name].Value);
+                        double cGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value);
                         if (cGstAmt > 0.0 && amount > 0.0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).CGstPer = Math.Round(cGstAmt * 100.0 / amount, 2);
@@ -295,7 +295,7 @@ namespace Transaction
                     }
                     else
                     {
-                        double cGstPer = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColCGstPer).Name].Value), 2);
+                        double cGstPer = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value), 2);
                         if (amount > 0.0 && cGstPer > 0.0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).CGstAmt = Math.Round(amount * cGstPer / 100.0, 2);
@@ -307,9 +307,9 @@ namespace Transaction
                     }
                     // IGST follows the same rule: an edited amount sets the percentage, and
                     // otherwise the percentage sets the amount.
-                    if (grdPurc.CurrentCell.OwningColumn.Name == ((DataGridViewColumn)ColIGstAmt).Name)
+                    if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
-                        double iGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColIGstAmt).Name].Value);
+                        double iGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value);
                         if (iGstAmt > 0.0 && amount > 0.0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).IGstPer = Math.Round(iGstAmt * 100.0 / amount, 2);
@@ -321,7 +321,7 @@ namespace Transaction
                     }
                     else
                     {
-                        double iGstPer = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColIGstPer).Name].Value), 2);
+                        double iGstPer = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value), 2);
                         if (amount > 0.0 && iGstPer > 0.0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).IGstAmt = Math.Round(amount * iGstPer / 100.0, 2);
@@ -331,7 +331,7 @@ namespace Transaction
                             ((PurcOrdDet)bindingSourceDet.Current).IGstAmt = 0.0;
                         }
                     }
-                    grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColGstGAmt).Name].Value = amount;
+                    grdPurc.CurrentRow.Cells[ColGstGAmt.Name].Value = amount;
                     ((PurcOrdDet)bindingSourceDet.Current).GstGAmt = amount;
                     // The gross amount is the amount cell as entered for inclusive pricing, since
                     // tax is already inside it. Otherwise the three tax amount cells are added,
@@ -340,13 +340,13 @@ namespace Transaction
                     double grossAmt = 0.0;
                     if (lInclusiveVat)
                     {
-                        grossAmt = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value), 2);
+                        grossAmt = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[colAmount.Name].Value), 2);
                     }
                     else
                     {
-                        grossAmt = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmount).Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColSGstAmt).Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColCGstAmt).Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColIGstAmt).Name].Value), 2);
+                        grossAmt = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[colAmount.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value), 2);
                     }
-                    grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColGAmt).Name].Value = grossAmt;
+                    grdPurc.CurrentRow.Cells[ColGAmt.Name].Value = grossAmt;
                     ((PurcOrdDet)bindingSourceDet.Current).GAmt = grossAmt;
                     // Two passes are always made; the counter is not tied to whether values
                     // changed.
@@ -444,7 +444,7 @@ namespace Transaction
                 return;
             }
             TextAddress.Text = "";
-            DataRowView dataRowView = (DataRowView)((ComboBox)cboAccId).SelectedItem;
+            DataRowView dataRowView = (DataRowView)cboAccId.SelectedItem;
             if (dataRowView != null)
             {
                 TextAddress.Text = Extension.Tostring(dataRowView["CityName"]) + Extension.Tostring(dataRowView["BlockNo"]) + Extension.Tostring(dataRowView["Street"]) + Extension.Tostring(dataRowView["LandMark"]);
