@@ -225,7 +225,7 @@ namespace Transaction
             }
 
             // A supplier or book value of 0 stops the save.
-            if (((ComboBox)cboAccId).SelectedValue.ToInt32() == 0 || ((ComboBox)cboBookId).SelectedValue.ToInt32() == 0)
+            if (cboAccId.SelectedValue.ToInt32() == 0 || cboBookId.SelectedValue.ToInt32() == 0)
             {
                 MessageBox.Show("Supplier or Book Must be enter \n Saving not possible", "Alert Message!");
                 e.Cancel = true;
@@ -247,7 +247,7 @@ namespace Transaction
                 }
             }
 
-            DataRowView drvAcc = ((ComboBox)cboAccId).SelectedItem as DataRowView;
+            DataRowView drvAcc = cboAccId.SelectedItem as DataRowView;
             if (drvAcc != null)
             {
                 // Checked only when CrLimit is above 0. Example with nAddEditMode 1: CrLimit
@@ -342,7 +342,7 @@ namespace Transaction
             {
                 ((PurcMst)bindingSource.Current).CurrencyId = GlobalVars.gCurrRateCurrencyId.ToInt32();
             }
-            DataRowView drv = ((ComboBox)cboAccId).SelectedItem as DataRowView;
+            DataRowView drv = cboAccId.SelectedItem as DataRowView;
 
             ((PurcMst)bindingSource.Current).BranchId = GlobalVars.gnBranchId.ToInt32();
 
@@ -361,10 +361,10 @@ namespace Transaction
             // Remembered only after every check has passed, so a cancelled save never changes the
             // values the next new entry reuses.
             LastDate = this.txtSerialDt.Text.ToDateTime();
-            LastBookId = ((ComboBox)cboBookId).SelectedValue.ToInt32();
-            LastAccId = ((ComboBox)cboAccId).SelectedValue.ToInt32();
-            LastAgentId = ((ComboBox)cboAgentId).SelectedValue.ToInt32();
-            LastTransportId = ((ComboBox)cboTransportId).SelectedValue.ToInt32();
+            LastBookId = cboBookId.SelectedValue.ToInt32();
+            LastAccId = cboAccId.SelectedValue.ToInt32();
+            LastAgentId = cboAgentId.SelectedValue.ToInt32();
+            LastTransportId = cboTransportId.SelectedValue.ToInt32();
         }
 
         private void CallFooterTotal()

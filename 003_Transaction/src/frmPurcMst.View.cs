@@ -62,7 +62,7 @@ namespace Transaction
 			{
 				if (ParamCombo != null)
 				{
-					nSearchId = ((ComboBox)ParamCombo).Items[2].ToInt32();
+					nSearchId = ParamCombo.Items[2].ToInt32();
 				}
 				else
 				{
@@ -201,7 +201,7 @@ namespace Transaction
 			string _Condition = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 			if (BookWise_InvNo == "Y")
 			{
-				_Condition = _Condition + " And isnull(BookId,0) = " + ((ListControl)cboBookId).SelectedValue.ToInt32().ToString();
+				_Condition = _Condition + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
 			}
 			_SerialNo = BaseClass.GetMaxNumber("PurcMst", "SerialNo", _Condition);
 			txtSerialNo.Text = _SerialNo.Tostring();
@@ -214,7 +214,7 @@ namespace Transaction
 			{
 				return;
 			}
-			if (grdPurc.CurrentRow != null && grdPurc.CurrentCell.OwningColumn.Name == ((DataGridViewColumn)ColPcs).Name && e.KeyChar == ' ' && grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32() > 0)
+			if (grdPurc.CurrentRow != null && grdPurc.CurrentCell.OwningColumn.Name == ColPcs.Name && e.KeyChar == ' ' && grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32() > 0)
 			{
 				if (grdPurc.CurrentRow.IsNewRow)
 				{
@@ -238,7 +238,7 @@ namespace Transaction
 				grdSubDet.BringToFront();
 				grdSubDet.Focus();
 			}
-			else if (grdPurc.CurrentRow != null && grdPurc.CurrentCell.OwningColumn.Name == ((DataGridViewColumn)colAmt).Name && e.KeyChar == 'q' && lPrintAlert && MessageBox.Show(this, "BarCode Print for this Item / Product ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+			else if (grdPurc.CurrentRow != null && grdPurc.CurrentCell.OwningColumn.Name == colAmt.Name && e.KeyChar == 'q' && lPrintAlert && MessageBox.Show(this, "BarCode Print for this Item / Product ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
 			{
 				BarCodeCallPrint(sender);
 			}
@@ -258,13 +258,13 @@ namespace Transaction
 					PurcmstService.DeletePurcDet((PurcDet)bindingSourceDet.Current);
 					bindingSourceDet.RemoveCurrent();
 				}
-				if (grdPurc.CurrentRow != null && e.Control && e.KeyCode == Keys.R && grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32() > 0)
+				if (grdPurc.CurrentRow != null && e.Control && e.KeyCode == Keys.R && grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32() > 0)
 				{
-					BaseClass.GetLastRateList(((ListControl)cboAccId).SelectedValue.ToInt32(), grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32(), grdPurc, "PurcMst", Code);
+					BaseClass.GetLastRateList(cboAccId.SelectedValue.ToInt32(), grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32(), grdPurc, "PurcMst", Code);
 				}
-				if (grdPurc.CurrentRow != null && e.KeyCode == Keys.F3 && grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32() > 0)
+				if (grdPurc.CurrentRow != null && e.KeyCode == Keys.F3 && grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32() > 0)
 				{
-					List<DataRowView> itemStock = BaseClass.GetItemStock(this.Name, Code, grdPurc.Name, grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32(), grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColItemSubGrpId).Name].Value.ToInt32(), grdPurc.CurrentRow.Cells[((DataGridViewColumn)ColLotId).Name].Value.ToInt32());
+					List<DataRowView> itemStock = BaseClass.GetItemStock(this.Name, Code, grdPurc.Name, grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32(), grdPurc.CurrentRow.Cells[ColItemSubGrpId.Name].Value.ToInt32(), grdPurc.CurrentRow.Cells[ColLotId.Name].Value.ToInt32());
 				}
 			}
 		}
