@@ -217,7 +217,7 @@ namespace Transaction
             // branches. The RCM flag is trimmed and upper-cased first, so " y" also counts. On "Y"
             // the gross total comes from the GST gross column; otherwise it comes from the plain
             // gross column.
-            if (((TextBox)txtIsRcm).Text.ToString().Trim().ToUpper() == "Y")
+            if (txtIsRcm.Text.ToString().Trim().ToUpper() == "Y")
             {
                 ((PurcRtnMst)bindingSource.Current).TGAmt = lTGstG;
                 txtTGAmt.Text = lTGstG.ToString("0.00");
@@ -233,7 +233,7 @@ namespace Transaction
             // This call runs before the net amount is read. Whatever it leaves in the
             // net-amount box is what the TDS, final and payable steps below see.
             UpdateAddLessGridValues("", 0);
-            double lOrgAmt = ((TextBox)txtNetAmt).Text.ToDouble();
+            double lOrgAmt = txtNetAmt.Text.ToDouble();
             // The default TDS base is the net amount minus the grid GST, with the F columns
             // excluded. For example, a net of 1180.00 with GST of 180.00 gives a base of 1000.00.
             double lDiffAmt = Math.Round(lOrgAmt - (lTSGstAmt + lTCGstAmt + lTIGstAmt), 2);
@@ -250,34 +250,34 @@ namespace Transaction
             {
                 // With TCS, the TCS box is added to the net amount unrounded. Without it, only the
                 // net amount rounded to 2 places is stored.
-                lFinalAmt = ((TextBox)txtNetAmt).Text.ToDouble() + ((TextBox)txtTCSAmt).Text.ToDouble();
+                lFinalAmt = txtNetAmt.Text.ToDouble() + txtTCSAmt.Text.ToDouble();
                 ((PurcRtnMst)bindingSource.Current).FinalAmt = lFinalAmt;
             }
             else
             {
-                lFinalAmt = Math.Round(((TextBox)txtNetAmt).Text.ToDouble(), 2).ToDouble();
+                lFinalAmt = Math.Round(txtNetAmt.Text.ToDouble(), 2).ToDouble();
                 ((PurcRtnMst)bindingSource.Current).FinalAmt = lFinalAmt;
             }
             // When TDS-on-net is "Y", the base becomes the final amount just computed from the
             // net amount of this run.
-            if (((TextBox)txtTdsOnNetAmt).Text.ToString().Trim().ToUpper() == "Y")
+            if (txtTdsOnNetAmt.Text.ToString().Trim().ToUpper() == "Y")
             {
                 lDiffAmt = lFinalAmt;
             }
             // TDS is computed only when the amount box is zero and a percentage is set, so a typed
             // or previously computed amount is left alone. The result is rounded to whole units
             // away from zero: 1.5% of 1234 = 18.51 gives 19.00, and 2% of 1000 gives 20.00.
-            if (((TextBox)txtTDSAmt).Text.ToDouble() == 0 && ((TextBox)txtTDSPer).Text.ToDouble() != 0)
+            if (txtTDSAmt.Text.ToDouble() == 0 && txtTDSPer.Text.ToDouble() != 0)
             {
-                ((TextBox)txtTDSAmt).Text = Math.Round((((TextBox)txtTDSPer).Text.ToDouble() * lDiffAmt) / 100, 0, MidpointRounding.AwayFromZero).ToString("0.00");
-                ((PurcRtnMst)bindingSource.Current).TDSAmt = ((TextBox)txtTDSAmt).Text.ToDouble();
+                txtTDSAmt.Text = Math.Round((txtTDSPer.Text.ToDouble() * lDiffAmt) / 100, 0, MidpointRounding.AwayFromZero).ToString("0.00");
+                ((PurcRtnMst)bindingSource.Current).TDSAmt = txtTDSAmt.Text.ToDouble();
             }
             // The deduction is read back from the box, so a typed amount takes precedence over the
             // percentage.
-            double lTdsAmt = ((TextBox)txtTDSAmt).Text.ToDouble();
+            double lTdsAmt = txtTDSAmt.Text.ToDouble();
             // This interim payable uses the not-yet-refreshed final-amount box and is rounded to
             // whole units. It is replaced below once the final amount is rewritten.
-            double lPaybleAmt = Math.Round(((TextBox)txtFinalAmt).Text.ToDouble() - lTdsAmt, 0, MidpointRounding.AwayFromZero);
+            double lPaybleAmt = Math.Round(txtFinalAmt.Text.ToDouble() - lTdsAmt, 0, MidpointRounding.AwayFromZero);
             ((PurcRtnMst)bindingSource.Current).PaybleAmt = lPaybleAmt;
             // Both branches replace the FinalAmt chosen by the ApplyTcs check, and both add the
             // TCS box to the net amount. With round-off off, the sum keeps 2 places; with it on,
@@ -285,22 +285,22 @@ namespace Transaction
             // stays 1050.65 or becomes 1051.
             if (lNetAmtRndOff != true)
             {
-                lFinalAmt = Math.Round(((TextBox)txtNetAmt).Text.ToDouble() + ((TextBox)txtTCSAmt).Text.ToDouble(), 2);
+                lFinalAmt = Math.Round(txtNetAmt.Text.ToDouble() + txtTCSAmt.Text.ToDouble(), 2);
                 ((PurcRtnMst)bindingSource.Current).FinalAmt = lFinalAmt;
             }
             else
             {
-                lFinalAmt = Math.Round(((TextBox)txtNetAmt).Text.ToDouble() + ((TextBox)txtTCSAmt).Text.ToDouble(), 0, MidpointRounding.AwayFromZero);
+                lFinalAmt = Math.Round(txtNetAmt.Text.ToDouble() + txtTCSAmt.Text.ToDouble(), 0, MidpointRounding.AwayFromZero);
                 ((PurcRtnMst)bindingSource.Current).FinalAmt = lFinalAmt;
             }
-            ((TextBox)txtFinalAmt).Text = lFinalAmt.ToString("0.00");
+            txtFinalAmt.Text = lFinalAmt.ToString("0.00");
             UpdateDiffAmt();
             // The final payable reads the final amount back from its freshly formatted box and
             // subtracts TDS at 2 places, e.g. 1051.00 - 19.00 = 1032.00. This is the value the
             // model and the payable box keep.
-            lPaybleAmt = Math.Round(((TextBox)txtFinalAmt).Text.ToDouble() - lTdsAmt, 2, MidpointRounding.AwayFromZero);
+            lPaybleAmt = Math.Round(txtFinalAmt.Text.ToDouble() - lTdsAmt, 2, MidpointRounding.AwayFromZero);
             ((PurcRtnMst)bindingSource.Current).PaybleAmt = lPaybleAmt;
-            ((TextBox)txtPaybleAmt).Text = lPaybleAmt.ToString("0.00");
+            txtPaybleAmt.Text = lPaybleAmt.ToString("0.00");
         }
     }
 }
