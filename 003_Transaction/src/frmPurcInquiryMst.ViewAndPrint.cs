@@ -83,7 +83,7 @@ namespace Transaction
                 {
                     // When ParamCombo is set, the third item of its list is taken as the record
                     // id.
-                    nSearchId = ((ComboBox)ParamCombo).Items[2].ToInt32();
+                    nSearchId = ParamCombo.Items[2].ToInt32();
                 }
                 else
                 {
@@ -241,7 +241,7 @@ namespace Transaction
                 // assigning a new DataSource changes the selection.
                 if (cboAccId.Focused)
                 {
-                    int nAgentId = ((ComboBox)cboAgentId).SelectedValue.ToInt32();
+                    int nAgentId = cboAgentId.SelectedValue.ToInt32();
                     
                     DataTable tmpAgent = new DataTable();
                     string cStrSql = " select  AccName as AgentName,isnull(AccMst.MobNo,'') MobNo, isnull(AccMst.IsDnd,'') IsDnd, AccId AgentId from " + GlobalVars.gCurDatabase + ".dbo.AccMst where isnull(AccMst.AccType,'') = 'AGENT' order by AccName";
@@ -252,11 +252,11 @@ namespace Transaction
 
                     // If no agent had been chosen, whatever positive id the new list selects by
                     // itself is kept. The saved or adopted id is then selected again.
-                    if (nAgentId == 0 && ((ComboBox)cboAgentId).SelectedValue.ToInt32() > 0)
+                    if (nAgentId == 0 && cboAgentId.SelectedValue.ToInt32() > 0)
                     {
-                        nAgentId = ((ComboBox)cboAgentId).SelectedValue.ToInt32();
+                        nAgentId = cboAgentId.SelectedValue.ToInt32();
                     }
-                    ((ComboBox)cboAgentId).SelectedValue = nAgentId;
+                    cboAgentId.SelectedValue = nAgentId;
                 }
 
 
@@ -266,7 +266,7 @@ namespace Transaction
                 // TransportMst and sorted by name.
                 if (cboAccId.Focused)
                 {
-                    int nTransportId = ((ComboBox)cboTransportId).SelectedValue.ToInt32();
+                    int nTransportId = cboTransportId.SelectedValue.ToInt32();
 
                     DataTable tmpTransport = new DataTable();
                     string cStrSql = " select  TransportName, TransportId from " + GlobalVars.gCurDatabase + ".dbo.TransportMst order by TransportName";
@@ -275,11 +275,11 @@ namespace Transaction
                     cboTransportId.DisplayMember = "TransportName";
                     cboTransportId.ValueMember = "TransportId";
 
-                    if (nTransportId == 0 && ((ComboBox)cboTransportId).SelectedValue.ToInt32() > 0)
+                    if (nTransportId == 0 && cboTransportId.SelectedValue.ToInt32() > 0)
                     {
-                        nTransportId = ((ComboBox)cboTransportId).SelectedValue.ToInt32();
+                        nTransportId = cboTransportId.SelectedValue.ToInt32();
                     }
-                    ((ComboBox)cboTransportId).SelectedValue = nTransportId;
+                    cboTransportId.SelectedValue = nTransportId;
                 }
             }
 
