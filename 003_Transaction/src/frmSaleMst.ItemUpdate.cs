@@ -73,12 +73,12 @@ namespace Transaction
             // PackPer is always copied. RatePerUnit and purchase rate are copied to the object
             // only when their columns are visible.
             if (grdPurc.CurrentRow.Cells[ColPackPer.Name].Value.ToDouble() != drV["PackPer"].ToDouble()) grdPurc.CurrentRow.Cells[ColPackPer.Name].Value = drV["PackPer"].ToDouble();
-            if (((DataGridViewColumn)ColRatePerUnit).Visible)
+            if (ColRatePerUnit.Visible)
             {
                 ((SaleDet)bindingSourceDet.Current).RatePerUnit = drV["RatePerUnit"].ToDouble();
                 if (grdPurc.CurrentRow.Cells[ColRatePerUnit.Name].Value.ToDouble() != drV["RatePerUnit"].ToDouble()) grdPurc.CurrentRow.Cells[ColRatePerUnit.Name].Value = drV["RatePerUnit"].ToDouble();
             }
-            if (((DataGridViewColumn)ColPRate).Visible)
+            if (ColPRate.Visible)
             {
                 ((SaleDet)bindingSourceDet.Current).PRate = drV["PurchRate"].ToDouble();
                 if (grdPurc.CurrentRow.Cells[ColPRate.Name].Value.ToDouble() != drV["PurchRate"].ToDouble()) grdPurc.CurrentRow.Cells[ColPRate.Name].Value = drV["PurchRate"].ToDouble();
@@ -108,7 +108,7 @@ namespace Transaction
                 ((SaleDet)bindingSourceDet.Current).Rate = drV["WSaleRate"].ToDouble();
                 if (grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble() != drV["WSaleRate"].ToDouble()) grdPurc.CurrentRow.Cells[ColRate.Name].Value = drV["WSaleRate"].ToDouble();
             }
-            if (((DataGridViewColumn)ColMstRate).Visible && drAcc!=null && drAcc["CategoryType"].ToString().Trim().ToUpper() == "WHOLESALER")
+            if (ColMstRate.Visible && drAcc!=null && drAcc["CategoryType"].ToString().Trim().ToUpper() == "WHOLESALER")
             {
                 ((SaleDet)bindingSourceDet.Current).MstRate = drV["WSaleRate"].ToDouble();
                 if (grdPurc.CurrentRow.Cells[ColMstRate.Name].Value.ToDouble() != drV["WSaleRate"].ToDouble()) grdPurc.CurrentRow.Cells[ColMstRate.Name].Value = drV["WSaleRate"].ToDouble();
