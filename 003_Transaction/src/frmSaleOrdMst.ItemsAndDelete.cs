@@ -396,7 +396,7 @@ namespace Transaction
                     // GetLastRate returns rates for this item and party. When the first entry is
                     // positive, it replaces Rate if lLastRate is set, and the third entry fills
                     // MstRate if lMstRate is set.
-                    List<double> lParam = BaseClass.GetLastRate("SaleOrdMst", DRV["ItemId"].ToInt32(), ((ListControl)cboAccId).SelectedValue.ToInt32());
+                    List<double> lParam = BaseClass.GetLastRate("SaleOrdMst", DRV["ItemId"].ToInt32(), cboAccId.SelectedValue.ToInt32());
                     if (lParam.Count > 0 && lParam[0].ToDouble() > 0 && lLastRate)
                     {
                         ((SaleOrdDet)bindingSourceDet.Current).Rate = lParam[0].ToDouble();
