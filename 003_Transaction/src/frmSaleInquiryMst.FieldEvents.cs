@@ -40,7 +40,7 @@ namespace Transaction
             // through code.
             if (cboAccId.Focused)
             {
-                DataRowView vpdr = (DataRowView)((ComboBox)cboAccId).SelectedItem;
+                DataRowView vpdr = (DataRowView)cboAccId.SelectedItem;
                 if (vpdr != null && vpdr["BlackList"].Tostring().Trim().ToUpper() == "Y")
                 {
                     if (MessageBox.Show(this, "This party is Black listed\nDo you want to continue ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
@@ -313,7 +313,7 @@ namespace Transaction
                         // The selected party's row decides the wholesale rate and, below,
                         // intra-state versus inter-state GST; it may be null when no party is
                         // chosen.
-                        DataRowView vpdr = (DataRowView)((ComboBox)cboAccId).SelectedItem;
+                        DataRowView vpdr = (DataRowView)cboAccId.SelectedItem;
                         if (vpdr != null && vpdr["CategoryType"].ToString().Trim().ToUpper() == "WHOLESALER")
                         {
                             ((SaleInqDet)bindingSourceDet.Current).Rate = DrIemid["WSaleRate"].ToDouble();
