@@ -99,7 +99,7 @@ namespace Transaction
                 // When a parameter combo is supplied, its third item is taken as the return id.
                 if (ParamCombo != null)
                 {
-                    nSearchId = ((ComboBox)ParamCombo).Items[2].ToInt32();
+                    nSearchId = ParamCombo.Items[2].ToInt32();
                 }
                 else
                 {
