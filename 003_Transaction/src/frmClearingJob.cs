@@ -386,7 +386,7 @@ namespace Transaction
                 if (ParamCombo != null)
                 {
                     // Items[2] is read as the job id, so the combo must hold at least three items.
-                    nSearchId = ((ComboBox)ParamCombo).Items[2].ToInt32();
+                    nSearchId = ParamCombo.Items[2].ToInt32();
                 }
                 else
                 {
