@@ -105,7 +105,7 @@ namespace Transaction
             }
             if (ParamCombo != null)
             {
-                Entry = ((ComboBox)ParamCombo).Items[0].Tostring().Trim();
+                Entry = ParamCombo.Items[0].Tostring().Trim();
                 if (Param_NewInstance.Tostring().Trim() == "")
                     Param_NewInstance = Code;
             }
@@ -827,7 +827,7 @@ namespace Transaction
             if (sender == null || sViewSql != "")
             {
                 if (ParamCombo != null)
-                    nSearchId = ((ComboBox)ParamCombo).Items[2].ToInt32();
+                    nSearchId = ParamCombo.Items[2].ToInt32();
                 else
                 {
                     // When the fragment ends with ")", the Code filter goes inside that
