@@ -213,7 +213,7 @@ namespace Transaction
             {
                 if (ParamCombo != null)
                 {
-                    nSearchId = ((ComboBox)ParamCombo).Items[2].ToInt32();
+                    nSearchId = ParamCombo.Items[2].ToInt32();
                 }
                 else
                 {

@@ -162,7 +162,7 @@ namespace Transaction
             {
                 // Reads item index 1, so the passed combo needs at least two items;
                 // Param_NewInstance is overwritten only when it is blank.
-                Code = ((ComboBox)ParamCombo).Items[1].Tostring().Trim();
+                Code = ParamCombo.Items[1].Tostring().Trim();
                 if ((Param_NewInstance).Tostring().Trim() == "")
                 {
                     Param_NewInstance = Code;
