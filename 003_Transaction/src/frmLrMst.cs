@@ -364,7 +364,7 @@ namespace Transaction
                     ((SaleChlnMst)bindingSource.Current).ChlDt = aTag[3].ToDateTime();
                     if (aTag[4].ToInt32() > 0) ((SaleChlnMst)bindingSource.Current).VehicleId = aTag[4].ToInt32();
                 }
-                ((DataGridViewBand)gridcombo).Tag = null;
+                gridcombo.Tag = null;
                 txtChlDt.Focus();
             }
         }

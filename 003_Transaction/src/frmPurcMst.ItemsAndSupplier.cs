@@ -125,7 +125,7 @@ namespace Transaction
                                 ((PurcDet)(bindingSourceDet.Current)).PackPer = grdPurc.Rows[e.RowIndex - 1].Cells[ColPackPer.Name].Value.ToDouble();
 
 
-                                if (((DataGridViewBand)ColRatePerUnit).Visible)
+                                if (ColRatePerUnit.Visible)
                                 {
                                     ((PurcDet)(bindingSourceDet.Current)).RatePerUnit = grdPurc.Rows[e.RowIndex - 1].Cells[ColRatePerUnit.Name].Value.ToDouble();
                                 }
@@ -341,9 +341,9 @@ namespace Transaction
                   ".dbo.ItemSubGrpMst order by isnull(ItemSubGrpMst.ItemSubGrpName,'')";
 
                 BaseClass.FillTable(dtbl, SqlSt1);
-                ((DataGridViewComboBoxColumn)ColItemSubGrpId).DataSource = dtbl;
-                ((DataGridViewComboBoxColumn)ColItemSubGrpId).ValueMember = "ItemSubGrpId";
-                ((DataGridViewComboBoxColumn)ColItemSubGrpId).DisplayMember = "ManufName";
+                ColItemSubGrpId.DataSource = dtbl;
+                ColItemSubGrpId.ValueMember = "ItemSubGrpId";
+                ColItemSubGrpId.DisplayMember = "ManufName";
 
                 ((PurcDet)(bindingSourceDet.Current)).PackPer = (dtRow["PackPer"]).ToDouble();
                 grdPurc.CurrentRow.Cells[ColPackPer.Name].Value = (dtRow["PackPer"]).ToDouble();
@@ -355,7 +355,7 @@ namespace Transaction
                     grdPurc.CurrentRow.Cells[ColUnitId.Name].Value = (dtRow["UnitId"]).ToInt32();
                 }
 
-                if (((DataGridViewBand)ColRatePerUnit).Visible)
+                if (ColRatePerUnit.Visible)
                 {
                     ((PurcDet)(bindingSourceDet.Current)).RatePerUnit = (dtRow["RatePerUnit"]).ToDouble();
                     grdPurc.CurrentRow.Cells[ColRatePerUnit.Name].Value = (dtRow["RatePerUnit"]).ToDouble();

@@ -109,7 +109,7 @@ namespace Transaction
                 }
                 // Net pieces are recomputed only when the net-pieces column is visible and the
                 // edited column is an item or quantity column, whether paid or free.
-                if (colName != "" && ((DataGridViewBand)ColNetPcs).Visible && (colName == colPCase.Name || colName == ColItemCode.Name || colName == ColItemId.Name || colName == ColBox.Name|| colName == ColPcs.Name || colName == ColFBox.Name|| colName == ColFCase.Name || colName == ColFPcs.Name))
+                if (colName != "" && ColNetPcs.Visible && (colName == colPCase.Name || colName == ColItemCode.Name || colName == ColItemId.Name || colName == ColBox.Name|| colName == ColPcs.Name || colName == ColFBox.Name|| colName == ColFCase.Name || colName == ColFPcs.Name))
                 {
                     // Worked example: with 12 pieces per case and 6 per box, 2 cases, 3 boxes and
                     // 4 pieces give 24 + 18 + 4 = 46 net pieces, rounded to 2 places.
@@ -193,7 +193,7 @@ namespace Transaction
                         // treated as 1, so the divisions below never divide by zero. For example,
                         // a rate of 50 per 10 pieces on 30 pieces gives 30 / 10 * 50 = 150.
                         double ratePerUnit = 1.0;
-                        if (((DataGridViewBand)ColRatePerUnit).Visible)
+                        if (ColRatePerUnit.Visible)
                         {
                             ratePerUnit = Extension.ToDouble(((PurcOrdDet)bindingSourceDet.Current).RatePerUnit);
                         }
@@ -212,7 +212,7 @@ namespace Transaction
                             // With net pieces shown, the case rate is spread over pieces so loose
                             // boxes and pieces are charged too. For example, 240 per case of 12
                             // pieces on 46 net pieces gives 240 / 12 * 46 = 920.
-                            if (((DataGridViewBand)ColNetPcs).Visible && netPcs != 0.0 && rate != 0.0)
+                            if (ColNetPcs.Visible && netPcs != 0.0 && rate != 0.0)
                             {
                                 grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round(rate / netPcs * Extension.ToDouble(grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value), 2);
                             }
@@ -223,7 +223,7 @@ namespace Transaction
                             grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[ColBox.Name].Value) / ratePerUnit * Extension.ToDouble(grdPurc.CurrentRow.Cells[ColRate.Name].Value), 2);
                             // The box rate works the same way: rate / pieces per box * net pieces.
                             // For example, 60 per box of 6 on 46 pieces gives 460.
-                            if (((DataGridViewBand)ColNetPcs).Visible && pcsPerBox != 0.0)
+                            if (ColNetPcs.Visible && pcsPerBox != 0.0)
                             {
                                 grdPurc.CurrentRow.Cells[colAmount.Name].Value = Math.Round(rate / pcsPerBox * Extension.ToDouble(grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value), 2);
                             }
@@ -460,7 +460,7 @@ namespace Transaction
             if (lRefreshAllList)
             {
                 UnitOfWork unitOfWork = new UnitOfWork();
-                if (((DataGridViewBand)ColItemCode).Visible)
+                if (ColItemCode.Visible)
                 {
                     unitOfWork.FillCombo(null, ColItemCode);
                 }
