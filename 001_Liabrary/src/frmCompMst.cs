@@ -585,8 +585,12 @@ namespace Liabrary
             int nMaxUsers = BaseClass.GetMaxNo("UserMst", "UserId", GlobalVars.gComDatabase) - 1;
             if (nMaxUsers == 0)
             {
-                string cSql = "Insert Into " + GlobalVars.gComDatabase + ".dbo.UserMst (UserName,UserPwd,IsAdmin) Values('Admin','admin',1),('StrongAdmin','',1)";
-                BaseClass.ExecuteSQL(cSql);
+                // Each account gets a random password of its own (StrongAdmin's is set later
+                // through frmSetSpPwd).
+                byte[] aPwd = new byte[18];
+                using (var rng = System.Security.Cryptography.RandomNumberGenerator.Create()) { rng.GetBytes(aPwd); }
+                string cSql = "Insert Into " + GlobalVars.gComDatabase + ".dbo.UserMst (UserName,UserPwd,IsAdmin) Values('Admin',@AdminPwd,1),('StrongAdmin',@StrongPwd,1)";
+                BaseClass.ExecuteNonQuery(cSql, new System.Data.SqlClient.SqlParameter("@AdminPwd", Convert.ToBase64String(aPwd, 0, 9)), new System.Data.SqlClient.SqlParameter("@StrongPwd", Convert.ToBase64String(aPwd, 9, 9)));
 
                 nMaxUsers = BaseClass.GetMaxNo("UserMst", "UserId", GlobalVars.gComDatabase) - 1;
             }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Liabrary
 {
-    // Sets the password of the special user StrongAdmin (common UserMst, created with an empty
+    // Sets the password of the special user StrongAdmin (common UserMst, created with a random
     // password when the first company is made).
     public class frmSetSpPwd : Form
     {
