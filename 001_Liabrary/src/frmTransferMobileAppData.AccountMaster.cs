@@ -464,7 +464,7 @@ namespace Liabrary
                                                 string DbPassword = "";
                                                 string Accrights = "Owner";
 
-                                                string Accpwd = ""; if (drAcc["WebAccPwd"].Tostring() != "") { Accpwd = drAcc["WebAccPwd"].Tostring(); } else { Accpwd = "123"; }
+                                                string Accpwd = ""; if (drAcc["WebAccPwd"].Tostring() != "") { Accpwd = drAcc["WebAccPwd"].Tostring(); } else { byte[] aPwd = new byte[9]; using (var rng = System.Security.Cryptography.RandomNumberGenerator.Create()) { rng.GetBytes(aPwd); } Accpwd = Convert.ToBase64String(aPwd); }
                                                 string AreaName = drAcc["AreaName"].Tostring();
                                                 string StateName = drAcc["StateName"].Tostring();
                                                 string Accttyp = "";
