@@ -218,7 +218,7 @@ namespace Liabrary
                             "isnull(sum(AdjBillMst.ReturnAmt),0) ReturnAmt,isnull(sum(AdjBillMst.RecAmt),0) RecAmt, " +
                             "isnull(sum(AdjBillMst.PrevTotLess),0) PrevTotLess, isnull(sum(AdjBillMst.AcEfctTotLess),0) AcEfctTotLess, " +
                             "isnull(sum(AdjBillMst.TotLess),0) TotLess, isnull(sum(AdjBillMst.PrevTotAdd),0) PrevTotAdd, " +
-                            "isnull(sum(AdjBillMst.PrevTotAdd),0) TotAdd " +
+                            "isnull(sum(AdjBillMst.TotAdd),0) TotAdd " +
                             "from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst " +
                             "left join " + GlobalVars.gCurDatabase + ".dbo.BankDet on BankDet.AdjBillId = AdjBillMst.AdjBillId " +
                             "group by isnull(BankDet.BankId,0) )" +
