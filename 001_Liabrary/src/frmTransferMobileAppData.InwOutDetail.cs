@@ -217,17 +217,17 @@ namespace Liabrary
                                             Int32 EntryId = 0;
                                             string SrNoChr = r["SrNoChr"].Tostring();
                                             DateTime SerialDt = r["SerialDt"].ToDateTime();
-                                            DateTime ChlDate = r["SerialDt"].ToDateTime();
+                                            DateTime ChlDate = r["ChlDate"].ToDateTime();
                                             string OutwardNoChr = r["OutwardNoChr"].Tostring();
                                             string LotNo = r["LotNo"].Tostring();
                                             string ItemName = r["ItemName"].Tostring();
                                             string PartyLot = r["PartyLot"].Tostring();
                                             string Vakkal = r["Vakkal"].Tostring();
                                             string ChamberLocation = r["ChamberLocation"].Tostring();
-                                            Int32 Qty = r["Qty"].ToInt32();
-                                            Int32 Weight = r["Weight"].ToInt32();
-                                            Int32 OutQty = r["OutQty"].ToInt32();
-                                            Int32 OutWeight = r["OutWeight"].ToInt32();
+                                            double Qty = r["Qty"].ToDouble();
+                                            double Weight = r["Weight"].ToDouble();
+                                            double OutQty = r["OutQty"].ToDouble();
+                                            double OutWeight = r["OutWeight"].ToDouble();
                                             // BalQty, BalWeight and NetBalQty are selected as the
                                             // constant 0.000, so these columns are always uploaded
                                             // as 0.

@@ -129,11 +129,11 @@ namespace Liabrary
                                             string PartyLot = Extension.Tostring(MyDataRow["PartyLot"]);
                                             string Vakkal = Extension.Tostring(MyDataRow["Vakkal"]);
                                             string ChlNoChr = Extension.Tostring(MyDataRow["ChlNoChr"]);
-                                            Int32 Qty = Extension.ToInt32(MyDataRow["Qty"]);
+                                            double Qty = Extension.ToDouble(MyDataRow["Qty"]);
                                             double Weight = Extension.ToDouble(MyDataRow["Weight"]);
-                                            Int32 OutQty = Extension.ToInt32(MyDataRow["OutQty"]);
+                                            double OutQty = Extension.ToDouble(MyDataRow["OutQty"]);
                                             double OutWeight = Extension.ToDouble(MyDataRow["OutWeight"]);
-                                            Int32 BalQty = Extension.ToInt32(MyDataRow["BalQty"]);
+                                            double BalQty = Extension.ToDouble(MyDataRow["BalQty"]);
                                             double BalWeight = Extension.ToDouble(MyDataRow["BalWeight"]);
                                             string InwGridRemark = Extension.Tostring(MyDataRow["InwGridRemarks"]);
                                             string BookName = Extension.Tostring(MyDataRow["BookName"]);
