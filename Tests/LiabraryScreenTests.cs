@@ -788,5 +788,160 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Data Transfer on Mobile: an inward line (detail and summary) carries its challan's date
+        /// and its fractional quantities and weights as they are.
+        /// </summary>
+        [Fact]
+        public void TransferSendsInwardChallanDateAndFractionalQuantities()
+        {
+            Process.Start("bash", Path.Combine(RepoRoot(), "stubs", "mobileapp", "start.sh")).WaitForExit();
+            OpenTestCompany();
+            string D = GlobalVars.gCurDatabase + ".dbo.";
+            Func<string, int> Id = cSql => Extension.ToInt32(BaseClass.ExecScalar(cSql));
+            int nParty = NewAccount("LIAB FRACTION PARTY", "CUSTOMER");
+            BaseClass.ExecuteSQL("Insert into " + D + "PurcChlnMst (SerialNo,SerialChr,SerialDt,ChlNo,ChlDt,AccId,Code,Entry,NetAmt) Values (906,'F','20250601',78,'20250528'," + nParty + ",'PCHL','PCHL',0)");
+            BaseClass.ExecuteSQL("Insert into " + D + "PurcChlnDet (PurcChlnId,Pcs,Qty,Weight,Rate) Values (" + Id("Select max(PurcChlnId) from " + D + "PurcChlnMst") + ",10,10.5,50.25,0)");
+            int nInwDet = Id("Select max(PurcChlnDetId) from " + D + "PurcChlnDet");
+            BaseClass.ExecuteSQL("Insert into " + D + "SaleChlnMst (ChlNo,ChlDt,AccId,Code,Entry) Values (906,'20250620'," + nParty + ",'SCHL','SCHL')");
+            BaseClass.ExecuteSQL("Insert into " + D + "SaleChlnDet (SaleChlnId,PurcChlnDetId,Pcs,Qty,Weight) Values (" + Id("Select max(SaleChlnId) from " + D + "SaleChlnMst") + "," + nInwDet + ",2,2.5,12.75)");
+
+            const string Email = "liabtest@mobile";
+            using (var cn = new MySqlConnection(MySqlConn))
+            {
+                cn.Open();
+                new MySqlCommand("Delete from compmst where entryemail = '" + Email + "'; Delete from coldmst where entryemail = '" + Email + "'; Delete from coldstksummst where entryemail = '" + Email + "'; " +
+                    "Insert into compmst (entryemail,compname,compyeardbname,compmaindb) Values ('" + Email + "','LIAB TEST CO','" + GlobalVars.gCurDatabase + "','" + ComDb + "')", cn).ExecuteNonQuery();
+            }
+
+            Timer answering = StartAnswering();
+            using (Form mdi = OpenMdi())
+            {
+                var frm = OpenFromMenu<frmTransferMobileAppData>(mdi, "mnuDataTransferOnMobile");
+                Ctl<MaskedTextBox>(frm, "txtFDate").Text = "01/04/2025";
+                Ctl<MaskedTextBox>(frm, "txtTDate").Text = "31/03/2026";
+                Ctl<MaskedTextBox>(frm, "txtAsOnDate").Text = "30/06/2025";
+                Ctl<Button>(frm, "btnTransfer").PerformClick();
+                Pump();
+                Ctl<Button>(frm, "btnClose").PerformClick();
+                Pump();
+            }
+            answering.Stop();
+
+            using (var cn = new MySqlConnection(MySqlConn))
+            {
+                cn.Open();
+                var det = new DataTable();
+                new MySqlDataAdapter("Select ChlDt,Qty,Weight,OutQty,OutWeight from coldmst where entryemail = '" + Email + "' and SrNoChr = '906F'", cn).Fill(det);
+                DataRow line = det.Rows.Cast<DataRow>().Single();
+                Assert.Equal(new DateTime(2025, 5, 28), Convert.ToDateTime(line["ChlDt"]));
+                Assert.Equal(new[] { 10.5m, 50.25m, 2.5m, 12.75m }, new[] { "Qty", "Weight", "OutQty", "OutWeight" }.Select(c => Convert.ToDecimal(line[c])).ToArray());
+                var summ = new DataTable();
+                new MySqlDataAdapter("Select Qty,OutQty,BalQty from coldstksummst where entryemail = '" + Email + "' and SrNoChr = '906F'", cn).Fill(summ);
+                DataRow row = summ.Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { 10.5m, 2.5m, 8m }, new[] { "Qty", "OutQty", "BalQty" }.Select(c => Convert.ToDecimal(row[c])).ToArray());
+            }
+        }
+
+        /// <summary>
+        /// Data Transfer on Mobile: accounts without a web password are not published with one
+        /// fixed password; each gets its own.
+        /// </summary>
+        [Fact]
+        public void TransferGivesAccountsWithoutWebPasswordNoFixedOne()
+        {
+            Process.Start("bash", Path.Combine(RepoRoot(), "stubs", "mobileapp", "start.sh")).WaitForExit();
+            OpenTestCompany();
+            NewAccount("LIAB NO PWD PARTY 1", "CUSTOMER");
+            NewAccount("LIAB NO PWD PARTY 2", "CUSTOMER");
+            const string Email = "liabtest@mobile";
+            using (var cn = new MySqlConnection(MySqlConn))
+            {
+                cn.Open();
+                new MySqlCommand("Delete from compmst where entryemail = '" + Email + "'; Delete from users where entryemail = '" + Email + "'; " +
+                    "Insert into compmst (entryemail,compname,compyeardbname,compmaindb) Values ('" + Email + "','LIAB TEST CO','" + GlobalVars.gCurDatabase + "','" + ComDb + "')", cn).ExecuteNonQuery();
+            }
+
+            Timer answering = StartAnswering();
+            using (Form mdi = OpenMdi())
+            {
+                var frm = OpenFromMenu<frmTransferMobileAppData>(mdi, "mnuDataTransferOnMobile");
+                Ctl<MaskedTextBox>(frm, "txtFDate").Text = "01/04/2025";
+                Ctl<MaskedTextBox>(frm, "txtTDate").Text = "31/03/2026";
+                Ctl<MaskedTextBox>(frm, "txtAsOnDate").Text = "30/06/2025";
+                Ctl<Button>(frm, "btnTransfer").PerformClick();
+                Pump();
+                Ctl<Button>(frm, "btnClose").PerformClick();
+                Pump();
+            }
+            answering.Stop();
+
+            using (var cn = new MySqlConnection(MySqlConn))
+            {
+                cn.Open();
+                var users = new DataTable();
+                new MySqlDataAdapter("Select Accpwd from users where entryemail = '" + Email + "' and Accname like 'LIAB NO PWD PARTY %'", cn).Fill(users);
+                string[] aPwd = users.AsEnumerable().Select(r => r["Accpwd"].ToString()).ToArray();
+                Assert.Equal(2, aPwd.Length);
+                Assert.All(aPwd, c => Assert.True(c.Length >= 8, c));
+                Assert.NotEqual(aPwd[0], aPwd[1]);
+            }
+        }
+
+        /// <summary>
+        /// Bank receipt print: the voucher's net outstanding adds the bills' current additions
+        /// (TotAdd) to their previous ones.
+        /// </summary>
+        [Fact]
+        public void BankVoucherPrintAddsTheBillsCurrentAdditions()
+        {
+            OpenTestCompany();
+            string D = GlobalVars.gCurDatabase + ".dbo.";
+            int nBank = NewAccount("LIAB BANK ADD", "BANK");
+            int nParty = NewAccount("LIAB ADD CUSTOMER", "CUSTOMER");
+            BaseClass.ExecuteSQL("Insert into " + D + "AdjBillMst (Entry,Code,Mode,BillNoChr,Date,Amount,DrAcId,PrevTotAdd,TotAdd) Values ('SALE','SALE','RCPT','S-77','20250610',1000," + nParty + ",10,30)");
+            int nBill = Extension.ToInt32(BaseClass.ExecScalar("Select max(AdjBillId) from " + D + "AdjBillMst"));
+            BaseClass.ExecuteSQL("Insert into " + D + "BankMst (Entry,Mode,Voucher,VoucherChr,Date,BookId,AccId,Amount) Values ('BANK','BVR',9377,'','20250615'," + nBank + "," + nParty + ",500)");
+            int nBankId = Extension.ToInt32(BaseClass.ExecScalar("Select max(BankId) from " + D + "BankMst"));
+            BaseClass.ExecuteSQL("Insert into " + D + "BankDet (BankId,AdjBillId,AdjAmt) Values (" + nBankId + "," + nBill + ",500)");
+            Timer answering = StartAnswering();
+            DataTable print;
+            using (Form mdi = OpenMdi())
+            {
+                var frm = OpenFromMenu<frmBankEntry>(mdi, "mnuBankReceive");
+                print = (DataTable)typeof(frmBankEntry).GetMethod("GetPrintTable", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(frm, new object[] { 9377, 9377, "", "", "N", 0, "" });
+                frm.Close();
+            }
+            answering.Stop();
+            // The voucher's net outstanding follows the line's (NetOsAmt): 1000 + 10 + 30.
+            Assert.Equal(1040d, Extension.ToDouble(print.Rows.Cast<DataRow>().Single()["NetOsAmt1"]));
+        }
+
+        /// <summary>
+        /// Company master saved while the common user table is empty: the Admin and StrongAdmin
+        /// users are made, each with a random password of its own (no fixed or empty one).
+        /// </summary>
+        [Fact]
+        public void CompanySaveWithNoUsersGivesTheAdminsRandomPasswords()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserMst");
+            try
+            {
+                RunCompMstChild("EDIT:" + nTestCompId);
+            }
+            finally
+            {
+                BaseClass.ExecuteSQL("Update " + ComDb + ".dbo.CompMst set CompName = 'LIAB TEST CO' where CompId = " + nTestCompId);
+                GENERAL.Program.OpenCompany();
+            }
+            DataTable users = Rows("Select UserName,UserPwd from " + ComDb + ".dbo.UserMst order by UserId");
+            Assert.Equal(new[] { "Admin", "StrongAdmin" }, users.AsEnumerable().Select(r => Extension.Tostring(r["UserName"])).ToArray());
+            string[] aPwd = users.AsEnumerable().Select(r => Extension.Tostring(r["UserPwd"])).ToArray();
+            Assert.All(aPwd, c => Assert.True(c.Length >= 8 && c != "admin", c));
+            Assert.NotEqual(aPwd[0], aPwd[1]);
+        }
+
     }
 }
