@@ -860,5 +860,64 @@ namespace Tests
                 }
             }
         }
+
+        /// <summary>
+        /// A sale challan from an order of one line, that line then deleted (the grid has no new
+        /// line after a pick from the order): the challan's totals drop to nothing.
+        /// </summary>
+        [Fact]
+        public void SaleChallanFromOrderWithItsOnlyLineDeletedKeepsNoTotals()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            int nSaleOrdId = 0, nSaleChlnId = 0;
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    Form frmOrd = OpenOrder(mdi, "SORD", "mnuSaleOrder");
+                    NewOrder(frmOrd, "MUMBAI FASHIONS", "13/06/2025", ("COTTON SHIRT", 5, 400));
+                    Click(frmOrd, "btnSave");
+                    nSaleOrdId = Id("Select max(SaleOrdId) from Cur.SaleOrdMst where AccId = (Select AccId from Cur.AccMst where AccName = 'MUMBAI FASHIONS')");
+                    frmOrd.Close();
+
+                    BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChln");
+                    Pump();
+                    Form frm = mdi.MdiChildren.Last();
+                    Click(frm, "btnAdd");
+                    Ctl<ComboBox>(frm, "cboAccId").SelectedValue = Id("Select AccId from Cur.AccMst where AccName = 'MUMBAI FASHIONS'");
+                    var txtChlDt = Ctl<MaskedTextBox>(frm, "txtChlDt");
+                    txtChlDt.Text = "14/06/2025";
+                    txtChlDt.DataBindings["Text"].WriteValue();
+                    var cboFromOrdChl = Ctl<ComboBox>(frm, "cboFromOrdChl");
+                    cboFromOrdChl.Focus();
+                    cboFromOrdChl.SelectedIndex = 1;
+                    Pump(100);
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    Pump(1000);
+                    Assert.Equal(2100d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
+                    grd.CurrentCell = grd["ColPcs", 0];
+                    typeof(DataGridView).GetMethod("OnUserDeletingRow", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grd, new object[] { new DataGridViewRowCancelEventArgs(grd.Rows[0]) });
+                    Pump(500);
+                    Assert.Equal(0, grd.Rows.Count);
+                    Click(frm, "btnSave");
+                    Pump(1000);
+                    nSaleChlnId = Id("Select max(SaleChlnId) from Cur.SaleChlnMst where ChlDt = '20250614'");
+                    Assert.True(nSaleChlnId > 0, string.Join(" | ", Messages));
+                    Assert.Equal(new[] { 0d, 0d, 0d }, Rows("Select TAmt,TGAmt,NetAmt from Cur.SaleChlnMst where SaleChlnId = " + nSaleChlnId).Rows[0].ItemArray.Select(Extension.ToDouble));
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleChlnDet where SaleChlnId = " + nSaleChlnId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleChlnMst where SaleChlnId = " + nSaleChlnId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdDet where SaleOrdId = " + nSaleOrdId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdMst where SaleOrdId = " + nSaleOrdId);
+            }
+        }
     }
 }

@@ -113,9 +113,8 @@ namespace Transaction
                    
                     bindingSourceDet.RemoveCurrent();
               
-                    // Totals are recomputed only while rows remain. Deleting the last row leaves
-                    // the footer values unchanged.
-                    if (grdPurc.Rows.Count > 0)
+                    // Totals are recomputed while a challan is current, even when no rows remain.
+                    if (bindingSource.Current != null)
                     {
                         UpdateValues();
                         //** Footer Calculation **//
