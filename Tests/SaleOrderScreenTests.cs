@@ -919,5 +919,58 @@ namespace Tests
                 BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleOrdMst where SaleOrdId = " + nSaleOrdId);
             }
         }
+
+        /// <summary>
+        /// A sale challan line whose item has a scheme for the party (5% discount, 1 free a 10)
+        /// changed to an item without one: the line keeps neither the scheme's discount nor free
+        /// pieces.
+        /// </summary>
+        [Fact]
+        public void SaleChallanLineChangedToAnItemWithoutSchemeKeepsNoSchemeDiscount()
+        {
+            OpenTestCompany();
+            int nAccId = Id("Select AccId from Cur.AccMst where AccName = 'RAMESH TRADERS'");
+            BaseClass.ExecuteSQL("Insert into " + CurDb + ".dbo.SchemeItemDet (AccId,ItemId,FreePcs,OnSalePcs,DiscPer,DiscAmt,FDate,TDate,DFDate,DTDate) Values (" + nAccId + "," +
+                                 Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'") + ",1,10,5,0,'20250401','20260331','20250401','20260331')");
+            Timer answering = StartAnswering();
+            int nSaleChlnId = 0;
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChln");
+                    Pump();
+                    Form frm = mdi.MdiChildren.Last();
+                    Click(frm, "btnAdd");
+                    Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nAccId;
+                    var txtChlDt = Ctl<MaskedTextBox>(frm, "txtChlDt");
+                    txtChlDt.Text = "12/06/2025";
+                    txtChlDt.DataBindings["Text"].WriteValue();
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    SetCell(grd, 0, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"));
+                    SetCell(grd, 0, "ColRateApp", "Pcs");
+                    SetCell(grd, 0, "ColPcs", 20d);
+                    SetCell(grd, 0, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = 'COTTON SHIRT'"));
+                    Assert.Equal(5d, Extension.ToDouble(((Transaction.Models.SaleChlnMst.SaleChlnDet)grd.Rows[0].DataBoundItem).Disc1Per));
+                    SetCell(grd, 0, "ColItemId", Id("Select ItemId from Cur.ItemMst where ItemName = 'DENIM JEANS'"));
+                    SetCell(grd, 0, "ColRate", 100d);
+                    Click(frm, "btnSave");
+                    Pump(1000);
+                    nSaleChlnId = Id("Select max(SaleChlnId) from Cur.SaleChlnMst where ChlDt = '20250612'");
+                    Assert.True(nSaleChlnId > 0, string.Join(" | ", Messages));
+                    DataTable det = Rows("Select Disc1Per,Disc1Amt,FPcs from Cur.SaleChlnDet where isnull(ItemId,0) > 0 and SaleChlnId = " + nSaleChlnId);
+                    Assert.Equal(new[] { 0d, 0d, 0d }, det.Rows[0].ItemArray.Select(Extension.ToDouble));
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SchemeItemDet where AccId = " + nAccId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleChlnDet where SaleChlnId = " + nSaleChlnId);
+                BaseClass.ExecuteSQL("Delete from " + CurDb + ".dbo.SaleChlnMst where SaleChlnId = " + nSaleChlnId);
+            }
+        }
     }
 }

@@ -147,6 +147,10 @@ namespace Transaction
                     {
                         int nPcs = Math.Round(grdPurc.CurrentRow.Cells[ColPcs.Name].Value.ToDouble(), 0).ToInt32();
                         int nAccId = cboAccId.SelectedValue.ToInt32();
+                        // The scheme discount and free pieces are cleared first, so an item without
+                        // a scheme keeps none from the line's earlier item.
+                        ((Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).Disc1Per = 0;
+                        ((Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).FPcs = 0;
 
                         if (nItemId > 0 && nAccId > 0)
                         {
