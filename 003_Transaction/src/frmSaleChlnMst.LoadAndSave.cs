@@ -49,14 +49,15 @@ namespace Transaction
                 }
             }
 
-            // Lot dates are fetched only when a lot is set and both date cells are blank, so dates
+            // Lot dates are fetched from the lot master in gComDatabase, where the line's lots are
+            // looked up and added, only when a lot is set and both date cells are blank, so dates
             // already entered are never overwritten.
             if (grdPurc.CurrentRow.Cells[ColLotId.Name].Value.ToInt32() > 0
                 && grdPurc.CurrentRow.Cells[ColExpDt.Name].Value.Tostring().Trim() == "" && grdPurc.CurrentRow.Cells[ColPkgDt.Name].Value.Tostring().Trim() == "")
             {
                 using (DataTable tbl = new DataTable())
                 {
-                    string stbl = "Select isnull(ExpDt,'') ExpDt,isnull(PkgDt,'') PkgDt from " + GlobalVars.gCurDatabase + ".dbo.LotMst Where isnull(LotId,0) = " + grdPurc.CurrentRow.Cells[ColLotId.Name].Value.ToInt32();
+                    string stbl = "Select isnull(ExpDt,'') ExpDt,isnull(PkgDt,'') PkgDt from " + GlobalVars.gComDatabase + ".dbo.LotMst Where isnull(LotId,0) = " + grdPurc.CurrentRow.Cells[ColLotId.Name].Value.ToInt32();
                     BaseClass.FillTable(tbl, stbl);
                     if (tbl.Rows.Count > 0)
                     {
