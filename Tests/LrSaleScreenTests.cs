@@ -239,5 +239,44 @@ namespace Tests
             Assert.Equal(new[] { 12.5, 500d, 0d }, new[] { "Wt", "Amt", "Disc1Amt" }.Select(c => Extension.ToDouble(line.Rows[0][c])));
             Assert.Equal(500d, Extension.ToDouble(sale.Rows[0]["NetAmt"]));
         }
+
+        /// <summary>
+        /// An LR invoice line given a discount amount while it has no amount yet (no weight), its
+        /// weight then typed: the line takes no endless discount percentage, and the invoice
+        /// comes to the weight's amount.
+        /// </summary>
+        [Fact]
+        public void LrInvoiceDiscountAmountTypedBeforeTheWeight()
+        {
+            OpenTestCompany();
+            ClearInvoices();
+            int nOrd = Insert("SaleOrdMst", "OrdNo,OrdDt,AccId", "4,'20250601'," + nParty);
+            Insert("SaleOrdDet", "SaleOrdId,ItemId,Pcs,Rate,RateApp", nOrd + "," + nItem + ",10,40,'Wt'");
+
+            Timer answering = StartAnswering(Messages, t => DialogResult.Yes, () => -1);
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
+            {
+                mdi.Show();
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuLRInvoice");
+                Click(frm, "btnAdd");
+                Pick(frm, "cboBookId", nBook);
+                Type(frm, "txtInvDt", "18/06/2025");
+                Pick(frm, "cboAccId", nParty);
+                Type(frm, "cboFromOrdChl", "Order");
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                GridType(grd, 0, "ColDiscAmt", 10);
+                GridType(grd, 0, "ColWt", 12.5);
+                Click(frm, "btnSave");
+                frm.Close();
+            }
+            answering.Stop();
+
+            DataTable sale = Rows("Select SaleId,NetAmt from " + Db + ".dbo.SaleMst where Code = 'LSAL'");
+            Assert.Equal(1, sale.Rows.Count);
+            DataTable line = Rows("Select Amt,DiscPer,DiscAmt from " + Db + ".dbo.SaleDet where SaleId = " + Extension.ToInt32(sale.Rows[0]["SaleId"]));
+            Assert.Equal(new[] { 500d, 0d, 0d }, new[] { "Amt", "DiscPer", "DiscAmt" }.Select(c => Extension.ToDouble(line.Rows[0][c])));
+            Assert.Equal(500d, Extension.ToDouble(sale.Rows[0]["NetAmt"]));
+        }
     }
 }

@@ -108,7 +108,7 @@ namespace Transaction
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                 {
                     double Discount = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                    if (Discount != 0)
+                    if (Discount != 0 && Amt != 0)
                     {
                         ((SaleDet)bindingSourceDet.Current).DiscPer = Math.Round(Discount * 100 / Amt, 2);
                     }
@@ -149,7 +149,7 @@ namespace Transaction
                 }
                 else if (Disc1Amt != 0 && grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                 {
-                    if (Disc1Amt != 0)
+                    if (Disc1Amt != 0 && Amt != ((SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble())
                     {
                         ((SaleDet)bindingSourceDet.Current).Disc1Per = Math.Round(Disc1Amt * 100 / (Amt - ((SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                     }
@@ -169,7 +169,7 @@ namespace Transaction
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                 {
                     double Discount = grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                    if (Discount != 0)
+                    if (Discount != 0 && Amt != 0)
                     {
                         ((SaleDet)bindingSourceDet.Current).VatPer = Math.Round(Discount * 100 / Amt, 2);
                     }
@@ -195,7 +195,7 @@ namespace Transaction
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                 {
                     double Discount = grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                    if (Discount != 0)
+                    if (Discount != 0 && Amt != 0)
                     {
                         ((SaleDet)bindingSourceDet.Current).CessPer = Math.Round(Discount * 100 / Amt, 2);
                     }
@@ -224,7 +224,7 @@ namespace Transaction
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                 {
                     double SGstAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                    if (SGstAmt > 0)
+                    if (SGstAmt > 0 && Amt != 0)
                     {
                         ((SaleDet)bindingSourceDet.Current).SGstPer = Math.Round(SGstAmt * 100 / Amt, 3);
                     }
@@ -250,7 +250,7 @@ namespace Transaction
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                 {
                     double CGstAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                    if (CGstAmt > 0)
+                    if (CGstAmt > 0 && Amt != 0)
                     {
                         ((SaleDet)bindingSourceDet.Current).CGstPer = Math.Round(CGstAmt * 100 / Amt, 3);
                     }
@@ -277,7 +277,7 @@ namespace Transaction
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                 {
                     double IGstAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                    if (IGstAmt > 0)
+                    if (IGstAmt > 0 && Amt != 0)
                     {
                         ((SaleDet)bindingSourceDet.Current).IGstPer = Math.Round(IGstAmt * 100 / Amt, 3);
                     }
