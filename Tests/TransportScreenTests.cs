@@ -616,5 +616,45 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        /// <summary>
+        /// An LR load of one LR picked from the challan list (the grid then has no new line), that
+        /// line deleted: the footer's totals drop to nothing.
+        /// </summary>
+        [Fact]
+        public void LrLoadWithItsOnlyLineDeletedShowsNoTotals()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRLoadDet");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.LRLoadMst");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst");
+            NewLr(103, 1250);
+            Timer answering = StartAnswering();
+            using (var mdi = new GENERAL.frmMDI { Tag = "Y" })
+            {
+                mdi.Show();
+                Pump();
+                Form frm = OpenFromMdiMenu(mdi, "mnuLRLoad");
+                Click(frm, "btnAdd");
+                Type(frm, "txtChlDt", "12/06/2025");
+                nPickRows = -1;
+                ComboBox cboFrom = Ctl<ComboBox>(frm, "cboFromOrdChl");
+                cboFrom.Focus();
+                cboFrom.Text = "CHALLAN";
+                frm.SelectNextControl(cboFrom, true, true, true, true);
+                Pump(500);
+                var grd = (ZalverioDataGridView)Ctl<DataGridView>(frm, "grdPurc");
+                Assert.Equal(1, grd.Rows.Count);
+                Assert.NotEqual(0d, Extension.ToDouble(grd.Footer.Rows[0].Cells[grd.Columns["ColPcs"].Index].Value));
+                grd.CurrentCell = grd["ColPcs", 0];
+                typeof(DataGridView).GetMethod("OnUserDeletingRow", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grd, new object[] { new DataGridViewRowCancelEventArgs(grd.Rows[0]) });
+                Pump(500);
+                Assert.Equal(0, grd.Rows.Count);
+                Assert.Equal(0d, Extension.ToDouble(grd.Footer.Rows[0].Cells[grd.Columns["ColPcs"].Index].Value));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }

@@ -400,7 +400,7 @@ namespace Transaction
                     e.Cancel = true;
                     LRLoadmstService.DeleteLRLoadDet((LRLoadDet)bindingSourceDet.Current);
                     bindingSourceDet.RemoveCurrent();
-                    if (grdPurc.Rows.Count > 0)
+                    if (bindingSource.Current != null)
                     {
                         UpdateValues();
                         this.CallFooterTotal();

@@ -190,7 +190,7 @@ namespace Transaction
                     LRLoadmstService.DeleteLRLoadDet((Models.LRLoadMst.LRLoadDet)bindingSourceDet.Current);
                     bindingSourceDet.RemoveCurrent();
 
-                    if (grdPurc.Rows.Count > 0)
+                    if (bindingSource.Current != null)
                     {
                         UpdateValues();
                         CallFooterTotal();
