@@ -590,6 +590,49 @@ namespace Tests
         }
 
         /// <summary>
+        /// A lot picked on an invoice line with no expiry or package date takes them from the lot
+        /// master of the common database, where the screen makes its lots (a lot made as the
+        /// screen makes one, its dates then set in the master).
+        /// </summary>
+        [Fact]
+        public void SaleInvoiceLotTakesItsDatesFromTheCommonLotMaster()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SALE BOOK LOT", "SALES BOOK");
+            int nParty = NewAccount("SALE CUSTOMER LOT", "SALES", "24AAACT1111A1Z5");
+            int nItem = NewItem("SALE ITEM LOT", 100);
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.LotMst where LotNo = 'LOT-DATES'");
+            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.LotMst where LotNo = 'LOT-DATES'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.LotMst (LotNo) Values ('LOT-DATES')");
+            int nLot = Extension.ToInt32(Scalar("Select LotId from " + ComDb + ".dbo.LotMst where LotNo = 'LOT-DATES'"));
+            BaseClass.UpdateInCurrent("LotMst", "LotId", nLot);
+            BaseClass.ExecuteSQL("Update " + ComDb + ".dbo.LotMst set ExpDt = '20261231', PkgDt = '20250601' where LotId = " + nLot);
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmSaleMst' and CtrlName = 'grdPurc'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmSaleMst','grdPurc','<Grid DefRateAppName=\"ColPcs\"><Column Name=\"ColLotId\" Visible=\"Y\"/></Grid>')");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "15/06/2025";
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                PickItem(grd, 0, nItem);
+                Pick(grd, 0, "ColLotId", nLot);
+                // The lot number typed in its cell: the screen looks the lot up by its number.
+                GridType(grd, 0, "ColLotId", "LOT-DATES");
+                Assert.Equal(nLot, Extension.ToInt32(grd.Rows[0].Cells["ColLotId"].Value));
+                Assert.StartsWith("31/12/2026", Extension.Tostring(grd.Rows[0].Cells["ColExpDt"].Value));
+                Assert.StartsWith("01/06/2025", Extension.Tostring(grd.Rows[0].Cells["ColPkgDt"].Value));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
         /// An e-invoiced sale invoice kept at its delete keeps what it has and logs nothing: No to
         /// the e-invoice warning keeps its service rows; Yes while a lorry load uses it logs no
         /// deletion of the e-invoice.

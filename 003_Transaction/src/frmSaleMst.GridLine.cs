@@ -256,13 +256,14 @@ namespace Transaction
                         }
                     }
                     // Second fallback: when expiry is still blank and package date is blank as
-                    // well, both come from the lot master. Each is copied only when the stored
-                    // value is non-empty, so a blank from the master does not replace anything.
+                    // well, both come from the lot master in gComDatabase, where lots are looked
+                    // up and added above. Each is copied only when the stored value is non-empty,
+                    // so a blank from the master does not replace anything.
                     if (ToInt32(grdPurc.CurrentRow.Cells[ColLotId.Name].Value) > 0 && Tostring(grdPurc.CurrentRow.Cells[ColExpDt.Name].Value).Trim() == "" && Tostring(grdPurc.CurrentRow.Cells[ColPkgDt.Name].Value).Trim() == "")
                     {
                         using (DataTable dtLotExpDt = new DataTable())
                         {
-                            string strQ1 = "Select isnull(ExpDt,'') ExpDt,isnull(PkgDt,'') PkgDt from " + gCurDatabase + ".dbo.LotMst " +
+                            string strQ1 = "Select isnull(ExpDt,'') ExpDt,isnull(PkgDt,'') PkgDt from " + gComDatabase + ".dbo.LotMst " +
                                 "Where isnull(LotId,0) = " + ToInt32(grdPurc.CurrentRow.Cells[ColLotId.Name].Value).ToString();
                             BaseClass.FillTable(dtLotExpDt, strQ1);
                             if (dtLotExpDt.Rows.Count > 0)
