@@ -633,6 +633,47 @@ namespace Tests
         }
 
         /// <summary>
+        /// An invoice line changed from an item with the party's scheme (5% discount, 1 free on
+        /// 10) to an item without one keeps neither the scheme's discount nor its free pieces.
+        /// </summary>
+        [Fact]
+        public void SaleInvoiceLineChangedToAnItemWithoutSchemeDropsTheSchemeDiscountAndFreePieces()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SALE BOOK SCHEME", "SALES BOOK");
+            int nParty = NewAccount("SALE CUSTOMER SCHEME", "SALES", "24AAACT1111A1Z5");
+            int nScheme = NewItem("SALE ITEM SCHEME", 100), nPlain = NewItem("SALE ITEM NO SCHEME", 100);
+            Insert("SchemeItemDet", "SchemeItemDetId", "AccId,ItemId,FDate,TDate,FreePcs,OnSalePcs,DFDate,DTDate,DiscPer,DiscAmt", nParty + "," + nScheme + ",'20250401','20260331',1,10,'20250401','20260331',5,0");
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmSaleMst' and CtrlName = 'grdPurc'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmSaleMst','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "15/06/2025";
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                PickItem(grd, 0, nScheme);
+                GridType(grd, 0, "ColPcs", 10);
+                PickItem(grd, 0, nPlain);
+                PickItem(grd, 0, nScheme);
+                Assert.Equal(5d, Extension.ToDouble(grd.Rows[0].Cells["ColDisc1Per"].Value));
+                Assert.Equal(1d, Extension.ToDouble(grd.Rows[0].Cells["ColFPcs"].Value));
+                PickItem(grd, 0, nPlain);
+                Assert.Equal(nPlain, Extension.ToInt32(grd.Rows[0].Cells["ColItemId"].Value));
+                Assert.Equal(0d, Extension.ToDouble(grd.Rows[0].Cells["ColDisc1Per"].Value));
+                Assert.Equal(0d, Extension.ToDouble(grd.Rows[0].Cells["ColFPcs"].Value));
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
         /// An e-invoiced sale invoice kept at its delete keeps what it has and logs nothing: No to
         /// the e-invoice warning keeps its service rows; Yes while a lorry load uses it logs no
         /// deletion of the e-invoice.
