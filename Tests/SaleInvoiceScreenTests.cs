@@ -674,6 +674,45 @@ namespace Tests
         }
 
         /// <summary>
+        /// A discount amount typed on an invoice line that has no amount yet (its rate not typed)
+        /// gives no endless discount percentage: the line's amount, once its rate is typed, and
+        /// the net stay numbers.
+        /// </summary>
+        [Fact]
+        public void SaleInvoiceDiscountTypedBeforeTheRateKeepsTheLineANumber()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SALE BOOK DISC", "SALES BOOK");
+            int nParty = NewAccount("SALE CUSTOMER DISC", "SALES", "24AAACT1111A1Z5");
+            int nItem = NewItem("SALE ITEM NO RATE", 0);
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmSaleMst' and CtrlName = 'grdPurc'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmSaleMst','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "15/06/2025";
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                PickItem(grd, 0, nItem);
+                GridType(grd, 0, "ColPcs", 10);
+                foreach (string cCol in new[] { "ColDiscAmt", "ColDisc1Amt", "ColDisc2Amt" })
+                    GridType(grd, 0, cCol, 10);
+                GridType(grd, 0, "ColRate", 100);
+                Assert.Equal(1000d, Extension.ToDouble(grd.Rows[0].Cells["colAmt"].Value));
+                foreach (string cCol in new[] { "ColDiscPer", "ColDisc1Per", "ColDisc2Per", "ColDiscAmt", "ColDisc1Amt", "ColDisc2Amt" })
+                    Assert.False(double.IsInfinity(Extension.ToDouble(grd.Rows[0].Cells[cCol].Value)) || double.IsNaN(Extension.ToDouble(grd.Rows[0].Cells[cCol].Value)), cCol);
+                Assert.Equal(1180d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
         /// An e-invoiced sale invoice kept at its delete keeps what it has and logs nothing: No to
         /// the e-invoice warning keeps its service rows; Yes while a lorry load uses it logs no
         /// deletion of the e-invoice.

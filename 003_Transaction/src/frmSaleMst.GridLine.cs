@@ -856,7 +856,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double atc1 = ToDouble(grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value);
-                        if (atc1 != 0)
+                        if (atc1 != 0 && nAmt1 != 0)
                         {
                             ((SaleDet)bindingSourceDet.Current).DiscPer = ToDouble(Math.Round(atc1 * 100 / nAmt1, 5));
                         }
@@ -882,7 +882,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         double atc1 = ToDouble(grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value);
-                        if (atc1 != 0)
+                        if (atc1 != 0 && nAmt1 != ToDouble(((SaleDet)bindingSourceDet.Current).DiscAmt))
                         {
                             ((SaleDet)bindingSourceDet.Current).Disc1Per = ToDouble(Math.Round(atc1 * 100 / (nAmt1 - ToDouble(((SaleDet)bindingSourceDet.Current).DiscAmt)), 5));
                         }
@@ -908,7 +908,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
                         double atc1 = ToDouble(grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value);
-                        if (atc1 != 0)
+                        if (atc1 != 0 && nAmt1 != (ToDouble(((SaleDet)bindingSourceDet.Current).DiscAmt) + ToDouble(((SaleDet)bindingSourceDet.Current).Disc1Amt)))
                         {
                             ((SaleDet)bindingSourceDet.Current).Disc2Per = ToDouble(Math.Round(atc1 * 100 / (nAmt1 - (ToDouble(((SaleDet)bindingSourceDet.Current).DiscAmt) + ToDouble(((SaleDet)bindingSourceDet.Current).Disc1Amt))), 5));
                         }
