@@ -666,6 +666,9 @@ namespace Tests
                 Assert.Equal(nPlain, Extension.ToInt32(grd.Rows[0].Cells["ColItemId"].Value));
                 Assert.Equal(0d, Extension.ToDouble(grd.Rows[0].Cells["ColDisc1Per"].Value));
                 Assert.Equal(0d, Extension.ToDouble(grd.Rows[0].Cells["ColFPcs"].Value));
+                // Its pieces changed: still no free pieces.
+                GridType(grd, 0, "ColPcs", 20);
+                Assert.Equal(0d, Extension.ToDouble(grd.Rows[0].Cells["ColFPcs"].Value));
                 Assert.Empty(Messages.Where(m => m.Contains("xception")));
                 Click(frm, "btnCancel");
                 frm.Close();

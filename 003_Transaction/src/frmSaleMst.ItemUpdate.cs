@@ -196,10 +196,11 @@ namespace Transaction
                 // maths.
                 int Pcs = Math.Round(grdPurc.CurrentRow.Cells[ColPcs.Name].Value.ToDouble(), 0).ToInt32();
                 int nAccId = cboAccId.SelectedValue.ToInt32();
-                // The scheme discount and free pieces are cleared first, so an item without a
-                // scheme keeps none from the line's earlier item.
+                // The scheme discount, free pieces and free-piece term are cleared first, so an
+                // item without a scheme keeps none from the line's earlier item.
                 ((SaleDet)bindingSourceDet.Current).Disc1Per = 0;
                 ((SaleDet)bindingSourceDet.Current).FPcs = 0;
+                ((SaleDet)bindingSourceDet.Current).ScmFreePcs = 0;
                 if(nItemId>0 && nAccId>0)
                 {
                     using (DataTable dt = new DataTable())
