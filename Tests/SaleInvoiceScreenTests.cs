@@ -590,6 +590,132 @@ namespace Tests
         }
 
         /// <summary>
+        /// A lot picked on an invoice line with no expiry or package date takes them from the lot
+        /// master of the common database, where the screen makes its lots (a lot made as the
+        /// screen makes one, its dates then set in the master).
+        /// </summary>
+        [Fact]
+        public void SaleInvoiceLotTakesItsDatesFromTheCommonLotMaster()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SALE BOOK LOT", "SALES BOOK");
+            int nParty = NewAccount("SALE CUSTOMER LOT", "SALES", "24AAACT1111A1Z5");
+            int nItem = NewItem("SALE ITEM LOT", 100);
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.LotMst where LotNo = 'LOT-DATES'");
+            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.LotMst where LotNo = 'LOT-DATES'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.LotMst (LotNo) Values ('LOT-DATES')");
+            int nLot = Extension.ToInt32(Scalar("Select LotId from " + ComDb + ".dbo.LotMst where LotNo = 'LOT-DATES'"));
+            BaseClass.UpdateInCurrent("LotMst", "LotId", nLot);
+            BaseClass.ExecuteSQL("Update " + ComDb + ".dbo.LotMst set ExpDt = '20261231', PkgDt = '20250601' where LotId = " + nLot);
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmSaleMst' and CtrlName = 'grdPurc'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmSaleMst','grdPurc','<Grid DefRateAppName=\"ColPcs\"><Column Name=\"ColLotId\" Visible=\"Y\"/></Grid>')");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "15/06/2025";
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                PickItem(grd, 0, nItem);
+                Pick(grd, 0, "ColLotId", nLot);
+                // The lot number typed in its cell: the screen looks the lot up by its number.
+                GridType(grd, 0, "ColLotId", "LOT-DATES");
+                Assert.Equal(nLot, Extension.ToInt32(grd.Rows[0].Cells["ColLotId"].Value));
+                Assert.StartsWith("31/12/2026", Extension.Tostring(grd.Rows[0].Cells["ColExpDt"].Value));
+                Assert.StartsWith("01/06/2025", Extension.Tostring(grd.Rows[0].Cells["ColPkgDt"].Value));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// An invoice line changed from an item with the party's scheme (5% discount, 1 free on
+        /// 10) to an item without one keeps neither the scheme's discount nor its free pieces.
+        /// </summary>
+        [Fact]
+        public void SaleInvoiceLineChangedToAnItemWithoutSchemeDropsTheSchemeDiscountAndFreePieces()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SALE BOOK SCHEME", "SALES BOOK");
+            int nParty = NewAccount("SALE CUSTOMER SCHEME", "SALES", "24AAACT1111A1Z5");
+            int nScheme = NewItem("SALE ITEM SCHEME", 100), nPlain = NewItem("SALE ITEM NO SCHEME", 100);
+            Insert("SchemeItemDet", "SchemeItemDetId", "AccId,ItemId,FDate,TDate,FreePcs,OnSalePcs,DFDate,DTDate,DiscPer,DiscAmt", nParty + "," + nScheme + ",'20250401','20260331',1,10,'20250401','20260331',5,0");
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmSaleMst' and CtrlName = 'grdPurc'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmSaleMst','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "15/06/2025";
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                PickItem(grd, 0, nScheme);
+                GridType(grd, 0, "ColPcs", 10);
+                PickItem(grd, 0, nPlain);
+                PickItem(grd, 0, nScheme);
+                Assert.Equal(5d, Extension.ToDouble(grd.Rows[0].Cells["ColDisc1Per"].Value));
+                Assert.Equal(1d, Extension.ToDouble(grd.Rows[0].Cells["ColFPcs"].Value));
+                PickItem(grd, 0, nPlain);
+                Assert.Equal(nPlain, Extension.ToInt32(grd.Rows[0].Cells["ColItemId"].Value));
+                Assert.Equal(0d, Extension.ToDouble(grd.Rows[0].Cells["ColDisc1Per"].Value));
+                Assert.Equal(0d, Extension.ToDouble(grd.Rows[0].Cells["ColFPcs"].Value));
+                // Its pieces changed: still no free pieces.
+                GridType(grd, 0, "ColPcs", 20);
+                Assert.Equal(0d, Extension.ToDouble(grd.Rows[0].Cells["ColFPcs"].Value));
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// A discount amount typed on an invoice line that has no amount yet (its rate not typed)
+        /// gives no endless discount percentage: the line's amount, once its rate is typed, and
+        /// the net stay numbers.
+        /// </summary>
+        [Fact]
+        public void SaleInvoiceDiscountTypedBeforeTheRateKeepsTheLineANumber()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SALE BOOK DISC", "SALES BOOK");
+            int nParty = NewAccount("SALE CUSTOMER DISC", "SALES", "24AAACT1111A1Z5");
+            int nItem = NewItem("SALE ITEM NO RATE", 0);
+            BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = 'frmSaleMst' and CtrlName = 'grdPurc'");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmSaleMst','grdPurc','<Grid DefRateAppName=\"ColPcs\"/>')");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtInvDt").Text = "15/06/2025";
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                PickItem(grd, 0, nItem);
+                GridType(grd, 0, "ColPcs", 10);
+                foreach (string cCol in new[] { "ColDiscAmt", "ColDisc1Amt", "ColDisc2Amt" })
+                    GridType(grd, 0, cCol, 10);
+                GridType(grd, 0, "ColRate", 100);
+                Assert.Equal(1000d, Extension.ToDouble(grd.Rows[0].Cells["colAmt"].Value));
+                foreach (string cCol in new[] { "ColDiscPer", "ColDisc1Per", "ColDisc2Per", "ColDiscAmt", "ColDisc1Amt", "ColDisc2Amt" })
+                    Assert.False(double.IsInfinity(Extension.ToDouble(grd.Rows[0].Cells[cCol].Value)) || double.IsNaN(Extension.ToDouble(grd.Rows[0].Cells[cCol].Value)), cCol);
+                Assert.Equal(1180d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
         /// An e-invoiced sale invoice kept at its delete keeps what it has and logs nothing: No to
         /// the e-invoice warning keeps its service rows; Yes while a lorry load uses it logs no
         /// deletion of the e-invoice.
