@@ -471,11 +471,12 @@ namespace Transaction
                                 grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(((Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColBox.Name].Value) / dRatePerUnit) * Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColRate.Name].Value)), 2);
                             }
                             dAmt = Math.Round(((Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColFBox.Name].Value) / dRatePerUnit) * Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColRate.Name].Value)), 2);
-                            if (ColNetPcs.Visible)
+                            if (ColNetPcs.Visible && dPcsPerBox != 0)
                             {
                                 // With net pieces shown, a box rate is spread the same way using
                                 // pieces per box. Example: rate 60 per box of 6 pieces on 30 net
-                                // pieces gives 300.
+                                // pieces gives 300. An item without pieces per box keeps the box
+                                // amount above.
                                 grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(((dRate / dPcsPerBox) * Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value)), 2);
                             }
                         }
@@ -754,10 +755,10 @@ namespace Transaction
                     }
                     else
                     {
-                        // When the cess amount column is a NOCHANGE target, the item is looked up
-                        // by the current cell's value, and the same duplicate fallback as the
+                        // When the cess amount column is a NOCHANGE target, the line's item is
+                        // looked up by its ItemId cell, and the same duplicate fallback as the
                         // earlier item lookup applies.
-                        int nItemId = Liabrary.Extension.ToInt32(grdPurc.CurrentCell.Value);
+                        int nItemId = Liabrary.Extension.ToInt32(grdPurc.CurrentRow.Cells[ColItemId.Name].Value);
                         DataGridViewComboBoxCell cbo = (grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell);
                         DataRowView _selcbo = null;
                         try
