@@ -54,7 +54,7 @@ namespace Transaction
         /// bill amount less all receipts and returns, writes the balance left after this adjustment
         /// into the row, and refuses an amount above the balance. Example: amount 1000, earlier
         /// receipts 300, earlier returns 100 gives a balance of 600. Typing 600 leaves 0 and marks
-        /// the bill C, while typing 700 is refused.
+        /// the bill C, typing 500 afterwards marks it P again, while typing 700 is refused.
         /// </summary>
         private void grdAdjBill_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
@@ -97,15 +97,25 @@ namespace Transaction
                     nBalAmt = nAmt;
                     nAmt = nAmt - nAdjAmt;
                     grdAdjBill.CurrentRow.Cells[ColBalAmt.Name].Value = nAmt;
-                    // A balance at or below zero closes the bill in the grid. The Sale and AdjBill
-                    // statuses are set to C only when the item also has a Sale.
-                    if (nAmt <= 0)
+                    // A balance at or below zero closes the bill in the grid, unless the amount is
+                    // refused below; a positive balance opens a closed bill again (P). The Sale and
+                    // AdjBill statuses are set only when the item also has a Sale.
+                    if (nAmt <= 0 && !(nAdjAmt > 0 && nAdjAmt > nBalAmt))
                     {
                         grdAdjBill.CurrentRow.Cells[ColStatus.Name].Value = "C";
                         if ((bindingSourceSubDet.Current as SaleRtnAdjDet).Sale != null)
                         {
                             (bindingSourceSubDet.Current as SaleRtnAdjDet).Sale.Status = "C";
                             (bindingSourceSubDet.Current as SaleRtnAdjDet).AdjBill.Status = "C";
+                        }
+                    }
+                    else if (nAmt > 0 && grdAdjBill.CurrentRow.Cells[ColStatus.Name].Value.Tostring().Trim() == "C")
+                    {
+                        grdAdjBill.CurrentRow.Cells[ColStatus.Name].Value = "P";
+                        if ((bindingSourceSubDet.Current as SaleRtnAdjDet).Sale != null)
+                        {
+                            (bindingSourceSubDet.Current as SaleRtnAdjDet).Sale.Status = "P";
+                            (bindingSourceSubDet.Current as SaleRtnAdjDet).AdjBill.Status = "P";
                         }
                     }
                 }
