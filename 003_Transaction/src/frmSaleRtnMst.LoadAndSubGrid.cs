@@ -71,7 +71,7 @@ namespace Transaction
                 // F2 on the ProdNo column offers sale serials for the current detail row's item.
                 var nItemId = grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32();
                 // The query keeps only sale serial rows whose SaleSubDetId has no matching
-                // SaleRtnSubDet, and limits them to the item id through the SaleRtnDet join. Every
+                // SaleRtnSubDet, and limits them to the item id through their SaleDet line. Every
                 // column is wrapped in isnull, so the picker always receives strings or 0, never
                 // nulls.
                 var strSQLQuery = " select A.ProdNo,A.EngineNo,A.ChasisNo,A.Colour,A.KeyNo,A.Remarks,A.SaleSubDetId " +
@@ -84,8 +84,8 @@ namespace Transaction
                     "isnull(SaleSubdet.SaleSubDetId,0) SaleSubDetId,0 SaleChlnSubDetId " +
                     " From " + GlobalVars.gCurDatabase + ".dbo.SaleSubDet" +
                     " left join " + GlobalVars.gCurDatabase + ".dbo.SaleRtnSubDet on SaleRtnSubDet.SaleSubDetId = SaleSubDet.SaleSubDetId" +
-                    " left join " + GlobalVars.gCurDatabase + ".dbo.SaleRtnDet on SaleRtnDet.ItemId = " + nItemId.ToString() + " where isnull(SaleRtnSubDet.SaleSubDetId,0) = 0 " +
-                    " and isnull(SaleRtnDet.ItemId,0) =  " + nItemId.ToString() + ") A order by A.ProdNo ";
+                    " left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet on SaleDet.SaleDetId = SaleSubDet.SaleDetId where isnull(SaleRtnSubDet.SaleSubDetId,0) = 0 " +
+                    " and isnull(SaleDet.ItemId,0) =  " + nItemId.ToString() + ") A order by A.ProdNo ";
                 Liabrary.frmSelectionList ofrmSelectionList = new Liabrary.frmSelectionList(strSQLQuery, this.Name, this.Code, grdSubDet.CurrentCell.OwningColumn.Name);
                 ofrmSelectionList.ShowDialog();
                 // Only the first selected row is used. Cancelling or picking nothing leaves the
