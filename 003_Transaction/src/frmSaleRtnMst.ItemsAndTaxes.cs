@@ -205,15 +205,16 @@ namespace Transaction
 
             // This loops over the adjustment rows still held by the in-memory record. Each linked
             // sale's ReturnAmt, and its bill's in AdjBillMst, becomes the sum of every AdjAmt still
-            // stored for it, or 0 when none remain. Example: if rows of 300 and 200 remain for that
-            // sale, ReturnAmt becomes 500.
+            // stored for it, or 0 when none remain, and the bill's balance follows. Example: if
+            // rows of 300 and 200 remain for that sale, ReturnAmt becomes 500.
             foreach (var item in SaleRtnmst.SaleRtnAdjDet)
             {
                 Int32 nSaleId = item.Sale.SaleId.ToInt32();
                 string sqlRtnAmt = " Update " + GlobalVars.gCurDatabase + ".dbo.SaleMst set ReturnAmt = ( select isnull(sum(AdjAmt),0) from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnAdjDet where isnull(SaleRtnAdjDet.SaleId,0) = " + nSaleId + " )  where isnull(SaleMst.SaleId,0) = " + nSaleId + "";
                 BaseClass.ExecuteSQL(sqlRtnAmt);
                 using (SqlConnection cn = new SqlConnection(GlobalVars.connectionString))
-                using (SqlCommand cmd = new SqlCommand("Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set ReturnAmt = (Select isnull(sum(AdjAmt),0) From " + GlobalVars.gCurDatabase + ".dbo.SaleRtnAdjDet Where isnull(SaleRtnAdjDet.AdjBillId,0) = @AdjBillId) Where isnull(AdjBillMst.AdjBillId,0) = @AdjBillId", cn))
+                using (SqlCommand cmd = new SqlCommand("Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set ReturnAmt = (Select isnull(sum(AdjAmt),0) From " + GlobalVars.gCurDatabase + ".dbo.SaleRtnAdjDet Where isnull(SaleRtnAdjDet.AdjBillId,0) = @AdjBillId) Where isnull(AdjBillMst.AdjBillId,0) = @AdjBillId;" +
+                    " Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set BalAmt = isnull(Amount,0) - (isnull(PrevRecAmt,0) + isnull(RecAmt,0) + isnull(PrevReturnAmt,0) + isnull(ReturnAmt,0)) Where isnull(AdjBillMst.AdjBillId,0) = @AdjBillId", cn))
                 {
                     cmd.Parameters.AddWithValue("@AdjBillId", item.AdjBillId.ToInt32());
                     cn.Open();

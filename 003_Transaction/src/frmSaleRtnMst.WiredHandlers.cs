@@ -2,10 +2,10 @@
  * Handlers that the sales-return designer wires but no other piece holds, written as the
  * sale invoice and purchase return screens have them. The grid's deleting-row handler deletes the
  * line through the service and recomputes the totals. The save handler stores the return through
- * the service, links the adjusted sale bills to it and sets each bill's ReturnAmt (as the delete
- * handler resets it), rewrites the return's journal as the mirror of a sale's (the sales book is
- * debited and the party, or cash, credited; each tax is debited to its ledger against the book),
- * then offers printing and reloads the list.
+ * the service, links the adjusted sale bills to it and sets each bill's ReturnAmt and balance (as
+ * the delete handler resets them), rewrites the return's journal as the mirror of a sale's (the
+ * sales book is debited and the party, or cash, credited; each tax is debited to its ledger
+ * against the book), then offers printing and reloads the list.
  */
 using System;
 using System.ComponentModel;
@@ -48,7 +48,8 @@ namespace Transaction
                 foreach (SaleRtnAdjDet adjDet in rtn.SaleRtnAdjDet)
                 {
                     SqlCommand cmd = new SqlCommand("Update " + GlobalVars.gCurDatabase + ".dbo.SaleMst Set ReturnAmt = (Select isnull(sum(AdjAmt),0) From " + GlobalVars.gCurDatabase + ".dbo.SaleRtnAdjDet Where isnull(SaleRtnAdjDet.SaleId,0) = @SaleId) Where isnull(SaleMst.SaleId,0) = @SaleId;" +
-                                                    " Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set ReturnAmt = (Select isnull(sum(AdjAmt),0) From " + GlobalVars.gCurDatabase + ".dbo.SaleRtnAdjDet Where isnull(SaleRtnAdjDet.AdjBillId,0) = @AdjBillId) Where isnull(AdjBillMst.AdjBillId,0) = @AdjBillId", cn);
+                                                    " Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set ReturnAmt = (Select isnull(sum(AdjAmt),0) From " + GlobalVars.gCurDatabase + ".dbo.SaleRtnAdjDet Where isnull(SaleRtnAdjDet.AdjBillId,0) = @AdjBillId) Where isnull(AdjBillMst.AdjBillId,0) = @AdjBillId;" +
+                                                    " Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Set BalAmt = isnull(Amount,0) - (isnull(PrevRecAmt,0) + isnull(RecAmt,0) + isnull(PrevReturnAmt,0) + isnull(ReturnAmt,0)) Where isnull(AdjBillMst.AdjBillId,0) = @AdjBillId", cn);
                     cmd.Parameters.AddWithValue("@SaleId", adjDet.SaleId.ToInt32());
                     cmd.Parameters.AddWithValue("@AdjBillId", adjDet.AdjBillId.ToInt32());
                     cmd.ExecuteNonQuery();
