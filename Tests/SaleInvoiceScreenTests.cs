@@ -894,6 +894,176 @@ namespace Tests
             answering.Stop();
         }
 
+        // The users' item grid setting of the sale return screen (and the sale invoice's).
+        static void ReturnGrid(string cXml, params string[] aForms)
+        {
+            foreach (string cForm in aForms.Concat(new[] { "frmSaleRtnMst" }))
+            {
+                BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml where FormName = '" + cForm + "' and CtrlName = 'grdPurc'");
+                BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'" + cForm + "','grdPurc','" + cXml + "')");
+            }
+        }
+
+        /// <summary>
+        /// Sale return From: Bill, adjusted against the customer's bill of 590: an amount above its
+        /// balance is refused and leaves the bill open; its full balance closes it, and a lower
+        /// amount typed afterwards opens it again, in the grid and on the bill's sale.
+        /// </summary>
+        [Fact]
+        public void SaleReturnAdjustmentClosesTheBillOnlyWhenPaid()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SRTN BOOK S", "SALES BOOK");
+            int nParty = NewAccount("SRTN CUSTOMER S", "SALES", "24AAACR2222B1Z5");
+            int nItem = NewItem("SRTN ITEM S", 100);
+            ReturnGrid("<Grid DefRateAppName=\"ColPcs\"/>", "frmSaleMst");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var inv = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                Click(inv, "btnAdd");
+                Ctl<ComboBox>(inv, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(inv, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(inv, "txtInvDt").Text = "15/06/2025";
+                GridLine(inv, 0, nItem, 5, 100);
+                Click(inv, "btnSave");
+                Pump(500);
+                inv.Close();
+
+                var frm = OpenFromMenu<frmSaleRtnMst>(mdi, "Transaction.frmSaleRtnMst", "SRTN", "mnuSaleReturn");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
+                ScreenTestHelpers.Type(frm, "cboFromOrdChl", "Bill");
+                Ctl<Button>(frm, "btnAdjust").PerformClick();
+                DataGridView adj = Ctl<DataGridView>(frm, "grdAdjBill");
+                Func<string> status = () => Extension.Tostring(adj.Rows[0].Cells["ColStatus"].Value) + ":" + Extension.Tostring(((Transaction.Models.SaleRtnMst.SaleRtnAdjDet)adj.Rows[0].DataBoundItem).Sale?.Status);
+                try { GridType(adj, 0, "ColAdjAmt", 1000); } catch (InvalidOperationException) { }
+                Assert.Contains(Messages, m => m.Contains("Adjust Amount cannot be > Balance Amount"));
+                Assert.Equal("P:P", status());
+                adj.CancelEdit();
+                GridType(adj, 0, "ColAdjAmt", 590);
+                Assert.Equal("C:C", status());
+                GridType(adj, 0, "ColAdjAmt", 472);
+                Assert.Equal("P:P", status());
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Sale return line at a box rate with net pieces shown, for an item with no pieces per
+        /// box: the line's amount is its boxes at the rate (2 x 100), not a division by zero.
+        /// </summary>
+        [Fact]
+        public void SaleReturnBoxRateWithoutPiecesPerBox()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SRTN BOOK X", "SALES BOOK");
+            int nParty = NewAccount("SRTN CUSTOMER X", "SALES", "24AAACR2222B1Z5");
+            int nItem = NewItem("SRTN ITEM BOX", 100);
+            ReturnGrid("<Grid DefRateAppName=\"ColBox\"><Column Name=\"ColNetPcs\" Visible=\"Y\"/></Grid>");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleRtnMst>(mdi, "Transaction.frmSaleRtnMst", "SRTN", "mnuSaleReturn");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                PickItem(grd, 0, nItem);
+                GridType(grd, 0, "ColBox", 2);
+                GridType(grd, 0, "ColRate", 100);
+                Assert.Equal(200d, Extension.ToDouble(((Transaction.Models.SaleRtnMst.SaleRtnDet)grd.Rows[0].DataBoundItem).Amt));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Sale return with a NOCHANGE formula on the cess amount: the line's item's fixed cess
+        /// (20) stays the cess amount when its pieces and rate are typed, with its percentage of
+        /// the line's 1000.
+        /// </summary>
+        [Fact]
+        public void SaleReturnFixedCessOfTheLinesItem()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SRTN BOOK X", "SALES BOOK");
+            int nParty = NewAccount("SRTN CUSTOMER X", "SALES", "24AAACR2222B1Z5");
+            int nItem = NewItem("SRTN ITEM CESS", 100);
+            BaseClass.ExecuteSQL("Update " + GlobalVars.gCurDatabase + ".dbo.ItemMst set SpCessPer = 20 where ItemId = " + nItem);
+            ReturnGrid("<Grid DefRateAppName=\"ColPcs\"><Column Name=\"ColCessAmt\" Formula=\"NOCHANGE\"/></Grid>");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleRtnMst>(mdi, "Transaction.frmSaleRtnMst", "SRTN", "mnuSaleReturn");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                GridLine(frm, 0, nItem, 10, 100);
+                var det = (Transaction.Models.SaleRtnMst.SaleRtnDet)Ctl<DataGridView>(frm, "grdPurc").Rows[0].DataBoundItem;
+                Assert.Equal(new[] { 1000d, 20d, 2d }, new[] { Extension.ToDouble(det.Amt), Extension.ToDouble(det.CessAmt), Extension.ToDouble(det.CessPer) });
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
+        /// Sale return From: Bill, adjusted against the customer's bill of 590 in full: the saved
+        /// return leaves the bill a balance of 0, and its delete gives the bill its 590 again.
+        /// </summary>
+        [Fact]
+        public void SaleReturnFromBillKeepsTheBillsBalance()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SRTN BOOK L", "SALES BOOK");
+            int nParty = NewAccount("SRTN CUSTOMER L", "SALES", "24AAACR2222B1Z5");
+            int nItem = NewItem("SRTN ITEM L", 100);
+            ReturnGrid("<Grid DefRateAppName=\"ColPcs\"/>", "frmSaleMst");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var inv = OpenFromMenu<frmSaleMst>(mdi, "Transaction.frmSaleMst", "SALE", "mnuSaleInvoice");
+                Click(inv, "btnAdd");
+                Ctl<ComboBox>(inv, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(inv, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(inv, "txtInvDt").Text = "15/06/2025";
+                GridLine(inv, 0, nItem, 5, 100);
+                Click(inv, "btnSave");
+                Pump(500);
+                inv.Close();
+                string cBalance = "Select BalAmt from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where Entry = 'SALE' and RecordId = " + Extension.ToInt32(Scalar("Select max(SaleId) from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where AccId = " + nParty));
+
+                var frm = OpenFromMenu<frmSaleRtnMst>(mdi, "Transaction.frmSaleRtnMst", "SRTN", "mnuSaleReturn");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
+                ScreenTestHelpers.Type(frm, "cboFromOrdChl", "Bill");
+                Ctl<Button>(frm, "btnAdjust").PerformClick();
+                GridType(Ctl<DataGridView>(frm, "grdAdjBill"), 0, "ColAdjAmt", Ctl<TextBox>(frm, "txtFinalAmt").Text);
+                Click(frm, "btnSave");
+                Pump(500);
+                Assert.Empty(Messages.Where(m => m.Contains("xception")));
+                Assert.Equal(0d, Extension.ToDouble(Scalar(cBalance)));
+                Answer = text => DialogResult.Yes;
+                Click(frm, "btnDelete");
+                Pump(500);
+                Assert.Equal(590d, Extension.ToDouble(Scalar(cBalance)));
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
         /// <summary>
         /// Barcode invoice (mnuSaleInvBarcode): scanning a purchased piece's barcode (its purchase
         /// sub-line id) adds a one-piece line of that item at the purchase line's sale rate; a
