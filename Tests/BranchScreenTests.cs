@@ -221,6 +221,63 @@ namespace Tests
             answering.Stop();
         }
 
+        /// <summary>
+        /// Clearing job printed for a job delivered to another account than its customer: the
+        /// delivery area, city, state and country are the delivery account's.
+        /// </summary>
+        [Fact]
+        public void ClearingJobPrintsTheDeliveryAccountsPlace()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'");
+            int nArea = Insert("AreaMst", "AreaName", "'RING ROAD'");
+            int nCity = Insert("CityMst", "CityName", "'PUNE'");
+            int nState = Insert("StateMst", "StateName", "'KARNATAKA'");
+            int nCountry = Insert("CountryMst", "CountryName", "'NEPAL'");
+            int nDelivery = Insert("AccMst", "AccName,AccType,IsActive,AreaId,CityId,StateId,CountryId", "'BR DELIVERY','SALES','Y'," + nArea + "," + nCity + "," + nState + "," + nCountry);
+            Insert("SaleChlnMst", "Entry,Code,InvNo,ChlDt,Mode,AccId,DAccId,BranchId,OrderNo", "'SCHL','JOBC','J-301','20250610','Export'," + nParty + "," + nDelivery + ",0,'COTTON BALES'");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmClearingJob", "JOBC", "mnuJobDetail");
+                Assert.Equal("J-301", Ctl<TextBox>(frm, "txtInvNo").Text);
+                string cPrinter = SetPrintTemplate("frmClearingJob", "mnuJobDetail", "SaleChlnId", "DAccName", "DAreaName", "DCityName", "DStateName", "DCountryName");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                Assert.Equal("BR DELIVERY|RING ROAD|PUNE|KARNATAKA|NEPAL", PrintedText(cPrinter, "frmClearingJob"));
+                frm.Close();
+            }
+            answering.Stop();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'");
+        }
+
+        /// <summary>
+        /// Clearing job opened with the OPEN parameter (job opening): the screen lists and shows
+        /// the opening jobs, not the year's jobs (JOBC).
+        /// </summary>
+        [Fact]
+        public void ClearingJobOpeningListsOpeningJobs()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst where Code in ('JOBC','OPEN')");
+            Insert("SaleChlnMst", "Entry,Code,InvNo,ChlDt,Mode,AccId,BranchId", "'SCHL','OPEN','OP-1','20250310','Export'," + nParty + ",0");
+            Insert("SaleChlnMst", "Entry,Code,InvNo,ChlDt,Mode,AccId,BranchId", "'SCHL','JOBC','J-401','20250610','Export'," + nParty + ",0");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmClearingJob", "OPEN", "mnuJobDetail");
+                Assert.Equal("Job Opening", frm.Text);
+                Assert.Equal("OP-1", Ctl<TextBox>(frm, "txtInvNo").Text);
+                var list = (DataTable)frm.GetType().GetField("TblSaleChlnMst", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                Assert.Equal(new[] { "OP-1" }, list.AsEnumerable().Select(r => Extension.Tostring(r["JobNo"])).ToArray());
+                frm.Close();
+            }
+            answering.Stop();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst where Code in ('JOBC','OPEN')");
+        }
+
         // No clearing jobs or invoices, and the branch's two export charge heads (the company open).
         static void ClearingHeads()
         {

@@ -143,11 +143,11 @@ namespace Transaction
         }
 
         /// <summary>
-        /// Reloads TblSaleChlnMst with the Code JOBC jobs of the current branch and renames columns
-        /// to screen terms. InvNo is JobNo, ContainerNo and ContainerSealNo are MAWBNo and HAWBNo,
-        /// and DoorDelivery is Package. OrderNo is GoodsDescription, LrNo and LrDt are the BE/SB
-        /// number and date, Remarks is the invoice number, and CurrencyAmt and NetAmt are the FC
-        /// and INR values.
+        /// Reloads TblSaleChlnMst with the jobs of the screen's Code (JOBC, or OPEN for opening
+        /// jobs) of the current branch and renames columns to screen terms. InvNo is JobNo,
+        /// ContainerNo and ContainerSealNo are MAWBNo and HAWBNo, and DoorDelivery is Package.
+        /// OrderNo is GoodsDescription, LrNo and LrDt are the BE/SB number and date, Remarks is
+        /// the invoice number, and CurrencyAmt and NetAmt are the FC and INR values.
         /// </summary>
         private void FillViewTable()
         {
@@ -180,8 +180,8 @@ namespace Transaction
             "From " + GlobalVars.gCurDatabase + ".dbo.SaleChlnMst " +
             "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = SaleChlnMst.AccId " +
             "left join " + GlobalVars.gCurDatabase + ".dbo.StateMst on StateMst.StateId = AccMst.StateId " +
-            "where isnull(Entry,'') = 'SCHL' And isnull(Code,'') = 'JOBC' " +
-            "And isnull(BranchId,0) = " + GlobalVars.gnBranchId.ToString() + cBranch +
+            "where isnull(Entry,'') = 'SCHL' And isnull(Code,'') = " + Code.v2c("C") +
+            " And isnull(BranchId,0) = " + GlobalVars.gnBranchId.ToString() + cBranch +
             " Order By SaleChlnMst.ChlDt, isnull(SaleChlnMst.InvNo,0) ";
             // Rows are sorted by date and then job number, so the last row is the newest job and
             // its id becomes nSearchId. On an empty table nSearchId keeps its previous value.
@@ -655,10 +655,10 @@ namespace Transaction
                 " left join " + GlobalVars.gCurDatabase + ".dbo.LotMst on LotMst.LotId = SaleChlnDet.LotId" +
 
                 " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst DAccMst  on DAccMst.AccId = SaleChlnMst.DAccId" +
-                " left join " + GlobalVars.gCurDatabase + ".dbo.AreaMst DAreaMst on DAreaMst.AreaId = AccMst.AreaId" +
-                " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst DCityMst on DCityMst.CityId = AccMst.CityId" +
-                " left join " + GlobalVars.gCurDatabase + ".dbo.StateMst DStateMst on DStateMst.StateId = AccMst.StateId" +
-                " left join " + GlobalVars.gCurDatabase + ".dbo.CountryMst DCountryMst on DCountryMst.CountryId = AccMst.CountryId" +
+                " left join " + GlobalVars.gCurDatabase + ".dbo.AreaMst DAreaMst on DAreaMst.AreaId = DAccMst.AreaId" +
+                " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst DCityMst on DCityMst.CityId = DAccMst.CityId" +
+                " left join " + GlobalVars.gCurDatabase + ".dbo.StateMst DStateMst on DStateMst.StateId = DAccMst.StateId" +
+                " left join " + GlobalVars.gCurDatabase + ".dbo.CountryMst DCountryMst on DCountryMst.CountryId = DAccMst.CountryId" +
 
                 " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst FCityMst on FCityMst.CityId = SaleChlnMst.StationId" +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst TCityMst on TCityMst.CityId = SaleChlnMst.TStationId" +
