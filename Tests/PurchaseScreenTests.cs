@@ -439,6 +439,50 @@ namespace Tests
         }
 
         /// <summary>
+        /// Purchase challan printed from series A when series B has a challan of the same number:
+        /// only the series A challan is printed.
+        /// </summary>
+        [Fact]
+        public void PurchaseChallanPrintKeepsToTheChosenSeries()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcChlnMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            int nChlId = 0;
+            foreach (var chl in new[] { Tuple.Create("A", nItem1), Tuple.Create("B", nItem2) })
+            {
+                BaseClass.ExecuteSQL("Insert into " + cDb + "PurcChlnMst (Entry,Code,SerialNo,ChlNo,ChlChr,ChlDt,SerialDt,AccId,BookId) Values ('PCHL','PCHL',601,601,'" + chl.Item1 + "','20250617','20250617'," + nSupplier + "," + nPurcBook + ")");
+                int nId = Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcChlnId) from " + cDb + "PurcChlnMst"));
+                BaseClass.ExecuteSQL("Insert into " + cDb + "PurcChlnDet (PurcChlnId,SrNo,ItemId,Pcs,Rate,Amt) Values (" + nId + ",1," + chl.Item2 + ",5,10,50)");
+                if (chl.Item1 == "A")
+                    nChlId = nId;
+            }
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcChlnMst", "PCHL", "mnuPurchaseChallan");
+                cPickKey = "PurcChlnId";
+                nPickId = nChlId;
+                Click(frm, "btnView");
+                Pump(500);
+                Assert.Equal("A", Ctl<TextBox>(frm, "txtChlChr").Text);
+                string cPrinterDir = NewPrintFile("frmPurcChlnMst", "mnuPurchaseChallan", "ChlNo");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                using (var pkg = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(System.IO.Directory.GetFiles(cPrinterDir).Single())))
+                    Assert.Equal(1, pkg.Workbook.Worksheets.Count);
+                var printed = Printed(cPrinterDir);
+                Assert.Equal(601, printed.Item1);
+                Assert.Equal("PURC PEN", printed.Item2[0]);
+                frm.Close();
+            }
+            answering.Stop();
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcChlnDet where PurcChlnId in (Select PurcChlnId from " + cDb + "PurcChlnMst where AccId = " + nSupplier + ")");
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcChlnMst where isnull(AccId,0) in (0," + nSupplier + ")");
+        }
+
+        /// <summary>
         /// A purchase order dated in February: its reference ends with the financial year the
         /// date falls in (2025-2026), not the calendar year after.
         /// </summary>

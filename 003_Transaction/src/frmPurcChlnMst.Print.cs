@@ -82,8 +82,8 @@ namespace Transaction
                              "             SumDet on SumDet.PurcChlnId = PurcChlnMst.PurcChlnId";
 
             // Both ends of the number range are included. Only rows with this form's Entry and
-            // Code are selected.
-            string cSqlCond = "where isnull(PurcChlnMst.ChlNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() + " And isnull(PurcChlnMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(PurcChlnMst.Code,'') = " + BaseClass.v2c(Code, "C");
+            // Code and the chosen series are selected.
+            string cSqlCond = "where isnull(PurcChlnMst.ChlNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() + " And isnull(PurcChlnMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(PurcChlnMst.Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(PurcChlnMst.ChlChr,'') = " + BaseClass.v2c(cInvChr, "C");
             // Company details are written into every row as literal values, so one template row
             // can show both header and line data. InvYear joins the four-digit start and end years
             // of the financial year with a hyphen. FinStart and FStart hold the two-digit start
