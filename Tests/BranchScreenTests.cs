@@ -155,6 +155,54 @@ namespace Tests
         }
 
         /// <summary>
+        /// Branch receipt (RCVD) taking in the one line of an issue: deleting that only line (the
+        /// grid takes no new lines in this mode) sets the header totals back to 0.
+        /// </summary>
+        [Fact]
+        public void BranchReceiptOnlyLineDeletedClearsTotals()
+        {
+            OpenTestCompany();
+            foreach (string cTable in new[] { "RcvdDet", "RcvdMst", "IssueDet", "IssueMst" })
+                BaseClass.ExecuteSQL("Delete from " + Db + ".dbo." + cTable);
+            var issue = new Transaction.Models.IssueMst.IssueMst { Entry = "ISSU", Code = "ISSU", SerialNo = 1, SerialDt = new DateTime(2025, 6, 10), ChlDt = new DateTime(2025, 6, 10), BookId = nBook, AccId = nParty, ToBranchId = nBranch, BranchId = GlobalVars.gnBranchId };
+            issue.IssueDet.Add(IssueLine(1, nItem, 10, 100, 0, 18));
+            new Transaction.Models.Services.IssueMstService().Create(issue);
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmBranchRec", "RCVD", "mnuBranchRec");
+                Click(frm, "btnAdd");
+                Type(frm, "txtSerialDt", "11/06/2025");
+                Pick(frm, "cboBookId", nBook);
+                Pick(frm, "cboAccId", nParty);
+                nPickRows = -1;
+                ComboBox cboFrom = Ctl<ComboBox>(frm, "cboFromOrdChl");
+                cboFrom.Focus();
+                cboFrom.Text = "ISSUE";
+                frm.SelectNextControl(cboFrom, true, true, true, true);
+                Pump(500);
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                Assert.Equal(1, grd.Rows.Count);
+                var cur = (Transaction.Models.RcvdMst.RcvdMst)((BindingSource)typeof(frmNavigation).GetField("bindingSource", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(frm)).Current;
+                Assert.Equal(1180d, cur.NetAmt);
+
+                // The line deleted as the grid's Delete key does under .NET (it asks first).
+                grd.CurrentCell = grd["ColPcs", 0];
+                frm.GetType().GetMethod("grdPurc_UserDeletingRow", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { grd, new DataGridViewRowCancelEventArgs(grd.Rows[0]) });
+                Pump(300);
+                Assert.Equal(0, grd.Rows.Count);
+                Assert.Equal(0d, cur.TAmt);
+                Assert.Equal(0d, cur.NetAmt);
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+            foreach (string cTable in new[] { "IssueDet", "IssueMst" })
+                BaseClass.ExecuteSQL("Delete from " + Db + ".dbo." + cTable);
+        }
+
+        /// <summary>
         /// Clearing job (JOBC) from the menu: a job is added and saved under its job number,
         /// found again, changed and printed; a second job under the same number gives the
         /// number message and is not saved; the job found again is deleted.

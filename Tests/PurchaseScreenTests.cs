@@ -483,6 +483,58 @@ namespace Tests
         }
 
         /// <summary>
+        /// Purchase challan taking in the one line of an order: deleting that only line (the grid
+        /// takes no new lines in this mode) sets the header totals back to 0.
+        /// </summary>
+        [Fact]
+        public void PurchaseChallanOnlyLineDeletedClearsTotals()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcOrdDet where PurcOrdId in (Select PurcOrdId from " + cDb + "PurcOrdMst where AccId = " + nSupplier + ")");
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcOrdMst where AccId = " + nSupplier);
+            BaseClass.ExecuteSQL("Insert into " + cDb + "PurcOrdMst (Entry,Code,OrdNo,OrdDt,AccId,BookId) Values ('PORD','PORD',701,'20250610'," + nSupplier + "," + nPurcBook + ")");
+            int nOrdId = Extension.ToInt32(BaseClass.ExecScalar("Select max(PurcOrdId) from " + cDb + "PurcOrdMst"));
+            BaseClass.ExecuteSQL("Insert into " + cDb + "PurcOrdDet (PurcOrdId,SrNo,ItemId,Pcs,Rate,RateApp) Values (" + nOrdId + ",1," + nItem1 + ",5,10,'Pcs')");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcChlnMst", "PCHL", "mnuPurchaseChallan");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "17/06/2025";
+                Ctl<MaskedTextBox>(frm, "txtChlDt").Text = "17/06/2025";
+                cPickKey = "";
+                ComboBox cboFrom = Ctl<ComboBox>(frm, "cboFromOrdChl");
+                cboFrom.Focus();
+                cboFrom.Text = "ORDER";
+                frm.SelectNextControl(cboFrom, true, true, true, true);
+                Pump(500);
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                Assert.Equal(1, grd.Rows.Count);
+                var cur = (Transaction.Models.PurcChlnMst.PurcChlnMst)((BindingSource)typeof(frmNavigation).GetField("bindingSource", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(frm)).Current;
+                Assert.True(cur.TAmt > 0);
+
+                // The line deleted as the grid's Delete key does under .NET (it asks first).
+                Answer = text => DialogResult.Yes;
+                grd.CurrentCell = grd["ColPcs", 0];
+                frm.GetType().GetMethod("grdPurc_UserDeletingRow", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { grd, new DataGridViewRowCancelEventArgs(grd.Rows[0]) });
+                Pump(300);
+                Assert.Equal(0, grd.Rows.Count);
+                Assert.Equal(0d, cur.TAmt);
+                Assert.Equal(0d, cur.NetAmt);
+                Answer = text => DialogResult.No;
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcOrdDet where PurcOrdId = " + nOrdId);
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcOrdMst where PurcOrdId = " + nOrdId);
+        }
+
+        /// <summary>
         /// A purchase order dated in February: its reference ends with the financial year the
         /// date falls in (2025-2026), not the calendar year after.
         /// </summary>

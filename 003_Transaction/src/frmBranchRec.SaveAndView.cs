@@ -67,11 +67,8 @@ namespace Transaction
                     e.Cancel = true;
                     RcvdmstService.DeleteRcvdDet(bindingSourceDet.Current as RcvdDet);
                     bindingSourceDet.RemoveCurrent();
-                    if (grdPurc.Rows.Count > 0)
-                    {
-                        UpdateValues();
-                        CallFooterTotal();
-                    }
+                    UpdateValues();
+                    CallFooterTotal();
                 }
             }
             else

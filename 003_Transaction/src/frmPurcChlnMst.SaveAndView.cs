@@ -78,11 +78,8 @@ namespace Transaction
                     e.Cancel = true;
                     PurcChlnmstService.DeletePurcChlnDet((PurcChlnDet)(e.Row.DataBoundItem));
                     bindingSourceDet.Remove(e.Row.DataBoundItem);
-                    if (grdPurc.Rows.Count > 0)
-                    {
-                        UpdateValues();
-                        CallFooterTotal();
-                    }
+                    UpdateValues();
+                    CallFooterTotal();
                 }
             }
             else
