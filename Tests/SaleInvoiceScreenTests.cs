@@ -1143,6 +1143,38 @@ namespace Tests
         }
 
         /// <summary>
+        /// Space in a sale return line's pieces opens the line's serial grid with its serial
+        /// fields (ProdNo, Remarks, EngineNo, ChasisNo, Colour, KeyNo).
+        /// </summary>
+        [Fact]
+        public void SaleReturnSpaceInPiecesOpensTheSerialGrid()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SRTN BOOK X", "SALES BOOK");
+            int nParty = NewAccount("SRTN CUSTOMER X", "SALES", "24AAACR2222B1Z5");
+            int nItem = NewItem("SRTN ITEM SERIAL", 100);
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleRtnMst>(mdi, "Transaction.frmSaleRtnMst", "SRTN", "mnuSaleReturn");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                GridLine(frm, 0, nItem, 1, 100);
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                grd.CurrentCell = grd.Rows[0].Cells["ColPcs"];
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grd, new object[] { new KeyPressEventArgs(' ') });
+                DataGridView sub = Ctl<DataGridView>(frm, "grdSubDet");
+                Assert.True(sub.Visible);
+                Assert.All(new[] { "ProdNo", "Remarks", "EngineNo", "ChasisNo", "Colour", "KeyNo" }, c => Assert.NotNull(sub.Columns[c]));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
         /// Sale return From: Bill, adjusted against the customer's bill of 590 in full: the saved
         /// return leaves the bill a balance of 0, and its delete gives the bill its 590 again.
         /// </summary>

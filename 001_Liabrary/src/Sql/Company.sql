@@ -1538,6 +1538,11 @@ CREATE TABLE PurcRtnSubDet (
 
 GO
 
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'PurcRtnSubDet' AND COLUMN_NAME = 'EngineNo')
+ALTER TABLE PurcRtnSubDet ADD Remarks nvarchar(500) NULL, EngineNo nvarchar(100) NULL, ChasisNo nvarchar(100) NULL, Colour nvarchar(100) NULL, KeyNo nvarchar(100) NULL
+
+GO
+
 IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'PurcRtnAdjDet')
 CREATE TABLE PurcRtnAdjDet (
     PurcRtnAdjDetId int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -1925,6 +1930,11 @@ CREATE TABLE SaleChlnSubDet (
     SrNo int NULL,
     SaleChlnDetId int NULL
 )
+
+GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'SaleChlnSubDet' AND COLUMN_NAME = 'EngineNo')
+ALTER TABLE SaleChlnSubDet ADD Remarks nvarchar(500) NULL, EngineNo nvarchar(100) NULL, ChasisNo nvarchar(100) NULL, Colour nvarchar(100) NULL, KeyNo nvarchar(100) NULL
 
 GO
 
@@ -2507,6 +2517,11 @@ CREATE TABLE SaleRtnSubDet (
     SaleSubDetId int NULL,
     SrNo int NULL
 )
+
+GO
+
+IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'SaleRtnSubDet' AND COLUMN_NAME = 'EngineNo')
+ALTER TABLE SaleRtnSubDet ADD Remarks nvarchar(500) NULL, EngineNo nvarchar(100) NULL, ChasisNo nvarchar(100) NULL, Colour nvarchar(100) NULL, KeyNo nvarchar(100) NULL
 
 GO
 
