@@ -1175,6 +1175,41 @@ namespace Tests
         }
 
         /// <summary>
+        /// Discount amounts typed on a sale return line that has no amount yet give no endless
+        /// percentage: once the rate is typed the line's discounts stay numbers.
+        /// </summary>
+        [Fact]
+        public void SaleReturnDiscountTypedBeforeTheRateKeepsTheLineANumber()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SRTN BOOK X", "SALES BOOK");
+            int nParty = NewAccount("SRTN CUSTOMER X", "SALES", "24AAACR2222B1Z5");
+            int nItem = NewItem("SRTN ITEM NO RATE", 0);
+            ReturnGrid("<Grid DefRateAppName=\"ColPcs\"/>");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleRtnMst>(mdi, "Transaction.frmSaleRtnMst", "SRTN", "mnuSaleReturn");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                PickItem(grd, 0, nItem);
+                GridType(grd, 0, "ColPcs", 10);
+                foreach (string cCol in new[] { "ColDiscAmt", "ColDisc1Amt", "ColDisc2Amt" })
+                    GridType(grd, 0, cCol, 10);
+                GridType(grd, 0, "ColRate", 100);
+                Assert.Equal(1000d, Extension.ToDouble(((Transaction.Models.SaleRtnMst.SaleRtnDet)grd.Rows[0].DataBoundItem).Amt));
+                foreach (string cCol in new[] { "ColDiscPer", "ColDisc1Per", "ColDisc2Per", "ColDiscAmt", "ColDisc1Amt", "ColDisc2Amt" })
+                    Assert.False(double.IsInfinity(Extension.ToDouble(grd.Rows[0].Cells[cCol].Value)) || double.IsNaN(Extension.ToDouble(grd.Rows[0].Cells[cCol].Value)), cCol);
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
         /// Sale return From: Bill, adjusted against the customer's bill of 590 in full: the saved
         /// return leaves the bill a balance of 0, and its delete gives the bill its 590 again.
         /// </summary>

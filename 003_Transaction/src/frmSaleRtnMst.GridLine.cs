@@ -546,7 +546,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColDiscAmt.Name)
                     {
                         double DiscAmt = Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value);
-                        if (DiscAmt > 0)
+                        if (DiscAmt > 0 && dPrgAmt > 0)
                         {
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).DiscPer = Math.Round(((DiscAmt * 100) / dPrgAmt), 2);
                         }
@@ -577,7 +577,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         double Disc1Amt = Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value);
-                        if (Disc1Amt != 0)
+                        if (Disc1Amt != 0 && dPrgAmt != Liabrary.Extension.ToDouble(((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).DiscAmt))
                         {
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).Disc1Per = Math.Round(((Disc1Amt * 100) / (dPrgAmt - Liabrary.Extension.ToDouble(((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).DiscAmt))), 2);
                         }
@@ -604,7 +604,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
                         double Disc2Amt = Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value);
-                        if (Disc2Amt != 0)
+                        if (Disc2Amt != 0 && dPrgAmt != (Liabrary.Extension.ToDouble(((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).DiscAmt) + Liabrary.Extension.ToDouble(((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).Disc1Amt)))
                         {
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).Disc2Per = Math.Round(((Disc2Amt * 100) / (dPrgAmt - (Liabrary.Extension.ToDouble(((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).DiscAmt) + Liabrary.Extension.ToDouble(((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).Disc1Amt)))), 2);
                         }
@@ -693,7 +693,7 @@ namespace Transaction
                         if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColVatAmt.Name)
                         {
                             double VatAmt = Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value);
-                            if (VatAmt > 0)
+                            if (VatAmt > 0 && dPrgAmt > 0)
                             {
                                 ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).VatPer = Math.Round(((VatAmt * 100) / dPrgAmt), 2);
                             }
@@ -731,7 +731,7 @@ namespace Transaction
                         if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColCessAmt.Name)
                         {
                             double CessAmt = Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value);
-                            if (CessAmt > 0)
+                            if (CessAmt > 0 && dCessAmt > 0)
                             {
                                 ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).CessPer = Math.Round(((CessAmt * 100) / dCessAmt), 2);
                             }
@@ -795,7 +795,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double SGstAmt = Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value);
-                        if (SGstAmt > 0)
+                        if (SGstAmt > 0 && dPrgAmt > 0)
                         {
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).SGstPer = Math.Round(((SGstAmt * 100) / dPrgAmt), 3);
                         }
@@ -831,7 +831,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double CGstAmt = Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value);
-                        if (CGstAmt > 0)
+                        if (CGstAmt > 0 && dPrgAmt > 0)
                         {
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).CGstPer = Math.Round(((CGstAmt * 100) / dPrgAmt), 3);
                         }
@@ -868,7 +868,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double IGstAmt = Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value);
-                        if (IGstAmt > 0)
+                        if (IGstAmt > 0 && dPrgAmt > 0)
                         {
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).IGstPer = Math.Round(((IGstAmt * 100) / dPrgAmt), 3);
                         }
