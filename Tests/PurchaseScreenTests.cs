@@ -991,6 +991,64 @@ namespace Tests
             answering.Stop();
         }
 
+        // The user's grid setting of a screen's line grid set to cXml while the test runs; the
+        // returned action puts the one there before back.
+        static Action GridSetting(string cForm, string cXml)
+        {
+            string cWhere = " where FormName = '" + cForm + "' and CtrlName = 'grdPurc'";
+            string cOld = Extension.Tostring(BaseClass.ExecScalar("Select XmlData from " + ComDb + ".dbo.UserFormXml" + cWhere + " and isnull(UserId,0) = 0"));
+            Action put = () => BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml" + cWhere);
+            put();
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'" + cForm + "','grdPurc','" + cXml + "')");
+            return () =>
+            {
+                put();
+                if (cOld != "")
+                    BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'" + cForm + "','grdPurc','" + cOld + "')");
+            };
+        }
+
+        /// <summary>
+        /// A purchase invoice whose cess amount column keeps its value (formula NOCHANGE) takes
+        /// the line's item's special cess as the cess amount, also when a rate or quantity is
+        /// typed: an item of special cess 5, rate 100 and 1 piece, carries cess 5, 5% of 100.
+        /// </summary>
+        [Fact]
+        public void PurchaseInvoiceNoChangeCessTakesTheLinesItem()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            int nItem = NewItem(cDb, "PURC CIGAR", "P05", 100, Extension.ToInt32(BaseClass.ExecScalar("Select max(GstId) from " + cDb + "GstMst where GstName = 'GST 18'")));
+            BaseClass.ExecuteSQL("Update " + cDb + "ItemMst set SpCessPer = 5 where ItemId = " + nItem);
+            Action restore = GridSetting("frmPurcMst", "<Grid><Column Name=\"ColCessAmt\" Formula=\"NOCHANGE\"/></Grid>");
+            Timer answering = StartAnswering();
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    var frm = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                    Click(frm, "btnAdd");
+                    Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                    Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                    Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "19/06/2025";
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    PickItem(grd, 0, nItem);
+                    grd.Rows[0].Cells["ColRateApp"].Value = "Pcs";
+                    GridType(grd, 0, "ColRate", 100);
+                    GridType(grd, 0, "ColPcs", 1);
+                    Assert.Equal(new[] { 5d, 5d }, new[] { "ColCessAmt", "ColCessPer" }.Select(c => Extension.ToDouble(grd.Rows[0].Cells[c].Value)));
+                    Click(frm, "btnCancel");
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                restore();
+            }
+        }
+
         /// <summary>
         /// frmMDI's purchase menus open the purchase screens with their entry codes (the opening
         /// menus with OPEN).

@@ -752,7 +752,7 @@ namespace Transaction
                         // When a NOCHANGE formula owns the cess amount column, the matched combo
                         // row's SpCessPer is stored as CessAmt itself, and CessPer is derived back
                         // from the taxable amount.
-                        int nItemId = Extension.ToInt32(grdPurc.CurrentCell.Value);
+                        int nItemId = Extension.ToInt32(grdPurc.CurrentRow.Cells[ColItemId.Name].Value);
                         DataGridViewComboBoxCell dcbo = grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell;
                         DataRowView dro = null;
                         try
