@@ -1050,6 +1050,44 @@ namespace Tests
         }
 
         /// <summary>
+        /// Purchase invoice with the net pieces column shown and a line priced per box of an item
+        /// that has no pieces per box: 2 boxes at 50 come to 100 (no infinite or NaN amount).
+        /// </summary>
+        [Fact]
+        public void PurchaseInvoiceBoxRateOfAnItemWithoutPiecesPerBox()
+        {
+            OpenTestCompany();
+            Action restore = GridSetting("frmPurcMst", "<Grid><Column Name=\"ColNetPcs\" Visible=\"Y\"/></Grid>");
+            Timer answering = StartAnswering();
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    var frm = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                    Click(frm, "btnAdd");
+                    Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                    Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                    Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "19/06/2025";
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    PickItem(grd, 0, nItem1);
+                    grd.Rows[0].Cells["ColRateApp"].Value = "Box";
+                    GridType(grd, 0, "ColBox", 2);
+                    GridType(grd, 0, "ColRate", 50);
+                    Assert.Equal(100d, Extension.ToDouble(grd.Rows[0].Cells["colAmt"].Value));
+                    Assert.Equal(118d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
+                    Click(frm, "btnCancel");
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                restore();
+            }
+        }
+
+        /// <summary>
         /// frmMDI's purchase menus open the purchase screens with their entry codes (the opening
         /// menus with OPEN).
         /// </summary>

@@ -482,7 +482,7 @@ namespace Transaction
                             {
                                 ((Transaction.Models.PurcMst.PurcDet)bindingSourceDet.Current).CessAmt = Math.Round((dblCessPerCent * Extension.ToDouble(grdPurc.CurrentRow.Cells[ColBox.Name].Value)), 2);
                             }
-                            if (ColNetPcs.Visible == true)
+                            if (ColNetPcs.Visible == true && dblPcsPerBox != 0 && nFRate != 0)
                             {
                                 grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round((nFRate / dblPcsPerBox) * Extension.ToDouble(grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value), 2);
                             }
