@@ -71,7 +71,7 @@ namespace Transaction
                     if (ColFCase.Visible && ColFBox.Visible && Extension.Tostring(ColFCase.HeaderText).Trim().ToUpper().Contains("PTR") && Extension.Tostring(ColFBox.HeaderText).Trim().ToUpper().Contains("PTS") && LastPTRPerc > 0)
                     {
                         grdPurc.CurrentRow.Cells[ColFCase.Name].Value = LastPTRPerc;
-                        grdPurc.CurrentRow.Cells[ColFBox.Name].Value = LastPTRPerc;
+                        grdPurc.CurrentRow.Cells[ColFBox.Name].Value = LastPTSPerc;
 
                         ((Transaction.Models.PurcMst.PurcDet)bindingSourceDet.Current).FCase = LastPTRPerc;
                         ((Transaction.Models.PurcMst.PurcDet)bindingSourceDet.Current).FBox = LastPTSPerc;
