@@ -239,5 +239,55 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        // A purchase return from the menu, book, supplier and date set, its first line's item
+        // picked.
+        Form NewReturnLine(Form mdi, int nItemId)
+        {
+            var frm = OpenFromMenu(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
+            Click(frm, "btnAdd");
+            Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nRtnBook;
+            Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+            Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
+            Ctl<TextBox>(frm, "txtSerialNo").Focus();
+            Pump(100);
+            PickItem(Ctl<DataGridView>(frm, "grdPurc"), 0, nItemId);
+            return frm;
+        }
+
+        /// <summary>
+        /// A purchase return whose cess amount column keeps its value (formula NOCHANGE) takes
+        /// the line's item's special cess as the cess amount, also when a rate or quantity is
+        /// typed: an item of special cess 5, rate 100 and 1 piece, carries cess 5, 5% of 100.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnNoChangeCessTakesTheLinesItem()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            int nItem = NewItem(cDb, "PURC CIGAR", "P05", 100, Extension.ToInt32(BaseClass.ExecScalar("Select max(GstId) from " + cDb + "GstMst where GstName = 'GST 18'")));
+            BaseClass.ExecuteSQL("Update " + cDb + "ItemMst set SpCessPer = 5 where ItemId = " + nItem);
+            System.Action restore = GridSetting("frmPurcRtnMst", "<Grid DefRateAppName=\"ColPcs\"><Column Name=\"ColCessAmt\" Formula=\"NOCHANGE\"/></Grid>");
+            Timer answering = StartAnswering();
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    var frm = NewReturnLine(mdi, nItem);
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    GridType(grd, 0, "ColRate", 100);
+                    GridType(grd, 0, "ColPcs", 1);
+                    Assert.Equal(new[] { 5d, 5d }, new[] { "ColCessAmt", "ColCessPer" }.Select(c => Extension.ToDouble(grd.Rows[0].Cells[c].Value)));
+                    Click(frm, "btnCancel");
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                restore();
+            }
+        }
     }
 }

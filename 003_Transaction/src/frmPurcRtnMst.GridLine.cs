@@ -793,7 +793,7 @@ namespace Transaction
                                                 */
                         /* Update in Cess Per */
 
-                        int nItemId = Extension.ToInt32(grdPurc.CurrentCell.Value);
+                        int nItemId = Extension.ToInt32(grdPurc.CurrentRow.Cells[ColItemId.Name].Value);
 
                         DataGridViewComboBoxCell nItemCB = grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell;
 
