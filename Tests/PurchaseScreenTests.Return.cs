@@ -289,5 +289,40 @@ namespace Tests
                 restore();
             }
         }
+
+        /// <summary>
+        /// The Type cell of a purchase return line (shown by the user's grid setting) takes the
+        /// letter of its type code (L or I): the key is not refused.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnTypeCellTakesALetter()
+        {
+            OpenTestCompany();
+            System.Action restore = GridSetting("frmPurcRtnMst", "<Grid DefRateAppName=\"ColPcs\"><Column Name=\"ColType\" Visible=\"Y\"/></Grid>");
+            Timer answering = StartAnswering();
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    var frm = NewReturnLine(mdi, nItem1);
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    grd.CurrentCell = grd["ColType", 0];
+                    grd.BeginEdit(true);
+                    var key = new KeyPressEventArgs('L');
+                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grd.EditingControl, new object[] { key });
+                    Assert.False(key.Handled);
+                    grd.CancelEdit();
+                    Click(frm, "btnCancel");
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                restore();
+            }
+        }
     }
 }

@@ -294,7 +294,7 @@ namespace Transaction
             ColRateApp.ValMember = "";
             ColRateApp.Width = 40;
             ColType.DataPropertyName = "Type";
-            ColType.DataType = Liabrary.enumDataType.Date;
+            ColType.DataType = Liabrary.enumDataType.Text;
             ColType.HeaderText = "Type";
             ColType.MaxInputLength = 1;
             ColType.MinimumWidth = 6;

@@ -389,7 +389,7 @@ namespace Transaction
             // ColType
             // 
             this.ColType.DataPropertyName = "Type";
-            this.ColType.DataType = Liabrary.enumDataType.Numeric;
+            this.ColType.DataType = Liabrary.enumDataType.Text;
             this.ColType.HeaderText = "Type";
             this.ColType.MaxInputLength = 1;
             this.ColType.MinimumWidth = 6;
