@@ -324,5 +324,47 @@ namespace Tests
                 restore();
             }
         }
+
+        /// <summary>
+        /// A purchase return's print fills the rate-wise VAT columns: a line of 2 pieces at 100
+        /// of an item with VAT 5% prints 10 under VatAmt_5.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnPrintsRateWiseVat()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcRtnMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            if (Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cDb + "VatMst where VatPer = 5")) == 0)
+                BaseClass.ExecuteSQL("Insert into " + cDb + "VatMst (VatPer,CessPer,FDate,TDate) Values (5,0,'20170101','20991231')");
+            int nItem = NewItem(cDb, "PURC OIL", "P06", 100, 0);
+            BaseClass.ExecuteSQL("Update " + cDb + "ItemMst set VatId = (Select max(VatId) from " + cDb + "VatMst where VatPer = 5) where ItemId = " + nItem);
+            System.Action restore = GridSetting("frmPurcRtnMst", "<Grid DefRateAppName=\"ColPcs\"/>");
+            Timer answering = StartAnswering();
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    var frm = NewReturnLine(mdi, nItem);
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    GridType(grd, 0, "ColPcs", 2);
+                    GridType(grd, 0, "ColRate", 100);
+                    Click(frm, "btnSave");
+                    Assert.Equal(10d, Extension.ToDouble(BaseClass.ExecScalar("Select sum(VatAmt) from " + cDb + "PurcRtnDet where ItemId = " + nItem)));
+
+                    string cPrinterDir = NewPrintFile("frmPurcRtnMst", "mnuPurcReturn", "VatAmt_5");
+                    Click(frm, "btnPrint");
+                    Pump(1000);
+                    Assert.Equal(10, Printed(cPrinterDir).Item1);
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                restore();
+            }
+        }
     }
 }

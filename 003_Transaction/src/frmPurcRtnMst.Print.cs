@@ -322,6 +322,17 @@ namespace Transaction
                 }
             }
 
+            // Each collected per-rate value goes into its placeholder column on every line of
+            // its return.
+            foreach (Tuple<string, int, double> SetVal in ColValueSumOnVal)
+            {
+                dt1.DefaultView.RowFilter = "PurcRtnId = " + SetVal.Item2;
+                foreach (DataRowView drv in dt1.DefaultView)
+                {
+                    drv[SetVal.Item1] = SetVal.Item3;
+                }
+            }
+
             // Distinct return ids in the result, so each return's sums are worked out separately.
             var GrpImei = from b in dt1.AsEnumerable()
                           group b by b.Field<int>("PurcRtnId") into g
