@@ -366,5 +366,37 @@ namespace Tests
                 restore();
             }
         }
+
+        /// <summary>
+        /// A purchase return line whose discount amount is typed before its quantity and rate
+        /// keeps finite figures: 10 pieces at 10 then come to 100 with GST, 118.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnDiscountAmountTypedFirstKeepsTotalsFinite()
+        {
+            OpenTestCompany();
+            System.Action restore = GridSetting("frmPurcRtnMst", "<Grid DefRateAppName=\"ColPcs\"/>");
+            Timer answering = StartAnswering();
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    var frm = NewReturnLine(mdi, nItem1);
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    GridType(grd, 0, "ColDiscAmt", 5);
+                    GridType(grd, 0, "ColPcs", 10);
+                    GridType(grd, 0, "ColRate", 10);
+                    Assert.Equal(118d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
+                    Click(frm, "btnCancel");
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                restore();
+            }
+        }
     }
 }

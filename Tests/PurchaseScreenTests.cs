@@ -1088,6 +1088,38 @@ namespace Tests
         }
 
         /// <summary>
+        /// A purchase invoice line whose discount amount is typed before its quantity and rate
+        /// keeps finite figures: 10 pieces at 10 then come to 100 with GST, 118 (no infinite
+        /// discount percentage and amount).
+        /// </summary>
+        [Fact]
+        public void PurchaseInvoiceDiscountAmountTypedFirstKeepsTotalsFinite()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "19/06/2025";
+                var grd = Ctl<DataGridView>(frm, "grdPurc");
+                PickItem(grd, 0, nItem1);
+                grd.Rows[0].Cells["ColRateApp"].Value = "Pcs";
+                GridType(grd, 0, "ColDiscAmt", 5);
+                GridType(grd, 0, "ColPcs", 10);
+                GridType(grd, 0, "ColRate", 10);
+                Assert.Equal(new[] { 0d, 0d }, new[] { "ColDiscPer", "ColDiscAmt" }.Select(c => Extension.ToDouble(grd.Rows[0].Cells[c].Value)));
+                Assert.Equal(118d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
         /// frmMDI's purchase menus open the purchase screens with their entry codes (the opening
         /// menus with OPEN).
         /// </summary>

@@ -545,7 +545,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double dblValue = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value);
-                        if (dblValue > 0)
+                        if (dblValue > 0 && gAmount != 0)
                         {
                             ((Transaction.Models.PurcMst.PurcDet)bindingSourceDet.Current).DiscPer = Math.Round(dblValue * 100 / gAmount, 2);
                         }
@@ -574,7 +574,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         double dblValue = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value);
-                        if (dblValue != 0)
+                        if (dblValue != 0 && gAmount != 0)
                         {
 
                             ((Transaction.Models.PurcMst.PurcDet)bindingSourceDet.Current).Disc1Per = Math.Round(dblValue * 100 / (gAmount - Extension.ToDouble(((Transaction.Models.PurcMst.PurcDet)bindingSourceDet.Current).DiscAmt)), 2);
@@ -602,7 +602,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
                         double dblValue = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value);
-                        if (dblValue != 0)
+                        if (dblValue != 0 && gAmount != 0)
                         {
 
                             ((Transaction.Models.PurcMst.PurcDet)bindingSourceDet.Current).Disc2Per = Math.Round(dblValue * 100 / (gAmount - ((Extension.ToDouble(((Transaction.Models.PurcMst.PurcDet)bindingSourceDet.Current).DiscAmt) + Extension.ToDouble(((Transaction.Models.PurcMst.PurcDet)bindingSourceDet.Current).Disc1Amt)))), 2);
@@ -685,7 +685,7 @@ namespace Transaction
                         if (grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                         {
                             double dblValue = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value);
-                            if (dblValue > 0)
+                            if (dblValue > 0 && gAmount != 0)
                             {
                                 ((Transaction.Models.PurcMst.PurcDet)bindingSourceDet.Current).VatPer = Math.Round(dblValue * 100 / gAmount, 2);
                             }
@@ -725,7 +725,7 @@ namespace Transaction
                         if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name && dblCessPerCent == 0.0)
                         {
                             double dblValue = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value);
-                            if (dblValue > 0)
+                            if (dblValue > 0 && gAmountForPer != 0)
                             {
                                 ((Transaction.Models.PurcMst.PurcDet)bindingSourceDet.Current).CessPer = Math.Round(dblValue * 100 / gAmountForPer, 2);
                             }
@@ -788,7 +788,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double dblValue = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value);
-                        if (dblValue > 0)
+                        if (dblValue > 0 && gAmount != 0)
                         {
                             ((Transaction.Models.PurcMst.PurcDet)bindingSourceDet.Current).SGstPer = Math.Round(dblValue * 100 / gAmount, 3);
                         }
@@ -824,7 +824,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double dblValue = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value);
-                        if (dblValue > 0)
+                        if (dblValue > 0 && gAmount != 0)
                         {
                             ((Transaction.Models.PurcMst.PurcDet)bindingSourceDet.Current).CGstPer = Math.Round(dblValue * 100 / gAmount, 2);
                         }
@@ -859,7 +859,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double dblValue = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value);
-                        if (dblValue > 0)
+                        if (dblValue > 0 && gAmount != 0)
                         {
                             ((Transaction.Models.PurcMst.PurcDet)bindingSourceDet.Current).IGstPer = Math.Round(dblValue * 100 / gAmount, 3);
                         }

@@ -507,7 +507,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColAddAmt.Name)
                     {
                         double m_AddAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value);
-                        if (m_AddAmt > 0)
+                        if (m_AddAmt > 0 && m_Amt != 0)
                         {
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet
                                         .Current).AddPer = Math.Round(m_AddAmt * 100 / m_Amt, 2);
@@ -537,7 +537,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColDiscAmt.Name)
                     {
                         double m_DiscAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value);
-                        if (m_DiscAmt > 0)
+                        if (m_DiscAmt > 0 && m_Amt != 0)
                         {
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet
                                         .Current).DiscPer = Math.Round(m_DiscAmt * 100 / m_Amt, 2);
@@ -570,7 +570,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColDisc1Amt.Name)
                     {
                         double m_Disc1Amt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value);
-                        if (m_Disc1Amt != 0)
+                        if (m_Disc1Amt != 0 && m_Amt != 0)
                         {
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet
                                         .Current).Disc1Per = Math.Round((m_Disc1Amt * 100) / (m_Amt - Extension.ToDouble(((PurcRtnMst.PurcRtnDet)bindingSourceDet
@@ -605,7 +605,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColDisc2Amt.Name)
                     {
                         double m_Disc2Amt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value);
-                        if (m_Disc2Amt != 0)
+                        if (m_Disc2Amt != 0 && m_Amt != 0)
                         {
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet
                                         .Current).Disc2Per = Math.Round((m_Disc2Amt * 100) / (m_Amt - (Extension.ToDouble(((PurcRtnMst.PurcRtnDet)bindingSourceDet
@@ -715,7 +715,7 @@ namespace Transaction
                         if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColVatAmt.Name)
                         {
                             double m_VatAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value);
-                            if (m_VatAmt > 0)
+                            if (m_VatAmt > 0 && m_Amt != 0)
                             {
                                 ((PurcRtnMst.PurcRtnDet)bindingSourceDet
                                         .Current).VatPer = Math.Round(m_VatAmt * 100 / m_Amt, 2);
@@ -760,7 +760,7 @@ namespace Transaction
                         if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColCessAmt.Name)
                         {
                             double m_CessAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value);
-                            if (m_CessAmt > 0)
+                            if (m_CessAmt > 0 && m_Amt2 != 0)
                             {
                                 ((PurcRtnMst.PurcRtnDet)bindingSourceDet
                                         .Current).CessPer = Math.Round(m_CessAmt * 100 / m_Amt2, 2);
@@ -836,7 +836,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColSGstAmt.Name)
                     {
                         double m_SGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value);
-                        if (m_SGstAmt > 0)
+                        if (m_SGstAmt > 0 && m_Amt != 0)
                         {
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet
                                         .Current).SGstPer = Math.Round(m_SGstAmt * 100 / m_Amt, 3);
@@ -881,7 +881,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColCGstAmt.Name)
                     {
                         double m_CGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value);
-                        if (m_CGstAmt > 0)
+                        if (m_CGstAmt > 0 && m_Amt != 0)
                         {
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet
                                         .Current).CGstPer = Math.Round(m_CGstAmt * 100 / m_Amt, 3);
@@ -924,7 +924,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColIGstAmt.Name)
                     {
                         double m_IGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value);
-                        if (m_IGstAmt > 0)
+                        if (m_IGstAmt > 0 && m_Amt != 0)
                         {
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet
                                         .Current).IGstPer = Math.Round(m_IGstAmt * 100 / m_Amt, 3);
