@@ -239,5 +239,164 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        // A purchase return from the menu, book, supplier and date set, its first line's item
+        // picked.
+        Form NewReturnLine(Form mdi, int nItemId)
+        {
+            var frm = OpenFromMenu(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
+            Click(frm, "btnAdd");
+            Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nRtnBook;
+            Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+            Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "20/06/2025";
+            Ctl<TextBox>(frm, "txtSerialNo").Focus();
+            Pump(100);
+            PickItem(Ctl<DataGridView>(frm, "grdPurc"), 0, nItemId);
+            return frm;
+        }
+
+        /// <summary>
+        /// A purchase return whose cess amount column keeps its value (formula NOCHANGE) takes
+        /// the line's item's special cess as the cess amount, also when a rate or quantity is
+        /// typed: an item of special cess 5, rate 100 and 1 piece, carries cess 5, 5% of 100.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnNoChangeCessTakesTheLinesItem()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            int nItem = NewItem(cDb, "PURC CIGAR", "P05", 100, Extension.ToInt32(BaseClass.ExecScalar("Select max(GstId) from " + cDb + "GstMst where GstName = 'GST 18'")));
+            BaseClass.ExecuteSQL("Update " + cDb + "ItemMst set SpCessPer = 5 where ItemId = " + nItem);
+            System.Action restore = GridSetting("frmPurcRtnMst", "<Grid DefRateAppName=\"ColPcs\"><Column Name=\"ColCessAmt\" Formula=\"NOCHANGE\"/></Grid>");
+            Timer answering = StartAnswering();
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    var frm = NewReturnLine(mdi, nItem);
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    GridType(grd, 0, "ColRate", 100);
+                    GridType(grd, 0, "ColPcs", 1);
+                    Assert.Equal(new[] { 5d, 5d }, new[] { "ColCessAmt", "ColCessPer" }.Select(c => Extension.ToDouble(grd.Rows[0].Cells[c].Value)));
+                    Click(frm, "btnCancel");
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                restore();
+            }
+        }
+
+        /// <summary>
+        /// The Type cell of a purchase return line (shown by the user's grid setting) takes the
+        /// letter of its type code (L or I): the key is not refused.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnTypeCellTakesALetter()
+        {
+            OpenTestCompany();
+            System.Action restore = GridSetting("frmPurcRtnMst", "<Grid DefRateAppName=\"ColPcs\"><Column Name=\"ColType\" Visible=\"Y\"/></Grid>");
+            Timer answering = StartAnswering();
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    var frm = NewReturnLine(mdi, nItem1);
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    grd.CurrentCell = grd["ColType", 0];
+                    grd.BeginEdit(true);
+                    var key = new KeyPressEventArgs('L');
+                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grd.EditingControl, new object[] { key });
+                    Assert.False(key.Handled);
+                    grd.CancelEdit();
+                    Click(frm, "btnCancel");
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                restore();
+            }
+        }
+
+        /// <summary>
+        /// A purchase return's print fills the rate-wise VAT columns: a line of 2 pieces at 100
+        /// of an item with VAT 5% prints 10 under VatAmt_5.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnPrintsRateWiseVat()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + cDb + "PurcRtnMst where isnull(AccId,0) in (0," + nSupplier + ")");
+            if (Extension.ToInt32(BaseClass.ExecScalar("Select count(*) from " + cDb + "VatMst where VatPer = 5")) == 0)
+                BaseClass.ExecuteSQL("Insert into " + cDb + "VatMst (VatPer,CessPer,FDate,TDate) Values (5,0,'20170101','20991231')");
+            int nItem = NewItem(cDb, "PURC OIL", "P06", 100, 0);
+            BaseClass.ExecuteSQL("Update " + cDb + "ItemMst set VatId = (Select max(VatId) from " + cDb + "VatMst where VatPer = 5) where ItemId = " + nItem);
+            System.Action restore = GridSetting("frmPurcRtnMst", "<Grid DefRateAppName=\"ColPcs\"/>");
+            Timer answering = StartAnswering();
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    var frm = NewReturnLine(mdi, nItem);
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    GridType(grd, 0, "ColPcs", 2);
+                    GridType(grd, 0, "ColRate", 100);
+                    Click(frm, "btnSave");
+                    Assert.Equal(10d, Extension.ToDouble(BaseClass.ExecScalar("Select sum(VatAmt) from " + cDb + "PurcRtnDet where ItemId = " + nItem)));
+
+                    string cPrinterDir = NewPrintFile("frmPurcRtnMst", "mnuPurcReturn", "VatAmt_5");
+                    Click(frm, "btnPrint");
+                    Pump(1000);
+                    Assert.Equal(10, Printed(cPrinterDir).Item1);
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                restore();
+            }
+        }
+
+        /// <summary>
+        /// A purchase return line whose discount amount is typed before its quantity and rate
+        /// keeps finite figures: 10 pieces at 10 then come to 100 with GST, 118.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnDiscountAmountTypedFirstKeepsTotalsFinite()
+        {
+            OpenTestCompany();
+            System.Action restore = GridSetting("frmPurcRtnMst", "<Grid DefRateAppName=\"ColPcs\"/>");
+            Timer answering = StartAnswering();
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    var frm = NewReturnLine(mdi, nItem1);
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    GridType(grd, 0, "ColDiscAmt", 5);
+                    GridType(grd, 0, "ColPcs", 10);
+                    GridType(grd, 0, "ColRate", 10);
+                    Assert.Equal(118d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
+                    Click(frm, "btnCancel");
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                restore();
+            }
+        }
     }
 }
