@@ -679,7 +679,7 @@ namespace Tests
         /// <summary>
         /// A discount amount typed on an invoice line that has no amount yet (its rate not typed)
         /// gives no endless discount percentage: the line's amount, once its rate is typed, and
-        /// the net stay numbers.
+        /// the net stay numbers; so do tax amounts typed on a line without a rate.
         /// </summary>
         [Fact]
         public void SaleInvoiceDiscountTypedBeforeTheRateKeepsTheLineANumber()
@@ -709,6 +709,14 @@ namespace Tests
                 foreach (string cCol in new[] { "ColDiscPer", "ColDisc1Per", "ColDisc2Per", "ColDiscAmt", "ColDisc1Amt", "ColDisc2Amt" })
                     Assert.False(double.IsInfinity(Extension.ToDouble(grd.Rows[0].Cells[cCol].Value)) || double.IsNaN(Extension.ToDouble(grd.Rows[0].Cells[cCol].Value)), cCol);
                 Assert.Equal(1180d, Extension.ToDouble(Ctl<TextBox>(frm, "txtNetAmt").Text));
+                // The same for the tax amounts typed on a second line without a rate.
+                PickItem(grd, 1, nItem);
+                foreach (string cCol in new[] { "ColVatAmt", "ColCessAmt", "ColSGstAmt", "ColCGstAmt", "ColIGstAmt" })
+                    GridType(grd, 1, cCol, 10);
+                GridType(grd, 1, "ColPcs", 10);
+                GridType(grd, 1, "ColRate", 100);
+                foreach (string cCol in new[] { "ColVatPer", "ColCessPer", "ColSGstPer", "ColCGstPer", "ColIGstPer" })
+                    Assert.False(double.IsInfinity(Extension.ToDouble(grd.Rows[1].Cells[cCol].Value)) || double.IsNaN(Extension.ToDouble(grd.Rows[1].Cells[cCol].Value)), cCol);
                 Click(frm, "btnCancel");
                 frm.Close();
             }

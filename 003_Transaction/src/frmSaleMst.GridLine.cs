@@ -1010,7 +1010,7 @@ namespace Transaction
                         if (grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                         {
                             double atc12 = ToDouble(grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value);
-                            if (atc12 != 0)
+                            if (atc12 != 0 && nAmt1 != 0)
                             {
                                 ((SaleDet)bindingSourceDet.Current).VatPer = ToDouble(Math.Round(atc12 * 100 / nAmt1, 2));
                             }
@@ -1048,7 +1048,7 @@ namespace Transaction
                         if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name && nSpCessPer == 0)
                         {
                             double atc12 = ToDouble(grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value);
-                            if (atc12 > 0)
+                            if (atc12 > 0 && nValue != 0)
                             {
                                 ((SaleDet)bindingSourceDet.Current).CessPer = (ToDouble(Math.Round(atc12 * 100 / nValue, 2)));
                             }
@@ -1110,7 +1110,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double atc1 = ToDouble(grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value);
-                        if (atc1 != 0)
+                        if (atc1 != 0 && nAmt1 != 0)
                         {
                             ((SaleDet)bindingSourceDet.Current).SGstPer = ToDouble(Math.Round(atc1 * 100 / nAmt1, 3));
                         }
@@ -1148,7 +1148,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double atc1 = ToDouble(grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value);
-                        if (atc1 != 0)
+                        if (atc1 != 0 && nAmt1 != 0)
                         {
                             ((SaleDet)bindingSourceDet.Current).CGstPer = ToDouble(Math.Round(atc1 * 100 / nAmt1, 3));
                         }
@@ -1183,7 +1183,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double atc = ToDouble(grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value);
-                        if (atc != 0)
+                        if (atc != 0 && nAmt1 != 0)
                         {
                             ((SaleDet)bindingSourceDet.Current).IGstPer = ToDouble(Math.Round(atc * 100 / nAmt1, 3));
                         }
