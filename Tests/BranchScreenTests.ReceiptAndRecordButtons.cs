@@ -430,5 +430,36 @@ namespace Tests
             }
             answering.Stop();
         }
+
+        /// <summary>
+        /// Branch issue: discount and tax amounts typed on a line before its pieces (no amount
+        /// yet) give no endless percentage; once the pieces are typed the line stays numbers.
+        /// </summary>
+        [Fact]
+        public void BranchIssueAmountsTypedBeforeThePiecesKeepTheLineANumber()
+        {
+            OpenTestCompany();
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmBranchIssue", "ISSU", "mnuBranchIssue");
+                Click(frm, "btnAdd");
+                Pick(frm, "cboBookId", nBook);
+                Pick(frm, "cboAccId", nParty);
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                PickItem(grd, 0, nItem);
+                GridType(grd, 0, "ColRateApp", "Pcs");
+                string[] aAmts = { "ColDisc1Amt", "ColDisc2Amt", "ColVatAmt", "ColCessAmt", "ColSGstAmt", "ColCGstAmt", "ColIGstAmt" };
+                foreach (string cCol in aAmts)
+                    GridType(grd, 0, cCol, 10);
+                GridType(grd, 0, "ColPcs", 10);
+                foreach (string cCol in aAmts.Concat(aAmts.Select(c => c.Replace("Amt", "Per"))).Concat(new[] { "ColGAmt" }))
+                    Assert.False(double.IsInfinity(Extension.ToDouble(grd.Rows[0].Cells[cCol].Value)) || double.IsNaN(Extension.ToDouble(grd.Rows[0].Cells[cCol].Value)), cCol);
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
     }
 }

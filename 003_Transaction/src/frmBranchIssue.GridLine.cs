@@ -284,7 +284,7 @@ namespace Transaction
                     }
                     else if (nDisc1Amt > 0 && this.grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
-                        if (nDisc1Amt > 0)
+                        if (nDisc1Amt > 0 && nAmt != ((Models.IssueMst.IssueDet)this.bindingSourceDet.Current).DiscAmt.ToDouble())
                         {
                             ((Models.IssueMst.IssueDet)this.bindingSourceDet.Current).Disc1Per = System.Math.Round((nDisc1Amt * 100) / (nAmt - ((Models.IssueMst.IssueDet)this.bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                         }
@@ -311,7 +311,7 @@ namespace Transaction
                     }
                     else if (nDisc2Amt > 0 && this.grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
-                        if (nDisc2Amt > 0)
+                        if (nDisc2Amt > 0 && nAmt != (((Models.IssueMst.IssueDet)this.bindingSourceDet.Current).DiscAmt.ToDouble() + ((Models.IssueMst.IssueDet)this.bindingSourceDet.Current).Disc1Amt.ToDouble()))
                         {
                             ((Models.IssueMst.IssueDet)this.bindingSourceDet.Current).Disc2Per = System.Math.Round((nDisc2Amt * 100) / (nAmt - (((Models.IssueMst.IssueDet)this.bindingSourceDet.Current).DiscAmt.ToDouble() + ((Models.IssueMst.IssueDet)this.bindingSourceDet.Current).Disc1Amt.ToDouble())), 2);
                         }
@@ -348,7 +348,7 @@ namespace Transaction
                     if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColVatAmt.Name)
                     {
                         double nvAmt = this.grdPurc.CurrentRow.Cells[this.ColVatAmt.Name].Value.ToDouble();
-                        if (nvAmt > 0)
+                        if (nvAmt > 0 && nAmt > 0)
                         {
                             ((Models.IssueMst.IssueDet)this.bindingSourceDet.Current).VatPer = System.Math.Round(nvAmt * 100 / nAmt, 2);
                         }
@@ -374,7 +374,7 @@ namespace Transaction
                     if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColCessAmt.Name)
                     {
                         double ncAmt = this.grdPurc.CurrentRow.Cells[this.ColCessAmt.Name].Value.ToDouble();
-                        if (ncAmt > 0)
+                        if (ncAmt > 0 && nAmt > 0)
                         {
                             ((Models.IssueMst.IssueDet)this.bindingSourceDet.Current).CessPer = System.Math.Round(ncAmt * 100 / nAmt, 2);
                         }
@@ -401,7 +401,7 @@ namespace Transaction
                     if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColSGstAmt.Name)
                     {
                         double nAmt1 = this.grdPurc.CurrentRow.Cells[this.ColSGstAmt.Name].Value.ToDouble();
-                        if (nAmt1 > 0)
+                        if (nAmt1 > 0 && nAmt > 0)
                         {
                             ((Models.IssueMst.IssueDet)this.bindingSourceDet.Current).SGstPer = System.Math.Round(nAmt1 * 100 / nAmt, 3);
                         }
@@ -425,7 +425,7 @@ namespace Transaction
                     if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColCGstAmt.Name)
                     {
                         double nAmt1 = this.grdPurc.CurrentRow.Cells[this.ColCGstAmt.Name].Value.ToDouble();
-                        if (nAmt1 > 0)
+                        if (nAmt1 > 0 && nAmt > 0)
                         {
                             ((Models.IssueMst.IssueDet)this.bindingSourceDet.Current).CGstPer = System.Math.Round(nAmt1 * 100 / nAmt, 3);
                         }
@@ -449,7 +449,7 @@ namespace Transaction
                     if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColIGstAmt.Name)
                     {
                         double nAmt1 = this.grdPurc.CurrentRow.Cells[this.ColIGstAmt.Name].Value.ToDouble();
-                        if (nAmt1 > 0)
+                        if (nAmt1 > 0 && nAmt > 0)
                         {
                             ((Models.IssueMst.IssueDet)this.bindingSourceDet.Current).IGstPer = System.Math.Round(nAmt1 * 100 / nAmt, 3);
                         }
