@@ -301,6 +301,41 @@ namespace Tests
         }
 
         /// <summary>
+        /// Clearing job printed when its lines are billed on two invoices, the first line partly
+        /// on each: each line prints once and the job's totals count each line once.
+        /// </summary>
+        [Fact]
+        public void ClearingJobBilledOnTwoInvoicesPrintsEachLineOnce()
+        {
+            OpenTestCompany();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'");
+            int nJob = Insert("SaleChlnMst", "Entry,Code,InvNo,ChlDt,Mode,AccId,BranchId", "'SCHL','JOBC','J-302','20250610','Export'," + nParty + ",0");
+            BaseClass.ExecuteSQL("Insert into " + Db + ".dbo.SaleChlnDet (SaleChlnId,SrNo,ItemId,PCase,Amt) Values (" + nJob + ",1," + nItem + ",2,200),(" + nJob + ",2," + nItem2 + ",3,300)");
+            int nLine1 = Extension.ToInt32(BaseClass.ExecScalar("Select min(SaleChlnDetId) from " + Db + ".dbo.SaleChlnDet where SaleChlnId = " + nJob));
+            int nLine2 = Extension.ToInt32(BaseClass.ExecScalar("Select max(SaleChlnDetId) from " + Db + ".dbo.SaleChlnDet where SaleChlnId = " + nJob));
+            int nSale1 = Insert("SaleMst", "Entry,Code,InvNo,BillNoStr", "'SALE','SALE',701,'B-701'");
+            int nSale2 = Insert("SaleMst", "Entry,Code,InvNo,BillNoStr", "'SALE','SALE',702,'B-702'");
+            BaseClass.ExecuteSQL("Insert into " + Db + ".dbo.SaleDet (SaleId,ItemId,PCase,SaleChlnDetId) Values (" + nSale1 + "," + nItem + ",1," + nLine1 + "),(" + nSale2 + "," + nItem + ",1," + nLine1 + "),(" + nSale2 + "," + nItem2 + ",3," + nLine2 + ")");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                Form frm = OpenFromMenu(mdi, "Transaction.frmClearingJob", "JOBC", "mnuJobDetail");
+                string cPrinter = SetPrintTemplate("frmClearingJob", "mnuJobDetail", "SaleChlnId", "ItemName", "TotPCase", "TotAmt");
+                Click(frm, "btnPrint");
+                Pump(1000);
+                using (var pck = new OfficeOpenXml.ExcelPackage(new FileInfo(Directory.GetFiles(cPrinter, "frmClearingJobTest_*").Single())))
+                    Assert.Equal(new[] { "COTTON YARN|5|500", "POLY YARN|5|500" }, Enumerable.Range(1, pck.Workbook.Worksheets[1].Dimension.End.Row).Select(r => string.Join("|", Enumerable.Range(1, 3).Select(c => Extension.Tostring(pck.Workbook.Worksheets[1].Cells[r, c].Value)))).ToArray());
+                frm.Close();
+            }
+            answering.Stop();
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleDet where SaleId in (" + nSale1 + "," + nSale2 + ")");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleMst where SaleId in (" + nSale1 + "," + nSale2 + ")");
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnDet where SaleChlnId = " + nJob);
+            BaseClass.ExecuteSQL("Delete from " + Db + ".dbo.SaleChlnMst where Code = 'JOBC'");
+        }
+
+        /// <summary>
         /// Clearing job opened with the OPEN parameter (job opening): the screen lists and shows
         /// the opening jobs, not the year's jobs (JOBC).
         /// </summary>

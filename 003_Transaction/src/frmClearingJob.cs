@@ -668,14 +668,14 @@ namespace Transaction
                 " left join " + GlobalVars.gCurDatabase + ".dbo.DriverMst DriverMst on DriverMst.DriverId = SaleChlnMst.DriverId" +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst TransportMst on TransportMst.TransportId = SaleChlnMst.TransportId" +
 
-                " left join ( select isnull(SaleMst.BillNoStr,'') BillNoStr,sumDet.SaleChlnId,isnull(sum(SumDet.PCase),0) TotPCase,isnull(Sum(SumDet.Box),0) TotBox,isnull(Sum(SumDet.Pcs),0) TotPcs,isnull(Sum(SumDet.NetPcs),0) TotNetPcs, " +
+                " left join ( select max(isnull(SaleMst.BillNoStr,'')) BillNoStr,sumDet.SaleChlnId,isnull(sum(SumDet.PCase),0) TotPCase,isnull(Sum(SumDet.Box),0) TotBox,isnull(Sum(SumDet.Pcs),0) TotPcs,isnull(Sum(SumDet.NetPcs),0) TotNetPcs, " +
                 "                 isnull(sum(SumDet.FCase),0) TotFCase,isnull(Sum(SumDet.FBox),0) TotFBox,isnull(Sum(SumDet.FPcs),0) TotFPcs,isnull(Sum(SumDet.FNetPcs),0) TotFNetPcs,isnull(Sum(SumDet.Amt),0) TotAmt " +
                 "             From " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet SumDet " +
                 "             left join " + GlobalVars.gCurDatabase + ".dbo.SaleChlnMst on SaleChlnMst.SaleChlnId = SumDet.SaleChlnId " +
-                "             left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet on SaleDet.SaleChlnDetId = SumDet.SaleChlnDetId " +
+                "             left join (select SaleChlnDetId, max(SaleId) SaleId From " + GlobalVars.gCurDatabase + ".dbo.SaleDet group by SaleChlnDetId) SaleDet on SaleDet.SaleChlnDetId = SumDet.SaleChlnDetId " +
                 "             left join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = SaleDet.SaleId " +
                 "             where SumDet.SaleChlnId = SaleChlnMst.SaleChlnId " +
-                "             group by SumDet.SaleChlnId,isnull(SaleMst.BillNoStr,''))" +
+                "             group by SumDet.SaleChlnId)" +
                 "             SumDet on SumDet.SaleChlnId = SaleChlnMst.SaleChlnId" +
                 // The job on screen is matched by its own number, which may be text (J-301): the
                 // print dialog holds that text read as a number.
@@ -688,8 +688,9 @@ namespace Transaction
 
             // The left join to SaleChlnDet gives one row per detail line. A job with no lines
             // still returns one row, with the line columns defaulted by isnull. The SumDet
-            // subquery adds each job's quantity and amount totals and the bill number string of a
-            // linked SaleMst.
+            // subquery gives one row a job: its quantity and amount totals, each line counted once
+            // however many invoice lines bill it, and one bill number string: the highest among the
+            // last SaleMst billing each line.
             BaseClass.FillTable(TblPrint, cSelectCmd);
             // Collects the distinct SaleChlnId values in the result. Field<int> can read them
             // because isnull keeps the column from ever being DBNull.
