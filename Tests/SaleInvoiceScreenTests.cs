@@ -1120,6 +1120,37 @@ namespace Tests
         }
 
         /// <summary>
+        /// Sale return with case and expiry columns shown, of an item without pieces per case:
+        /// 24 pieces typed after 2 cases leave the 2 cases (no infinite case count).
+        /// </summary>
+        [Fact]
+        public void SaleReturnPiecesWithoutPiecesPerCase()
+        {
+            OpenTestCompany();
+            int nBook = NewAccount("SRTN BOOK X", "SALES BOOK");
+            int nParty = NewAccount("SRTN CUSTOMER X", "SALES", "24AAACR2222B1Z5");
+            int nItem = NewItem("SRTN ITEM CASE", 100);
+            ReturnGrid("<Grid DefRateAppName=\"ColPcs\"><Column Name=\"colPCase\" Visible=\"Y\"/><Column Name=\"ColExpDt\" Visible=\"Y\"/></Grid>");
+            Timer answering = StartAnswering();
+            using (var mdi = new Form { IsMdiContainer = true })
+            {
+                mdi.Show();
+                var frm = OpenFromMenu<frmSaleRtnMst>(mdi, "Transaction.frmSaleRtnMst", "SRTN", "mnuSaleReturn");
+                Click(frm, "btnAdd");
+                Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                DataGridView grd = Ctl<DataGridView>(frm, "grdPurc");
+                PickItem(grd, 0, nItem);
+                GridType(grd, 0, "colPCase", 2);
+                GridType(grd, 0, "ColPcs", 24);
+                Assert.Equal(2d, Extension.ToDouble(((Transaction.Models.SaleRtnMst.SaleRtnDet)grd.Rows[0].DataBoundItem).PCase));
+                Click(frm, "btnCancel");
+                frm.Close();
+            }
+            answering.Stop();
+        }
+
+        /// <summary>
         /// Sale return with a NOCHANGE formula on the cess amount: the line's item's fixed cess
         /// (20) stays the cess amount when its pieces and rate are typed, with its percentage of
         /// the line's 1000.

@@ -225,11 +225,11 @@ namespace Transaction
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColPcs.Name)
                 {
                     // With both case and expiry columns visible, the case count becomes Pcs /
-                    // PackPer, but only if Pcs and the current case count are both positive.
+                    // PackPer, but only if Pcs, the current case count and PackPer are positive.
                     // Example: Pcs 24 with PackPer 12 gives PCase 2.
                     if (colPCase.Visible == true && ColExpDt.Visible)
                     {
-                        if (Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColPcs.Name].Value) > 0 && Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[colPCase.Name].Value) > 0)
+                        if (Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColPcs.Name].Value) > 0 && Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[colPCase.Name].Value) > 0 && Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColPackPer.Name].Value) > 0)
                         {
                             grdPurc.CurrentRow.Cells[colPCase.Name].Value = Math.Round(Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColPcs.Name].Value) / Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColPackPer.Name].Value), 6);
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).PCase = Math.Round(Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColPcs.Name].Value) / Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[ColPackPer.Name].Value), 6);
