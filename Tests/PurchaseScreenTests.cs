@@ -1184,6 +1184,51 @@ namespace Tests
         }
 
         /// <summary>
+        /// With tax-inclusive rates (screen setting lInclusiveVat) a purchase invoice line takes
+        /// the whole VAT out of its amount also at VAT 12.5: 1 piece at 1125 is a taxable 1000
+        /// with VAT 125 (not 1125 / 1.12).
+        /// </summary>
+        [Fact]
+        public void PurchaseInvoiceInclusiveRateTakesOutVatOfTwelveAndAHalf()
+        {
+            OpenTestCompany();
+            int nItem = NewItem(GlobalVars.gCurDatabase + ".dbo.", "PURC VAT PEN", "P06", 1125, 0);
+            string cWhere = ".dbo.UserFormXml where FormName = 'frmPurcMst' and CtrlName = ''";
+            string cOld = Extension.Tostring(BaseClass.ExecScalar("Select XmlData from " + ComDb + cWhere + " and isnull(UserId,0) = 0"));
+            BaseClass.ExecuteSQL("Delete from " + ComDb + cWhere);
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmPurcMst','','<Form><Field Name=\"lInclusiveVat\" Value=\"Y\"/></Form>')");
+            Timer answering = StartAnswering();
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    var frm = OpenFromMenu(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+                    Click(frm, "btnAdd");
+                    Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                    Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                    Ctl<MaskedTextBox>(frm, "txtSerialDt").Text = "19/06/2025";
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    PickItem(grd, 0, nItem);
+                    grd.Rows[0].Cells["ColRateApp"].Value = "Pcs";
+                    GridType(grd, 0, "ColVatPer", 12.5);
+                    GridType(grd, 0, "ColPcs", 1);
+                    GridType(grd, 0, "ColRate", 1125);
+                    Assert.Equal(new[] { 1000d, 125d }, new[] { "ColGstGAmt", "ColVatAmt" }.Select(c => Extension.ToDouble(grd.Rows[0].Cells[c].Value)));
+                    Click(frm, "btnCancel");
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                BaseClass.ExecuteSQL("Delete from " + ComDb + cWhere);
+                if (cOld != "")
+                    BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmPurcMst','','" + cOld + "')");
+            }
+        }
+
+        /// <summary>
         /// A purchase invoice line whose discount amount is typed before its quantity and rate
         /// keeps finite figures: 10 pieces at 10 then come to 100 with GST, 118 (no infinite
         /// discount percentage and amount).

@@ -296,11 +296,11 @@ namespace Transaction
                     ((Transaction.Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current).Amount = nIAmt;
                     #region If Inclusive
                     // For inclusive pricing, the amount is divided by (100 + SGst% + CGst% +
-                    // IGst%) / 100, with that factor rounded to 2 places. For example, 1180 with
+                    // IGst%) / 100, unrounded. For example, 1180 with
                     // 9% + 9% + 0% gives 1180 / 1.18 = 1000.
                     if (lInclusiveVat && nIAmt > 0)
                     {
-                        double nPer = Math.Round((100.00 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                        double nPer = (100.00 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100;
                         nIAmt = Math.Round(nIAmt / nPer, 2);
                     }
                     #endregion

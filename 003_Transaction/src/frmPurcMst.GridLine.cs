@@ -654,7 +654,7 @@ namespace Transaction
                         if (lPetrolCess == false)
                         {
                             //Vat&Cess Incl in G.Rate
-                            dblGstTotalPer = Math.Round(((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100), 2);
+                            dblGstTotalPer = (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                             gAmount = Math.Round(gAmount / dblGstTotalPer, 2);
 
                         }
@@ -674,7 +674,7 @@ namespace Transaction
                         // Example: GST 18 turns 1180 into 1000.
                         if ((grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) > 0)
                         {
-                            dblGstTotalPer = Math.Round(((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100), 2);
+                            dblGstTotalPer = (100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100;
                             gAmount = Math.Round(gAmount / dblGstTotalPer, 2);
                             gAltAmt = Math.Round(gAltAmt / dblGstTotalPer, 2);
                         }

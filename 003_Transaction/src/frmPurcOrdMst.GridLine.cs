@@ -248,7 +248,7 @@ namespace Transaction
                     // amount of 1000.
                     if (lInclusiveVat && amount > 0.0)
                     {
-                        double taxFactor = Math.Round((100.0 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value)) / 100.0, 2);
+                        double taxFactor = (100.0 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value)) / 100.0;
                         amount = Math.Round(amount / taxFactor, 2);
                     }
                     // When the SGST amount itself was edited, the percentage is worked back from

@@ -680,9 +680,9 @@ namespace Transaction
                             double nTmpVat = 0;
                             if (lPetrolCess == false)
                             {
-                                // Example: VatPer 12.5 and CessPer 0 give a factor of 1.12 after
-                                // two-place rounding, so 1120 becomes 1000; with both rates zero
-                                // the factor is 1 and m_Amt is unchanged.
+                                // Example: VatPer 12.5 and CessPer 0 give a factor of 1.125, so
+                                // 1125 becomes 1000; with both rates zero the factor is 1 and
+                                // m_Amt is unchanged.
                                 nTmpVat = (100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100;
                                 m_Amt = Math.Round(m_Amt / nTmpVat, 2);
                             }
