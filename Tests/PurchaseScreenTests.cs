@@ -1229,6 +1229,43 @@ namespace Tests
         }
 
         /// <summary>
+        /// Purchase order with the net pieces columns shown: 2 free cases of an item of 12 pieces a
+        /// case, typed with no free loose pieces, come to 24 free net pieces.
+        /// </summary>
+        [Fact]
+        public void PurchaseOrderFreeCasesWithoutLoosePiecesGiveFreeNetPieces()
+        {
+            OpenTestCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            int nItem = NewItem(cDb, "PURC CARTON", "P06", 10, Extension.ToInt32(BaseClass.ExecScalar("Select max(GstId) from " + cDb + "GstMst where GstName = 'GST 18'")));
+            BaseClass.ExecuteSQL("Update " + cDb + "ItemMst set NetPcs = 12 where ItemId = " + nItem);
+            Action restore = GridSetting("frmPurcOrdMst", "<Grid><Column Name=\"ColNetPcs\" Visible=\"Y\"/><Column Name=\"ColFNetPcs\" Visible=\"Y\"/><Column Name=\"ColFCase\" Visible=\"Y\"/></Grid>");
+            Timer answering = StartAnswering();
+            try
+            {
+                using (var mdi = new Form { IsMdiContainer = true })
+                {
+                    mdi.Show();
+                    var frm = OpenFromMenu(mdi, "Transaction.frmPurcOrdMst", "PORD", "mnuPurchaseOrder");
+                    Click(frm, "btnAdd");
+                    Ctl<ComboBox>(frm, "cboBookId").SelectedValue = nPurcBook;
+                    Ctl<ComboBox>(frm, "cboAccId").SelectedValue = nSupplier;
+                    var grd = Ctl<DataGridView>(frm, "grdPurc");
+                    PickItem(grd, 0, nItem);
+                    GridType(grd, 0, "ColFCase", 2);
+                    Assert.Equal(24d, Extension.ToDouble(grd.Rows[0].Cells["ColFNetPcs"].Value));
+                    Click(frm, "btnCancel");
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                answering.Stop();
+                restore();
+            }
+        }
+
+        /// <summary>
         /// A purchase invoice line whose discount amount is typed before its quantity and rate
         /// keeps finite figures: 10 pieces at 10 then come to 100 with GST, 118 (no infinite
         /// discount percentage and amount).

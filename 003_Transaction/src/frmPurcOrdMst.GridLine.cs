@@ -120,9 +120,9 @@ namespace Transaction
                     double pcs = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColPcs.Name].Value);
                     double fPcs = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColFPcs.Name].Value);
                     grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round(netPcs * pCase + pcsPerBox * box + pcs, 2);
-                    // The free net-piece total is written only when free pieces are above zero;
-                    // otherwise the cell keeps its earlier value.
-                    if (fPcs > 0.0)
+                    // The free net-piece total is written when any free quantity is above zero or
+                    // the cell already holds a value.
+                    if (fCase > 0.0 || fBox > 0.0 || fPcs > 0.0 || Extension.ToDouble(grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value) != 0.0)
                     {
                         grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round(netPcs * fCase + pcsPerBox * fBox + fPcs, 2);
                     }
