@@ -1087,20 +1087,21 @@ namespace Tests
             answering.Stop();
         }
 
-        // The user's grid setting of a screen's line grid set to cXml while the test runs; the
-        // returned action puts the one there before back.
-        static Action GridSetting(string cForm, string cXml)
+        // The user's grid setting of a screen's line grid (or, with cCtrl "", the screen's own
+        // settings) set to cXml while the test runs; the returned action puts the one there
+        // before back.
+        static Action GridSetting(string cForm, string cXml, string cCtrl = "grdPurc")
         {
-            string cWhere = " where FormName = '" + cForm + "' and CtrlName = 'grdPurc'";
+            string cWhere = " where FormName = '" + cForm + "' and CtrlName = '" + cCtrl + "'";
             string cOld = Extension.Tostring(BaseClass.ExecScalar("Select XmlData from " + ComDb + ".dbo.UserFormXml" + cWhere + " and isnull(UserId,0) = 0"));
             Action put = () => BaseClass.ExecuteSQL("Delete from " + ComDb + ".dbo.UserFormXml" + cWhere);
             put();
-            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'" + cForm + "','grdPurc','" + cXml + "')");
+            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'" + cForm + "','" + cCtrl + "','" + cXml + "')");
             return () =>
             {
                 put();
                 if (cOld != "")
-                    BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'" + cForm + "','grdPurc','" + cOld + "')");
+                    BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'" + cForm + "','" + cCtrl + "','" + cOld + "')");
             };
         }
 
@@ -1193,10 +1194,7 @@ namespace Tests
         {
             OpenTestCompany();
             int nItem = NewItem(GlobalVars.gCurDatabase + ".dbo.", "PURC VAT PEN", "P06", 1125, 0);
-            string cWhere = ".dbo.UserFormXml where FormName = 'frmPurcMst' and CtrlName = ''";
-            string cOld = Extension.Tostring(BaseClass.ExecScalar("Select XmlData from " + ComDb + cWhere + " and isnull(UserId,0) = 0"));
-            BaseClass.ExecuteSQL("Delete from " + ComDb + cWhere);
-            BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmPurcMst','','<Form><Field Name=\"lInclusiveVat\" Value=\"Y\"/></Form>')");
+            Action restore = GridSetting("frmPurcMst", "<Form><Field Name=\"lInclusiveVat\" Value=\"Y\"/></Form>", "");
             Timer answering = StartAnswering();
             try
             {
@@ -1222,9 +1220,7 @@ namespace Tests
             finally
             {
                 answering.Stop();
-                BaseClass.ExecuteSQL("Delete from " + ComDb + cWhere);
-                if (cOld != "")
-                    BaseClass.ExecuteSQL("Insert into " + ComDb + ".dbo.UserFormXml (UserId,FormName,CtrlName,XmlData) Values (0,'frmPurcMst','','" + cOld + "')");
+                restore();
             }
         }
 
@@ -1237,7 +1233,7 @@ namespace Tests
         {
             OpenTestCompany();
             string cDb = GlobalVars.gCurDatabase + ".dbo.";
-            int nItem = NewItem(cDb, "PURC CARTON", "P06", 10, Extension.ToInt32(BaseClass.ExecScalar("Select max(GstId) from " + cDb + "GstMst where GstName = 'GST 18'")));
+            int nItem = NewItem(cDb, "PURC CARTON", "P07", 10, Extension.ToInt32(BaseClass.ExecScalar("Select max(GstId) from " + cDb + "GstMst where GstName = 'GST 18'")));
             BaseClass.ExecuteSQL("Update " + cDb + "ItemMst set NetPcs = 12 where ItemId = " + nItem);
             Action restore = GridSetting("frmPurcOrdMst", "<Grid><Column Name=\"ColNetPcs\" Visible=\"Y\"/><Column Name=\"ColFNetPcs\" Visible=\"Y\"/><Column Name=\"ColFCase\" Visible=\"Y\"/></Grid>");
             Timer answering = StartAnswering();
